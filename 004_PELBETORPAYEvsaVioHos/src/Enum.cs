@@ -1,0 +1,78 @@
+using System;
+
+namespace PELBETOR.PAY.EvsaVio.Hos
+{
+    /// <summary>
+    /// Định nghĩa kiểu dùng mật mã
+    /// </summary>
+    [Serializable()]
+    public enum v_KindCryptoUse
+    {
+        /// <summary>
+        /// Signing uses the private key and encryption the public key, paired through
+        /// v_KindCryptoKey.
+        /// </summary>
+        SIGN,
+        ENC
+    }
+
+    /// <summary>
+    /// Định nghĩa loại mã khóa sử dụng với kiểu dùng mật mã
+    /// </summary>
+    [Serializable()]
+    public enum v_KindCryptoKey
+    {
+        PrivateKey,
+        PublicKey
+    }
+
+    /// <summary>
+    /// Định nghĩa loại mã giao dịch
+    /// </summary>
+    [Serializable()]
+    public enum v_MTI
+    {
+        execute = 1900,
+        refundTrx = 1400,
+        inquiryTrx = 1100,
+        genQrData = 2100,
+        /// <summary>
+        /// The DoiSoat1700 message types correspond to this code, 1700.
+        /// </summary>
+        reconcileTrx = 1700
+    }
+
+    /// <summary>
+    /// Mã loại xử lý
+    /// </summary>
+    [Serializable()]
+    public enum v_ProcessingCode
+    {
+        MapTheVaThanhToanLanDau = 111111,
+        MapTheVaKhongThanhToan = 222222,
+        KiemTraThongTin = 333333,
+        YeuCauThanhToan = 666666,
+        HuyMapThe = 888888,
+        YeuCauXacThucGiaoDichNapTien = 555551,
+        YeuCauXacThucGiaoDichRutTien = 555552,
+        YeuCauThucHienGiaoDichNapTien = 777771,
+        YeuCauThucHienGiaoDichRutTien = 777772,
+        /// <summary>
+        /// Shares the value 1400 with refundTrx in v_MTI, unlike the six-digit codes above.
+        /// </summary>
+        YeuCauDaoGiaoDich = 1400,
+    }
+
+    /// <summary>
+    /// Định nghĩa loại serve sử dụng network
+    /// </summary>
+    [Serializable()]
+    public enum v_KindUse
+    {
+        /// <summary>
+        /// Selects whether the gateway is reached over the internet or a leased line.
+        /// </summary>
+        UseNet,
+        UseLeasedline
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+namespace PELBETOR.Adapter.HosFees.Hddt.EasyInvoice
+{
+    /// <summary>
+    /// Member names must match the service operation names exactly, including case, if used as call
+    /// names.
+    /// </summary>
+    [Serializable]
+    public enum V_RequestApi
+    {
+        importAndPublishInvoice, downloadInvoice, cancelInvoice, getInvoicePdf
+    }
+}

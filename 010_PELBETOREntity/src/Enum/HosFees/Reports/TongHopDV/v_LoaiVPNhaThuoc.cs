@@ -1,0 +1,25 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using PELBETOR.Entity.Enum;
+using System;
+
+namespace PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV
+{
+    /// <summary>
+    /// A same-named enum with only three members exists in PELBETOR.Entity.HosFees.Hddt. A file
+    /// that imports both namespaces needs a qualified name.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum v_LoaiVPNhaThuoc
+    {
+        TatCa,
+
+        ChiVienPhi,
+
+        ChiNhaThuoc,
+
+        ChiCPNoibo,
+
+        ChiNhaThuocTienIch
+    }
+}

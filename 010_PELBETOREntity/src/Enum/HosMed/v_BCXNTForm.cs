@@ -1,0 +1,21 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System;
+
+namespace PELBETOR.Entity.Enum.HosMed
+{
+    /// <summary>
+    /// This is serialized by name. The mixed-case suffixes such as TONGHOP_TKho are part of the
+    /// exact JSON strings.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum v_BCXNTForm
+    {
+        TAIKHO,
+        TAITUTRUC,
+        TONGHOP_TKho,
+        TONGHOP_KDuoc,
+        TONGHOP_NThuoc,
+        TONGHOP_BVien
+    }
+}

@@ -1,0 +1,17 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System;
+
+namespace PELBETOR.Entity.Enum.HosMed
+{
+    /// <summary>
+    /// KhongTheHien is 0, so the default is KhongTheHien.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum v_BCXNTGiaNhap
+    {
+        KhongTheHien,
+
+        CoTheHien
+    }
+}

@@ -1,0 +1,12 @@
+namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
+{
+    /// <summary>
+    /// Preview is 0 and the default.
+    /// </summary>
+    public enum v_CreateBangKeChiPhiFor
+    {
+        Preview,
+
+        Print
+    }
+}

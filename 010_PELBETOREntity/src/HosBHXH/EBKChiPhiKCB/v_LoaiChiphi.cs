@@ -1,0 +1,14 @@
+namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
+{
+    /// <summary>
+    /// CLS is 0 and the default.
+    /// </summary>
+    public enum v_LoaiChiphi
+    {
+        CLS,
+
+        THUOC,
+
+        VTYT
+    }
+}

@@ -1,0 +1,12 @@
+namespace PELBETOR.Entity.HosFees.Hddt
+{
+    /// <summary>
+    /// NotUse is 0 and the default.
+    /// </summary>
+    public enum V_Thutudo_Thuesuat
+    {
+        NotUse,
+
+        Use
+    }
+}

@@ -1,0 +1,19 @@
+namespace PELBETOR.Entity.HosFees.Hddt
+{
+    /// <summary>
+    /// This has the same member names as V_VNPTImportAndPublishInv, but it is a different type and
+    /// the two cannot be assigned to each other.
+    /// </summary>
+    public enum V_VATImportAndPublishInv
+    {
+        /// <summary>
+        /// Imports an HDon
+        /// </summary>
+        ImportAndPublishInv,
+
+        /// <summary>
+        /// ImportAndPublishInvMTT32
+        /// </summary>
+        ImportAndPublishInvMTT32
+    }
+}

@@ -1,0 +1,18 @@
+namespace PELBETOR.Entity.HosFees.Hddt
+{
+    /// <summary>
+    /// ImportAndPublishInv is 0 and the default.
+    /// </summary>
+    public enum V_VNPTImportAndPublishInv
+    {
+        /// <summary>
+        /// Imports an HDon
+        /// </summary>
+        ImportAndPublishInv,
+
+        /// <summary>
+        /// ImportAndPublishInvMTT32
+        /// </summary>
+        ImportAndPublishInvMTT32
+    }
+}

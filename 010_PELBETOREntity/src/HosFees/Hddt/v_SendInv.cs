@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace PELBETOR.Entity.HosFees.Hddt
+{
+    /// <summary>
+    /// This is serialized by name, and WhenSaveThuchi is the default.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum v_SendInv
+    {
+        WhenSaveThuchi,
+
+        WhenPrintThuchi,
+
+        SendActiveByUser
+    }
+}

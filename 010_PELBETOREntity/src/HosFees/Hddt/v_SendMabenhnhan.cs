@@ -1,0 +1,19 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace PELBETOR.Entity.HosFees.Hddt
+{
+    /// <summary>
+    /// This is serialized by name. ByMabnMakb is a separate member, not a combination of the other
+    /// two.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum v_SendMabenhnhan
+    {
+        ByMabn,
+
+        ByMakb,
+
+        ByMabnMakb
+    }
+}

@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace PELBETOR.Entity.HosFees.Hddt
+{
+    /// <summary>
+    /// This is serialized by name. CaHai is a separate member, not a combination of the other two.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum v_ShowButtonSyncCuoiNgay
+    {
+        ByDateSYS,
+
+        ByNgayctThuchi,
+
+        CaHai
+    }
+}

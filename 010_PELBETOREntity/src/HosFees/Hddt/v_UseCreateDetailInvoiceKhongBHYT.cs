@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace PELBETOR.Entity.HosFees.Hddt
+{
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum v_UseCreateDetailInvoiceKhongBHYT
+    {
+        Co,
+
+        Khong
+    }
+}

@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace PELBETOR.Entity.HosFees.Hddt
+{
+    /// <summary>
+    /// This is serialized by name, and Co is the default.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum v_UsePhieuthutuinNhathuoc
+    {
+        Co,
+
+        Khong
+    }
+}

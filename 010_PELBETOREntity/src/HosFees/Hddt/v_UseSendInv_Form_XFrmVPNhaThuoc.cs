@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace PELBETOR.Entity.HosFees.Hddt
+{
+    /// <summary>
+    /// This is serialized by name, and NoUse is the default.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum v_UseSendInv_Form_XFrmVPNhaThuoc
+    {
+        NoUse,
+
+        Use
+    }
+}

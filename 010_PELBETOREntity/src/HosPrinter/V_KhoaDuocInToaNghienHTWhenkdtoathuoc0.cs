@@ -1,0 +1,18 @@
+namespace PELBETOR.Entity.HosPrinter
+{
+    /// <summary>
+    /// Co is 0 and the default.
+    /// </summary>
+    public enum V_KhoaDuocInToaNghienHTWhenkdtoathuoc0
+    {
+        /// <summary>
+        /// Có
+        /// </summary>
+        Co,
+
+        /// <summary>
+        /// Không
+        /// </summary>
+        Khong
+    }
+}

@@ -1,0 +1,28 @@
+#region
+
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using PELBETOR.Attributes;
+using PELBETOR.Entity.v._1._0.System;
+
+#endregion
+
+namespace PELBETOR.Entity.current
+{
+    /// <summary>
+    /// Key is numeric(1,0), so at most ten non-negative codes, 0 to 9.
+    /// </summary>
+    [Category("current")]
+    public class dmcapdo
+    {
+        public dmcapdo()
+        {
+        }
+
+        [Display(GroupName = "numeric(1,0)")]
+        public decimal capdo { get; set; }
+
+        [Display(GroupName = "varchar (255)")]
+        public string diengiai { get; set; }
+    }
+}

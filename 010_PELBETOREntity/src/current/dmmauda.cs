@@ -1,0 +1,20 @@
+using System.ComponentModel;
+
+namespace PELBETOR.Entity.current
+{
+    /// <summary>
+    /// The key is a single digit, 0 to 9. An unset key reads as 0.
+    /// </summary>
+    [Category("current")]
+    public class dmmauda
+    {
+        /* 
+                        numeric(1,0) */
+        [System.ComponentModel.DataAnnotations.Display(GroupName = "numeric(1,0)")]
+        public decimal mauda { get; set; }
+        /* 
+                        varchar (255) */
+        [System.ComponentModel.DataAnnotations.Display(GroupName = "varchar (255)")]
+        public string diengiai { get; set; }
+    }
+}

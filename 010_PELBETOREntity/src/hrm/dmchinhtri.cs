@@ -1,0 +1,23 @@
+using PELBETOR;
+
+namespace PELBETOR.Entity.hrm
+{
+	/// <summary>
+	/// Lookup list row: a code up to 20 characters and a name up to 255.
+	/// </summary>
+	[System.ComponentModel.Category("hrm")]
+    public class dmchinhtri 
+    {
+        public dmchinhtri()
+        {
+        }
+
+		[System.ComponentModel.DataAnnotations.Display(GroupName = "varchar (20)") ]
+		public string mact {get; set;} 
+
+		[System.ComponentModel.DataAnnotations.Display(GroupName = "varchar (255)") ]
+		public string tenct {get; set;} 
+
+    }
+
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using PELBETOR.CtrlDev;
+using PELBETOR.Common;
+using PELBETOR.Mitevik.Dental.Class;
+using PELBETOR.XControl;
+using PELBETOR.XForms.CtrlForm;
+
+namespace PELBETOR.Mitevik.Dental.Forms {
+    public partial class XFrmchandoan : XtraForm {
+        EntityEditV2 objEntity = null;
+        private Class.chandoan EDMTinh = new Class.chandoan();
+
+        public XFrmchandoan(Model.Mitevik.Dental.OnForm.Login login) {
+            InitializeComponent();
+            InitializeForm();
+            InitializeFormEvent();
+        }
+        private void InitializeForm() {
+            var op = new EntityEditV2Option() {
+                vLoadDataWhenShow = v_LoadDataWhenShow.TRUE
+            };
+            objEntity = new EntityEditV2(this.EDMTinh.GetType(), ClsPostgres.CmdOver.Current, this.chandoanBindingSource,
+                 this.layoutControl, this.xButton, this.gridData, this,xButtonImports, op);
+            // The table is checked before the controls, grid or data are set up.
+            objEntity.CheckPgTable();
+            objEntity.SetReadOnlyControl();
+            CtrlDev.ClsGridView.InitGridControl(gridData,objEntity.Type);
+
+            Dictionary<string, string> listCaptions = new Dictionary<string, string> {
+                {"Code","Mã số" },
+                {"diengiai" ,"Diễn giải" },
+                {"macdinh","Mặc định" }
+            };
+
+            gridData.changeCaption(listCaptions);
+            // Only the three captioned columns stay visible, in the dictionary's order.
+            gridData.SetVisibleTrueAndReIndex(listCaptions.Select(x => x.Key).ToArray());
+            // The grid is sorted by Code ascending.
+            gridData.AddSort("Code", DevExpress.Data.ColumnSortOrder.Ascending);
+        }
+        private void InitializeFormEvent() {
+            this.xButton.xAllButton_EvtClick += (sender, e) => {
+                try {
+                    switch (sender.xBtnClicked) {
+                        case v_xBtnClicked.Add:
+                            objEntity.SetAddNew();
+                            this.xButton.XButtonState = BtnStateEnum.Edit;
+                            objEntity.FocusControl(v_FocusControl.Add);
+                            break;
+                        case v_xBtnClicked.Edit:
+                            this.xButton.XButtonState = BtnStateEnum.Edit;
+                            objEntity.FocusControl(v_FocusControl.Edit);
+                            break;
+                        case v_xBtnClicked.Save:
+                            // A failed check returns before the final block, so the buttons stay
+                            // in Edit state and the fields stay editable for correction.
+                            if (objEntity.CheckIsEmptyPropertyClass().IsFasle()) {
+                                return;        }
+
+                            // XSaveEnum tells a new record from an edited one; only inserts are
+                            // checked for a duplicate primary key.
+                            if (this.xButton.XSaveEnum == BtnSaveEnum.Add) {
+                                // On a duplicate the method returns before the insert and keeps
+                                // Edit state.
+                                if (objEntity.IsDuplicateRecordByPrimaryKey()) {
+                                        return;
+                                }
+                                objEntity.InsertPg();
+                            }
+                            else if (this.xButton.XSaveEnum == BtnSaveEnum.Edit) {
+                                objEntity.UpdatePg();
+                            }
+
+                            this.xButton.XButtonState = BtnStateEnum.Normal;
+                            break;
+                        case v_xBtnClicked.Cancel:
+                            if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this)) {
+                                // The current record is set again after confirmation, and the
+                                // reload below discards the unsaved edits.
+                                objEntity.SetOidOfCurrent();
+                                this.xButton.XButtonState = BtnStateEnum.Normal;
+                            }
+                            break;
+                        case v_xBtnClicked.Delete:
+
+                            if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this)) {
+                                // The row is deleted in the database first; it is removed from the
+                                // grid only after DeletePg returns without throwing.
+                                objEntity.DeletePg();
+
+                                this.gridDataView.DeleteSelectedRows();
+                                this.xButton.XButtonState = BtnStateEnum.Normal;
+                            }
+                            break;
+                        case v_xBtnClicked.Exit:
+                            this.Dispose(true);
+                            this.Close();
+                            break;
+                        default:
+                            break;
+                    }
+                    // Exit is skipped here because the form has already been disposed and closed
+                    // above.
+                    if(sender.xBtnClicked != v_xBtnClicked.Exit) {
+                        if(sender.xBtnClicked == v_xBtnClicked.Cancel || sender.xBtnClicked == v_xBtnClicked.Save) {
+                            // Cancel and Save reload the data so the grid and bound fields show
+                            // stored values instead of the edited ones.
+                            objEntity.LoadData(-1L);
+                        }
+                        // Every action except Exit ends by making the fields read-only and locking
+                        // the grid again.
+                        objEntity.SetReadOnlyControl();
+                        objEntity.LockGridEdit();
+                    }
+                }
+                catch (Exception ex) {
+                    // Any exception is shown with the clicked button's text in bold, and the form
+                    // stays open.
+                    XMsgBox.Error(@"Lỗi thao tác {0}".toVFormat(sender.Button.Text.ToHTMLBold()), ex);
+                }
+            };
+        }
+    }
+
+}

@@ -1,0 +1,11 @@
+using PELBETOR.Common;
+using System.Windows.Forms;
+using PELBETOR.Mitevik.HealthStations.Entities;
+
+namespace PELBETOR.Mitevik.Dental
+{
+    /// <summary>
+    /// covid has only an empty constructor and holds no members.
+    /// </summary>
+    public class covid { public covid() { } }
+}

@@ -1,0 +1,43 @@
+namespace PELBETOR.Mitevik.F0.Forms
+{
+    partial class XFrmDataset
+    {
+        private System.ComponentModel.IContainer components = null;
+        private DevExpress.XtraTab.XtraTabControl xtraTabControl;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.xtraTabControl = new DevExpress.XtraTab.XtraTabControl();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // xtraTabControl
+            // 
+            this.xtraTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xtraTabControl.Location = new System.Drawing.Point(0, 0);
+            this.xtraTabControl.Name = "xtraTabControl";
+            this.xtraTabControl.Size = new System.Drawing.Size(800, 450);
+            this.xtraTabControl.TabIndex = 0;
+            // 
+            // XFrmDataset
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Controls.Add(this.xtraTabControl);
+            this.Name = "XFrmDataset";
+            this.Text = "Chọn sheet dữ liệu";
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl)).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using PELBETOR.Common;
+
+namespace PELBETOR.Entity.Hrm.v2
+{
+    /// <summary>
+    /// PELBETOR.Entity.Hrm.v2.dmquanham
+    /// </summary>
+    [PELBETORAttributeOfClass(SchemaName = "hrm")]
+    public class dmquanham
+    {
+        /// <summary>
+        /// Lookup row with a 20-character code maquanham. The column tenquanham is described as
+        /// nvarchar but is mapped as varchar with length 255. No field is marked as primary key, so
+        /// duplicate codes are not prevented here.
+        /// </summary>
+        public dmquanham() { }
+        /// <summary>
+        /// 
+        /// Bảng: dmquanham
+        /// 
+        /// COLUMNNAME: maquanham
+        /// DataType: varchar
+        /// Khóa chính: False
+        /// Cho phép NULL: True
+        /// Độ dài: 20
+        /// </summary>
+        [PELBETORAttribute(
+            vdata_type = v_Data_type.v_varchar,
+            character_maximum_length_option = 20)]
+        public String    maquanham { get; set; }
+        /// <summary>
+        /// 
+        /// Bảng: dmquanham
+        /// 
+        /// COLUMNNAME: tenquanham
+        /// DataType: nvarchar
+        /// Khóa chính: False
+        /// Cho phép NULL: True
+        /// Độ dài: 255
+        /// </summary>
+        [PELBETORAttribute(
+            vdata_type = v_Data_type.v_varchar,
+            character_maximum_length_option = 255)]
+        public String    tenquanham { get; set; }
+    }
+}

@@ -1,0 +1,44 @@
+using PELBETOR.Common;
+using PELBETOR.Entity;
+using System;
+namespace PELBETOR.Entity.Hrm.v2
+{
+    /// <summary>
+    /// Record of the hrm schema with nullable columns.
+    /// </summary>
+    [PELBETOR.Common.PELBETORAttributeOfClass(SchemaName = "hrm")]
+    public class qtkhenthuong
+    {
+        public qtkhenthuong()
+        {
+        }
+        [PELBETOR.Common.PELBETORAttribute(vdata_type = PELBETOR.Common.v_Data_type.Decimal, numeric_precision_option = 32, numeric_scale_option = 0)]
+        public Nullable<decimal> id
+        {
+            get;
+            set;
+        }
+        /// <summary>
+        /// Unlike manv in the other records, no maximum length is given here, so the 20-character
+        /// limit does not apply.
+        /// </summary>
+        [PELBETOR.Common.PELBETORAttribute(vdata_type = PELBETOR.Common.v_Data_type.String)]
+        public string manv
+        {
+            get;
+            set;
+        }
+        [PELBETOR.Common.PELBETORAttribute(vdata_type = PELBETOR.Common.v_Data_type.String, character_maximum_length_option = 20)]
+        public string madv
+        {
+            get;
+            set;
+        }
+        [PELBETOR.Common.PELBETORAttribute(vdata_type = PELBETOR.Common.v_Data_type.String, character_maximum_length_option = 20)]
+        public string madvcha
+        {
+            get;
+            set;
+        }
+    }
+}
