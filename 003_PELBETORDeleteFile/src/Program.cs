@@ -170,7 +170,7 @@ namespace PELBETOR.DeleteFile
                 bat.WriteLine(")");
                 // The executable is deleted only after the loop ends, because a running image
                 // cannot be removed.
-                bat.WriteLine("Del \"" + Process.GetCurrentProcess().MainModule.FileName + "\"");
+                bat.WriteLine("Del \"" + System.Reflection.Assembly.GetExecutingAssembly().Location + "\"");
             }
 
             // After the script returns, cmd deletes the script file too, so nothing is left in the

@@ -87,8 +87,8 @@ namespace PELBETOR.ReplaceFile
                         if (System.IO.File.Exists(oldFile))
                         {
                             WriteLog(string.Format("Khởi chạy tập tin [{0}]", oldFile));
-                            // Quotes the path so a location with spaces starts as one file name.
-                            System.Diagnostics.Process.Start("\"" + oldFile + "\"", agrument);
+                            // The path is passed whole as the file name, so a location with spaces starts as one file.
+                            System.Diagnostics.Process.Start(oldFile, agrument);
                         }
                     }
                 }
@@ -103,7 +103,7 @@ namespace PELBETOR.ReplaceFile
         /// </summary>
         private static void WriteLog(string strLogText)
         {
-            string exeFile = (new FileInfo(Process.GetCurrentProcess().MainModule.FileName)).Name;
+            string exeFile = (new FileInfo(System.Reflection.Assembly.GetExecutingAssembly().Location)).Name;
             DateTime dtNow = DateTime.Now;
             string logFileName =
                 exeFile + "_" +
@@ -113,7 +113,7 @@ namespace PELBETOR.ReplaceFile
 
             string logFilePath =
                 Path.Combine(
-                    (new FileInfo(Process.GetCurrentProcess().MainModule.FileName)).DirectoryName,
+                    (new FileInfo(System.Reflection.Assembly.GetExecutingAssembly().Location)).DirectoryName,
                     logFileName);
             StreamWriter log = new StreamWriter(logFilePath, true, System.Text.Encoding.Unicode);
 

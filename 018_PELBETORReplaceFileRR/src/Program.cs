@@ -124,8 +124,8 @@ namespace PELBETOR.ReplaceFileRR
             if (File.Exists(runFileAfterCopied.PathOld))
             {
                 WriteLog("Running...");
-                // Quoting the path keeps file names with spaces as a single executable path.
-                Process.Start($"\"{runFileAfterCopied.PathOld}\"", runFileAfterCopied.ArgumentsRunPathNew ?? "");
+                // The path is passed whole as the file name, so names with spaces stay one executable path.
+                Process.Start(runFileAfterCopied.PathOld, runFileAfterCopied.ArgumentsRunPathNew ?? "");
                 WriteLog("Runned..");
             }
             WriteLog("Deleting File config...");
@@ -150,7 +150,7 @@ namespace PELBETOR.ReplaceFileRR
         /// </summary>
         private static void WriteLog(string strLogText)
         {
-            String pathApp = Process.GetCurrentProcess().MainModule.FileName;
+            String pathApp = System.Reflection.Assembly.GetExecutingAssembly().Location;
             var fileName = System.IO.Path.GetFileName(pathApp);
 
             var now = DateTime.Now;
