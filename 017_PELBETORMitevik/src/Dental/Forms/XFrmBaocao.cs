@@ -89,7 +89,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.Them:
+                        case v_xBtnClicked.btnThem:
                             // The report range is read from both editors as they stand; no check
                             // here that the start date is before the end date, and DateTime
                             // includes any time part the editor holds.
@@ -126,7 +126,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
 
                             break;
 
-                        case v_xBtnClicked.Thoat:
+                        case v_xBtnClicked.btnThoat:
                             // Releases the components before closing the form; the form is not
                             // meant to be reused after the close button.
                             Dispose(true);

@@ -77,57 +77,57 @@ namespace PELBETOR.Mitevik.Dental.Forms
                     long lon_OID = -1;
                     switch ((v_xBtnClicked)sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.CtrThem:
+                        case v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            xButton.XButtonState = BtnStateEnum.Other;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.FocusControlFirst);
                             break;
 
-                        case v_xBtnClicked.CtrSua:
-                            xButton.XButtonState = BtnStateEnum.Other;
+                        case v_xBtnClicked.btnSua:
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.FocusControlLast);
                             break;
 
-                        case v_xBtnClicked.CtrLuu:
+                        case v_xBtnClicked.btnLuu:
                             // Returning here exits the whole handler, so the read-only and
                             // grid-lock steps after the switch are skipped and the form stays in
                             // edit state for the user to correct the input.
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle()) { return; }
                             objEntity.CurrentAs<Entity.Smscenter.RooDb.dmtemplates>().IsNotNull();
-                            if ((BtnSaveEnum)xButton.XSaveEnum == BtnSaveEnum.Add)
+                            if ((BtnSaveEnum)xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
                             {
                                 // A duplicate key returns before inserting, which also keeps the
                                 // form in edit state.
                                 if (objEntity.IsDuplicateRecordByPrimaryKey()) { return; }
                                 lon_OID = objEntity.InsertPg();
                             }
-                            else if ((BtnSaveEnum)xButton.XSaveEnum == BtnSaveEnum.Edit)
+                            else if ((BtnSaveEnum)xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
                             {
                                 lon_OID = objEntity.UpdatePg();
                             }
-                            xButton.XButtonState = BtnStateEnum.ShowButtonEdit;
+                            xButton.XButtonState = BtnStateEnum.Xem;
                             break;
 
-                        case v_xBtnClicked.CtrBoQua:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.ShowButtonEdit;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
 
-                        case v_xBtnClicked.CtrXoa:
+                        case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 objEntity.DeletePg();
                                 // The grid rows are removed right after the database delete, so
                                 // the list matches without a reload.
                                 gridDataView.DeleteSelectedRows();
-                                xButton.XButtonState = BtnStateEnum.ShowButtonEdit;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
 
-                        case v_xBtnClicked.CtrDong:
+                        case v_xBtnClicked.btnThoat:
                             Dispose(true);
                             Close();
                             break;
@@ -135,9 +135,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
                     }
                     // Close has already run for this button, so the form's controls must not be
                     // touched afterwards.
-                    if (sender.xBtnClicked != v_xBtnClicked.CtrDong)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
-                        if ((v_xBtnClicked)sender.xBtnClicked == v_xBtnClicked.CtrBoQua || (v_xBtnClicked)sender.xBtnClicked == v_xBtnClicked.CtrLuu)
+                        if ((v_xBtnClicked)sender.xBtnClicked == v_xBtnClicked.btnBoqua || (v_xBtnClicked)sender.xBtnClicked == v_xBtnClicked.btnLuu)
                         {
                             // After Save or Cancel the grid is reloaded around lon_OID. Cancel
                             // always passes -1, and so does a Save whose mode is neither Add nor

@@ -88,69 +88,69 @@ namespace PELBETOR.Mitevik.Dental.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.Them:
+                        case v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            xButton.XButtonState = BtnStateEnum.AddNew;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.FocusFirst);
                             break;
-                        case v_xBtnClicked.Sua:
+                        case v_xBtnClicked.btnSua:
                             // Edit uses the same button state as Add, and the save step then tells
                             // an insert from an update by XSaveEnum. Focus moves to the second
                             // editor, not the first.
-                            xButton.XButtonState = BtnStateEnum.AddNew;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.FocusSecond);
                             break;
-                        case v_xBtnClicked.Luu:
+                        case v_xBtnClicked.btnLuu:
                             // A required field left empty ends the handler before anything is
                             // written, so the editors stay in edit mode.
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle()) return;
 
                             objEntity.CurrentAs<dmtemplates>().IsNotNull();
-                            if (xButton.XSaveEnum == BtnSaveEnum.Insert)
+                            if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
                             {
                                 // A new record whose primary key is already present stops the save
                                 // before any insert; an update skips this test.
                                 if (objEntity.IsDuplicateRecordByPrimaryKey()) return;
                                 objEntity.InsertPg();
                             }
-                            else if (xButton.XSaveEnum == BtnSaveEnum.Update)
+                            else if (xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
                                 objEntity.UpdatePg();
-                            xButton.XButtonState = BtnStateEnum.DoEventCommand;
+                            xButton.XButtonState = BtnStateEnum.Xem;
                             break;
-                        case v_xBtnClicked.BoQua:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 // Cancel goes back to the current record's stored values; it
                                 // happens only once the user confirms in the prompt.
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.DoEventCommand;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.Xoa:
+                        case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 // The row goes from the database first and from the grid second,
                                 // so if the delete throws, the grid still matches the table.
                                 objEntity.DeletePg();
                                 gridDataView.DeleteSelectedRows();
-                                xButton.XButtonState = BtnStateEnum.DoEventCommand;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.Thoat:
+                        case v_xBtnClicked.btnThoat:
                             Dispose(true);
                             Close();
                             break;
-                        case v_xBtnClicked.ChonHoaDon:
+                        case v_xBtnClicked.btnChon:
                             break;
                     }
                     // Close is skipped here because the form has already been disposed and closed
                     // by then.
-                    if (sender.xBtnClicked != v_xBtnClicked.Thoat)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
                         // Only Save and Cancel reload the list, and they reload it before the
                         // editors are locked again, so the grid shows what is stored. Add and Edit
                         // skip the reload so the record being typed is not replaced.
-                        if (sender.xBtnClicked == v_xBtnClicked.Luu || sender.xBtnClicked == v_xBtnClicked.BoQua)
+                        if (sender.xBtnClicked == v_xBtnClicked.btnLuu || sender.xBtnClicked == v_xBtnClicked.btnBoqua)
                             objEntity.LoadData(-1);
                         objEntity.SetReadOnlyControl();
                         objEntity.LockGridEdit();
@@ -253,7 +253,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -314,7 +314,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.DoEventCommand;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -410,7 +410,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButtonImports
             // 
-            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButtonImports.Location = new System.Drawing.Point(95, 58);
             this.xButtonImports.Margin = new System.Windows.Forms.Padding(0);
             this.xButtonImports.Name = "xButtonImports";
@@ -470,7 +470,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButtonImports.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButtonImports.xBtnXoaImage")));
             this.xButtonImports.xBtnXoaText = "Cập nhật nhật vào hệ thống";
             this.xButtonImports.xBtnXoaVisible = true;
-            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.DoEventCommand;
+            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -481,7 +481,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new System.Drawing.Size(731, 20);
             this.xChooseFile.TabIndex = 11;
-            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.File;
+            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = null;
             this.xChooseFile.xOpenDirVisible = false;

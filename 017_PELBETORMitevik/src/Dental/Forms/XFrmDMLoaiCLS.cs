@@ -63,22 +63,22 @@ namespace PELBETOR.Mitevik.Dental.Forms
                    {
                        switch (sender.xBtnClicked)
                        {
-                           case v_xBtnClicked.NEW:
+                           case v_xBtnClicked.btnThem:
                                {
                                    objEntity.SetAddNew();
-                                   xButton.XButtonState = BtnStateEnum.ADD;
+                                   xButton.XButtonState = BtnStateEnum.Sua;
                                    objEntity.FocusControl(v_FocusControl.AddNew);
                                    break;
                                }
-                           case v_xBtnClicked.SEDIT:
+                           case v_xBtnClicked.btnSua:
                                {
                                    // Editing uses the same button state as adding, so SAVE and
                                    // CANCEL become available.
-                                   xButton.XButtonState = BtnStateEnum.ADD;
+                                   xButton.XButtonState = BtnStateEnum.Sua;
                                    objEntity.FocusControl(v_FocusControl.Edit);
                                    break;
                                }
-                           case v_xBtnClicked.SAVE:
+                           case v_xBtnClicked.btnLuu:
                                {
 							       // Returning here skips the reload and lock below, so the
 							       // editors stay open and the user can correct the entry.
@@ -90,7 +90,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
 
                                    // XSaveEnum tells whether SAVE follows NEW or SEDIT, which
                                    // picks insert or update.
-                                   if (xButton.XSaveEnum == BtnSaveEnum.ADD)
+                                   if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
 								   {
 								       // The duplicate key check runs only for new records. An
 								       // edit keeps its existing key, so it goes straight to
@@ -105,25 +105,25 @@ namespace PELBETOR.Mitevik.Dental.Forms
 
 								       objEntity.InsertPg();
 								   }
-								   else if (xButton.XSaveEnum == BtnSaveEnum.EDIT)
+								   else if (xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
 								   {
 								       objEntity.UpdatePg();
 								   }
-								   xButton.XButtonState = BtnStateEnum.INIT;
+								   xButton.XButtonState = BtnStateEnum.Sua;
                                    break;
                                }
-                           case v_xBtnClicked.CANCEL:
+                           case v_xBtnClicked.btnBoqua:
                                {
                                    if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                                    {
                                        // This restores the current row from its stored values,
                                        // discarding the unsaved changes.
                                        objEntity.SetOidOfCurrent();
-                                       xButton.XButtonState = BtnStateEnum.INIT;
+                                       xButton.XButtonState = BtnStateEnum.Sua;
                                    }
                                    break;
                                }
-                           case v_xBtnClicked.DELETE:
+                           case v_xBtnClicked.btnXoa:
                                {
                                    if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                                    {
@@ -131,11 +131,11 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                        // The row leaves the grid only after DeletePg returns. If
                                        // the delete throws, the grid still matches the database.
                                        gridDataView.DeleteSelectedRows();
-                                       xButton.XButtonState = BtnStateEnum.INIT;
+                                       xButton.XButtonState = BtnStateEnum.Sua;
                                    }
                                    break;
                                }
-                           case v_xBtnClicked.CLOSE:
+                           case v_xBtnClicked.btnThoat:
                                {
                                    Dispose(true);
                                    Close();
@@ -146,9 +146,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
                        // CLOSE has already disposed the form, so its controls must not be touched
                        // after it. Every other button ends by locking the editors and the grid
                        // again.
-                       if (sender.xBtnClicked != v_xBtnClicked.CLOSE)
+                       if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                        {
-                            if (sender.xBtnClicked == v_xBtnClicked.CANCEL || sender.xBtnClicked == v_xBtnClicked.SAVE)
+                            if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu)
                             {
                                 // Only SAVE and CANCEL reload from the database, so the grid shows
                                 // the stored rows rather than the unsaved edits.

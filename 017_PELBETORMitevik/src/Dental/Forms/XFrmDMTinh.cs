@@ -55,22 +55,22 @@ namespace PELBETOR.Mitevik.Dental.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.xThem:
+                        case v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            xButton.XButtonState = BtnStateEnum.ON;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.FocusFormActive);
                             break;
-                        case v_xBtnClicked.xSua:
-                            xButton.XButtonState = BtnStateEnum.ON;
+                        case v_xBtnClicked.btnSua:
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.FocusXTraGridControl);
                             break;
-                        case v_xBtnClicked.xLuu:
+                        case v_xBtnClicked.btnLuu:
                             // Returning here leaves the buttons ON, so the user can correct the
                             // empty field and press save again.
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle()) return;
                             var obj = objEntity.CurrentAs<dmtemplates>().IsNotNull();
 
-                            if (xButton.XSaveEnum == BtnSaveEnum.New)
+                            if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
                             {
                                 // Only a new record is checked for a duplicate key; an edit goes
                                 // straight to the update.
@@ -78,22 +78,22 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                     return;
                                 objEntity.InsertPg();
                             }
-                            else if (xButton.XSaveEnum == BtnSaveEnum.Edit)
+                            else if (xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
                             {
                                 objEntity.UpdatePg();
                             }
-                            xButton.XButtonState = BtnStateEnum.OFF;
+                            xButton.XButtonState = BtnStateEnum.Xem;
                             break;
-                        case v_xBtnClicked.xBoQua:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 // Cancel moves the current row back by its oid before the reload
                                 // below replaces the unsaved edits.
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.OFF;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.xXoa:
+                        case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 // The row is deleted in the database first and only then removed
@@ -101,10 +101,10 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 // stays visible.
                                 objEntity.DeletePg();
                                 gridDataView.DeleteSelectedRows();
-                                xButton.XButtonState = BtnStateEnum.OFF;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.xThoat:
+                        case v_xBtnClicked.btnThoat:
                             // Close skips the trailing block, because the form and its controls
                             // are gone after Dispose.
                             Dispose(true);
@@ -115,12 +115,12 @@ namespace PELBETOR.Mitevik.Dental.Forms
                     // Every button except close reaches this block, even when save returned early
                     // on an empty field or a duplicate key, so the controls are set back to
                     // read-only and the grid is locked again.
-                    if (sender.xBtnClicked != v_xBtnClicked.xThoat)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
                         // Only cancel and save reload the grid; the -1 argument is passed as it
                         // stands. Add and edit skip the reload so the row being entered stays on
                         // screen.
-                        if (sender.xBtnClicked == v_xBtnClicked.xBoQua || sender.xBtnClicked == v_xBtnClicked.xLuu)
+                        if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu)
                             objEntity.LoadData(-1);
                         objEntity.SetReadOnlyControl();
                         objEntity.LockGridEdit();

@@ -100,7 +100,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.NONE;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -161,9 +161,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.BTN_LUU;
-            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.NONE;
-            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.NONE;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
+            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
+            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
             // pnlFill
             // 
@@ -267,7 +267,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButtonImports
             // 
-            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.NONE;
+            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButtonImports.Location = new System.Drawing.Point(75, 58);
             this.xButtonImports.Margin = new System.Windows.Forms.Padding(0);
             this.xButtonImports.Name = "xButtonImports";
@@ -327,9 +327,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButtonImports.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButtonImports.xBtnXoaImage")));
             this.xButtonImports.xBtnXoaText = "Cập nhật nhật vào hệ thống";
             this.xButtonImports.xBtnXoaVisible = true;
-            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.BTN_LUU;
-            this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.NONE;
-            this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.NONE;
+            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
+            this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
+            this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
             // xChooseFile
             // 
@@ -338,7 +338,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new System.Drawing.Size(596, 20);
             this.xChooseFile.TabIndex = 11;
-            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.File;
+            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = null;
             this.xChooseFile.xOpenDirVisible = false;

@@ -83,24 +83,24 @@ namespace PELBETOR.Mitevik.Dental.Forms
                         #region CASE
                         
                         #region BTN THEM
-                        case v_xBtnClicked.BTN_THEM:
+                        case v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            xButton.XButtonState = XControl.BtnStateEnum.BTN_THEM;
+                            xButton.XButtonState = XControl.BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.gridData);
                             break;
                         #endregion
 
                         #region BTN SUA
-                        case v_xBtnClicked.BTN_SUA:
+                        case v_xBtnClicked.btnSua:
                             // Edit reuses the add button state, but XSaveEnum decides at save time
                             // whether an insert or an update runs.
-                            xButton.XButtonState = XControl.BtnStateEnum.BTN_THEM;
+                            xButton.XButtonState = XControl.BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.detailInformation);
                             break;
                         #endregion
 
                         #region BTN LUU
-                        case v_xBtnClicked.BTN_LUU:
+                        case v_xBtnClicked.btnLuu:
                             // Save stops here when a required property is empty, leaving the form
                             // in edit state with the entered values kept.
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle())
@@ -109,7 +109,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                             }
                             var CurrentData = objEntity.CurrentAs<dmtemplates>().IsNotNull();
 
-                            if (xButton.XSaveEnum == XControl.BtnSaveEnum.BTN_LUU_THEM)
+                            if (xButton.XSaveEnum == XControl.BtnSaveEnum.SaveAsNew)
                             {
                                 // A new record whose primary key already exists stops the save;
                                 // the form stays in add mode so the user can change the code.
@@ -119,28 +119,28 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 }
                                 objEntity.InsertPg();
                             }
-                            else if (xButton.XSaveEnum == XControl.BtnSaveEnum.BTN_LUU_SUA)
+                            else if (xButton.XSaveEnum == XControl.BtnSaveEnum.SaveAsEdit)
                             {
                                 objEntity.UpdatePg();
                             }
-                            xButton.XButtonState = XControl.BtnStateEnum.BTN_LUU;
+                            xButton.XButtonState = XControl.BtnStateEnum.Xem;
                             break;
                         #endregion
 
                         #region BTN BO QUA
-                        case v_xBtnClicked.BTN_BO_QUA:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 // Cancel moves the binding back to the current row's stored values
                                 // before the reload below.
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = XControl.BtnStateEnum.BTN_LUU;
+                                xButton.XButtonState = XControl.BtnStateEnum.Xem;
                             }
                             break;
                         #endregion
 
                         #region BTN XOA
-                        case v_xBtnClicked.BTN_XOA:
+                        case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 // The row is deleted in the database first, then removed from the
@@ -148,12 +148,12 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 // shows the row.
                                 objEntity.DeletePg();
                                 gridDataView.DeleteSelectedRows();
-                                xButton.XButtonState = XControl.BtnStateEnum.BTN_LUU;
+                                xButton.XButtonState = XControl.BtnStateEnum.Xem;
                             }
                             break;
                         #endregion
 
-                        case v_xBtnClicked.BTN_DROP_DOWN_CHON:
+                        case v_xBtnClicked.btnChon:
                             DataTable dtxa = CmdPgSQL.GetDataTable("SELECT * FROM danhmuc.dmhanhchinh");
                             if (dtxa.IsRowCountGreater0())
                             {
@@ -230,7 +230,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 }
                             }
                             break;
-                        case v_xBtnClicked.BTN_THOAT:
+                        case v_xBtnClicked.btnThoat:
                             Dispose(true);
                             this.Close();
                             break;
@@ -239,11 +239,11 @@ namespace PELBETOR.Mitevik.Dental.Forms
                     }
                     // Closing skips the refresh below because the form is already disposed; every
                     // other button ends with the editors read-only and grid editing locked again.
-                    if (sender.xBtnClicked != v_xBtnClicked.BTN_THOAT)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
                         // Only save and cancel reload from the database, so edits are replaced by
                         // stored values and a new row shows with its saved key.
-                        if (sender.xBtnClicked == v_xBtnClicked.BTN_BO_QUA || sender.xBtnClicked == v_xBtnClicked.BTN_LUU)
+                        if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu)
                             objEntity.LoadData();
 
                         objEntity.SetReadOnlyControl();

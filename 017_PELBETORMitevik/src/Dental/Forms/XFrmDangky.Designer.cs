@@ -385,7 +385,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // xButtonDanhsach
             // 
-            this.xButtonDanhsach.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.InWord;
+            this.xButtonDanhsach.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButtonDanhsach.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButtonDanhsach.Location = new System.Drawing.Point(2, 2);
             this.xButtonDanhsach.Margin = new System.Windows.Forms.Padding(0);
@@ -447,8 +447,8 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             this.xButtonDanhsach.xBtnXoaText = "Xóa";
             this.xButtonDanhsach.xBtnXoaVisible = false;
             this.xButtonDanhsach.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
-            this.xButtonDanhsach.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.BoQuaNoRefrestTable;
-            this.xButtonDanhsach.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.LuuNoRefrestTable;
+            this.xButtonDanhsach.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
+            this.xButtonDanhsach.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
             // xgrpDangky
             // 
@@ -1371,7 +1371,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.InWord;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 20);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -1433,8 +1433,8 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = false;
             this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
-            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.BoQuaNoRefrestTable;
-            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.LuuNoRefrestTable;
+            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
+            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
             // sepButton
             // 

@@ -197,13 +197,13 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 				int i = 1;
 				try {
 					switch (sender.xBtnClicked) {
-						case v_xBtnClicked.Them:
+						case v_xBtnClicked.btnThem:
 							StateForm = v_StateForm.Them;
 							break;
-						case v_xBtnClicked.Sua:
+						case v_xBtnClicked.btnSua:
 							StateForm = v_StateForm.Sua;
 							break;
-						case v_xBtnClicked.Luu:
+						case v_xBtnClicked.btnLuu:
 							if(CheckSave().IsFasle()) return;
 							// The test grid's list becomes the customer's order list. Every order
 							// then gets the customer code and each lookup registered through
@@ -235,12 +235,12 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 							dmkhachhangBindingSource.ResetCurrentItem();
 							StateForm = v_StateForm.Xem;
 							break;
-						case v_xBtnClicked.BoQua:
+						case v_xBtnClicked.btnBoqua:
 							if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this)) {
 								StateForm = v_StateForm.Xem;
 							}
 							break;
-						case v_xBtnClicked.InAn:
+						case v_xBtnClicked.btnInan:
 							var drkh = CurKhachhang.CreatePrinter();
 							var dr = ClsGridView.GetFocusedRow<ServiceOrder>(gridCLSDV);
 							// Both print paths use the focused test row, so a row must be focused
@@ -257,7 +257,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 							}
 						
 							break;
-						case v_xBtnClicked.InBTC:
+						case v_xBtnClicked.btnInBTC:
 							var drBTC = CurKhachhang.CreatePrinter();
 							var drkhBTC = ClsGridView.GetFocusedRow<ServiceOrder>(gridCLSDV);
 							drBTC.ketqua = drkhBTC.CreatePrinter();
@@ -273,12 +273,12 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 								CmdPgSQL.ExecuteSQL($"UPDATE phatsinh.psdichvu SET trangthai={i} WHERE oid={drkhBTC.ObjectId}");
 							}
 							break;
-						case v_xBtnClicked.InWord:
+						case v_xBtnClicked.btnWord:
 							var dr1 = new dmkhachhang().CreatePrinter();
 							dr1.QR = CreateQR();
 							PrinterEmpty.Preview(dr1);
 							break;
-						case v_xBtnClicked.Thoat:
+						case v_xBtnClicked.btnThoat:
 							// Dispose runs before Close, since Close is still called on the
 							// disposed form.
 							Dispose(true);
@@ -298,7 +298,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 			xButtonDanhsach.xAllButton_EvtClick += (sender,e) => {
 				try {
 					switch (sender.xBtnClicked) {
-						case v_xBtnClicked.Tadaydenngay:
+						case v_xBtnClicked.btnXem:
 							// The current customer is cleared before the list is reloaded, so no
 							// stale customer stays bound to the editors. A default test code
 							// limits the list to that test.

@@ -47,16 +47,16 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             this.xButton.xAllButton_EvtClick += (sender, e) => {
                 try {
                     switch (sender.xBtnClicked) {
-                        case v_xBtnClicked.Add:
+                        case v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            this.xButton.XButtonState = BtnStateEnum.Edit;
+                            this.xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.Add);
                             break;
-                        case v_xBtnClicked.Edit:
-                            this.xButton.XButtonState = BtnStateEnum.Edit;
+                        case v_xBtnClicked.btnSua:
+                            this.xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.Edit);
                             break;
-                        case v_xBtnClicked.Save:
+                        case v_xBtnClicked.btnLuu:
                             // A failed check returns before the final block, so the buttons stay
                             // in Edit state and the fields stay editable for correction.
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle()) {
@@ -64,7 +64,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 
                             // XSaveEnum tells a new record from an edited one; only inserts are
                             // checked for a duplicate primary key.
-                            if (this.xButton.XSaveEnum == BtnSaveEnum.Add) {
+                            if (this.xButton.XSaveEnum == BtnSaveEnum.SaveAsNew) {
                                 // On a duplicate the method returns before the insert and keeps
                                 // Edit state.
                                 if (objEntity.IsDuplicateRecordByPrimaryKey()) {
@@ -72,21 +72,21 @@ namespace PELBETOR.Mitevik.Dental.Forms {
                                 }
                                 objEntity.InsertPg();
                             }
-                            else if (this.xButton.XSaveEnum == BtnSaveEnum.Edit) {
+                            else if (this.xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit) {
                                 objEntity.UpdatePg();
                             }
 
-                            this.xButton.XButtonState = BtnStateEnum.Normal;
+                            this.xButton.XButtonState = BtnStateEnum.Sua;
                             break;
-                        case v_xBtnClicked.Cancel:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this)) {
                                 // The current record is set again after confirmation, and the
                                 // reload below discards the unsaved edits.
                                 objEntity.SetOidOfCurrent();
-                                this.xButton.XButtonState = BtnStateEnum.Normal;
+                                this.xButton.XButtonState = BtnStateEnum.Sua;
                             }
                             break;
-                        case v_xBtnClicked.Delete:
+                        case v_xBtnClicked.btnXoa:
 
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this)) {
                                 // The row is deleted in the database first; it is removed from the
@@ -94,10 +94,10 @@ namespace PELBETOR.Mitevik.Dental.Forms {
                                 objEntity.DeletePg();
 
                                 this.gridDataView.DeleteSelectedRows();
-                                this.xButton.XButtonState = BtnStateEnum.Normal;
+                                this.xButton.XButtonState = BtnStateEnum.Sua;
                             }
                             break;
-                        case v_xBtnClicked.Exit:
+                        case v_xBtnClicked.btnThoat:
                             this.Dispose(true);
                             this.Close();
                             break;
@@ -106,8 +106,8 @@ namespace PELBETOR.Mitevik.Dental.Forms {
                     }
                     // Exit is skipped here because the form has already been disposed and closed
                     // above.
-                    if(sender.xBtnClicked != v_xBtnClicked.Exit) {
-                        if(sender.xBtnClicked == v_xBtnClicked.Cancel || sender.xBtnClicked == v_xBtnClicked.Save) {
+                    if(sender.xBtnClicked != v_xBtnClicked.btnThoat) {
+                        if(sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu) {
                             // Cancel and Save reload the data so the grid and bound fields show
                             // stored values instead of the edited ones.
                             objEntity.LoadData(-1L);

@@ -49,53 +49,53 @@ namespace PELBETOR.Mitevik.Dental.Forms
                     long oid = -1;
                     switch (sender.xBtnClicked)
                     {
-                        case PELBETOR.XControl.v_xBtnClicked.Add:
+                        case PELBETOR.XControl.v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Edit;
+                            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Sua;
                             objEntity.FocusControl(XForms.CtrlForm.v_FocusControl.FirstControl);
                             break;
-                        case PELBETOR.XControl.v_xBtnClicked.Edit:
-                            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Edit;
+                        case PELBETOR.XControl.v_xBtnClicked.btnSua:
+                            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Sua;
                             objEntity.FocusControl(XForms.CtrlForm.v_FocusControl.LastControl);
                             break;
-                        case PELBETOR.XControl.v_xBtnClicked.Save:                            
+                        case PELBETOR.XControl.v_xBtnClicked.btnLuu:                            
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle()) { return; }
-                            if (this.xButton.XSaveEnum == PELBETOR.XControl.BtnSaveEnum.Insert)
+                            if (this.xButton.XSaveEnum == PELBETOR.XControl.BtnSaveEnum.SaveAsNew)
                             {
                                 if (objEntity.IsDuplicateRecordByPrimaryKey()) { return; }
                                 oid = objEntity.InsertPg();
                             }
-                            else if (this.xButton.XSaveEnum == PELBETOR.XControl.BtnSaveEnum.Update)
+                            else if (this.xButton.XSaveEnum == PELBETOR.XControl.BtnSaveEnum.SaveAsEdit)
                             {
                                 oid = objEntity.UpdatePg();
                             }                            
-                            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Default;
+                            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
                             break;
-                        case PELBETOR.XControl.v_xBtnClicked.Cancel:
+                        case PELBETOR.XControl.v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 oid = objEntity.OidOfCurrent;
-                                this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Default;
+                                this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
                             }                            
                             break;
-                        case PELBETOR.XControl.v_xBtnClicked.Delete:
+                        case PELBETOR.XControl.v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 objEntity.DeletePg();        
                                 this.gridDataView.DeleteSelectedRows();
-                                this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Default;
+                                this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
                             }                            
                             break;
-                        case PELBETOR.XControl.v_xBtnClicked.Close:
+                        case PELBETOR.XControl.v_xBtnClicked.btnThoat:
                             this.Dispose(true);
                             this.Close();
                             break;
                         default:
                             break;
                     }
-                    if (sender.xBtnClicked != PELBETOR.XControl.v_xBtnClicked.Close) 
+                    if (sender.xBtnClicked != PELBETOR.XControl.v_xBtnClicked.btnThoat) 
                     {
-                        if (sender.xBtnClicked == PELBETOR.XControl.v_xBtnClicked.Cancel || sender.xBtnClicked == PELBETOR.XControl.v_xBtnClicked.Save) 
+                        if (sender.xBtnClicked == PELBETOR.XControl.v_xBtnClicked.btnBoqua || sender.xBtnClicked == PELBETOR.XControl.v_xBtnClicked.btnLuu) 
                         {
                             objEntity.LoadData(oid);
                         }
@@ -215,7 +215,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -276,9 +276,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Default;
-            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.Default;
-            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.Default;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
+            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
+            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
             // pnlFill
             // 
@@ -410,7 +410,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButtonImports
             // 
-            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButtonImports.Location = new System.Drawing.Point(92, 58);
             this.xButtonImports.Margin = new System.Windows.Forms.Padding(0);
             this.xButtonImports.Name = "xButtonImports";
@@ -470,9 +470,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButtonImports.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButtonImports.xBtnXoaImage")));
             this.xButtonImports.xBtnXoaText = "Cập nhật nhật vào hệ thống";
             this.xButtonImports.xBtnXoaVisible = true;
-            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Default;
-            this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.Default;
-            this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.Default;
+            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
+            this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
+            this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
             // xChooseFile
             // 
@@ -481,7 +481,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new System.Drawing.Size(785, 20);
             this.xChooseFile.TabIndex = 11;
-            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.File;
+            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = null;
             this.xChooseFile.xOpenDirVisible = false;

@@ -102,65 +102,65 @@ namespace PELBETOR.Mitevik.Dental.Forms {
                   new delegateControlButtonEventClick((sender, e) => {
                       try {
                           switch(sender.xBtnClicked) {
-                          case v_xBtnClicked.Them:
+                          case v_xBtnClicked.btnThem:
                               // Prepares a new record before the buttons switch to the add state
                               // and focus moves to the first editable field.
                               objEntity.SetAddNew();
-                              xButton.XButtonState = BtnStateEnum.Add_New;
+                              xButton.XButtonState = BtnStateEnum.Sua;
                               objEntity.FocusControl(CtrlForm.v_FocusControl.FstVisibleEnbledEditText);                      
                             break;
-                          case v_xBtnClicked.Sua:
-                              xButton.XButtonState = BtnStateEnum.Add_New;
+                          case v_xBtnClicked.btnSua:
+                              xButton.XButtonState = BtnStateEnum.Sua;
                               // Focus goes to the last editable field rather than the first.
                               objEntity.FocusControl(CtrlForm.v_FocusControl.LstVisibleEnbledEditText);
                             break;
-                          case v_xBtnClicked.Luu:
+                          case v_xBtnClicked.btnLuu:
                               // Saving stops here when required properties are empty, leaving the
                               // buttons in their edit state.
                               if (objEntity.CheckIsEmptyPropertyClass().IsFasle()) { return; }
                               objEntity.CurrentAs<dmtemplates>().IsNotNull();
                               // Save inserts and Save_Edit updates; any other XSaveEnum value
                               // writes nothing but still returns the buttons to Load.
-                              if (xButton.XSaveEnum == BtnSaveEnum.Save) {
+                              if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew) {
                                   // A new row is inserted only when no stored row has the same
                                   // primary key.
                                   if (objEntity.IsDuplicateRecordByPrimaryKey()) { return; }
                                   objEntity.InsertPg();
-                              } else if(xButton.XSaveEnum == BtnSaveEnum.Save_Edit) {
+                              } else if(xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit) {
                                   objEntity.UpdatePg();
                               }
-                              xButton.XButtonState = BtnStateEnum.Load;
+                              xButton.XButtonState = BtnStateEnum.Xem;
                             break;
-                          case v_xBtnClicked.BoQua:
+                          case v_xBtnClicked.btnBoqua:
                               if(XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this)) {
                                   // Puts the current record back to its stored state.
                                   objEntity.SetOidOfCurrent();
-                                  xButton.XButtonState = BtnStateEnum.Load;
+                                  xButton.XButtonState = BtnStateEnum.Xem;
                               } 
                             break;
-                          case v_xBtnClicked.Xoa:
+                          case v_xBtnClicked.btnXoa:
                               if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this)
                                   ) {
                                   // The stored row is deleted before the grid row; if DeletePg
                                   // throws, the catch below runs and the grid row stays.
                                   objEntity.DeletePg();
                                   gridDataView.DeleteSelectedRows();
-                                  xButton.XButtonState = BtnStateEnum.Load;
+                                  xButton.XButtonState = BtnStateEnum.Xem;
                               }
                               break;
-                          case v_xBtnClicked.Thoat:
+                          case v_xBtnClicked.btnThoat:
                               // The form is disposed before Close is called.
                               Dispose(true);
                               Close();
                             break;
-                          case v_xBtnClicked.Lap:
+                          case v_xBtnClicked.btnLap:
                               break;
                           }
                           // Exit is skipped here because the form has just been disposed; every
                           // other button ends by reloading where needed, then setting read-only
                           // controls and locking grid editing.
-                          if (sender.xBtnClicked != v_xBtnClicked.Thoat) {
-                              if (sender.xBtnClicked == v_xBtnClicked.BoQua || sender.xBtnClicked == v_xBtnClicked.Luu) {
+                          if (sender.xBtnClicked != v_xBtnClicked.btnThoat) {
+                              if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu) {
                                   // Only Cancel and Save reload the data, so the grid shows what
                                   // is stored after a write or an abandoned edit.
                                   objEntity.LoadData(-1);
@@ -279,7 +279,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -340,7 +340,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Load;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -477,7 +477,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // xButtonImports
             // 
-            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButtonImports.Location = new System.Drawing.Point(112, 61);
             this.xButtonImports.Margin = new System.Windows.Forms.Padding(0);
             this.xButtonImports.Name = "xButtonImports";
@@ -537,7 +537,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             this.xButtonImports.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButtonImports.xBtnXoaImage")));
             this.xButtonImports.xBtnXoaText = "Cập nhật nhật vào hệ thống";
             this.xButtonImports.xBtnXoaVisible = true;
-            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Load;
+            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -548,7 +548,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new System.Drawing.Size(833, 20);
             this.xChooseFile.TabIndex = 11;
-            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.File;
+            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = null;
             this.xChooseFile.xOpenDirVisible = false;

@@ -107,7 +107,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.defaut;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -168,9 +168,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Edit;
-            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.Default;
-            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.Default;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
+            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
+            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
             // pnlFill
             // 
@@ -265,7 +265,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButtonImports
             // 
-            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.defaut;
+            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButtonImports.Location = new System.Drawing.Point(84, 58);
             this.xButtonImports.Margin = new System.Windows.Forms.Padding(0);
             this.xButtonImports.Name = "xButtonImports";
@@ -325,9 +325,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButtonImports.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButtonImports.xBtnXoaImage")));
             this.xButtonImports.xBtnXoaText = "Cập nhật nhật vào hệ thống";
             this.xButtonImports.xBtnXoaVisible = true;
-            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Edit;
-            this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.Default;
-            this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.Default;
+            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
+            this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
+            this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
             // xChooseFile
             // 
@@ -336,7 +336,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new System.Drawing.Size(742, 20);
             this.xChooseFile.TabIndex = 11;
-            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.Default;
+            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = null;
             this.xChooseFile.xOpenDirVisible = false;

@@ -70,26 +70,26 @@ namespace PELBETOR.Mitevik.Dental.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.them:
+                        case v_xBtnClicked.btnThem:
                             // A new record is created first, then the buttons switch to Save so
                             // that Save and Cancel become available.
                             objEntity.SetAddNew();
-                            xButton.XButtonState = BtnStateEnum.Save;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.Default);
                             break;
 
-                        case v_xBtnClicked.sua:
-                            xButton.XButtonState = BtnStateEnum.Save;
+                        case v_xBtnClicked.btnSua:
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.Current);
                             break;
 
-                        case v_xBtnClicked.luu:
+                        case v_xBtnClicked.btnLuu:
                             // The return leaves the whole handler, so the reload and the read-only
                             // step after the switch are skipped and the editors stay open for
                             // correction.
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle()) { return; }
                             objEntity.CurrentAs<Entity.Smscenter.RooDb.dmtemplates>().IsNotNull();
-                            if (xButton.XSaveEnum == BtnSaveEnum.Insert)
+                            if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
                             {
                                 // A duplicate key also returns before inserting, with the same
                                 // effect.
@@ -98,51 +98,51 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 objEntity.InsertPg();
 
                             }
-                            else if (xButton.XSaveEnum == BtnSaveEnum.Update)
+                            else if (xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
                             {
 
                                 objEntity.UpdatePg();
                             }
-                            xButton.XButtonState = BtnStateEnum.Edit;
+                            xButton.XButtonState = BtnStateEnum.Xem;
                             break;
 
-                        case v_xBtnClicked.boqua:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 // Cancel brings back the current record's stored values, and the
                                 // reload below then refreshes the grid.
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.Edit;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
 
-                        case v_xBtnClicked.xoa:
+                        case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 // The database row is deleted before the grid row, so a failed
                                 // delete throws and leaves the grid unchanged.
                                 objEntity.DeletePg();
                                 gridDataView.DeleteSelectedRows();
-                                xButton.XButtonState = BtnStateEnum.Edit;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
 
-                        case v_xBtnClicked.thoat:
+                        case v_xBtnClicked.btnThoat:
                             Dispose(true);
                             this.Close();
                             break;
 
-                        case v_xBtnClicked.excel:
+                        case v_xBtnClicked.btnExcel:
 
                             break;
                     }
 
                     // After every action except close, only cancel and save reload the data.
                     // Read-only mode and the grid lock are always applied again.
-                    if (sender.xBtnClicked != v_xBtnClicked.thoat)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
-                        if (sender.xBtnClicked == v_xBtnClicked.boqua ||
-                            sender.xBtnClicked == v_xBtnClicked.luu)
+                        if (sender.xBtnClicked == v_xBtnClicked.btnBoqua ||
+                            sender.xBtnClicked == v_xBtnClicked.btnLuu)
                         {
                             objEntity.LoadData(-1);
                         }

@@ -91,21 +91,21 @@ namespace PELBETOR.Mitevik.Dental.Forms
                     // below. Branches that return skip that block.
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.Them:
+                        case v_xBtnClicked.btnThem:
 
                             // The form switches to add mode before the focus moves to the first
                             // input.
                             objEntity.SetAddNew();
-                            xButton.XButtonState = BtnStateEnum.AddNew_Save;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.focus_MaKH);
 
                             break;
-                        case v_xBtnClicked.Sua:
-                            xButton.XButtonState = BtnStateEnum.AddNew_Save;
+                        case v_xBtnClicked.btnSua:
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.focus_Editing);
 
                             break;
-                        case v_xBtnClicked.Luu:
+                        case v_xBtnClicked.btnLuu:
                             // If a required property is empty, the save stops before any database
                             // call. Returning here also skips the relock below, so the controls
                             // stay editable and the user can fill in the missing value.
@@ -118,7 +118,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                             // XSaveEnum tells a new record (insert) apart from an edited one
                             // (update). If it is neither, nothing is written, but the button state
                             // still resets.
-                            if (xButton.XSaveEnum == BtnSaveEnum.AddNew)
+                            if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
                             {
                                 //Check duplicate
                                 if (objEntity.IsDuplicateRecordByPrimaryKey())//Việc này phải gọi hàm yê cầu người dùng nhập hoặc chọn lại các thuộc tinh Primary Key 
@@ -126,23 +126,23 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 //gọi hàm nhập vào db
                                 objEntity.InsertPg();
                             }
-                            else if (xButton.XSaveEnum == BtnSaveEnum.Edit)
+                            else if (xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
                             {
                                 objEntity.UpdatePg();
                             }
                             // sau khi lưu xong chuyển trạng thái saveEnum, kích hoạt tới bước tiếp theo
-                            xButton.XButtonState = BtnStateEnum.AddNewOrEdit_Cancel;
+                            xButton.XButtonState = BtnStateEnum.Xem;
                             break;
-                        case v_xBtnClicked.BoQua:
+                        case v_xBtnClicked.btnBoqua:
                             // Changes are dropped only after the user confirms. The reload below
                             // then restores the stored values.
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.AddNewOrEdit_Cancel;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.Xoa:
+                        case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 // The database delete runs before the grid row is removed. If
@@ -150,12 +150,12 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 // the grid.
                                 objEntity.DeletePg();
                                 gridDataView.DeleteSelectedRows();
-                                xButton.XButtonState = BtnStateEnum.AddNewOrEdit_Cancel;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.Import:
+                        case v_xBtnClicked.btnExcel:
                             break;
-                        case v_xBtnClicked.Thoat:
+                        case v_xBtnClicked.btnThoat:
                             this.Dispose(true);
                             this.Close();
                             break;
@@ -164,11 +164,11 @@ namespace PELBETOR.Mitevik.Dental.Forms
                     }
                     // Thoat is excluded because the form has already been disposed and closed by
                     // this point.
-                    if (sender.xBtnClicked != v_xBtnClicked.Thoat)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
                         // Only cancel and a completed save reload from the database. Add, edit and
                         // delete keep the current grid contents.
-                        if (sender.xBtnClicked == v_xBtnClicked.BoQua || sender.xBtnClicked == v_xBtnClicked.Luu)
+                        if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu)
                         {
                             objEntity.LoadData();
 
@@ -312,7 +312,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = v_xBtnClicked.None;
+            this.xButton.CurrentBtnClicked = v_xBtnClicked.btnWord;
             this.xButton.Dock = DockStyle.Fill;
             this.xButton.Location = new Point(2, 2);
             this.xButton.Margin = new Padding(0);
@@ -373,7 +373,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButton.xBtnXoaImage = ((Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = BtnStateEnum.AddNewOrEdit_Cancel;
+            this.xButton.XButtonState = BtnStateEnum.Xem;
             this.xButton.XCancelEnum = BtnCancelEnum.None;
             this.xButton.XSaveEnum = BtnSaveEnum.None;
             // 
@@ -460,7 +460,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButtonImports
             // 
-            this.xButtonImports.CurrentBtnClicked = v_xBtnClicked.None;
+            this.xButtonImports.CurrentBtnClicked = v_xBtnClicked.btnWord;
             this.xButtonImports.Location = new Point(84, 58);
             this.xButtonImports.Margin = new Padding(0);
             this.xButtonImports.Name = "xButtonImports";
@@ -520,7 +520,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButtonImports.xBtnXoaImage = ((Image)(resources.GetObject("xButtonImports.xBtnXoaImage")));
             this.xButtonImports.xBtnXoaText = "Cập nhật nhật vào hệ thống";
             this.xButtonImports.xBtnXoaVisible = true;
-            this.xButtonImports.XButtonState = BtnStateEnum.AddNewOrEdit_Cancel;
+            this.xButtonImports.XButtonState = BtnStateEnum.Xem;
             this.xButtonImports.XCancelEnum = BtnCancelEnum.None;
             this.xButtonImports.XSaveEnum = BtnSaveEnum.None;
             // 
@@ -531,7 +531,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new Size(742, 20);
             this.xChooseFile.TabIndex = 11;
-            this.xChooseFile.xChoosen = v_Choosen.File;
+            this.xChooseFile.xChoosen = v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = null;
             this.xChooseFile.xOpenDirVisible = false;

@@ -59,45 +59,45 @@ namespace PELBETOR.Mitevik.Dental.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.Add:
+                        case v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            xButton.XButtonState = BtnStateEnum.Add;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.Edit);
                             break;
-                        case v_xBtnClicked.Edit:
+                        case v_xBtnClicked.btnSua:
                             // Edit sets the same button state as Add; whether the save inserts or
                             // updates is read from XSaveEnum, not from this state.
-                            xButton.XButtonState = BtnStateEnum.Add;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.Grid);
                             break;
-                        case v_xBtnClicked.Save:
+                        case v_xBtnClicked.btnLuu:
                             // Save stops here when the check reports empty fields, before any
                             // insert or update, and the buttons stay in edit state so the user can
                             // finish the entry.
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle()) return;
-                            if (xButton.XSaveEnum == BtnSaveEnum.Add)
+                            if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
                             {
                                 // A new entry whose primary key already exists is rejected without
                                 // inserting, and the form stays in add state.
                                 if (objEntity.IsDuplicateRecordByPrimaryKey()) return;
                                 objEntity.InsertPg();
                             }
-                            else if (xButton.XSaveEnum == BtnSaveEnum.Edit)
+                            else if (xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
                             {
                                 objEntity.UpdatePg();
                             }
-                            xButton.XButtonState = BtnStateEnum.Normal;
+                            xButton.XButtonState = BtnStateEnum.Xem;
                             break;
-                        case v_xBtnClicked.Cancel:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this)) 
                             {
                                 // Cancel resets the bound object to the current record before
                                 // leaving edit mode, discarding unsaved changes in the editors.
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.Normal;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.Delete:
+                        case v_xBtnClicked.btnXoa:
                            
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
@@ -106,21 +106,21 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 // place.
                                 objEntity.DeletePg();
                                 gridDataView.DeleteSelectedRows();
-                                xButton.XButtonState = BtnStateEnum.Normal;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.ExitForm:
+                        case v_xBtnClicked.btnThoat:
                             this.Dispose(true);
                             this.Close();
                             break;
                     }
                     // Exit has already disposed and closed the form, so the refresh below is
                     // skipped to avoid touching disposed controls.
-                    if (sender.xBtnClicked != v_xBtnClicked.ExitForm)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
                         // Only Save and Cancel reload from the database; Add, Edit and Delete
                         // leave the grid's current rows as they are.
-                        if (sender.xBtnClicked == v_xBtnClicked.Cancel || sender.xBtnClicked == v_xBtnClicked.Save )
+                        if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu )
                         {
                             objEntity.LoadData();
                         }
@@ -252,7 +252,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -313,7 +313,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Normal;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -400,7 +400,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // xButtonImports
             // 
-            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButtonImports.Location = new System.Drawing.Point(84, 58);
             this.xButtonImports.Margin = new System.Windows.Forms.Padding(0);
             this.xButtonImports.Name = "xButtonImports";
@@ -460,7 +460,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xButtonImports.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButtonImports.xBtnXoaImage")));
             this.xButtonImports.xBtnXoaText = "Cập nhật nhật vào hệ thống";
             this.xButtonImports.xBtnXoaVisible = true;
-            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Normal;
+            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -471,7 +471,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new System.Drawing.Size(742, 20);
             this.xChooseFile.TabIndex = 11;
-            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.None;
+            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = null;
             this.xChooseFile.xOpenDirVisible = false;

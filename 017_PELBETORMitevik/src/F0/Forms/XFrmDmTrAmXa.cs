@@ -77,23 +77,23 @@ namespace PELBETOR.Mitevik.F0.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.xThem:
+                        case v_xBtnClicked.btnThem:
                             //cho phép nhập form
                             objEntity.SetAddNew();
-                            xButton.XButtonState = BtnStateEnum.Edit;
+                            xButton.XButtonState = BtnStateEnum.Sua;
 
                             //focus
                             objEntity.FocusControl(v_FocusControl.vFC_txtInfo1);
 
                             break;
-                        case v_xBtnClicked.xSua:
+                        case v_xBtnClicked.btnSua:
                             {
-                                xButton.XButtonState = BtnStateEnum.Edit;
+                                xButton.XButtonState = BtnStateEnum.Sua;
                                 //focus
                                 objEntity.FocusControl(v_FocusControl.vFC_txtInfo2);
                             }
                             break;
-                        case v_xBtnClicked.xLuu:
+                        case v_xBtnClicked.btnLuu:
                             //check hiện tại
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle())
                             {
@@ -107,7 +107,7 @@ namespace PELBETOR.Mitevik.F0.Forms
                             var nEntity = objEntity.CurrentAs<PELBETOR.Entity.Smscenter.RooDb.dmtemplates>().IsNotNull();
 
                             //lưu
-                            if (xButton.XSaveEnum == BtnSaveEnum.XInsert)
+                            if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
                             {
                                 //kiểm tra trùng
                                 if (objEntity.IsDuplicateRecordByPrimaryKey())
@@ -121,7 +121,7 @@ namespace PELBETOR.Mitevik.F0.Forms
                                 objEntity.InsertPg();
 
                             }
-                            else if (xButton.XSaveEnum == BtnSaveEnum.XUpdate)
+                            else if (xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
                             {
                                 //Cập nhật
                                 objEntity.UpdatePg();
@@ -130,23 +130,23 @@ namespace PELBETOR.Mitevik.F0.Forms
                             // This runs whether XSaveEnum was insert, update or neither, so the
                             // buttons always return to the idle state after a save that passes the
                             // checks.
-                            xButton.XButtonState = BtnStateEnum.None;
+                            xButton.XButtonState = BtnStateEnum.Sua;
 
                             break;
-                        case v_xBtnClicked.xBoqua:
+                        case v_xBtnClicked.btnBoqua:
                             //Huỷ giá trị chỉnh sửa
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 // Cancelling resets the button state only when the user confirms;
                                 // otherwise editing continues.
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.None;
+                                xButton.XButtonState = BtnStateEnum.Sua;
                             }
 
                             break;
 
 
-                        case v_xBtnClicked.xXoa:
+                        case v_xBtnClicked.btnXoa:
 
                             // The row is deleted in the database first and then removed from the
                             // grid. If the database delete throws, the grid row stays.
@@ -158,11 +158,11 @@ namespace PELBETOR.Mitevik.F0.Forms
                                 //xóa dòng dữ liệu trên giao diện
                                 gridDataView.DeleteSelectedRows();
 
-                                xButton.XButtonState = BtnStateEnum.None;
+                                xButton.XButtonState = BtnStateEnum.Sua;
                             }
                             break;
 
-                        case v_xBtnClicked.xThoat:
+                        case v_xBtnClicked.btnThoat:
                             //xóa nguồn tài nguyên cung cấp cho
                             Dispose(true);
 
@@ -170,7 +170,7 @@ namespace PELBETOR.Mitevik.F0.Forms
                             Close();
                             break;
 
-                        case v_xBtnClicked.xAll:
+                        case v_xBtnClicked.btnWord:
                             break;
                         default:
                             break;
@@ -178,10 +178,10 @@ namespace PELBETOR.Mitevik.F0.Forms
 
                     // Exit is left out because Dispose(true) and Close() have already run, and
                     // objEntity must not be touched on a closing form.
-                    if (sender.xBtnClicked != v_xBtnClicked.xThoat)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
                         //load lại dữ liệu
-                        if (sender.xBtnClicked == v_xBtnClicked.xBoqua || sender.xBtnClicked == v_xBtnClicked.xLuu)
+                        if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu)
                         {
                             // Only cancel and save reload from the database; add, edit and delete
                             // keep the grid as it is.

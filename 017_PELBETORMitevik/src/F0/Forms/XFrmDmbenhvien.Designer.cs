@@ -103,7 +103,7 @@ namespace PELBETOR.Mitevik.F0.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.Excel;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnExcel;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -164,7 +164,7 @@ namespace PELBETOR.Mitevik.F0.Forms
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Normal;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -250,7 +250,7 @@ namespace PELBETOR.Mitevik.F0.Forms
             // 
             // xButtonImports
             // 
-            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.Excel;
+            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnExcel;
             this.xButtonImports.Location = new System.Drawing.Point(9, 58);
             this.xButtonImports.Margin = new System.Windows.Forms.Padding(0);
             this.xButtonImports.Name = "xButtonImports";
@@ -310,7 +310,7 @@ namespace PELBETOR.Mitevik.F0.Forms
             this.xButtonImports.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButtonImports.xBtnXoaImage")));
             this.xButtonImports.xBtnXoaText = "Cập nhật nhật vào hệ thống";
             this.xButtonImports.xBtnXoaVisible = true;
-            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Normal;
+            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -321,7 +321,7 @@ namespace PELBETOR.Mitevik.F0.Forms
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new System.Drawing.Size(734, 20);
             this.xChooseFile.TabIndex = 11;
-            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.File;
+            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = null;
             this.xChooseFile.xOpenDirVisible = false;

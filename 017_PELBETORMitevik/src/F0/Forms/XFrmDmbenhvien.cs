@@ -63,16 +63,16 @@ namespace PELBETOR.Mitevik.F0.Forms
 
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.Them:
+                        case v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            xButton.XButtonState = BtnStateEnum.Adding;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.MaControl);
                             break;
-                        case v_xBtnClicked.Sua:
-                            xButton.XButtonState = BtnStateEnum.Adding;
+                        case v_xBtnClicked.btnSua:
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.HotroControl);
                             break;
-                        case v_xBtnClicked.Luu:
+                        case v_xBtnClicked.btnLuu:
 
                             // If a required property is empty, the handler returns before the
                             // reload and the lock further down, so the editors stay open for
@@ -85,7 +85,7 @@ namespace PELBETOR.Mitevik.F0.Forms
                             // The save mode comes from the button bar: Saving sends an insert and
                             // Updating sends an update. With neither mode set, nothing is written,
                             // but the state is still reset to Normal.
-                            if (xButton.XSaveEnum == BtnSaveEnum.Saving)
+                            if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
                             {
                                 // A record whose primary key already exists is not inserted. The
                                 // button bar stays in Adding so the user can change the code.
@@ -95,21 +95,21 @@ namespace PELBETOR.Mitevik.F0.Forms
                                 }
                                 objEntity.InsertPg();
                             }
-                            else if (xButton.XSaveEnum == BtnSaveEnum.Updating)
+                            else if (xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
                             {
                                 objEntity.UpdatePg();
                             }
                             
-                            xButton.XButtonState = BtnStateEnum.Normal;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             break;
-                        case v_xBtnClicked.BoQua:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.Normal;
+                                xButton.XButtonState = BtnStateEnum.Sua;
                             }
                             break;
-                        case v_xBtnClicked.Xoa:
+                        case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 objEntity.DeletePg();
@@ -118,14 +118,14 @@ namespace PELBETOR.Mitevik.F0.Forms
                                 // thrown.
                                 gridDataView.DeleteSelectedRows();
 
-                                xButton.XButtonState = BtnStateEnum.Normal;
+                                xButton.XButtonState = BtnStateEnum.Sua;
                             }
 
                             break;
-                        case v_xBtnClicked.Chon:
-                        case v_xBtnClicked.Excel:
+                        case v_xBtnClicked.btnChon:
+                        case v_xBtnClicked.btnExcel:
                             break;
-                        case v_xBtnClicked.Thoat:
+                        case v_xBtnClicked.btnThoat:
                             Dispose(true);
                             Close();
                             break;
@@ -137,9 +137,9 @@ namespace PELBETOR.Mitevik.F0.Forms
 
                     // This step is skipped on close, because the form has already been disposed by
                     // then.
-                    if (sender.xBtnClicked != v_xBtnClicked.Thoat)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
-                        if (sender.xBtnClicked == v_xBtnClicked.BoQua || sender.xBtnClicked == v_xBtnClicked.Luu)
+                        if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu)
                         {
                             // After a save or a cancel the grid is reloaded from the table, so it
                             // shows what was stored rather than what is still in the editors.

@@ -135,7 +135,7 @@ namespace PELBETOR.Mitevik.F0.Forms
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new System.Drawing.Size(724, 20);
             this.xChooseFile.TabIndex = 12;
-            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.File;
+            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = null;
             this.xChooseFile.xOpenDirVisible = false;
@@ -275,7 +275,7 @@ namespace PELBETOR.Mitevik.F0.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnXem_Click;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnXem;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -336,9 +336,9 @@ namespace PELBETOR.Mitevik.F0.Forms
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Normal;
-            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.Normal;
-            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.Normal;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
+            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
+            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
             // grpTramyte
             // 

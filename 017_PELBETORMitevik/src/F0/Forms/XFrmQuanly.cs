@@ -53,32 +53,32 @@ namespace PELBETOR.Mitevik.F0.Forms
                     // with no action.
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.btnThoat_Click:
+                        case v_xBtnClicked.btnThoat:
                             // Disposes the form before closing it, so Close runs on an already
                             // disposed form.
                             Dispose(true);
                             Close();
                             break;
 
-                        case v_xBtnClicked.btnLap_Click:
+                        case v_xBtnClicked.btnLap:
                             break;
 
-                        case v_xBtnClicked.btnInBTC_Click:
+                        case v_xBtnClicked.btnInBTC:
                             break;
 
-                        case v_xBtnClicked.btnInChiTiet_Click:
+                        case v_xBtnClicked.btnInChiTiet:
                             break;
 
-                        case v_xBtnClicked.btnIn_Click:
+                        case v_xBtnClicked.btnInan:
                             break;
 
-                        case v_xBtnClicked.btnChon_Click:
+                        case v_xBtnClicked.btnChon:
                             break;
 
-                        case v_xBtnClicked.btnExcel_Click:
+                        case v_xBtnClicked.btnExcel:
                             break;
 
-                        case v_xBtnClicked.btnXem_Click:
+                        case v_xBtnClicked.btnXem:
                             break;
                     }
                 }

@@ -104,7 +104,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.AllButton;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -165,7 +165,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.View;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -253,7 +253,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             // 
             // xButtonImports
             // 
-            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.AllButton;
+            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButtonImports.Location = new System.Drawing.Point(9, 58);
             this.xButtonImports.Margin = new System.Windows.Forms.Padding(0);
             this.xButtonImports.Name = "xButtonImports";
@@ -313,7 +313,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             this.xButtonImports.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButtonImports.xBtnXoaImage")));
             this.xButtonImports.xBtnXoaText = "Cập nhật nhật vào hệ thống";
             this.xButtonImports.xBtnXoaVisible = true;
-            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.View;
+            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -324,7 +324,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new System.Drawing.Size(563, 20);
             this.xChooseFile.TabIndex = 11;
-            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.No;
+            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = new string[0];
             this.xChooseFile.xOpenDirVisible = false;

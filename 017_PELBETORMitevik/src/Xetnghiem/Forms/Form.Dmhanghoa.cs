@@ -77,18 +77,18 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.Add:
+                        case v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            xButton.XButtonState = BtnStateEnum.Edit;
+                            xButton.XButtonState = BtnStateEnum.Sua;
 
                             objEntity.FocusControl(v_FocusControl.xAll);
                             break;
-                        case v_xBtnClicked.Update:
-                            xButton.XButtonState = BtnStateEnum.Edit;
+                        case v_xBtnClicked.btnSua:
+                            xButton.XButtonState = BtnStateEnum.Sua;
 
                             objEntity.FocusControl(v_FocusControl.xNotKey);
                             break;
-                        case v_xBtnClicked.Save:
+                        case v_xBtnClicked.btnLuu:
                             // Save stops here when required fields are empty, and the buttons stay
                             // in edit state.
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle())
@@ -97,7 +97,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                             }
                             var type = objEntity.CurrentAs<dmtemplates>().IsNotNull();
 
-                            if (xButton.XSaveEnum == BtnSaveEnum.Insert)
+                            if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
                             {
                                 // The duplicate check runs only for inserts; an update keeps its
                                 // existing key.
@@ -107,22 +107,22 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                                 }
                                 objEntity.InsertPg();
                             }
-                            else if (xButton.XSaveEnum == BtnSaveEnum.Update)
+                            else if (xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
                             {
                                 objEntity.UpdatePg();
                             }
-                            xButton.XButtonState = BtnStateEnum.View;
+                            xButton.XButtonState = BtnStateEnum.Xem;
                             break;
-                        case v_xBtnClicked.Cancel:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 // Cancel restores the current record before the buttons go back to
                                 // view state.
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.View;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.Delete:
+                        case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 objEntity.DeletePg();
@@ -130,12 +130,12 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                                 // returns; if it throws, the catch below shows the error and the
                                 // grid keeps the row.
                                 gridDataView.DeleteSelectedRows();
-                               xButton.XButtonState = BtnStateEnum.View;
+                               xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.Excel:
+                        case v_xBtnClicked.btnExcel:
                             break;
-                        case v_xBtnClicked.Exit:
+                        case v_xBtnClicked.btnThoat:
                             this.Dispose(true);
                             this.Close();
                             break;
@@ -143,9 +143,9 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                     }
                     // After Exit the form is disposed, so the grid and editors must not be touched
                     // again.
-                    if (sender.xBtnClicked != v_xBtnClicked.Exit)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
-                        if (sender.xBtnClicked == v_xBtnClicked.Cancel || sender.xBtnClicked == v_xBtnClicked.Save)
+                        if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu)
                         {
                             // Save and Cancel reload the list so the grid shows the stored rows
                             // and drops any unsaved edits.

@@ -96,7 +96,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.Default;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -157,9 +157,9 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = false;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Default;
-            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.Default;
-            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.Default;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
+            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
+            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
             // pnlFill
             // 

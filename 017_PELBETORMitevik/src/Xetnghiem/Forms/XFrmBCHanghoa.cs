@@ -53,7 +53,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                     XControl.v_xBtnClicked v_XBtnClicked = sender.xBtnClicked;
                     switch (v_XBtnClicked)
                     {
-                        case XControl.v_xBtnClicked.Them:
+                        case XControl.v_xBtnClicked.btnThem:
                             // The "Them" button is captioned "Xem" here, so it runs the report for
                             // the chosen range and the import or export mode fixed at
                             // construction.
@@ -61,7 +61,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                             ClsGridView.ChangeDataSource(this.gridTH, bc.Cthanghoas);
                             ClsGridView.ChangeDataSource(this.gridCT, bc.Pshanghoas);
                             break;
-                        case XControl.v_xBtnClicked.Thoat:
+                        case XControl.v_xBtnClicked.btnThoat:
                             this.Dispose(true);
                             this.Close();
                             break;

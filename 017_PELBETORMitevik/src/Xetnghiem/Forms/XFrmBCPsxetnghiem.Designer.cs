@@ -65,7 +65,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -126,9 +126,9 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = false;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Normal;
-            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.Normal;
-            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.Normal;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
+            this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
+            this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
             // pnlFill
             // 

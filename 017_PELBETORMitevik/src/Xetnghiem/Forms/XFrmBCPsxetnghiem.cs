@@ -62,7 +62,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.InBaoCao:
+                        case v_xBtnClicked.btnThem:
                             var lBCTH = LabDataAccess.LoadBCPsxetnghiems(tungayDateEdit.DateTime, denngayDateEdit.DateTime);
 
                             // Collapses the loaded records to one total per test code for the
@@ -111,7 +111,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                             ClsGridView.BestFixColumn(gridTHNgay);
 
                             break;
-                        case v_xBtnClicked.Close:
+                        case v_xBtnClicked.btnThoat:
                             Dispose(true);
                             Close();
                             break;

@@ -61,7 +61,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);

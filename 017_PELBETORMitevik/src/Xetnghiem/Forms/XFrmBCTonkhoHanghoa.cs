@@ -55,7 +55,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.Xem:
+                        case v_xBtnClicked.btnThem:
                             // The second argument differs between the two bounds (true for the
                             // start, false for the end), so the range is built from both dates
                             // rather than the raw picker values.
@@ -64,7 +64,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                             List<bctonkhohanghoa> lstNXT = LabDataAccess.LoadBCTonkhohanghoa(tu, den);
                             ClsGridView.ChangeDataSource(gridNXT, lstNXT);
                             break;
-                        case v_xBtnClicked.Dong:
+                        case v_xBtnClicked.btnThoat:
                             // Dispose runs before Close on the same form.
                             Dispose(true);
                             Close();

@@ -92,7 +92,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -153,7 +153,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.View;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -239,7 +239,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             // 
             // xButtonImports
             // 
-            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButtonImports.Location = new System.Drawing.Point(9, 58);
             this.xButtonImports.Margin = new System.Windows.Forms.Padding(0);
             this.xButtonImports.Name = "xButtonImports";
@@ -299,7 +299,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             this.xButtonImports.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButtonImports.xBtnXoaImage")));
             this.xButtonImports.xBtnXoaText = "Cập nhật nhật vào hệ thống";
             this.xButtonImports.xBtnXoaVisible = true;
-            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.View;
+            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -310,7 +310,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new System.Drawing.Size(576, 20);
             this.xChooseFile.TabIndex = 11;
-            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.File;
+            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = new string[] {
         "https://files.example/templates/DM_DONVITINH"};

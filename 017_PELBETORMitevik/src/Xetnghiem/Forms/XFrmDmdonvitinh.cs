@@ -57,23 +57,23 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.Them:
+                        case v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            xButton.XButtonState = BtnStateEnum.Edit;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.Layout1);
                             break;
-                        case v_xBtnClicked.Sua:
-                            xButton.XButtonState = BtnStateEnum.Edit;
+                        case v_xBtnClicked.btnSua:
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.TxtMa);
                             break;
-                        case v_xBtnClicked.Luu:
+                        case v_xBtnClicked.btnLuu:
                             // An empty required field returns from the handler here. That also
                             // skips the reset below, so the form stays in Edit state and the user
                             // can fill the field in.
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle())
                                 return;
                             objEntity.CurrentAs<PELBETOR.Entity.Smscenter.RooDb.dmtemplates>().IsNotNull();
-                            if (xButton.XSaveEnum == BtnSaveEnum.Insert)
+                            if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
                             {
                                 // The key is checked for duplicates only on insert, where a
                                 // repeated key means the record is not saved. An update keeps its
@@ -82,20 +82,20 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                                     return;
                                 objEntity.InsertPg();
                             }
-                            else if (xButton.XSaveEnum == BtnSaveEnum.Update)
+                            else if (xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
                                 objEntity.UpdatePg();
-                            xButton.XButtonState = BtnStateEnum.View;
+                            xButton.XButtonState = BtnStateEnum.Xem;
                             break;
-                        case v_xBtnClicked.BoQua:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 // Restores the current record before leaving Edit state, so the
                                 // discarded values are not kept.
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.View;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.Delete:
+                        case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 // The database row is deleted before the grid row. If DeletePg
@@ -103,24 +103,24 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                                 // error.
                                 objEntity.DeletePg();
                                 gridDataView.DeleteSelectedRows();
-                                xButton.XButtonState = BtnStateEnum.View;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.Thoat:
+                        case v_xBtnClicked.btnThoat:
                             Dispose(true);
                             Close();
                             break;
-                        case v_xBtnClicked.XemTruoc:
+                        case v_xBtnClicked.btnXem:
                             break;
                     }
                     // Skipped for Close because the form has already been disposed at that point.
                     // Every other button ends with the editors read-only and the grid locked.
-                    if (sender.xBtnClicked != v_xBtnClicked.Thoat)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
                         // After Save or Cancel the grid is reloaded from the database, so rows
                         // show what was actually stored and edits that were never saved are
                         // dropped.
-                        if (sender.xBtnClicked == v_xBtnClicked.BoQua || sender.xBtnClicked == v_xBtnClicked.Luu)
+                        if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu)
                             objEntity.LoadData(-1L);
                         objEntity.SetReadOnlyControl();
                         objEntity.LockGridEdit();

@@ -59,16 +59,16 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.Add:
+                        case v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            xButton.XButtonState = BtnStateEnum.Edit;
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.Top);
                             break;
-                        case v_xBtnClicked.Edit:
-                            xButton.XButtonState = BtnStateEnum.Edit;
+                        case v_xBtnClicked.btnSua:
+                            xButton.XButtonState = BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.Last);
                             break;
-                        case v_xBtnClicked.Save:
+                        case v_xBtnClicked.btnLuu:
                             // Save stops here without writing or leaving Edit state when the
                             // empty-field check fails, so the user can correct the input.
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle())
@@ -76,7 +76,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                                 return;
                             }
                             objEntity.CurrentAs<dmtemplates>().IsNotNull();
-                            if (xButton.XSaveEnum == BtnSaveEnum.SaveAddNew)
+                            if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew)
                             {
                                 // A new record whose primary key already exists is not inserted,
                                 // and the buttons stay in Edit state.
@@ -86,32 +86,32 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                                 }
                                 objEntity.InsertPg();
                             }
-                            else if (xButton.XSaveEnum == BtnSaveEnum.SaveEdit)
+                            else if (xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit)
                             {
                                 objEntity.UpdatePg();
                             }
-                            xButton.XButtonState = BtnStateEnum.View;
+                            xButton.XButtonState = BtnStateEnum.Xem;
                             break;
-                        case v_xBtnClicked.Cancel:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 // Cancel resets the current record by its oid instead of keeping
                                 // the edited values; the reload below then refreshes the grid.
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.View;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.Delete:
+                        case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 // The row is deleted from the table first and then from the grid,
                                 // so a failed delete throws before the grid changes.
                                 objEntity.DeletePg();
                                 gridDataView.DeleteSelectedRows();
-                                xButton.XButtonState = BtnStateEnum.View;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
-                        case v_xBtnClicked.Exit:
+                        case v_xBtnClicked.btnThoat:
                             // Dispose runs before Close, so nothing after this point may touch
                             // form controls.
                             this.Dispose(true);
@@ -120,12 +120,12 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                     }
                     // Every button except Exit ends by reloading or relocking the form; Exit is
                     // left out because the form has already been disposed and closed above.
-                    if (sender.xBtnClicked != v_xBtnClicked.Exit)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
                         // Only Save and Cancel reload from the table, so the grid shows the stored
                         // row after an insert, update or discarded edit. Reaching here needs the
                         // Save checks to pass, since their early returns skip this block.
-                        if (sender.xBtnClicked == v_xBtnClicked.Save || sender.xBtnClicked == v_xBtnClicked.Cancel)
+                        if (sender.xBtnClicked == v_xBtnClicked.btnLuu || sender.xBtnClicked == v_xBtnClicked.btnBoqua)
                         {
                             objEntity.LoadData(-1);
                         }
