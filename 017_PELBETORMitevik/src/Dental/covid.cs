@@ -1,6 +1,6 @@
 using PELBETOR.Common;
 using System.Windows.Forms;
-using PELBETOR.Mitevik.HealthStations.Entities;
+using PELBETOR.Mitevik.F0.Entities;
 
 namespace PELBETOR.Mitevik.Dental
 {

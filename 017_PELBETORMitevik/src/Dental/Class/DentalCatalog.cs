@@ -15,8 +15,8 @@ namespace PELBETOR.Mitevik.Dental.Class
     /// </summary>
     public static class DentalCatalog
     {
-        private static List<ClsCatalogItem> fDmcls;
-        public static List<ClsCatalogItem> ClinicalServices
+        private static List<dmcls> fDmcls;
+        public static List<dmcls> ClinicalServices
         {
             get
             {
@@ -43,7 +43,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// Returns null only when the service catalog is empty; otherwise the result comes from
         /// FirstOrNew on the matching codes.
         /// </summary>
-        public static ClsCatalogItem GetCLSByMacls(string macls)
+        public static dmcls GetCLSByMacls(string macls)
         {
             if (ClinicalServices.IsNotNullAndAny())
             {
@@ -56,16 +56,16 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// Reads every row of danhmuc.dmcls. Returns an empty list, never null, when the table has
         /// no rows.
         /// </summary>
-        public static List<ClsCatalogItem> GetDMCLs()
+        public static List<dmcls> GetDMCLs()
         {
             try
             {
                 var dtdata = CmdPgSQL.GetDataTable("SELECT * FROM danhmuc.dmcls");
                 if (dtdata.IsRowCountGreater0())
                 {
-                    return dtdata.ToListByNewtonJson<ClsCatalogItem>();
+                    return dtdata.ToListByNewtonJson<dmcls>();
                 }
-                return new List<ClsCatalogItem>();
+                return new List<dmcls>();
             }
             catch (Exception ex)
             {
@@ -110,7 +110,7 @@ namespace PELBETOR.Mitevik.Dental.Class
                                    .GroupBy(x => x.makh).Select(grp => grp.First()).ToList();
                     if (dmkhs.IsNotNullAndAny())
                     {
-                        var phatsinhs = dtphatsinh.ToListByNewtonJson<ServiceOrder>();
+                        var phatsinhs = dtphatsinh.ToListByNewtonJson<psdichvu>();
                         if (phatsinhs.IsNotNullAndAny())
                         {
                             dmkhs.ForEach(x =>
@@ -118,7 +118,7 @@ namespace PELBETOR.Mitevik.Dental.Class
                                 // Orders are matched back to customers by code. For example, a
                                 // customer with 3 orders in range becomes one entry holding 3
                                 // Psdichvus.
-                                x.Psdichvus = phatsinhs.Where(y => y.CustomerCode == x.makh).ToList();
+                                x.Psdichvus = phatsinhs.Where(y => y.makh == x.makh).ToList();
                             });
 
                         }

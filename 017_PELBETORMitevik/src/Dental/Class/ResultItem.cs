@@ -1,7 +1,7 @@
 namespace PELBETOR.Mitevik.Dental.Class
 {
     /// <summary>
-    /// Code and description pair for a result entry, in the same shape as the gender and test-kind
+    /// maso and description pair for a result entry, in the same shape as the gender and test-kind
     /// entries.
     /// </summary>
     public class ResultItem
@@ -18,7 +18,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// maso
         /// </summary>
         [System.ComponentModel.DataAnnotations.Display(AutoGenerateField = false, Name = "Mã số", Description = "Mã số")]
-        public int Code { get; set; }
+        public int maso { get; set; }
 
         /// <summary>
         /// diengiai

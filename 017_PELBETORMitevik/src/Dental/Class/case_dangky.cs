@@ -13,7 +13,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         public case_dangky()
         {
             Dmkhachhang = new dmkhachhang() { IsNew = false };
-            Dmkhachhang.Psdichvus = new List<ServiceOrder>();
+            Dmkhachhang.Psdichvus = new List<psdichvu>();
         }
         public dmkhachhang Dmkhachhang { get; set; }
     }

@@ -8,9 +8,9 @@ namespace PELBETOR.Mitevik.Dental.Class
 {
     #region danhmuc.vitrilaymau
     /// <summary>
-    /// The four catalogs in this file share one shape: a Code key, diengiai text and a macdinh
-    /// default flag. GetDefault reads Code and macdinh by name, and the Getdiengiai lookups match
-    /// on Code.
+    /// The four catalogs in this file share one shape: a maso key, diengiai text and a macdinh
+    /// default flag. GetDefault reads maso and macdinh by name, and the Getdiengiai lookups match
+    /// on maso.
     /// </summary>
     [Category("danhmuc")]
     [PELBETORAttributeOfClass(SchemaName = "danhmuc")]
@@ -19,7 +19,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         [Display(AutoGenerateField = true, Name = "Mã số", GroupName = "varchar(20)", Description = "Mã số")]
         [StringLength(20)]
         [PELBETORAttribute(vdata_type = v_Data_type.text, IsEmpty = true, character_maximum_length_option = 20, field_description = "Mã số", IsPrimaryKey = true)]
-        public string Code { get; set; } = "";
+        public string maso { get; set; } = "";
 
         [Display(AutoGenerateField = true, Name = "Diễn giải", GroupName = "varchar(100)", Description = "Diễn giải")]
         [StringLength(100)]
@@ -40,7 +40,7 @@ namespace PELBETOR.Mitevik.Dental.Class
 
     #region danhmuc.chandoan
     /// <summary>
-    /// Looked up by Code through GetdiengiaiDmchandoan, and its default is chosen by GetDefault.
+    /// Looked up by maso through GetdiengiaiDmchandoan, and its default is chosen by GetDefault.
     /// </summary>
     [Category("danhmuc")]
     [PELBETORAttributeOfClass(SchemaName = "danhmuc")]
@@ -49,7 +49,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         [Display(AutoGenerateField = true, Name = "Mã số", GroupName = "varchar(20)", Description = "Mã số")]
         [StringLength(20)]
         [PELBETORAttribute(vdata_type = v_Data_type.text, IsEmpty = true, character_maximum_length_option = 20, field_description = "Mã số", IsPrimaryKey = true)]
-        public string Code { get; set; } = "";
+        public string maso { get; set; } = "";
 
         [Display(AutoGenerateField = true, Name = "Diễn giải", GroupName = "varchar(100)", Description = "Diễn giải")]
         [StringLength(100)]
@@ -66,7 +66,7 @@ namespace PELBETOR.Mitevik.Dental.Class
 
     #region danhmuc.loaimau
     /// <summary>
-    /// Looked up by Code through GetdiengiaiDmloaimau, and its default is chosen by GetDefault.
+    /// Looked up by maso through GetdiengiaiDmloaimau, and its default is chosen by GetDefault.
     /// </summary>
     [Category("danhmuc")]
     [PELBETORAttributeOfClass(SchemaName = "danhmuc")]
@@ -75,7 +75,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         [Display(AutoGenerateField = true, Name = "Mã số", GroupName = "varchar(20)", Description = "Mã số")]
         [StringLength(20)]
         [PELBETORAttribute(vdata_type = v_Data_type.text, IsEmpty = true, character_maximum_length_option = 20, field_description = "Mã số", IsPrimaryKey = true)]
-        public string Code { get; set; } = "";
+        public string maso { get; set; } = "";
 
         [Display(AutoGenerateField = true, Name = "Diễn giải", GroupName = "varchar(100)", Description = "Diễn giải")]
         [StringLength(100)]
@@ -92,7 +92,7 @@ namespace PELBETOR.Mitevik.Dental.Class
 
     #region danhmuc.noiguimau
     /// <summary>
-    /// Looked up by Code through GetdiengiaiDmnoiguimau, and its default is chosen by GetDefault.
+    /// Looked up by maso through GetdiengiaiDmnoiguimau, and its default is chosen by GetDefault.
     /// </summary>
     [Category("danhmuc")]
     [PELBETORAttributeOfClass(SchemaName = "danhmuc")]
@@ -101,7 +101,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         [Display(AutoGenerateField = true, Name = "Mã số", GroupName = "varchar(20)", Description = "Mã số")]
         [StringLength(20)]
         [PELBETORAttribute(vdata_type = v_Data_type.text, IsEmpty = true, character_maximum_length_option = 20, field_description = "Mã số", IsPrimaryKey = true)]
-        public string Code { get; set; } = "";
+        public string maso { get; set; } = "";
 
         [Display(AutoGenerateField = true, Name = "Diễn giải", GroupName = "varchar(100)", Description = "Diễn giải")]
         [StringLength(100)]

@@ -80,7 +80,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// maxa
         /// </summary>
         [Display(AutoGenerateField = true, Name = "Mã xã", Description = "Mã xã"), StringLength(20)]
-        public string WardCode { get; set; } = "";
+        public string maxa { get; set; } = "";
 
         /// <summary>
         /// tenxa
@@ -127,7 +127,7 @@ namespace PELBETOR.Mitevik.Dental.Class
                 // Left joins keep wards whose district or province row is missing; those rows come
                 // back with null names and codes.
                 sql.AppendLine($@"{string.Empty}" +
-                            $" SELECT x.maxa AS WardCode, x.tenxa, h.mahuyen, h.tenhuyen, t.matinh, t.tentinh " +
+                            $" SELECT x.maxa AS maxa, x.tenxa, h.mahuyen, h.tenhuyen, t.matinh, t.tentinh " +
                             $" FROM danhmuc.dmxa AS x " +
                             $" LEFT JOIN danhmuc.dmhuyen AS h ON h.mahuyen = x.mahuyen " +
                             $" LEFT JOIN danhmuc.dmtinh AS t ON t.matinh = x.matinh ");
@@ -168,7 +168,7 @@ namespace PELBETOR.Mitevik.Dental.Class
             if (t2.IsNotNullAndAny()) diachis.AddRange(t2);
 
             /*auto sort*/
-            diachis = diachis.OrderBy(x => x.matinh).ThenBy(x => x.mahuyen).ThenBy(x => x.WardCode).ToList();
+            diachis = diachis.OrderBy(x => x.matinh).ThenBy(x => x.mahuyen).ThenBy(x => x.maxa).ToList();
             return diachis; ;
         }
 

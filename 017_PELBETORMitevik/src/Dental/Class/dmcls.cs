@@ -12,7 +12,7 @@ namespace PELBETOR.Mitevik.Dental.Class
     /// </summary>
     [Category("danhmuc")]
     [PELBETORAttributeOfClass(SchemaName = "danhmuc")]
-    public class ClsCatalogItem
+    public class dmcls
     {
         /// <summary>
         /// macls
@@ -34,7 +34,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// </summary>
         [Display(AutoGenerateField = true, Name = "Tên CLS", Description = "Tên cận lâm sàng", GroupName = "varchar(255)"), StringLength(255)]
         [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.Numeric, field_description = "Loại (0: Test nhanh,1: PCR)", numeric_precision_option = 1, numeric_scale_option = 0)]
-        public decimal? ClsType { get; set; }
+        public decimal? loai { get; set; }
 
         /// <summary>
         /// maudon
@@ -59,22 +59,22 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// <summary>
         /// The properties from here on have no column attributes and hold per-order working state.
         /// </summary>
-        public bool IsSelected { get; set; }
+        public bool chon { get; set; }
 
         public string ketqua { get; set; }
 
         public decimal? ketqua_chiso { get; set; }
 
-        public DateTime? RegisterDate { get; set; }
+        public DateTime? ngaydk { get; set; }
 
         /// <summary>
         /// Builds an order by copying every same-named property through JSON, then sets the
         /// customer code and applies each dictionary entry by property name.
         /// </summary>
-        public ServiceOrder CreatePsdichvu(string makh = "",Dictionary<string,string> dicChidinh=null)
+        public psdichvu CreatePsdichvu(string makh = "",Dictionary<string,string> dicChidinh=null)
         {
-            var psdichvu = this.ToJsonNewtonSerialize().ToJsonNewtonDeSerializeForceNew<ServiceOrder>();
-            psdichvu.CustomerCode = makh;
+            var psdichvu = this.ToJsonNewtonSerialize().ToJsonNewtonDeSerializeForceNew<psdichvu>();
+            psdichvu.makh = makh;
             if (dicChidinh.IsNotNullAndAny())
             {
                 // Entries are applied after the customer code, so a key naming that property
@@ -84,7 +84,7 @@ namespace PELBETOR.Mitevik.Dental.Class
             return psdichvu;
         }
 
-        public long ObjectId { get; set; }
+        public long oid { get; set; }
     }
 
     public class dmloaicls
@@ -101,7 +101,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// maso
         /// </summary>
         [Display(AutoGenerateField = false, Name = "Mã số", Description = "Mã số")]
-        public int Code { get; set; }
+        public int maso { get; set; }
 
         /// <summary>
         /// diengiai
@@ -111,8 +111,8 @@ namespace PELBETOR.Mitevik.Dental.Class
     }
 
     /// <summary>
-    /// Fixed list of test kinds, built once on first access; the codes match the ClsType values
-    /// described on ClsCatalogItem.
+    /// Fixed list of test kinds, built once on first access; the codes match the loai values
+    /// described on dmcls.
     /// </summary>
     public static class loaicls
     {

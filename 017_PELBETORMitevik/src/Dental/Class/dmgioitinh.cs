@@ -5,7 +5,7 @@ using PELBETOR.Common;
 namespace PELBETOR.Mitevik.Dental.Class
 {
     /// <summary>
-    /// Code and description pair for a gender entry.
+    /// maso and description pair for a gender entry.
     /// </summary>
     public class dmgioitinh
     {
@@ -21,7 +21,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// maso
         /// </summary>
         [Display(AutoGenerateField = false, Name = "Mã số", Description = "Mã số")]
-        public int Code { get; set; }
+        public int maso { get; set; }
 
         /// <summary>
         /// diengiai

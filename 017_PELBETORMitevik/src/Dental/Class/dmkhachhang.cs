@@ -116,7 +116,7 @@ namespace PELBETOR.Mitevik.Dental.Class
             }
         }
 
-        public List<ServiceOrder> Psdichvus { get; set; }
+        public List<psdichvu> Psdichvus { get; set; }
 
         public bool IsNew { set; get; }
 
@@ -143,8 +143,8 @@ namespace PELBETOR.Mitevik.Dental.Class
                     // date under the new code.
                     Psdichvus.ForEachIfNotNull(x =>
                     {
-                        x.CustomerCode = this.makh;
-                        x.RegisterDate = dateSys;
+                        x.makh = this.makh;
+                        x.ngaydk = dateSys;
                         sql += x.CreateSQLInsertAllFields();
                     });
                 }
@@ -154,19 +154,19 @@ namespace PELBETOR.Mitevik.Dental.Class
 
                     Psdichvus.ForEachIfNotNull(x =>
                     {
-                        x.CustomerCode = this.makh;
-                        // A positive ObjectId marks a registration already stored, so it is
+                        x.makh = this.makh;
+                        // A positive oid marks a registration already stored, so it is
                         // updated; the rest are inserted with today's date.
-                        if (x.ObjectId > 0)
+                        if (x.oid > 0)
                         {
                             sql += x.CreateSQLUpdateAllFieldsByOid(v_Datetime.SetValue);
                         }
                         else
                         {
-                            x.RegisterDate = dateSys;
+                            x.ngaydk = dateSys;
                             sql += x.CreateSQLInsertAllFields(v_Datetime.SetValue);
                         }
-                        if (x.RegisterDate == null) x.RegisterDate = dateSys;
+                        if (x.ngaydk == null) x.ngaydk = dateSys;
 
                     });
 
@@ -200,7 +200,7 @@ namespace PELBETOR.Mitevik.Dental.Class
             {
                 this.matinh = dmdiachi.matinh;
                 this.mahuyen = dmdiachi.mahuyen;
-                this.maxa = dmdiachi.WardCode;
+                this.maxa = dmdiachi.maxa;
                 // Rebuilds the full address as house number followed by the ward description,
                 // trimmed when sonha is empty.
                 this.diachi = (this.sonha + " " + dmdiachi.diengiai).trimStartEndForce(" ");

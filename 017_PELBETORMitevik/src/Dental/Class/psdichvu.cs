@@ -9,19 +9,19 @@ namespace PELBETOR.Mitevik.Dental.Class
     /// One ordered test for a customer, with its sample details, staff codes and result.
     /// </summary>
     [Category("phatsinh")]
-    public class ServiceOrder
+    public class psdichvu
     {
         /// <summary>
         /// makh
         /// </summary>
         [Display(AutoGenerateField = true, Name = "Mã KH", Description = "Mã khách hàng", GroupName = "varchar(20)"), StringLength(20)]
-        public string CustomerCode { get; set; }
+        public string makh { get; set; }
 
         /// <summary>
         /// ngaydk
         /// </summary>
         [Display(AutoGenerateField = true, Name = "Ngày ĐK", Description = "Ngày đăng ký", GroupName = "TIMESTAMP WITHOUT TIME ZONE")]
-        public DateTime? RegisterDate { get; set; }
+        public DateTime? ngaydk { get; set; }
 
         /// <summary>
         /// macls
@@ -100,14 +100,14 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// Copies the matching properties through JSON and fills the test name from the catalogue
         /// by code.
         /// </summary>
-        public ClsCatalogItem CreateDmcls()
+        public dmcls CreateDmcls()
         {
-            var dmcls = this.ToJsonNewtonSerialize().ToJsonNewtonDeSerializeForceNew<ClsCatalogItem>();
+            var dmcls = this.ToJsonNewtonSerialize().ToJsonNewtonDeSerializeForceNew<dmcls>();
             dmcls.tencls = DentalCatalog.GetTencls(dmcls.macls);
             return dmcls;
 
         }
-        public long ObjectId { get; set; }
+        public long oid { get; set; }
 
         /// <summary>
         /// ngaylaymau
@@ -142,7 +142,7 @@ namespace PELBETOR.Mitevik.Dental.Class
     /// Order view for printed reports that turns codes into display names, dates into spelled-out
     /// text, and adds staff signatures.
     /// </summary>
-    public class psdichvu_printer : ServiceOrder
+    public class psdichvu_printer : psdichvu
     {
         public psdichvu_printer()
         {
@@ -323,7 +323,7 @@ namespace PELBETOR.Mitevik.Dental.Class
             {
                 // With dd/MM/yyyy parts this gives, for example, "Ngày 05 tháng 03 năm 2021"; the
                 // result for a null date depends on toStringChuan.
-                return "Ngày " + RegisterDate.toStringChuan("dd") + " tháng " + RegisterDate.toStringChuan("MM") + " năm " + RegisterDate.toStringChuan("yyyy");
+                return "Ngày " + ngaydk.toStringChuan("dd") + " tháng " + ngaydk.toStringChuan("MM") + " năm " + ngaydk.toStringChuan("yyyy");
             }
         }
 
@@ -332,7 +332,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// </summary>
         public string ngaydk_VNFormat
         {
-            get { return RegisterDate.toStringChuan() ?? ""; }
+            get { return ngaydk.toStringChuan() ?? ""; }
         }
 
         /// <summary>

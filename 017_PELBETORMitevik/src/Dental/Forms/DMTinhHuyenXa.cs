@@ -54,10 +54,10 @@ namespace PELBETOR.Mitevik.Dental.Forms
         }
 
         /// <summary>
-        /// ObjectId has no mapping attributes, unlike the catalogue columns, so the data layer gets
+        /// oid has no mapping attributes, unlike the catalogue columns, so the data layer gets
         /// no label, length or key flag for it.
         /// </summary>
-        public long ObjectId { get; set; }
+        public long oid { get; set; }
     }
 
     [Category("danhmuc")]
@@ -84,7 +84,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
         {
         }
 
-        public long ObjectId { get; set; }
+        public long oid { get; set; }
     }
 
     /// <summary>
@@ -93,12 +93,12 @@ namespace PELBETOR.Mitevik.Dental.Forms
     /// </summary>
     [Category("danhmuc")]
     [PELBETORAttributeOfClass(SchemaName = "danhmuc")]
-    public class Commune
+    public class DMXa
     {
         [System.ComponentModel.DataAnnotations.Display(AutoGenerateField = true, Name = "Mã xã", Description = "Mã xã", GroupName = "varchar(20)")]
         [System.ComponentModel.DataAnnotations.StringLength(20)]
         [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = true, vdata_type = v_Data_type.varchar, field_description = "Mã xã", character_maximum_length_option = 20)]
-        public string CommuneCode { get; set; } = "";
+        public string maxa { get; set; } = "";
         [System.ComponentModel.DataAnnotations.Display(AutoGenerateField = true, Name = "Tên xã", Description = "Tên xã", GroupName = "varchar(100)")]
         [System.ComponentModel.DataAnnotations.StringLength(100)]
         [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.varchar, field_description = "Tên xã", character_maximum_length_option = 100)]
@@ -118,14 +118,14 @@ namespace PELBETOR.Mitevik.Dental.Forms
         [System.ComponentModel.DataAnnotations.StringLength(20)]
         [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.varchar, field_description = "Mã huyện", character_maximum_length_option = 20)]
         public string mahuyen { get; set; } = "";
-        public Commune()
+        public DMXa()
         {
         }
-        public long ObjectId { get; set; }
+        public long oid { get; set; }
     }
 
     [PELBETORAttributeOfClass(SchemaName = "danhmuc")]
-    public class AdministrativeUnit
+    public class dmhanhchinh
     {
         [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.varchar, field_description = "Tên tỉnh", character_maximum_length_option = 100)]
         public string tentinh { get; set; } = "";
@@ -138,15 +138,15 @@ namespace PELBETOR.Mitevik.Dental.Forms
         [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.varchar, field_description = "Tên xã", character_maximum_length_option = 100)]
         public string tenxa { get; set; } = "";
         /// <summary>
-        /// CommuneCode is the only key in the combined view, so each row stands for exactly one
+        /// maxa is the only key in the combined view, so each row stands for exactly one
         /// commune. The province and district fields repeat its parents and are not keys.
         /// </summary>
         [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = true, vdata_type = v_Data_type.varchar, field_description = "Mã xã", character_maximum_length_option = 20)]
-        public string CommuneCode { get; set; } = "";
-        public AdministrativeUnit()
+        public string maxa { get; set; } = "";
+        public dmhanhchinh()
         {
 
         }
-        public long ObjectId { get; set; }
+        public long oid { get; set; }
     }
 }

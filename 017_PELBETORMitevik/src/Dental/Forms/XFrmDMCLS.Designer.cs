@@ -245,7 +245,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // dmclsBindingSource
             // 
-            this.dmclsBindingSource.DataSource = typeof(PELBETOR.Mitevik.Dental.Class.ClsCatalogItem);
+            this.dmclsBindingSource.DataSource = typeof(PELBETOR.Mitevik.Dental.Class.dmcls);
             // 
             // maudonCheckEdit
             // 
@@ -371,7 +371,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // loaiLookUpEdit
             // 
-            this.loaiLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dmclsBindingSource, "ClsType", true));
+            this.loaiLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dmclsBindingSource, "loai", true));
             this.loaiLookUpEdit.EditValue = new decimal(new int[] {
             0,
             0,

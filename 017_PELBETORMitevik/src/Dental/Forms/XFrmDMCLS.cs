@@ -25,7 +25,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
 {
     public partial class XFrmDMCLS : XtraForm
     {
-        ClsCatalogItem Edm = new ClsCatalogItem();
+        dmcls Edm = new dmcls();
         EntityEditV2 objEntity;
         public XFrmDMCLS(Login login)
         {
@@ -163,9 +163,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
                 // Rows are only read here, because the column is display-only and SetData requests
                 // are ignored.
                 if (e.IsGetData && e.Column.FieldName == "u_loai") {
-                    // The row's ClsType is compared against each type's Code. When no code
+                    // The row's loai is compared against each type's maso. When no code
                     // matches, FirstOrNew supplies the item whose diengiai is shown.
-                    decimal loai = ClsGridView.GetListSourceRowCellValue(view, e, "ClsType").toDecimalForce0();
+                    decimal loai = ClsGridView.GetListSourceRowCellValue(view, e, "loai").toDecimalForce0();
                     e.Value = loaicls.Dmloaiclss.Where(x => x.Code == loai).FirstOrNew().diengiai;
                     
                 }

@@ -236,7 +236,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // dMXaBindingSource
             // 
-            this.dMXaBindingSource.DataSource = typeof(PELBETOR.Mitevik.Dental.Forms.Commune);
+            this.dMXaBindingSource.DataSource = typeof(PELBETOR.Mitevik.Dental.Forms.DMXa);
             // 
             // matinhTextEdit
             // 
@@ -258,7 +258,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // maCLSTextEdit
             // 
-            this.maCLSTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dMXaBindingSource, "CommuneCode", true));
+            this.maCLSTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dMXaBindingSource, "maxa", true));
             this.maCLSTextEdit.Location = new System.Drawing.Point(75, 34);
             this.maCLSTextEdit.Name = "maCLSTextEdit";
             this.maCLSTextEdit.Size = new System.Drawing.Size(129, 20);

@@ -30,7 +30,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
     public partial class XFrmDMXa : DevExpress.XtraEditors.XtraForm
     {
         #region property
-        Commune EDM = new Commune();
+        DMXa EDM = new DMXa();
         EntityEditV2 objEntity;
         #endregion
 
@@ -52,11 +52,11 @@ namespace PELBETOR.Mitevik.Dental.Forms
             objEntity.CheckPgTable();
             objEntity.SetReadOnlyControl();
             ClsGridView.InitGridControl(gridData, objEntity.Type);
-            // Keys are the Commune property names the grid binds to; this map also picks which
+            // Keys are the DMXa property names the grid binds to; this map also picks which
             // columns stay visible and in what order.
             var dcCaption = new Dictionary<string, string>()
             {
-                {"CommuneCode", "Mã số"},
+                {"maxa", "Mã số"},
                 {"tenxa", "Tên Xã"},
                 {"mahuyen", "Mã huyện"},
                 {"matinh", "Mã tỉnh"}
@@ -68,7 +68,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // province and district.
             ClsGridView.AddSort(gridData, "matinh", ColumnSortOrder.Ascending);
             ClsGridView.AddSort(gridData, "mahuyen", ColumnSortOrder.Ascending);
-            ClsGridView.AddSort(gridData, "CommuneCode", ColumnSortOrder.Ascending);
+            ClsGridView.AddSort(gridData, "maxa", ColumnSortOrder.Ascending);
         }
 
         private void InitializeFormEvent()
@@ -157,14 +157,14 @@ namespace PELBETOR.Mitevik.Dental.Forms
                             DataTable dtxa = CmdPgSQL.GetDataTable("SELECT * FROM danhmuc.dmhanhchinh");
                             if (dtxa.IsRowCountGreater0())
                             {
-                               var result = dtxa.ToListByNewtonJson<AdministrativeUnit>();
-                                var lstXaHienTai = gridData.DataSource<Commune>();
+                               var result = dtxa.ToListByNewtonJson<dmhanhchinh>();
+                                var lstXaHienTai = gridData.DataSource<DMXa>();
                                 if (lstXaHienTai.IsNotNullAndAny())
                                 {
                                     // Communes whose code is already in the grid are dropped from
                                     // the catalogue list, so the picker offers only missing
                                     // entries. The match is on commune code alone.
-                                    result = result.Where(x => lstXaHienTai.All(y => y.CommuneCode != x.CommuneCode)).ToList();
+                                    result = result.Where(x => lstXaHienTai.All(y => y.maxa != x.maxa)).ToList();
                                 }    
                                 var rcklstDanhMucHanhChanh = result.ShowDialogByOption(this, new Option()
                                 {
@@ -175,11 +175,11 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 });
 
                                 // Nothing is inserted unless the dialog returns a list of
-                                // AdministrativeUnit; a cancelled or empty pick leaves the tables
+                                // dmhanhchinh; a cancelled or empty pick leaves the tables
                                 // untouched.
-                                if (rcklstDanhMucHanhChanh.IsNotNull() && rcklstDanhMucHanhChanh.IsListTypeOf2<AdministrativeUnit>())
+                                if (rcklstDanhMucHanhChanh.IsNotNull() && rcklstDanhMucHanhChanh.IsListTypeOf2<dmhanhchinh>())
                                 {
-                                    var lst = rcklstDanhMucHanhChanh.As<List<AdministrativeUnit>>();
+                                    var lst = rcklstDanhMucHanhChanh.As<List<dmhanhchinh>>();
                                     if (lst.Any())
                                     {
                                         var strSQLInsert = "";
@@ -212,9 +212,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                             // province together, so the same commune code under
                                             // another district is inserted as a separate row.
                                             strSQLInsert += $" INSERT INTO danhmuc.dmxa (maxa,tenxa,mahuyen,matinh)";
-                                            strSQLInsert += $" SELECT {x.CommuneCode.toPgVAR()}, {x.tenxa.toPgVAR()},{x.mahuyen.toPgVAR()},{x.matinh.toPgVAR()} ";
+                                            strSQLInsert += $" SELECT {x.maxa.toPgVAR()}, {x.tenxa.toPgVAR()},{x.mahuyen.toPgVAR()},{x.matinh.toPgVAR()} ";
                                             strSQLInsert += $" WHERE NOT EXISTS (";
-                                            strSQLInsert += $"      SELECT maxa FROM danhmuc.dmxa WHERE maxa={x.CommuneCode.toPgVAR()} ";
+                                            strSQLInsert += $"      SELECT maxa FROM danhmuc.dmxa WHERE maxa={x.maxa.toPgVAR()} ";
                                             strSQLInsert += $"          AND mahuyen = {x.mahuyen.toPgVAR()} ";
                                             strSQLInsert += $"          AND matinh = {x.matinh.toPgVAR()} ";
                                             strSQLInsert += $" );";

@@ -570,7 +570,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // psdichvuBindingSource
             // 
-            this.psdichvuBindingSource.DataSource = typeof(PELBETOR.Mitevik.Dental.Class.ServiceOrder);
+            this.psdichvuBindingSource.DataSource = typeof(PELBETOR.Mitevik.Dental.Class.psdichvu);
             // 
             // ketqua_chisoSpinEdit
             // 

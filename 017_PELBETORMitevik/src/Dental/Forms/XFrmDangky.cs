@@ -27,15 +27,15 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 		private ClsDevPreviewKeyDown         clsDevPreviewKeyDown;
 		private dmkhachhang                  fCurKhachhang;
 		private v_StateForm                  fStateForm = v_StateForm.Xem;
-		private List<ClsCatalogItem>         fDmcls;
+		private List<dmcls>         fDmcls;
 		private Dictionary<LookUpEdit, object> lookupEdits;
 		private Dictionary<string, Control>    psdichvuControlEdits;
-		private ClsCatalogItem dmclsDefault;
+		private dmcls dmclsDefault;
 
 		/// <summary>
 		/// The catalog is loaded on first use and reloaded on each access while it is still empty.
 		/// </summary>
-		private List<ClsCatalogItem> Dmcls {
+		private List<dmcls> Dmcls {
 			get {
 				if (fDmcls.IsNullOrNotAny()) {
 					fDmcls = DentalCatalog.GetDMCLs();
@@ -119,7 +119,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 				var ss = Dmcls.Where(x=>ObjectProperties.GetValueProperty(x, fieldBool).toBool());
 				if (ss.Any()) dmclsDefault = ss.First();
 			}
-			ClsDBStruc.Check(typeof(ServiceOrder));
+			ClsDBStruc.Check(typeof(psdichvu));
 			ClsDBStruc.Check(typeof(dmkhachhang));
 			StateForm = v_StateForm.Xem;
 			gioitinhLookUpEdit.Properties.DataSource = gioitinh.Dmgioitinhs;
@@ -209,10 +209,10 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 							// then gets the customer code and each lookup registered through
 							// InitializeLookUpEdit, written into the property named by that
 							// lookup's Tag.
-							CurKhachhang.Psdichvus = gridCLSDV.DataSource.As<List<ServiceOrder>>();
+							CurKhachhang.Psdichvus = gridCLSDV.DataSource.As<List<psdichvu>>();
 							if (CurKhachhang.Psdichvus.IsNotNullAndAny()) {
 								CurKhachhang.Psdichvus.ForEach(x => {
-									x.CustomerCode = CurKhachhang.makh;
+									x.makh = CurKhachhang.makh;
 									lookupEdits.ForEachIfNotNull(y => {
 										ObjectProperties.ForceSetValueProperty(x, y.Key.Tag.toVString(), y.Key.EditValue.toVString());
 									});
@@ -242,15 +242,15 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 							break;
 						case v_xBtnClicked.btnInan:
 							var drkh = CurKhachhang.CreatePrinter();
-							var dr = ClsGridView.GetFocusedRow<ServiceOrder>(gridCLSDV);
+							var dr = ClsGridView.GetFocusedRow<psdichvu>(gridCLSDV);
 							// Both print paths use the focused test row, so a row must be focused
 							// before printing.
 							drkh.ketqua = dr.CreatePrinter();
 							var cls = DentalCatalog.GetCLSByMacls(dr.macls);
 							drkh.QR = CreateQR();
-							// ClsType 1 selects the RT PCR result sheet. Any other value,
+							// loai 1 selects the RT PCR result sheet. Any other value,
 							// including a missing one, falls back to the rapid-test sheet.
-							if (cls.ClsType.toDecimalForce0() == 1) {
+							if (cls.loai.toDecimalForce0() == 1) {
 								PrinterPCR.Preview(drkh);
 							} else {
 								Printer.Preview(drkh);
@@ -259,7 +259,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 							break;
 						case v_xBtnClicked.btnInBTC:
 							var drBTC = CurKhachhang.CreatePrinter();
-							var drkhBTC = ClsGridView.GetFocusedRow<ServiceOrder>(gridCLSDV);
+							var drkhBTC = ClsGridView.GetFocusedRow<psdichvu>(gridCLSDV);
 							drBTC.ketqua = drkhBTC.CreatePrinter();
 							var clsBTC = DentalCatalog.GetCLSByMacls(drkhBTC.macls);
 							drBTC.QR = CreateQR();
@@ -269,8 +269,8 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 							if (PrinterPhieuthu.PreviewByClickPrint(drBTC)) {
 								drkhBTC.trangthai = i;
 								// The row is matched by oid, so a test that has not been saved yet
-								// (ObjectId not above 0) updates no database row.
-								CmdPgSQL.ExecuteSQL($"UPDATE phatsinh.psdichvu SET trangthai={i} WHERE oid={drkhBTC.ObjectId}");
+								// (oid not above 0) updates no database row.
+								CmdPgSQL.ExecuteSQL($"UPDATE phatsinh.psdichvu SET trangthai={i} WHERE oid={drkhBTC.oid}");
 							}
 							break;
 						case v_xBtnClicked.btnWord:
@@ -350,17 +350,17 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 				// "remove" matches the tag given to the glyph button on rpRemove.
 				if (string.Concat(e.Button.Tag) == "remove") {
 					if (XMsgBox.Ques("Chắc chắn xóa khỏi danh sách.?", this)) {
-						var dr = ClsGridView.GetFocusedRow<ServiceOrder>(gridCLSDVView);
+						var dr = ClsGridView.GetFocusedRow<psdichvu>(gridCLSDVView);
 						if (dr.IsNotNull()) {
 							// A test that already has a printed receipt (trangthai not 0) can be
 							// removed only by the account named "admin". A missing trangthai
 							// counts as 0, so such a row can be removed.
 							if (dr.trangthai.toDecimalForce0() == 0 || (login.IsNotNull() && login.NhanVienLV.IsNotNull() && login.NhanVienLV.TaiKhoan.forceEqual("admin"))) {
-								// Only rows already stored (ObjectId above 0) are recorded for
+								// Only rows already stored (oid above 0) are recorded for
 								// deletion. Rows that were never saved just leave the grid.
-								if (dr.ObjectId > 0) {
+								if (dr.oid > 0) {
 									if (CurKhachhang.RemoveOids.IsNull()) CurKhachhang.RemoveOids = new List<long>();
-									CurKhachhang.RemoveOids.Add(dr.ObjectId);
+									CurKhachhang.RemoveOids.Add(dr.oid);
 								}
 								gridCLSDVView.DeleteSelectedRows();
 							} else {
@@ -400,7 +400,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 					CurKhachhang = ClsGridView.GetFocusedRow<dmkhachhang>(gridDanhsachView);
 					// The test grid is cleared first, so a customer with no orders shows an empty
 					// grid instead of the previous customer's tests.
-					ClsGridView.ChangeDataSource(gridCLSDV, new List<ServiceOrder>());
+					ClsGridView.ChangeDataSource(gridCLSDV, new List<psdichvu>());
 					if (CurKhachhang.IsNotNull()
 					    && CurKhachhang.Psdichvus.IsNotNullAndAny()) {
 						ClsGridView.ChangeDataSource(gridCLSDV,CurKhachhang.Psdichvus);
@@ -410,9 +410,9 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 			gridCLSDVView.FocusedRowChanged+= (sender,e) => {
 				// The detail binding always holds zero or one order, so the detail editors edit
 				// only the focused test row.
-				psdichvuBindingSource.DataSource = new List<ServiceOrder>();
-				var dr = ClsGridView.GetFocusedRow<ServiceOrder>(gridCLSDV);
-				if (dr.IsNotNull()) psdichvuBindingSource.DataSource = new List<ServiceOrder>{dr};
+				psdichvuBindingSource.DataSource = new List<psdichvu>();
+				var dr = ClsGridView.GetFocusedRow<psdichvu>(gridCLSDV);
+				if (dr.IsNotNull()) psdichvuBindingSource.DataSource = new List<psdichvu>{dr};
 			};
 		}
 		/// <summary>
@@ -430,18 +430,18 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 		/// A given catalog item skips the selection dialog. A new order takes the current system
 		/// time for its sample, receipt and result dates, plus the catalog defaults.
 		/// </summary>
-		private void ChooseCLS(ClsCatalogItem defaultDmcls = null) {
-			List<ServiceOrder> dataSource = ClsGridView.DataSource<ServiceOrder>(gridCLSDV);
-			if (dataSource.IsNull()) dataSource = new List<ServiceOrder>();
+		private void ChooseCLS(dmcls defaultDmcls = null) {
+			List<psdichvu> dataSource = ClsGridView.DataSource<psdichvu>(gridCLSDV);
+			if (dataSource.IsNull()) dataSource = new List<psdichvu>();
 			object obj = null;
 			if (defaultDmcls.IsNotNull()) {
 				obj = defaultDmcls;
 			}
 			else
 				obj = ClsSelectItem.ShowDialogSelectOneItem(Dmcls, "Chọn dịch vụ thực hiện", this);
-			if (obj.IsNotNull() && obj.IsTypeOf<ClsCatalogItem>()) {
+			if (obj.IsNotNull() && obj.IsTypeOf<dmcls>()) {
 				DateTime a = CmdPgSQL.DATESYS;
-				ServiceOrder ss = obj.As<ClsCatalogItem>().CreatePsdichvu();
+				psdichvu ss = obj.As<dmcls>().CreatePsdichvu();
 				ss.ngaylaymau = a;
 				ss.ngaynhanmau = a;
 				ss.ngayketqua = a;
@@ -526,7 +526,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 							hotenTextEdit.Focus();
 							sonhaButtonEdit.EditValue = "";
 							diachiLookUpEdit.EditValue = "";
-							ClsGridView.ChangeDataSource(gridCLSDV, new List<ServiceOrder>());
+							ClsGridView.ChangeDataSource(gridCLSDV, new List<psdichvu>());
 							CurKhachhang = new dmkhachhang {IsNew = true};
 							makhTextEdit.Text = CurKhachhang.CreateMakh();
 							dmkhachhangBindingSource.ResetCurrentItem();

@@ -247,7 +247,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // maCLSTextEdit
             // 
-            this.maCLSTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.chandoanBindingSource, "Code", true));
+            this.maCLSTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.chandoanBindingSource, "maso", true));
             this.maCLSTextEdit.Location = new System.Drawing.Point(87, 34);
             this.maCLSTextEdit.Name = "maCLSTextEdit";
             this.maCLSTextEdit.Size = new System.Drawing.Size(163, 20);

@@ -32,7 +32,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             CtrlDev.ClsGridView.InitGridControl(gridData,objEntity.Type);
 
             Dictionary<string, string> listCaptions = new Dictionary<string, string> {
-                {"Code","Mã số" },
+                {"maso","Mã số" },
                 {"diengiai" ,"Diễn giải" },
                 {"macdinh","Mặc định" }
             };
@@ -40,8 +40,8 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             gridData.changeCaption(listCaptions);
             // Only the three captioned columns stay visible, in the dictionary's order.
             gridData.SetVisibleTrueAndReIndex(listCaptions.Select(x => x.Key).ToArray());
-            // The grid is sorted by Code ascending.
-            gridData.AddSort("Code", DevExpress.Data.ColumnSortOrder.Ascending);
+            // The grid is sorted by maso ascending.
+            gridData.AddSort("maso", DevExpress.Data.ColumnSortOrder.Ascending);
         }
         private void InitializeFormEvent() {
             this.xButton.xAllButton_EvtClick += (sender, e) => {

@@ -12,11 +12,11 @@ using PELBETOR.Model.Mitevik.Dental.OnForm;
 namespace PELBETOR.Mitevik.Dental.Forms {
     /// <summary>
     /// Form for administrative units (province, district, commune names and codes). Its editors
-    /// bind through dmhanhchinhBindingSource to AdministrativeUnit.
+    /// bind through dmhanhchinhBindingSource to dmhanhchinh.
     /// </summary>
     public class XFrmdmhanhchinh : DevExpress.XtraEditors.XtraForm {
         CtrlForm.EntityEditV2 objEntity;
-        AdministrativeUnit EDm = new AdministrativeUnit();
+        dmhanhchinh EDm = new dmhanhchinh();
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.PanelControl pnlDown;
         private DevExpress.XtraEditors.PanelControl pnlFill;
@@ -71,8 +71,8 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             objEntity.SetReadOnlyControl();
             //config gridData
             CtrlDev.ClsGridView.InitGridControl(gridData, objEntity.Type);
-            // Keys must match AdministrativeUnit property names exactly, including the mixed-case
-            // CommuneCode. They serve both as caption keys and as the list of visible columns, so
+            // Keys must match dmhanhchinh property names exactly, including the mixed-case
+            // maxa. They serve both as caption keys and as the list of visible columns, so
             // a key added here is also shown.
             var dic = new System.Collections.Generic.Dictionary<string, string>() { 
                 { "tentinh", "Tên Tỉnh/Thành phố" } ,
@@ -80,7 +80,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
                 { "tenhuyen", "Tên Quận/Huyện" } ,
                 { "mahuyen", "Mã Quận/Huyện" } ,
                 { "tenxa", "Tên Xã/Phường" } ,
-                { "CommuneCode", "Mã Xã/Phường" } 
+                { "maxa", "Mã Xã/Phường" } 
             };
             CtrlDev.ClsGridView.changeCaption(gridData, dic);
             #region fields Show
@@ -92,7 +92,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // first.
             CtrlDev.ClsGridView.AddSort(gridData, "matinh", DevExpress.Data.ColumnSortOrder.Ascending);
             CtrlDev.ClsGridView.AddSort(gridData, "mahuyen", DevExpress.Data.ColumnSortOrder.Ascending);
-            CtrlDev.ClsGridView.AddSort(gridData, "CommuneCode", DevExpress.Data.ColumnSortOrder.Ascending);
+            CtrlDev.ClsGridView.AddSort(gridData, "maxa", DevExpress.Data.ColumnSortOrder.Ascending);
             #endregion
         }
         /// <summary> Dùng khai báo và gọi tất cả các event trên Form </summary> 
@@ -180,7 +180,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             base.Dispose(disposing);
         }
         /// <summary>
-        /// The commune code editor binds to CommuneCode, while the other editors bind to lowercase
+        /// The commune code editor binds to maxa, while the other editors bind to lowercase
         /// property names.
         /// </summary>
         private void InitializeComponent() {
@@ -419,7 +419,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // maxaTextEdit
             // 
-            this.maxaTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dmhanhchinhBindingSource, "CommuneCode", true));
+            this.maxaTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dmhanhchinhBindingSource, "maxa", true));
             this.maxaTextEdit.Location = new System.Drawing.Point(652, 61);
             this.maxaTextEdit.Name = "maxaTextEdit";
             this.maxaTextEdit.Size = new System.Drawing.Size(293, 20);
@@ -428,7 +428,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // dmhanhchinhBindingSource
             // 
-            this.dmhanhchinhBindingSource.DataSource = typeof(AdministrativeUnit);
+            this.dmhanhchinhBindingSource.DataSource = typeof(dmhanhchinh);
             // 
             // tenxaTextEdit
             // 

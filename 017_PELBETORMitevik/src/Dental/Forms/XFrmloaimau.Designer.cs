@@ -256,7 +256,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // maCLSTextEdit
             // 
-            this.maCLSTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.loaimauBindingSource, "Code", true));
+            this.maCLSTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.loaimauBindingSource, "maso", true));
             this.maCLSTextEdit.Location = new System.Drawing.Point(84, 34);
             this.maCLSTextEdit.Name = "maCLSTextEdit";
             this.maCLSTextEdit.Size = new System.Drawing.Size(166, 20);

@@ -45,19 +45,19 @@ namespace PELBETOR.Mitevik.Dental.Forms
             objEntity.SetReadOnlyControl();
 
             ClsGridView.InitGridControl(gridData, objEntity.Type);
-            // Keys must match the loaimau property names bound in the designer ("Code",
+            // Keys must match the loaimau property names bound in the designer ("maso",
             // "diengiai", "macdinh"). They set the column captions, and their order sets which
             // columns are visible and in what order.
             var  v = new System.Collections.Generic.Dictionary<string, string>
             {
-                {"Code","Mã số"},
+                {"maso","Mã số"},
                 {"diengiai","Diễn giải"},
                 {"macdinh" , "Mặc định chọn"},
             };
 
             ClsGridView.changeCaption(gridData, v);
             ClsGridView.SetVisibleTrueAndReIndex(gridData, v.Select(x => x.Key).ToArray());
-            ClsGridView.AddSort(gridData, "Code", DevExpress.Data.ColumnSortOrder.Ascending);
+            ClsGridView.AddSort(gridData, "maso", DevExpress.Data.ColumnSortOrder.Ascending);
             
         }
 

@@ -64,19 +64,19 @@ namespace PELBETOR.Mitevik.Dental.Forms
             objEntity.SetReadOnlyControl();
             ClsGridView.InitGridControl(gridData, objEntity.Type);
             
-            // Keys must match the property names used in the bindings ("Code", "diengiai",
+            // Keys must match the property names used in the bindings ("maso", "diengiai",
             // "macdinh"). They also decide which grid columns stay visible and their order.
             Dictionary<string, string> sCaption = new Dictionary<string, string>
             {                
-                {"Code", "Mã số"},
+                {"maso", "Mã số"},
                 {"diengiai", "Diễn giải"},
                 {"macdinh", "Mặc định" },
             };
             ClsGridView.changeCaption(gridData, sCaption);
             ClsGridView.SetVisibleTrueAndReIndex(gridData, sCaption.Select(x => x.Key).ToArray());
 
-            // Rows are shown in ascending order of Code.
-            ClsGridView.AddSort(gridData, "Code", ColumnSortOrder.Ascending);
+            // Rows are shown in ascending order of maso.
+            ClsGridView.AddSort(gridData, "maso", ColumnSortOrder.Ascending);
            
         }
 
@@ -451,7 +451,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // maCLSTextEdit
             // 
-            this.maCLSTextEdit.DataBindings.Add(new Binding("EditValue", this.noiguimauBindingSource, "Code", true));
+            this.maCLSTextEdit.DataBindings.Add(new Binding("EditValue", this.noiguimauBindingSource, "maso", true));
             this.maCLSTextEdit.Location = new Point(84, 34);
             this.maCLSTextEdit.Name = "maCLSTextEdit";
             this.maCLSTextEdit.Size = new Size(166, 20);

@@ -38,18 +38,18 @@ namespace PELBETOR.Mitevik.Dental.Forms
             objEntity.CheckPgTable();
             objEntity.SetReadOnlyControl();
             gridData.InitGridControl(objEntity.Type);
-            // The keys must match the property names bound below (Code, diengiai, macdinh); only
+            // The keys must match the property names bound below (maso, diengiai, macdinh); only
             // these columns stay visible, in this order.
             Dictionary<string, string> dicMapvitrilaymau = new Dictionary<string, string>()
             {
-                {"Code","Mã số"},
+                {"maso","Mã số"},
                 {"diengiai","Diễn giải"},
                 {"macdinh","Mặc định"}
             };
             gridData.changeCaption(dicMapvitrilaymau);
             gridData.SetVisibleTrueAndReIndex(dicMapvitrilaymau.Select(x => x.Key).ToArray());
-            // The grid is kept sorted by Code in ascending order.
-            gridData.AddSort("Code", DevExpress.Data.ColumnSortOrder.Ascending);
+            // The grid is kept sorted by maso in ascending order.
+            gridData.AddSort("maso", DevExpress.Data.ColumnSortOrder.Ascending);
         }
         private void InitializeFormEvent()
         {
@@ -391,7 +391,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // 
             // maCLSTextEdit
             // 
-            this.maCLSTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.vitrilaymauBindingSource, "Code", true));
+            this.maCLSTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.vitrilaymauBindingSource, "maso", true));
             this.maCLSTextEdit.Location = new System.Drawing.Point(84, 34);
             this.maCLSTextEdit.Name = "maCLSTextEdit";
             this.maCLSTextEdit.Size = new System.Drawing.Size(166, 20);

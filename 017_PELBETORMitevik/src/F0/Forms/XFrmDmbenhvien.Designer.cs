@@ -241,7 +241,7 @@ namespace PELBETOR.Mitevik.F0.Forms
             // 
             // maCLSTextEdit
             // 
-            this.maCLSTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dmbenhvienBindingSource, "HospitalCode", true));
+            this.maCLSTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dmbenhvienBindingSource, "mabv", true));
             this.maCLSTextEdit.Location = new System.Drawing.Point(75, 34);
             this.maCLSTextEdit.Name = "maCLSTextEdit";
             this.maCLSTextEdit.Size = new System.Drawing.Size(170, 20);

@@ -39,7 +39,7 @@ namespace PELBETOR.Mitevik.F0.Forms
 
             var dicCaption = new System.Collections.Generic.Dictionary<string, string>()
             {
-               { "HospitalCode" ,"Mã bệnh viện"},
+               { "mabv" ,"Mã bệnh viện"},
                { "tenbv" ,"Tên bệnh viện"},
 
             };
@@ -48,7 +48,7 @@ namespace PELBETOR.Mitevik.F0.Forms
             // Only the captioned columns are left visible, in this order.
             ClsGridView.SetVisibleTrueAndReIndex(gridData, dicCaption.Select(x => x.Key).ToArray());
 
-            ClsGridView.AddSort(gridData, nameof(dmbenhvien.HospitalCode), DevExpress.Data.ColumnSortOrder.Ascending);
+            ClsGridView.AddSort(gridData, nameof(dmbenhvien.mabv), DevExpress.Data.ColumnSortOrder.Ascending);
 
         }
 

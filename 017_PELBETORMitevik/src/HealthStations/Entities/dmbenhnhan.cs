@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using PELBETOR.Common;
 
 
-namespace PELBETOR.Mitevik.HealthStations.Entities
+namespace PELBETOR.Mitevik.F0.Entities
 {
     [Category("f0phatsinh"), PELBETORAttributeOfClass(SchemaName = "f0phatsinh")]
     public partial class dmbenhnhan
@@ -85,7 +85,7 @@ namespace PELBETOR.Mitevik.HealthStations.Entities
         public decimal? chisoctkt { get; set; }= null;
         /// <summary>
         /// TransferDate and noichuyen_mabv describe the move to hospital. noichuyen_mabv holds a
-        /// code in the same 20-character form as dmbenhvien.HospitalCode.
+        /// code in the same 20-character form as dmbenhvien.mabv.
         /// </summary>
         [Display(AutoGenerateField = true, Name = "Ngày chuyển viện", Description = "Ngày chuyển viện", GroupName = "TIMESTAMP WITHOUT TIME ZONE")]
         [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.date_type, field_description = "Ngày chuyển viện")]

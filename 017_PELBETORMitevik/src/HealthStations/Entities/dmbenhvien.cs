@@ -5,13 +5,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 using PELBETOR.Common;
 
 
-namespace PELBETOR.Mitevik.HealthStations.Entities
+namespace PELBETOR.Mitevik.F0.Entities
 {
     [Category("f0danhmuc"), PELBETORAttributeOfClass(SchemaName = "f0danhmuc")]
     public partial class dmbenhvien
     {
         /// <summary>
-        /// Oid carries no PELBETORAttribute. HospitalCode is the declared key.
+        /// Oid carries no PELBETORAttribute. mabv is the declared key.
         /// </summary>
         public Int64 Oid { get; set; }
 
@@ -22,7 +22,7 @@ namespace PELBETOR.Mitevik.HealthStations.Entities
         [Display(AutoGenerateField = true, Name = "Mã bệnh viện", Description = "Mã bệnh viện", GroupName = "varchar(20)")]
         [StringLength(20)]
         [PELBETORAttribute(IsEmpty=true, IsPrimaryKey = true, vdata_type = v_Data_type.character_varying_type, field_description="Mã xã", character_maximum_length_option=20)]
-        public String HospitalCode { get; set; } = "";
+        public String mabv { get; set; } = "";
         /// <summary>
         /// The display name is capped at 100 characters in both the annotation and the mapping.
         /// </summary>

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations.Schema;
 using PELBETOR.Common;
 
-namespace PELBETOR.Mitevik.HealthStations.Entities
+namespace PELBETOR.Mitevik.F0.Entities
 {
     [Category("f0danhmuc"), PELBETORAttributeOfClass(SchemaName = "f0danhmuc")]
     public partial class dmtramyte

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using PELBETOR.Common;
 
 
-namespace PELBETOR.Mitevik.HealthStations.Entities
+namespace PELBETOR.Mitevik.F0.Entities
 {
     [Category("f0phatsinh"), PELBETORAttributeOfClass(SchemaName = "f0phatsinh")]
     public partial class theodoisk
