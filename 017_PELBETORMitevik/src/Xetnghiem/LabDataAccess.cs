@@ -23,7 +23,7 @@ namespace PELBETOR.Mitevik.Xetnghiem {
             // The counter key is "pshanghoa.<type>", so receipts and issues are numbered in
             // separate sequences. The prefix is "NK." for Import and "XK." for any other type,
             // padded to 5 digits.
-            return PGCapso.GenerateNextSttString(string.Format("{0}.{1}", "pshanghoa", v_HanghoaLoaiXN), onSaveDB, ngay: ngayxn.toDateTime(), prefix: (v_HanghoaLoaiXN == v_HanghoaLoaiXN.Import) ? "NK." : "XK.", soChuSo: 5);
+            return PGCapso.GenerateNextSttString(string.Format("{0}.{1}", "pshanghoa", v_HanghoaLoaiXN), onSaveDB, ngay: ngayxn.toDateTime(), prefix: (v_HanghoaLoaiXN == v_HanghoaLoaiXN.Import) ? "NK." : "XK.", leftZeroNumber: 5);
         }
         //==============================================================================================
         public static cthanghoa LoadCthanghoaByOid(long oid) {
@@ -89,11 +89,11 @@ namespace PELBETOR.Mitevik.Xetnghiem {
                     sql += chungtu.CreateSQLInsertAllFields().ReplaceCaseInsensitive(";", " RETURNING oid; ");
                     chungtu.Oid = CmdPgSQL.ExecuteScalarSQL(sql).toInt64();
                 } else {
-                    sql += chungtu.CreateSQLUpdateAllFieldsByOid();
+                    sql += chungtu.CreateSQLUpdateAllFieldsByOid(v_Datetime.Now_Datetime);
                     chungtu.Pshanghoas.ForEach(x => {
                         // Lines with a positive Oid already exist and are updated; new lines added
                         // while editing a saved voucher are inserted.
-                        if (x.Oid > 0) { sql += x.CreateSQLUpdateAllFieldsByOid(); }
+                        if (x.Oid > 0) { sql += x.CreateSQLUpdateAllFieldsByOid(v_Datetime.Now_Datetime); }
                         else { sql += x.CreateSQLInsertAllFields(); }
                     });
                     CmdPgSQL.ExecuteScalarSQL(sql);
@@ -210,7 +210,7 @@ namespace PELBETOR.Mitevik.Xetnghiem {
         public static string GerateSoctxetnghiem(DateTime? ngayxn, bool onSaveDB = false) {
             // Test vouchers use their own "psxetnghiem" counter with the "XN." prefix and 5
             // digits.
-            return PGCapso.GenerateNextSttString(nameOnTable: "psxetnghiem", onSaveDB: onSaveDB, ngay: ngayxn.toDateTime(), prefix: "XN.", soChuSo: 5);
+            return PGCapso.GenerateNextSttString(loaixn: "psxetnghiem", onSaveDB: onSaveDB, ngay: ngayxn.toDateTime(), prefix: "XN.", leftZeroNumber: 5);
         }
         //==============================================================================================
         public static ctxetnghiem SavePsxetnghiem(ctxetnghiem chungtu) {
@@ -233,7 +233,7 @@ namespace PELBETOR.Mitevik.Xetnghiem {
                     sql += chungtu.CreateSQLInsertAllFields().ReplaceCaseInsensitive(";", " RETURNING oid; ");
                     chungtu.Oid = CmdPgSQL.ExecuteScalarSQL(sql).toInt64();
                 } else {
-                    sql += chungtu.CreateSQLUpdateAllFieldsByOid();
+                    sql += chungtu.CreateSQLUpdateAllFieldsByOid(v_Datetime.Now_Datetime);
                     // On update only ngayxn and soluong of each line are written, and lines are
                     // not inserted or deleted here, so lines added after the first save are not
                     // stored.

@@ -150,7 +150,7 @@ namespace PELBETOR.Mitevik.Dental.Class
                 }
                 else
                 {
-                    sql = this.CreateSQLUpdateAllFieldsByOid();
+                    sql = this.CreateSQLUpdateAllFieldsByOid(v_Datetime.Now_Datetime);
 
                     Psdichvus.ForEachIfNotNull(x =>
                     {

@@ -20,7 +20,6 @@ using System.Linq;
 using PELBETOR.Filter.DevGridFilterSort.ClsPGsql.BindingFilter;
 using NpgsqlTypes;
 using DevExpress.Data;
-using static PELBETOR.XControl.clsExportGridview;
 using PELBETOR.XControl.Report;
 using PELBETOR.XControl.Report.Utils;
 

@@ -5,7 +5,7 @@ using PELBETOR.ClsPostgres;
 using PELBETOR.CtrlDev;
 using PELBETOR.Common;
 using PELBETOR.XControl;
-using PELBETOR.XForms;
+using CtrlForm = PELBETOR.XForms.CtrlForm;
 using PELBETOR.Entity.Smscenter.RooDb;
 using PELBETOR.Model.Mitevik.Dental.OnForm;
 
