@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using PELBETOR.Common;
+
+namespace PELBETOR.Common.Gas
+{
+    public static class CommonMethod
+    {
+        public static string PathLog => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log");
+
+        /// <summary>
+        /// Ghi lỗi (hàm, tham số, thông báo) vào Log\yyyyMMdd.log cạnh chương trình và trả lại chính
+        /// lỗi đó để hàm gọi throw; một lỗi chỉ được ghi một lần dù đi qua nhiều tầng.
+        /// </summary>
+        public static Exception LogException(this Exception ex, MethodBase method, params object[] args)
+        {
+            if (ex == null) return null;
+            if (ex.Data.Contains("PELBETOR.Logged")) return ex;
+            try
+            {
+                ex.Data["PELBETOR.Logged"] = true;
+                var text = new StringBuilder();
+                text.AppendLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + (method == null ? "" : method.DeclaringType?.FullName + "." + method.Name));
+                if (args != null && args.Length > 0)
+                    text.AppendLine("  args: " + string.Join(" | ", args.Select(x => x.toVString())));
+                text.AppendLine("  " + ex);
+                Directory.CreateDirectory(PathLog);
+                File.AppendAllText(Path.Combine(PathLog, DateTime.Now.ToString("yyyyMMdd") + ".log"), text.ToString());
+            }
+            catch
+            {
+            }
+            return ex;
+        }
+
+        public static string DownloadString(string url)
+        {
+            using (var client = new WebClient { Encoding = Encoding.UTF8 })
+                return client.DownloadString(url);
+        }
+
+        public static bool EqualsIgnoreCase(this string a, string b)
+        {
+            return string.Equals(a ?? "", b ?? "", StringComparison.OrdinalIgnoreCase);
+        }
+    }
+}
