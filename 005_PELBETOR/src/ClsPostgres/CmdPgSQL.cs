@@ -1,0 +1,75 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Diagnostics;
+using Npgsql;
+using PELBETOR.Common;
+using PELBETOR.Common.Gas;
+
+namespace PELBETOR.ClsPostgres
+{
+    /// <summary>The main hospital database (CmdOver.Current) as static calls.</summary>
+    public static class CmdPgSQL
+    {
+        private static CmdPgSQLOver Over => CmdOver.Current;
+
+        public static NpgsqlConnection conn => Over.conn;
+        public static DateTime DATESYS => Over.DATESYS;
+        public static string DbName => Over.DbName;
+        public static long DbOid => Over.DbOid;
+
+        public static DataTable GetDataTable(string sql) => Over.GetDataTable(sql);
+        public static string GetString(string sql) => Over.GetString(sql);
+        public static DataRow getFirstRow(string sql) => Over.getFirstRow(sql);
+        public static object ExecuteScalarSQL(string sql) => Over.ExecuteScalarSQL(sql);
+        public static object GetOneValue(string sql) => Over.GetOneValue(sql);
+        public static void ExecuteSQL(string sql, Hashtable prms = null) => Over.ExecuteSQL(sql, prms);
+        public static int ExecuteSQLReturn(string sql) => Over.ExecuteSQLReturn(sql);
+        public static DataTable ExecuteReturnDataTable(string sql) => Over.ExecuteReturnDataTable(sql);
+        public static DataTable ExecuteReturnDataTable(string sql, NpgsqlTransaction tran) => Over.ExecuteReturnDataTable(sql, tran);
+        public static DataTable ExecuteReturnDataTableNoAutoReturing(string sql) => Over.ExecuteReturnDataTableNoAutoReturing(sql);
+        public static NpgsqlTransaction BeginTransaction() => Over.BeginTransaction();
+        public static int ExecuteSQLOnTrans(string sql, NpgsqlTransaction tran) => Over.ExecuteSQLOnTrans(sql, tran);
+
+        /// <summary>Writes one row of the audit log current.nhatky.</summary>
+        public static void GhiNhatKy(string taikhoan, string loai, string tacvu, string chucnang, string trangthai, string noidung, string phienban)
+        {
+            try
+            {
+                Over.ExecuteSQL("INSERT INTO current.nhatky(taikhoan, ngaygio, tenmay, module, tacvu, noidung) VALUES (@taikhoan, LOCALTIMESTAMP, @tenmay, @module, @tacvu, @noidung);",
+                    new Hashtable
+                    {
+                        { "@taikhoan", taikhoan }, { "@tenmay", Environment.MachineName }, { "@module", chucnang },
+                        { "@tacvu", tacvu }, { "@noidung", noidung + " [" + loai + "|" + trangthai + "|" + phienban + "]" }
+                    });
+            }
+            catch (Exception ex)
+            {
+                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), taikhoan, tacvu, noidung);
+            }
+        }
+    }
+
+    /// <summary>The archive schema store, read and written on a connection of its own.</summary>
+    public static class CmdPgSQLStore
+    {
+        public static DataTable GetDataTable(string sql) => CmdOver.Current.GetDataTable(sql);
+        public static string GetString(string sql) => CmdOver.Current.GetString(sql);
+        public static void ExecuteSQL(string sql, Hashtable prms = null) => CmdOver.Current.ExecuteSQL(sql, prms);
+    }
+
+    /// <summary>Calls on a connection that the caller names (the app-store servers).</summary>
+    public static class CmdPgSQLConn
+    {
+        public static DataTable GetDataTable(string sql, NpgsqlConnection conn) => new CmdPgSQLOver(conn.ConnectionString).GetDataTable(sql);
+        public static void ExecuteSQL(string sql, NpgsqlConnection conn, Hashtable prms) => new CmdPgSQLOver(conn.ConnectionString).ExecuteSQL(sql, prms);
+    }
+
+    /// <summary>SQL text run on the main database: sql.GetDataTable(), sql.GetString(), sql.ExecuteSQL(prms).</summary>
+    public static class ClsPostgresExtensions
+    {
+        public static DataTable GetDataTable(this string sql) => CmdPgSQL.GetDataTable(sql);
+        public static string GetString(this string sql) => CmdPgSQL.GetString(sql);
+        public static void ExecuteSQL(this string sql, Hashtable prms) => CmdPgSQL.ExecuteSQL(sql, prms);
+    }
+}
