@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using System.Diagnostics;
+using System.Drawing;
+using System.Windows.Forms;
 using Npgsql;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
@@ -46,6 +49,32 @@ namespace PELBETOR.ClsPostgres
             catch (Exception ex)
             {
                 throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), taikhoan, tacvu, noidung);
+            }
+        }
+
+        /// <summary>Edits the server settings and saves them in the settings file.</summary>
+        public static void ShowCauHinhCSDL()
+        {
+            using (var form = new Form { Text = "Cấu hình CSDL", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(320, 190), MinimizeBox = false, MaximizeBox = false })
+            {
+                string[] labels = { "Host", "Port", "User", "Password", "Database" };
+                var boxes = new[] { ConnPgSQL.Host, ConnPgSQL.Port, ConnPgSQL.UserName, ConnPgSQL.Password, ConnPgSQL.DataBase }
+                    .Select((value, i) => new TextBox { Text = value, Location = new Point(100, 12 + i * 28), Width = 200, UseSystemPasswordChar = i == 3 }).ToArray();
+                for (int i = 0; i < boxes.Length; i++)
+                    form.Controls.AddRange(new Control[] { new Label { Text = labels[i], Location = new Point(12, 15 + i * 28), AutoSize = true }, boxes[i] });
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(144, 155) };
+                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(225, 155) };
+                form.Controls.AddRange(new Control[] { ok, cancel });
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                if (form.ShowDialog() != DialogResult.OK) return;
+                ConnPgSQL.Host = boxes[0].Text;
+                ConnPgSQL.Port = boxes[1].Text;
+                ConnPgSQL.UserName = boxes[2].Text;
+                ConnPgSQL.Password = boxes[3].Text;
+                ConnPgSQL.DataBase = boxes[4].Text;
+                ConnPgSQL.Save();
+                CmdOver.Reset();
             }
         }
     }

@@ -123,9 +123,9 @@ namespace PELBETOR.ClsPostgres
         }
 
         /// <summary>Runs one or several ';'-separated statements; prms maps "@name" to its value.</summary>
-        public void ExecuteSQL(string sql, Hashtable prms = null)
+        public void ExecuteSQL(string sqlUpdate, Hashtable prms = null)
         {
-            ExecuteSQLReturn(sql, prms);
+            ExecuteSQLReturn(sqlUpdate, prms);
         }
 
         /// <summary>The number of rows the statements affected.</summary>
