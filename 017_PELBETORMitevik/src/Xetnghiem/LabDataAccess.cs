@@ -83,10 +83,9 @@ namespace PELBETOR.Mitevik.Xetnghiem {
                 }
                 if (chungtu.Oid <= 0) {
                     chungtu.Pshanghoas.ForEach(x => sql += x.CreateSQLInsertAllFields());
-                    // The header insert goes last and its first ";" becomes "RETURNING oid;", so
-                    // the scalar result of the whole batch is the new header oid. This assumes the
-                    // header insert holds no other semicolon.
-                    sql += chungtu.CreateSQLInsertAllFields().ReplaceCaseInsensitive(";", " RETURNING oid; ");
+                    // The header insert goes last and its closing ";" becomes "RETURNING oid;", so
+                    // the scalar result of the whole batch is the new header oid.
+                    sql += chungtu.CreateSQLInsertAllFields().TrimEnd().TrimEnd(';') + " RETURNING oid; ";
                     chungtu.Oid = CmdPgSQL.ExecuteScalarSQL(sql).toInt64();
                 } else {
                     sql += chungtu.CreateSQLUpdateAllFieldsByOid(v_Datetime.Now_Datetime);
@@ -230,14 +229,17 @@ namespace PELBETOR.Mitevik.Xetnghiem {
                         // been given the new soct.
                         if (x.soluong > 0) { x.ngayxn = chungtu.ngayxn; sql += x.CreateSQLInsertAllFields(); }
                     });
-                    sql += chungtu.CreateSQLInsertAllFields().ReplaceCaseInsensitive(";", " RETURNING oid; ");
+                    sql += chungtu.CreateSQLInsertAllFields().TrimEnd().TrimEnd(';') + " RETURNING oid; ";
                     chungtu.Oid = CmdPgSQL.ExecuteScalarSQL(sql).toInt64();
                 } else {
                     sql += chungtu.CreateSQLUpdateAllFieldsByOid(v_Datetime.Now_Datetime);
-                    // On update only ngayxn and soluong of each line are written, and lines are
-                    // not inserted or deleted here, so lines added after the first save are not
-                    // stored.
-                    chungtu.Psxetnghiems.ForEach(x => { sql += x.CreateSQLUpdateOfFieldsByOid("ngayxn", "soluong"); });
+                    // On update only ngayxn and soluong of a stored line are written; a line added
+                    // after the first save is inserted like the lines of a new voucher.
+                    chungtu.Psxetnghiems.ForEach(x => {
+                        x.soct = chungtu.soct; x.ngayxn = chungtu.ngayxn;
+                        if (x.Oid > 0) sql += x.CreateSQLUpdateOfFieldsByOid("ngayxn", "soluong");
+                        else if (x.soluong > 0) sql += x.CreateSQLInsertAllFields();
+                    });
                     CmdPgSQL.ExecuteScalarSQL(sql);
                 }
                 return chungtu;

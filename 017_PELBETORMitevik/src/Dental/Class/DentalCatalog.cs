@@ -102,6 +102,9 @@ namespace PELBETOR.Mitevik.Dental.Class
                     // one oid column. The customer oid goes in dtdata and the order oid goes in
                     // the copy.
                     var dtphatsinh = dtdata.Copy();
+                    // oid is an ordinary column here (PostgreSQL 12+), so ps.* already brought one.
+                    dtdata.Columns.Remove("oid");
+                    dtphatsinh.Columns.Remove("oid");
                     dtdata.Columns["kh_oid"].ColumnName = "oid";
                     dtphatsinh.Columns["ps_oid"].ColumnName = "oid";
                     // The join gives one row per order. Grouping by makh keeps one customer per

@@ -105,9 +105,9 @@ namespace PELBETOR.Mitevik.Dental.Class
                 {
                     if (onSaveDB) CmdPgSQL.ExecuteSQL("INSERT INTO phatsinh.capso (loaixn,stt) VALUES (" + loaixn.toPgVAR() + ",1)");
                 }
-                // Adds one to the value returned by the query; e.g. stt 41 gives "00000042",
-                // padded to eight digits.
-                maxid = maxid + 1;
+                // A preview adds one to the stored value, e.g. stt 41 gives "00000042"; a save
+                // takes the value the UPDATE already raised (1 for a new counter), padded to eight digits.
+                if (!onSaveDB || maxid == 0) maxid = maxid + 1;
                 return maxid.ToString().PadLeft(8, '0');
             }
             catch (Exception ex)

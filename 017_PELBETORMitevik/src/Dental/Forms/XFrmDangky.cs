@@ -18,6 +18,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using PELBETOR.Model.Mitevik.Dental.OnForm;
 using QRCoder;
+using PELBETOR.Mitevik.Global;
 
 namespace PELBETOR.Mitevik.Dental.Forms {
 	public partial class XFrmDangky : Form {
@@ -121,6 +122,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 			}
 			ClsDBStruc.Check(typeof(psdichvu));
 			ClsDBStruc.Check(typeof(dmkhachhang));
+			MitevikSql.Apply("capso.sql");
 			StateForm = v_StateForm.Xem;
 			gioitinhLookUpEdit.Properties.DataSource = gioitinh.Dmgioitinhs;
 			editControls = CommonCtrl.GetListBaseEditControl(layoutKhachang);
