@@ -54,6 +54,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// dongia
         /// </summary>
         [Display(AutoGenerateField = true, Name = "Đơn giá", Description = "Đơn giá", GroupName = "numeric(20,0)")]
+        [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.Numeric, field_description = "Đơn giá", numeric_precision_option = 20, numeric_scale_option = 0)]
         public decimal dongia { get; set; }
 
         /// <summary>
