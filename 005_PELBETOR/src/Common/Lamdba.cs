@@ -22,14 +22,18 @@ namespace PELBETOR.Common
             foreach (var item in source.ToList()) action(item);
         }
 
-        public static T newIfNull<T>(this T obj) where T : new()
+        /// <summary>null thành đối tượng mới (mảng rỗng, chuỗi rỗng …).</summary>
+        public static T newIfNull<T>(this T obj)
         {
-            return obj == null ? new T() : obj;
+            if (obj != null) return obj;
+            if (typeof(T).IsArray) return (T)(object)Array.CreateInstance(typeof(T).GetElementType(), 0);
+            if (typeof(T) == typeof(string)) return (T)(object)"";
+            return Activator.CreateInstance<T>();
         }
 
-        public static List<T> newListIfNull<T>(this List<T> source)
+        public static List<T> newListIfNull<T>(this IEnumerable<T> source)
         {
-            return source ?? new List<T>();
+            return source == null ? new List<T>() : source as List<T> ?? source.ToList();
         }
 
         public static List<T> forceAddRange<T>(this List<T> source, IEnumerable<T> items)

@@ -37,6 +37,31 @@ namespace PELBETOR.Common.Gas
             return ex;
         }
 
+        /// <summary>"[Name:Kiểu.Hàm(tham số),Assembly:…,Version:…]".</summary>
+        public static string GetMethodInfo(this MethodBase method)
+        {
+            if (method == null) return "";
+            string name = (method.ToString() + " ").Replace(method.Name ?? "", method.DeclaringType?.FullName + "." + method.Name).TrimEnd();
+            var assembly = method.Module?.Assembly;
+            return $"[Name:{name},Assembly:{method.Module?.ScopeName},Version:{assembly?.GetName().Version}]";
+        }
+
+        /// <summary>Mỗi tham số một dòng "Name:x|Type:y|Value:z".</summary>
+        public static string GetAllValueMethod(this MethodBase method, params object[] args)
+        {
+            if (method == null || args == null || args.Length == 0) return "";
+            var pars = method.GetParameters();
+            return string.Join(Environment.NewLine, args.Select((a, i) => i < pars.Length
+                ? $"Name:{pars[i].Name}|Type:{pars[i].ParameterType}|Value:{a}"
+                : $"Name:NULL|Type:NULL|Value:{a}"));
+        }
+
+        /// <summary>Chuỗi chứa tất cả các giá trị (không phân biệt hoa thường).</summary>
+        public static bool ContainsIgnoreCaseByAnd(this string s, params string[] values)
+        {
+            return values != null && values.All(x => s.forceContains(x));
+        }
+
         public static string DownloadString(string url)
         {
             using (var client = new WebClient { Encoding = Encoding.UTF8 })
