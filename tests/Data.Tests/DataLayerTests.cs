@@ -135,6 +135,26 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void CmdSQL_TableAndDictionaryStatementsRun()
+        {
+            lock (dbLock)
+            {
+                NewSchema();
+                CmdPgSQL.ExecuteSQL("CREATE SCHEMA datatests; CREATE TABLE datatests.kv(k varchar, v varchar, t timestamp);");
+                string sql = CmdSQL.getCMDInsert("datatests.kv", new Dictionary<string, object> { { "k", "O'Neil" }, { "v", null }, { "t", "LOCALTIMESTAMP" } })
+                           + CmdSQL.getCMDInsert("datatests.kv", new Dictionary<string, object> { { "k", "b" }, { "v", "x" }, { "t", "LOCALTIMESTAMP" } })
+                           + CmdSQL.getCMDUpdate("datatests.kv", new Dictionary<string, object> { { "v", "set" } }, new Dictionary<string, object> { { "v", null } })
+                           + CmdSQL.getCMDDelete("datatests.kv", new Dictionary<string, object> { { "k", "b" } });
+                CmdPgSQL.ExecuteSQL(sql);
+                var row = CmdPgSQL.getFirstRow("SELECT k, v, t FROM datatests.kv;");
+                Assert.Equal("O'Neil", row["k"]);
+                Assert.Equal("set", row["v"]);
+                Assert.InRange((DateTime)row["t"], CmdPgSQL.DATESYS.AddMinutes(-1), CmdPgSQL.DATESYS);
+                Assert.Equal("1", CmdPgSQL.GetString("SELECT count(*) FROM datatests.kv;"));
+            }
+        }
+
+        [Fact]
         public void Transaction_DeleteReturnsRemovedRows_AndRollsBack()
         {
             lock (dbLock)

@@ -36,7 +36,18 @@ namespace PELBETOR.ClsPostgres
         public static CmdPgSQLOver hosquality => Side("hosquality");
         public static CmdPgSQLOver Duocquocgia => Side("duocquocgia");
         public static CmdPgSQLOver WiseEyeOn39 => Side("wiseeyeon39");
-        public static CmdPgSQLOver SelneRix => Side("selnerix");
+        private static bool fSelneRixCreated = false;
+        /// <summary>The health department's server: here a database of this server, created on first use.</summary>
+        public static CmdPgSQLOver SelneRix
+        {
+            get
+            {
+                var over = Side("selnerix");
+                if (!fSelneRixCreated) over.createForceDatabase();
+                fSelneRixCreated = true;
+                return over;
+            }
+        }
         public static CmdPgSQLOver fhisync => Side("fhisync");
         public static CmdPgSQLOver hddt => Side("hddt");
         public static CmdPgSQLOver hddtvnpt => Side("hddtvnpt");
