@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using Npgsql;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
@@ -26,15 +25,7 @@ namespace PELBETOR.ClsPostgres
             Load();
         }
 
-        public static string PathConfig
-        {
-            get
-            {
-                string dir = Path.GetDirectoryName(typeof(ConnPgSQL).Assembly.Location);
-                if (string.IsNullOrEmpty(dir)) dir = AppDomain.CurrentDomain.BaseDirectory;
-                return Path.Combine(dir, FileName);
-            }
-        }
+        public static string PathConfig => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName);
 
         public static void Load()
         {
