@@ -64,6 +64,8 @@ namespace Data.Tests
                 CmdPgSQL.ExecuteSQL("ALTER TABLE datatests.bncheck DROP COLUMN xoa;");
                 ClsDBStruc.Check(typeof(bncheck));
                 Assert.DoesNotContain("xoa", Columns());
+                var ex = Assert.Throws<Npgsql.PostgresException>(() => CmdPgSQL.GetDataTable("SELECT xoa FROM datatests.bncheck;"));
+                Assert.Equal("42703", ex.SqlState);
                 ClsDBStruc.ReCheck(typeof(bncheck));
                 Assert.Contains("xoa", Columns());
             }
