@@ -169,6 +169,14 @@ namespace Data.Tests
                 CmdPgSQL.ExecuteSQLOnTrans("DELETE FROM datatests.kv;", tran);
                 tran.Rollback();
                 Assert.Equal("2", CmdPgSQL.GetString("SELECT count(*) FROM datatests.kv;"));
+
+                // More transactions than the pool holds connections, one after another.
+                for (int i = 0; i < 120; i++)
+                {
+                    tran = CmdPgSQL.BeginTransaction();
+                    CmdPgSQL.ExecuteSQLOnTrans("UPDATE datatests.kv SET k = k;", tran);
+                    tran.Commit();
+                }
             }
         }
 

@@ -170,14 +170,27 @@ namespace PELBETOR.ClsPostgres
             return (sql ?? "").TrimEnd().TrimEnd(';') + " RETURNING *;";
         }
 
+        private readonly List<KeyValuePair<NpgsqlConnection, NpgsqlTransaction>> lstTran = new List<KeyValuePair<NpgsqlConnection, NpgsqlTransaction>>();
+
         /// <summary>A transaction on a connection of its own, which the caller commits or rolls back.</summary>
         public NpgsqlTransaction BeginTransaction()
         {
             try
             {
-                var connection = new NpgsqlConnection(ConnectionString);
-                connection.Open();
-                return connection.BeginTransaction();
+                lock (lstTran)
+                {
+                    // A committed or rolled-back transaction has no connection any more: its own goes back to the pool.
+                    foreach (var done in lstTran.Where(x => x.Value.Connection == null).ToList())
+                    {
+                        done.Key.Close();
+                        lstTran.Remove(done);
+                    }
+                    var connection = new NpgsqlConnection(ConnectionString);
+                    connection.Open();
+                    var tran = connection.BeginTransaction();
+                    lstTran.Add(new KeyValuePair<NpgsqlConnection, NpgsqlTransaction>(connection, tran));
+                    return tran;
+                }
             }
             catch (Exception ex)
             {
