@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Linq;
@@ -47,9 +46,10 @@ namespace PELBETOR.ClsPostgres
         {
             try
             {
-                var category = type.GetCustomAttributes(typeof(CategoryAttribute), true).Cast<CategoryAttribute>().FirstOrDefault();
-                if (category == null || string.IsNullOrEmpty(category.Category)) return;
-                string schema = category.Category.ToLower(), table = type.Name.ToLower();
+                // The table that the SQLPg builders name: "schema.table".
+                string[] schemaTable = type.OfTable().Split('.');
+                if (schemaTable.Length != 2) return;
+                string schema = schemaTable[0], table = schemaTable[1];
                 string key = over.ConnectionString + "|" + type.FullName + "|" + (cols == null ? "*" : string.Join(",", cols).ToLower());
                 lock (lstChecked)
                 {
