@@ -64,6 +64,8 @@ namespace Data.Tests
                 CmdPgSQL.ExecuteSQL("ALTER TABLE datatests.bncheck DROP COLUMN xoa;");
                 ClsDBStruc.Check(typeof(bncheck));
                 Assert.DoesNotContain("xoa", Columns());
+                var ex = Assert.Throws<Npgsql.PostgresException>(() => CmdPgSQL.GetDataTable("SELECT xoa FROM datatests.bncheck;"));
+                Assert.Equal("42703", ex.SqlState);
                 ClsDBStruc.ReCheck(typeof(bncheck));
                 Assert.Contains("xoa", Columns());
             }
@@ -135,6 +137,26 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void CmdSQL_TableAndDictionaryStatementsRun()
+        {
+            lock (dbLock)
+            {
+                NewSchema();
+                CmdPgSQL.ExecuteSQL("CREATE SCHEMA datatests; CREATE TABLE datatests.kv(k varchar, v varchar, t timestamp);");
+                string sql = CmdSQL.getCMDInsert("datatests.kv", new Dictionary<string, object> { { "k", "O'Neil" }, { "v", null }, { "t", "LOCALTIMESTAMP" } })
+                           + CmdSQL.getCMDInsert("datatests.kv", new Dictionary<string, object> { { "k", "b" }, { "v", "x" }, { "t", "LOCALTIMESTAMP" } })
+                           + CmdSQL.getCMDUpdate("datatests.kv", new Dictionary<string, object> { { "v", "set" } }, new Dictionary<string, object> { { "v", null } })
+                           + CmdSQL.getCMDDelete("datatests.kv", new Dictionary<string, object> { { "k", "b" } });
+                CmdPgSQL.ExecuteSQL(sql);
+                var row = CmdPgSQL.getFirstRow("SELECT k, v, t FROM datatests.kv;");
+                Assert.Equal("O'Neil", row["k"]);
+                Assert.Equal("set", row["v"]);
+                Assert.InRange((DateTime)row["t"], CmdPgSQL.DATESYS.AddMinutes(-1), CmdPgSQL.DATESYS);
+                Assert.Equal("1", CmdPgSQL.GetString("SELECT count(*) FROM datatests.kv;"));
+            }
+        }
+
+        [Fact]
         public void Transaction_DeleteReturnsRemovedRows_AndRollsBack()
         {
             lock (dbLock)
@@ -147,6 +169,14 @@ namespace Data.Tests
                 CmdPgSQL.ExecuteSQLOnTrans("DELETE FROM datatests.kv;", tran);
                 tran.Rollback();
                 Assert.Equal("2", CmdPgSQL.GetString("SELECT count(*) FROM datatests.kv;"));
+
+                // More transactions than the pool holds connections, one after another.
+                for (int i = 0; i < 120; i++)
+                {
+                    tran = CmdPgSQL.BeginTransaction();
+                    CmdPgSQL.ExecuteSQLOnTrans("UPDATE datatests.kv SET k = k;", tran);
+                    tran.Commit();
+                }
             }
         }
 
