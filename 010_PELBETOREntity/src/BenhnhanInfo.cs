@@ -3,6 +3,16 @@ using System;
 
 namespace PELBETOR.Entity
 {
+    /// <summary>
+    /// Loại bệnh nhân của BenhnhanInfo (the kinds that are called).
+    /// </summary>
+    public enum KindBenhnhan
+    {
+        Ngoaitru,
+        BANoitruTTCon,
+        BANoiTruBH2,
+        Edefault
+    }
     public class BenhnhanInfo
     {
         public string Mabn { get; set; }
@@ -23,6 +33,7 @@ namespace PELBETOR.Entity
         public string Hotenbenhnhan => Holot + " " + Ten;
         public DateTime? Ngaysinh { get; set; }
         public string Dienthoai { get; set; }
+        public BenhnhanInfo() { }
         public BenhnhanInfo(KindBenhnhan kindBenhnhan, string mabn, string makb, string maba, string mabattcon, string mababh2)
         {
             KindBenhnhan = kindBenhnhan;

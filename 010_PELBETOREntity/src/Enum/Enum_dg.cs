@@ -393,7 +393,7 @@ namespace PELBETOR.Entity.Enum
         {
             switch (v_NhathuocOptionInvoice)
             {
-                case v_NhathuocOptionInvoice.NoUseDravador:
+                case v_NhathuocOptionInvoice.NoUseHoahao:
                     return "Không cấu hình (Sử dụng BV Bình An Mẫu)";
                 case v_NhathuocOptionInvoice.UseNoDetail:
                     return "Sử dụng lý do thu làm một dòng chi tiết hóa đơn";

@@ -63,6 +63,7 @@ namespace PELBETOR.Entity.HosBHXH
         NotUse = 0,
         Use = 1
     }
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum V_CHANDOAN_RAVIEN
     {
 
@@ -70,31 +71,37 @@ namespace PELBETOR.Entity.HosBHXH
         NotUse = 2
 
     }
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum V_KYSO_XML
     {
         NotUse = 2,
         Use = 1
     }
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum V_EXCEL_3360_NGAYVAO
     {
         Use_Bang1_NGAY_VAO = 1,
         Use_Bang1_NGAY_VAO_NOI_TRU = 2
     }
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum V_EXCEL_3360_TONGCHI
     {
         Use_Bang1_TONGCHI_BH = 1,
         Use_Bang1_TONGCHI_BV = 2
     }
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum V_C79HD_CHENHLECH_VTYT
     {
         Use_VTYT_Cot15_BNTT = 0,
         Use_VTYT_Cot18_NGOAI_PHAM_VI = 1
     }
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum V_C79HD_CHENHLECH_CLS
     {
         Use_CLS_Cot15_BNTT = 0,
         Use_CLS_Cot18_NGOAI_PHAM_VI = 1
     }
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum V_C79HD_CHIPHI_1DEN10
     {
         Use_TONGCHI_BH = 0,

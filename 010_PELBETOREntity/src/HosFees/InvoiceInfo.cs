@@ -226,9 +226,7 @@ namespace PELBETOR.Entity.HosFees
             // Takes the last two characters of the year; this assumes the year string has at least
             // two digits.
             pNam2So = pNam.Substring(pNam.Length - 2, 2);
-            // Appends to the existing pKyHieuQuyen rather than building it from pKyHieu, so each
-            // call adds another "-" and pQuyen.
-            pKyHieuQuyen = pKyHieuQuyen + "-" + pQuyen;
+            pKyHieuQuyen = pKyHieu + "-" + pQuyen;
             pQuyenKyHieu = pQuyen + "-" + pKyHieu;
             pThang = pNgayHd.Month.toVString().PadLeft(2, '0');
             pNgay = pNgayHd.Day.toVString().PadLeft(2, '0');

@@ -38,13 +38,12 @@ namespace PELBETOR.Entity.Sms
             if (content.IsNotEmpty() && content.Contains(","))
             {
                 List<string> split = content.Split(',').ToList();
-                split.ForEach(x =>
+                for (int i = 0; i < split.Count; i++)
                 {
                     // Keys are pNoidung_ plus the index, so "a,b,c" gives pNoidung_0, pNoidung_1
-                    // and pNoidung_2. IndexOf returns the first match, so repeated pieces share
-                    // the first one's key.
-                    dtResult.Rows.Add(new object[] { string.Format("pNoidung_{0}", split.IndexOf(x)), x });
-                });
+                    // and pNoidung_2.
+                    dtResult.Rows.Add(new object[] { string.Format("pNoidung_{0}", i), split[i] });
+                }
             }
             return dtResult;
         }

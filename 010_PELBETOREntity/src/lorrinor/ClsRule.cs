@@ -17,7 +17,7 @@ namespace PELBETOR.Entity.Lorrinor
         /// Input
         /// </param>
         /// <returns></returns>
-        public static string GetString(DateTime inputDate)
+        public static string GetString(this DateTime inputDate)
         {
 			#region CheckNullEmpty			
 			// DateTime.MinValue and MaxValue stand for "no date" and export as an empty string.

@@ -33,10 +33,10 @@ namespace PELBETOR.Entity.DQG
         public HttpResponseMessage Response { get; set; }
 
         [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
-        public PELBETOR.Dictionary.v_Send vSend { get; set; } = PELBETOR.Dictionary.v_Send.CreateAndUpdate;
+        public v_Send vSend { get; set; } = v_Send.CreateAndUpdate;
 
         [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
-        public PELBETOR.Dictionary.v_ConditionDataInput CheckDuLieuDauVao { get; set; } = PELBETOR.Dictionary.v_ConditionDataInput.ThoaDieuKien;
+        public v_ConditionDataInput CheckDuLieuDauVao { get; set; } = v_ConditionDataInput.ThoaDieuKien;
 
         /// <summary>
         /// Null when no response was attached, so callers can tell "no call made" apart from a

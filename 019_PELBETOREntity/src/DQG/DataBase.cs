@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using PELBETOR.Entity.Dictionaries;
 using PELBETOR.Entity;
-using PELBETOR.Dictionary;
 using PELBETOR.Common;
 using PELBETOR.EntityConstructors;
 using Newtonsoft.Json;

@@ -85,11 +85,7 @@ namespace PELBETOR.Entity.HosHrm.EPTTT
         public decimal tt_giupviec_ptIII { get; set; }
 
         public decimal tt_giupviec_ttdb { get; set; }
-        /// <summary>
-        /// This one is spelled t_ rather than tt_ like its neighbours, so code matching by name
-        /// prefix skips it.
-        /// </summary>
-        public decimal t_giupviec_ttI { get; set; }
+        public decimal tt_giupviec_ttI { get; set; }
         public decimal tt_giupviec_ttII { get; set; }
         public decimal tt_giupviec_ttIII { get; set; }
         /// <summary>

@@ -316,7 +316,7 @@ namespace PELBETOR.Entity.WiseEyeOn39.Chamcong
             }
             catch
             {
-                return v_LoaiChamcong.ChamcongSang;
+                return WiseEyeOn39.v_LoaiChamcong.ChamcongSang;
             }
         }
 

@@ -9,20 +9,20 @@ namespace PELBETOR.Entity.Hrm.v2
         public chucnang()
         {}
 
-        [PELBETOR.Common.PELBETORAttribute(vdata_type = Common.v_Data_type.CHARACTER_VARYING, character_maximum_length_option = 20)]
+        [PELBETOR.Common.PELBETORAttribute(vdata_type = PELBETOR.Common.v_Data_type.CHARACTER_VARYING, character_maximum_length_option = 20)]
         public string chucnang_{ get; set; }
 
-        [PELBETOR.Common.PELBETORAttribute(vdata_type = Common.v_Data_type.CHARACTER_VARYING, character_maximum_length_option = 255)]
+        [PELBETOR.Common.PELBETORAttribute(vdata_type = PELBETOR.Common.v_Data_type.CHARACTER_VARYING, character_maximum_length_option = 255)]
         public string diengiai{ get; set; }
 
         /// <summary>
         /// Parent menu code with its display name kept beside it, so renaming a parent means
         /// updating each child row.
         /// </summary>
-        [PELBETOR.Common.PELBETORAttribute(vdata_type = Common.v_Data_type.CHARACTER_VARYING, character_maximum_length_option = 20)]
+        [PELBETOR.Common.PELBETORAttribute(vdata_type = PELBETOR.Common.v_Data_type.CHARACTER_VARYING, character_maximum_length_option = 20)]
         public string menucha{ get; set; }
 
-        [PELBETOR.Common.PELBETORAttribute(vdata_type = Common.v_Data_type.CHARACTER_VARYING, character_maximum_length_option = 255)]
+        [PELBETOR.Common.PELBETORAttribute(vdata_type = PELBETOR.Common.v_Data_type.CHARACTER_VARYING, character_maximum_length_option = 255)]
         public string tenmenucha{ get; set; }
     }
 }
