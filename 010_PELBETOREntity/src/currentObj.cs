@@ -202,9 +202,9 @@ namespace PELBETOR.Entity
         public static PELBETOR.Entity.hrm.chamcong chamcong = new PELBETOR.Entity.hrm.chamcong();
         public static PELBETOR.Entity.hrm.bhxhtra bhxhtra = new PELBETOR.Entity.hrm.bhxhtra();
         public static PELBETOR.Entity.hrm.bangluong bangluong = new PELBETOR.Entity.hrm.bangluong();
-        public static PELBETOR.Entity.hrm.bangcapkhac bangcapkhac = new PELBETOR.Entity.hrm.bangcapkhac();
-        public static PELBETOR.Entity.hrm.bac bac = new PELBETOR.Entity.hrm.bac();
-        public static PELBETOR.Entity.hrm.abcqui abcqui = new PELBETOR.Entity.hrm.abcqui();
+        public static PELBETOR.Entity.Hrm.v2.bangcapkhac bangcapkhac = new PELBETOR.Entity.Hrm.v2.bangcapkhac();
+        public static PELBETOR.Entity.Hrm.v2.bac bac = new PELBETOR.Entity.Hrm.v2.bac();
+        public static PELBETOR.Entity.Hrm.v2.abcqui abcqui = new PELBETOR.Entity.Hrm.v2.abcqui();
 
         /// <summary>
         /// This is the only entity shown from the over namespace, so its field name needs no

@@ -5,33 +5,41 @@ namespace PELBETOR.Entity.HosBHXH
     {
         NoUse=1,
         UseByConfigMabvdk=2,
+        NgoaiTru = 3,
     }
     public enum V_SudungGiaBHYTIsDongia
     {
         NoUse = 0,
         Use = 1,
+        DonGiaBHYTManuallyChange = 2,
     }
     public enum V_NgayKetthucTheTam
     {
         LayTheoNguoidungnhap = 1,
-        LayTheoNgayRavien = 2
+        LayTheoNgayRavien = 2,
+        TheoNgayRa = LayTheoNgayRavien,
     }
     public enum V_GioRa_NGAY_RA_BANT
     {
         LayTheo4210 = 0,
-        LayTheoDuLieu =1
+        LayTheoDuLieu =1,
+        KhongLayGio = LayTheo4210,
         
     }
     public enum V_XML3_MA_BAC_SI
     {
         LayTheoChidinh = 0,
         LayTheoKetquaXML4 = 1,
-        LayTheoChidinhVaTheoKetQua =2
+        LayTheoChidinhVaTheoKetQua =2,
+        KhongCapNhat = 3,
+        ThayThe = 4,
+        NoiThem = 5,
     }
     public enum V_XuatXMLToFolder
     {
         NotUse = 0,
-        Use
+        Use,
+        Checked = Use,
     }
     public enum V_CheckThongTuyenByDmnhanvien
     {
@@ -41,17 +49,21 @@ namespace PELBETOR.Entity.HosBHXH
     public enum XML03_DON_GIA_BV_IS_DON_GIA_BH
     {
         NotUse = 0,
-        Use
+        Use,
+        YES = Use,
+        IS = Use,
     }
     public enum XML03_NGAY_TH_YL_AUTO
     {
         NotUse = 0,
-        Use
+        Use,
+        OBJECT_OR_OPTION = 2,
     }
     public enum XML01_050708_NGAY_RA
     {
         LayTheoQD4750 = 0,
-        LayTheoNgayInPhieu = 1
+        LayTheoNgayInPhieu = 1,
+        de_png = 2,
     }
     public enum V_GUITUDONG_HOSO
     {
@@ -75,7 +87,8 @@ namespace PELBETOR.Entity.HosBHXH
     public enum V_KYSO_XML
     {
         NotUse = 2,
-        Use = 1
+        Use = 1,
+        KYSO_FILE_PDF_RIENG1BIENBAN4750 = 3,
     }
     [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum V_EXCEL_3360_NGAYVAO

@@ -1,12 +1,8 @@
 using System.ComponentModel.DataAnnotations;
 using PELBETOR;
 using PELBETOR.Entity;
-using PELBETOR.Entity.Interface;
 using PELBETOR.Entity.Enum;
 using PELBETOR.Common;
-using PELBETOR.Common.Interface;
-using PELBETOR.Common.DbHelper;
-using PELBETOR.Common.EPlus;
 namespace PELBETOR.Entity.HosLabor
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using PELBETOR.Entity.v._1.HosLab;
 using System.Collections.Generic;
 
 namespace PELBETOR.Entity.HosLabor

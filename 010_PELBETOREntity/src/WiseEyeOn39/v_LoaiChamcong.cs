@@ -18,6 +18,8 @@ namespace PELBETOR.Entity.WiseEyeOn39
         /// <summary>
         /// Chấm công trực
         /// </summary>
-        ChamcongTruc
+        ChamcongTruc,
+        NGAY_THUONG = 3,
+        NGAY_THUONG_BU = 4,
     }
 }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using PELBETORConvert;
 
 namespace PELBETOR.Entity.current
 {

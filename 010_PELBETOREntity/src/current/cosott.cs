@@ -3,8 +3,6 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using PELBETOR.Attributes;
-using PELBETOR.Entity.v._1._0.System;
 
 #endregion
 

@@ -2,8 +2,6 @@
 
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using PELBETOR.Attributes;
-using PELBETOR.Entity.v._1._0.System;
 
 #endregion
 

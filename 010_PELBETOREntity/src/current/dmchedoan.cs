@@ -2,7 +2,6 @@
 
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using PELBETOR.Attributes;
 
 #endregion
 

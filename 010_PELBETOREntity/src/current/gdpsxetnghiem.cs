@@ -4,18 +4,6 @@ namespace PELBETOR.Entity.current
    using System.Windows.Forms;
    using System.ComponentModel.DataAnnotations;
    using PELBETOR;
-   using PELBETOR.Data;
-   using PELBETOR.Text;
-   using PELBETOR.Text.Json;
-   using PELBETOR.Media;
-   using PELBETOR.Shell;
-   using PELBETOR.Win.Forms;
-   using PELBETOR.Db;
-   using PELBETOR.Db.Data;
-   using PELBETOR.Db.Functions;
-   using PELBETOR.Text.Json.Qhv;
-   using PELBETOR.Signature;
-   using API3.Model;
 
    /// <summary>
    /// One test entry per record, identified by idxetnghiem and looked up in gdxetnghiem.

@@ -5,18 +5,6 @@ namespace PELBETOR.Entity.current
    using System.Windows.Forms;
    using System.ComponentModel.DataAnnotations;
    using PELBETOR;
-   using PELBETOR.Data;
-   using PELBETOR.Text;
-   using PELBETOR.Text.Json;
-   using PELBETOR.Media;
-   using PELBETOR.Shell;
-   using PELBETOR.Win.Forms;
-   using PELBETOR.Db;
-   using PELBETOR.Db.Data;
-   using PELBETOR.Db.Functions;
-   using PELBETOR.Text.Json.Qhv;
-   using PELBETOR.Signature;
-   using API3.Model;
 
    /// <summary>
    /// Daily-living function record. Each numeric(1,0) field holds one digit, 0 to 9, as a level

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 
-using Roo.Core;
 namespace PELBETOR.Entity.current
 {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 
-using Roo.Core;
 namespace PELBETOR.Entity.current
 {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using PELBETOR.Common;
-using PELBETOR.Entity.v._1._0;
 
 namespace PELBETOR.Entity.current
 {

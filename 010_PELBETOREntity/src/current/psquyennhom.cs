@@ -1,9 +1,6 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using PELBETOR.Data;
 using PELBETOR.Common;
-using PELBETOR.Data.cms;
-using PELBETOR.Data.current;
 using System.Dynamic;
 using System.Linq.Expressions;
 namespace PELBETOR.Entity.current

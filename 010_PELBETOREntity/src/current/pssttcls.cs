@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using PELBETOR.Data;
 using PELBETOR.Common;
-using PELBETOR.Data.cms;
-using PELBETOR.Data.current;
 using System.Dynamic;
 using System.Linq.Expressions;
 namespace PELBETOR.Entity.current

@@ -100,7 +100,8 @@ namespace PELBETOR.Entity.Common
         HddtApi = 0,
         SmsCenterApi = 1,
         HisFeatureApi = 2,
-        Unknow
+        Unknow,
+        CustomMinutes = 4,
     }
     public class ExpiresToken
     {

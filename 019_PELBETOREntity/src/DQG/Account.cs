@@ -1,5 +1,4 @@
 using PELBETOR.Common;
-using PELBETOR.EntityConstructors;
 using RestSharp;
 using System.Collections.Generic;
 

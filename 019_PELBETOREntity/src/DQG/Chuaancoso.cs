@@ -10,7 +10,8 @@ namespace PELBETOR.Entity.DQG
     public enum v_Send
     {
         CreateAndUpdate,
-        Delete
+        Delete,
+        Post = 2,
     }
 
     /// <summary>
@@ -27,7 +28,9 @@ namespace PELBETOR.Entity.DQG
         /// <summary>
         /// Không được chọn - Trả về False trong Hàm Check_DataInput
         /// </summary>
-        KhongThoaDieuKien
+        KhongThoaDieuKien,
+        KhongTonTai = ThoaDieuKien,
+        TonTai = KhongThoaDieuKien,
     }
     /// <summary>
     /// Số hóa đơn Dược Quốc Gia
@@ -41,6 +44,8 @@ namespace PELBETOR.Entity.DQG
         /// <summary>
         /// Số hóa đơn là hóa đơn GPP
         /// </summary>
-        HoadonGPP
+        HoadonGPP,
+        Hsb = 2,
+        Gpp = HoadonGPP,
     }
 }

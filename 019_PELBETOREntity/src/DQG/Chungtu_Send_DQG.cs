@@ -5,7 +5,15 @@ namespace PELBETOR.Entity.DQG
         Donthuoc,
         HoadonGPP,
         Phieunhap,
-        Phieuxuat
+        Phieuxuat,
+        DonThuoc = Donthuoc,
+        HoaDonGPP = HoadonGPP,
+        PhieuNhap = Phieunhap,
+        PhieuXuat = Phieuxuat,
+        CHECKDATA = 4,
+        CHANHDAI = 5,
+        CHANH = 6,
+        HUY = 7,
     }
     /// <summary>
     /// Loại chứng từ gửi
@@ -19,6 +27,8 @@ namespace PELBETOR.Entity.DQG
         /// <summary>
         /// Gửi kèm 1 vài trường mã, dữ liệu gửi đi không nặng, phải làm tay thêm các Field về mã tại đầu cuối
         /// </summary>
-        Send_Chungtu_ContainMaDQG
+        Send_Chungtu_ContainMaDQG,
+        LamTronMa = 2,
+        KhongLamTronMa = 3,
     }
 }

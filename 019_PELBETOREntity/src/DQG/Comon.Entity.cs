@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using PELBETOR.Common;
-using PELBETOR.Dictionary;
 using Roo.Exe;
 using System.Collections.Generic;
 using System.Net.Http;

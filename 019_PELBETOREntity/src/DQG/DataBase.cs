@@ -1,10 +1,8 @@
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
-using PELBETOR.Entity.Dictionaries;
 using PELBETOR.Entity;
 using PELBETOR.Common;
-using PELBETOR.EntityConstructors;
 using Newtonsoft.Json;
 
 namespace PELBETOR.Entity.DQG

@@ -1,4 +1,3 @@
-using PELBETOR.EntityConstructors;
 using Roo.Exe;
 using System.Collections.Generic;
 

@@ -8,7 +8,8 @@ namespace PELBETOR.Entity.Smscenter
     public enum KindApi
     {
         Viettel,
-        Vnpt
+        Vnpt,
+        VNPT = Vnpt,
     }
     public enum KindHisSms
     {
@@ -22,7 +23,9 @@ namespace PELBETOR.Entity.Smscenter
     {
         Success,
         Unsend,
-        SendError
+        SendError,
+        Sending = 3,
+        Fail = SendError,
     }
     public enum KindText
     {

@@ -16,6 +16,25 @@ namespace PELBETOR.Entity.Enum.Hos
 
         BANgoaiTru = 2,
 
-        TatCa = 3
+        TatCa = 3,
+        NOITRU = NoiTru,
+        Noi_Tru = NoiTru,
+        Noitru = NoiTru,
+        v_Noitru = NoiTru,
+        NGOAITRU = NgoaiTru,
+        Ngoai_Tru = NgoaiTru,
+        v_Ngoaitru = NgoaiTru,
+        v_BenhanNgoaitru = BANgoaiTru,
+        Both = TatCa,
+        NGOAINOITRU = TatCa,
+        KhamBenh = 4,
+        XemNgoaiTru = 5,
+        XemNoiTru = 6,
+        XemNgoaiTruBH = 7,
+        Ngoai_Tru_Dieu_Tri_Noi_Tru = 8,
+        Unspecified = 9,
+        KND = 10,
+        XemLL = 11,
+        Bao_Cao_KCBTH = 12,
     }
 }

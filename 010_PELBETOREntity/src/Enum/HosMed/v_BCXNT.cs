@@ -14,6 +14,9 @@ namespace PELBETOR.Entity.Enum.HosMed
         KHOLE,
         TUTRUC,
         TONGHOP,
-        NONE
+        NONE,
+        Thuoc = 5,
+        VTYT = 6,
+        HoaChat = 7,
     }
 }

@@ -16,6 +16,12 @@ namespace PELBETOR.Entity.Enum.HosMed
         TONGHOP_TKho,
         TONGHOP_KDuoc,
         TONGHOP_NThuoc,
-        TONGHOP_BVien
+        TONGHOP_BVien,
+        BC_XNT_Kho_TaiKho = TAIKHO,
+        BC_Tu_Quan_Ly = TAITUTRUC,
+        BC_THKho_TaiKho = TONGHOP_TKho,
+        BC_THKho_ToanBoKhoaDuoc = TONGHOP_KDuoc,
+        BC_THKho_ToanBoNhaThuoc = TONGHOP_NThuoc,
+        BC_THKho_ToanBoBenhVien = TONGHOP_BVien,
     }
 }

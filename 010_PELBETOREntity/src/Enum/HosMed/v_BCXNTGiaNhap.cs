@@ -12,6 +12,8 @@ namespace PELBETOR.Entity.Enum.HosMed
     {
         KhongTheHien,
 
-        CoTheHien
+        CoTheHien,
+        Goc = 2,
+        TrungBinh = 3,
     }
 }

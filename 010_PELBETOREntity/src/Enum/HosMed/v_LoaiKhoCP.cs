@@ -13,6 +13,9 @@ namespace PELBETOR.Entity.Enum.HosMed
     {
         KHOCHAN,
         KHOLE,
-        TUTRUC
+        TUTRUC,
+        ngoaitru = 3,
+        noitru = 4,
+        chuakb = 5,
     }
 }

@@ -8,6 +8,8 @@ namespace PELBETOR.Entity.Enum.Lorrinor
         None,
         Delete,
         New,
-        Edit
+        Edit,
+        SyncInsert = New,
+        SyncUpdate = Edit,
     }
 }

@@ -1,6 +1,5 @@
 using PELBETOR.Common;
 using PELBETOR.Entity;
-using PELBETOR.Entity.Nhapmon;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using PELBETOR.Common.Function;
 using System.ComponentModel.DataAnnotations;
 
 namespace PELBETOR.Entity.HosAdmin.EDMCLS

@@ -1,4 +1,3 @@
-using Roo;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,7 +1,5 @@
 using PELBETOR.Common;
 using PELBETOR.Entity;
-using PELBETOR.Entity.Vbhis;
-using Roo;
 using System;
 using System.ComponentModel.DataAnnotations;
 

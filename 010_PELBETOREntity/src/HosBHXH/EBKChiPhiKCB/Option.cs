@@ -64,6 +64,7 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
         {
             LayGiaBH = 0,
             LayGiaBV = 1,
+            Khong = 2,
         }
         /// <summary>
         /// Both members have their own cases; an undefined cast value falls through to the empty
@@ -92,6 +93,8 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
         {
             LaygiongXml = 0,
             ChilayChandoancuoi = 1,
+            KetToan_KB = 2,
+            KhamBenh = 3,
         }
         public static string v_ChandoanToString(Option.v_Chandoan vChandoan)
         {
@@ -156,6 +159,9 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
             LoadCLS0 = 1,
             LoadThuoc0 = 2,
             LoadCLSThuoc0 = 3,
+            KhongIn = 4,
+            IntheoChiphi = 5,
+            KhongIn_tru_ThuocDVKTcoDgia0 = 6,
         }
 
         public static string v_ChiphiBang0ToString(v_ChiphiBang0 vChiphiBang0)
@@ -227,6 +233,9 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
         {
             Chilaychandoancuoi_Phongdautien = 0,
             Chilaychandoancuoi_Phongcuoi = 1,
+            ChandoanDau = 2,
+            ChandoanCuoi = 3,
+            LastRecord = 4,
         }
         public static string v_ChandoanKhambenhToString(Option.v_ChandoanKhambenh vChandoanKhambenh)
         {

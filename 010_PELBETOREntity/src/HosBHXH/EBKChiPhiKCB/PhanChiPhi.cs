@@ -8,6 +8,67 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
     /// </summary>
     public class PhanChiPhi
     {
+        public PhanChiPhi()
+        {
+        }
+
+        /// <summary>
+        /// Một dòng dịch vụ kỹ thuật / vật tư của hồ sơ gửi giám định. TYLE_TT is the service's
+        /// rate; an item in insurance scope (PHAM_VI 1) is insured in full.
+        /// </summary>
+        public PhanChiPhi(EGiamDinh.CHI_TIET_DVKT x, v_LoaiBangKe vLoaiBangKe, Option.v_LayGiaBV vLayGiaBV)
+            : this(vLoaiBangKe, vLayGiaBV, x.ten_nhom, x.ten_nhom_sort, x.PHAM_VI, x.SO_LUONG, x.DON_GIA, x.dongiabv, x.TYLE_TT, 100m, x.THANH_TIEN, x.T_BHTT, x.T_BNCCT, x.T_BNTT)
+        {
+            Ten = x.TEN_DICH_VU.IsNotEmpty() ? x.TEN_DICH_VU : x.TEN_VAT_TU;
+            Ten_TheoBV = x.tencls;
+            Dvt = x.DON_VI_TINH;
+            NgayYL = x.NGAY_YL;
+            Macls_cha = x.macls_cha;
+            Maloai = x.maloai;
+            sdnguonkhac = x.sdnguonkhac;
+            db_chiphi_loainguonkhac = x.db_chiphi_loainguonkhac;
+        }
+
+        /// <summary>
+        /// Một dòng thuốc của hồ sơ gửi giám định. TYLE_TT is the insurance rate of the drug.
+        /// </summary>
+        public PhanChiPhi(EGiamDinh.CHI_TIET_THUOC x, v_LoaiBangKe vLoaiBangKe, Option.v_LayGiaBV vLayGiaBV)
+            : this(vLoaiBangKe, vLayGiaBV, x.ten_nhom, x.ten_nhom_sort, x.PHAM_VI, x.SO_LUONG, x.DON_GIA, x.dongiabv, 100m, x.TYLE_TT, x.THANH_TIEN, x.T_BHTT, x.T_BNCCT, x.T_BNTT)
+        {
+            Ten = x.TEN_THUOC;
+            Ten_TheoBV = x.tenthuocbv;
+            Dvt = x.DON_VI_TINH;
+            NgayYL = x.NGAY_YL;
+            Thuoc_sohd = x.thuoc_sohd;
+            Thuoc_stt = x.thuoc_stt;
+            sdnguonkhac = x.sdnguonkhac;
+            db_chiphi_loainguonkhac = x.db_chiphi_loainguonkhac;
+        }
+
+        private PhanChiPhi(v_LoaiBangKe vLoaiBangKe, Option.v_LayGiaBV vLayGiaBV, string tenNhom, decimal tenNhomSort, decimal phamVi,
+            decimal soluong, decimal dongiaBH, decimal dongiaBV, decimal tyleDV, decimal tyleTTBH, decimal thanhtien, decimal quyBHYT, decimal cungchitra, decimal tutraDichvu)
+        {
+            this.vLoaiBangKe = vLoaiBangKe;
+            this.vLayGiaBV = vLayGiaBV;
+            TenNhom = tenNhom;
+            TenNhom2 = tenNhom;
+            TenNhomSort = tenNhomSort;
+            PHAM_VI = phamVi;
+            Soluong = soluong;
+            DongiaBH = dongiaBH;
+            // LayGiaBH puts the insurance price in the hospital price column; LayGiaBV shows the
+            // real hospital price, so a difference can appear.
+            DongiaBV = vLayGiaBV == Option.v_LayGiaBV.LayGiaBV ? dongiaBV : dongiaBH;
+            TyleDV = tyleDV;
+            ThanhtienBV = vLayGiaBV == Option.v_LayGiaBV.LayGiaBV ? (soluong * DongiaBV * tyleDV / 100m).toRound() : thanhtien;
+            TyleTTBH = phamVi == 1m ? tyleTTBH : 0m;
+            ThanhtienBH = phamVi == 1m ? thanhtien : 0m;
+            QuyBHYT = quyBHYT;
+            Cungchitra = cungchitra;
+            Khac = tutraDichvu;
+            Tutra = Cungchitra + Khac;
+        }
+
         /// <summary>
         /// Loại bảng kê đang in-view
         /// </summary>

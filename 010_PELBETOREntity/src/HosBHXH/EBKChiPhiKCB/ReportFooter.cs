@@ -1,26 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using PELBETOR.Entity.AttributeEntity;
 using PELBETOR.Common;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations.Schema;
-using PELBETOR.Common.Lamdbav38;
 using System.Runtime.CompilerServices;
-using PELBETOR.Entity.AttributeValid;
 using System.Data;
-using PELBETOR.Entity.v._1._0;
-using Roo.Exe.PELBETOR;
 using System.Linq.Expressions;
-using PELBETOR.Entity.VIENPHI;
-using PELBETOR.Common.Lamdbav5;
-using PELBETOR.Common.Lamdbav4;
 using System.Net.NetworkInformation;
 using System.Linq;
-using PELBETOR.Entity.Report;
 using PELBETOR.Common.Gas;
 using System.Text.RegularExpressions;
-using static API3.SDK.ProviderCommonFuncts;
 using Newtonsoft.Json;
 using PELBETOR.Entity.current;
 

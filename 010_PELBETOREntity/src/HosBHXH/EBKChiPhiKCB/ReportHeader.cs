@@ -133,6 +133,15 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
     /// </summary>
     public class PhanHanhChanh
     {
+        public PhanHanhChanh()
+        {
+        }
+
+        public PhanHanhChanh(v_LoaiBangKe vLoaiBangKe)
+        {
+            this.vLoaiBangKe = vLoaiBangKe;
+        }
+
         private decimal? fMaxSoNgayUong;
 
         public v_LoaiBangKe vLoaiBangKe { get; set; }

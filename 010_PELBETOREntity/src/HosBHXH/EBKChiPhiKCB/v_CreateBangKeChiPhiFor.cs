@@ -7,6 +7,8 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
     {
         Preview,
 
-        Print
+        Print,
+        ChiTiet = 2,
+        Befor = Preview,
     }
 }

@@ -12,6 +12,9 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
 
         DieuTriNoiTru = 3,
 
-        DieuTriBanNgay = 4
+        DieuTriBanNgay = 4,
+        BKTH = 5,
+        BKCS = 6,
+        BKNgoaiTru = DieuTriNgoaiTru,
     }
 }

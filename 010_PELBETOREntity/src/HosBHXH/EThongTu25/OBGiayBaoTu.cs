@@ -1,4 +1,3 @@
-using PELBETOR.Entity.HosBHXH.Csdl.Common;
 using System;
 using LibraryApp;
 namespace PELBETOR.Entity.HosBHXH.EThongTu25

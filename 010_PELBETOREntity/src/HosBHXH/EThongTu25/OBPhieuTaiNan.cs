@@ -1,4 +1,3 @@
-using PELBETOR.Entity.HosBHXH.Csdl.Common;
 using System;
 using LibraryApp;
 using License;

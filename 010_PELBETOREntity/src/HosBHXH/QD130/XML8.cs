@@ -1,7 +1,6 @@
 using PELBETOR.Common;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Xml.Serialization;
-using static PELBETOR.Common.DateTimeHelper;
 
 namespace PELBETOR.Entity.HosBHXH.QD130;
 

@@ -1,7 +1,4 @@
 using PELBETOR.Common;
-using PELBETOR.Entity.HosFees.Account;
-using PELBETOR.Entity.HosFees.Invoice;
-using PELBETOR.Entity.HosFees.Items;
 namespace PELBETOR.Entity.HosFees.ERptTongHopDV
 {
     /// <summary>

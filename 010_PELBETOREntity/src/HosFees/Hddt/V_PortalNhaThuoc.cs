@@ -13,6 +13,9 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// <summary>
         /// Sử dụng riêng với portal khác
         /// </summary>
-        SuDungRiengPortalKhac
+        SuDungRiengPortalKhac,
+        NhaThuoc = SuDungRiengPortalKhac,
+        TachRieng = SuDungRiengPortalKhac,
+        PortalNhaThuoc = SuDungRiengPortalKhac,
     }
 }

@@ -13,6 +13,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// <summary>
         /// Không sử dụng ghép chuổi os mã thẻ bảo hiểm y tế
         /// </summary>
-        Khong
+        Khong,
+        Replace = Co,
     }
 }

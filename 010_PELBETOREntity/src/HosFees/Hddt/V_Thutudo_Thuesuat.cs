@@ -7,6 +7,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
     {
         NotUse,
 
-        Use
+        Use,
+        Send_Thutudo_Thuesuat = Use,
     }
 }

@@ -14,6 +14,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// <summary>
         /// ImportAndPublishInvMTT32
         /// </summary>
-        ImportAndPublishInvMTT32
+        ImportAndPublishInvMTT32,
+        ImportInv = 2,
     }
 }

@@ -14,5 +14,6 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// Có sử dụng
         /// </summary>
         Co,
+        KhongChiTiet = Khong,
     }
 }

@@ -19,6 +19,8 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// <summary>
         /// Đối với loại KH khác 1 gửi CMND bệnh nhân
         /// </summary>
-        CoLoaiKH_Khac1
+        CoLoaiKH_Khac1,
+        SendTuoiBnLoaiTreEm = 3,
+        SendTuoiBnLoaiNguoiLon = 4,
     }
 }

@@ -13,6 +13,8 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// <summary>
         /// Sử dụng họ tên + tài khoản của HIS
         /// </summary>
-        HotenTaikhoan
+        HotenTaikhoan,
+        TaiKhoanThuNgan = Taikhoan,
+        NguoiNhan = 2,
     }
 }

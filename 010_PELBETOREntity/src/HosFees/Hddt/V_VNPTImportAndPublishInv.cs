@@ -13,6 +13,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// <summary>
         /// ImportAndPublishInvMTT32
         /// </summary>
-        ImportAndPublishInvMTT32
+        ImportAndPublishInvMTT32,
+        CameToPublish = 2,
     }
 }

@@ -19,6 +19,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// <summary>
         /// Không sử dụng chức năng import đối tác nếu chưa tồn tại
         /// </summary>
-        Khong
+        Khong,
+        YES = Co,
     }
 }

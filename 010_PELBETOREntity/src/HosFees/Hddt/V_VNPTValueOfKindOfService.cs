@@ -34,5 +34,10 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// Chuỗi năm sinh
         /// </summary>
         ChuoiNamsinh_LoaiKH_Khac1,
+        blank = Rong,
+        tuoiBenhNhanNumber = ChuoiTuoi,
+        namSinhBenhNhan = ChuoiNamsinh,
+        tuoiBenhNhanAnTheo_loaikh_neu_le = ChuoiTuoi_LoaiKH_Khac1,
+        AnTheo_loaikh_neu_le = 5,
     }
 }

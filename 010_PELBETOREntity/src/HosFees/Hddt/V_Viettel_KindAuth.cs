@@ -7,6 +7,9 @@ namespace PELBETOR.Entity.HosFees.Hddt
     {
         Basic,
 
-        BearerToken
+        BearerToken,
+        Jwt = BearerToken,
+        ThuchiApi = 2,
+        Lv3 = 3,
     }
 }

@@ -11,6 +11,8 @@ namespace PELBETOR.Entity.HosFees.Hddt
     {
         Co,
 
-        Khong
+        Khong,
+        NO = Khong,
+        Apdung = Co,
     }
 }

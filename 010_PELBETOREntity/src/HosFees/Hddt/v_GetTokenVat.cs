@@ -11,6 +11,9 @@ namespace PELBETOR.Entity.HosFees.Hddt
     {
         Always,
 
-        GetWhenExpired
+        GetWhenExpired,
+        Apdung = 2,
+        nomal = 3,
+        once = 4,
     }
 }

@@ -15,6 +15,22 @@ namespace PELBETOR.Entity.HosFees.Hddt
 
         UseDetailByCommonVat,
 
-        UseDetailByVatDmthuoc
+        UseDetailByVatDmthuoc,
+        CommonVat = 4,
+        THay_bang_1_dong_thue_10_nhap = 5,
+        DetailCommonVat = 6,
+        PhieuBanLe = 7,
+        PhieuBanLeV2 = 8,
+        Dienbien = 9,
+        DetailItemVat = 10,
+        CommonThuchi = 11,
+        THay_bang_1_dong_UUVxx = 12,
+        OneLineCommonVat = 13,
+        theo_dongia_khongvat_vat_hoadonbanle = 14,
+        matdinh_vat_hoadonbanle = 15,
+        SendByChungtu = 16,
+        SendCommonVat = 17,
+        SendCommonVat_And_DmkhoVat = 18,
+        SendOneItem = 19,
     }
 }

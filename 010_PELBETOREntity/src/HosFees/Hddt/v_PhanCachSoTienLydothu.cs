@@ -10,6 +10,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
     {
         DauPhay,
 
-        DauCham
+        DauCham,
+        PhanCachSoTienHddtIsDauChamDauPhay = 2,
     }
 }

@@ -11,6 +11,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
     {
         Co,
 
-        Khong
+        Khong,
+        KhongGui = Khong,
     }
 }

@@ -11,6 +11,8 @@ namespace PELBETOR.Entity.HosFees.Hddt
     {
         None,
 
-        TheoTaiKhoan
+        TheoTaiKhoan,
+        Tat = None,
+        Bat = TheoTaiKhoan,
     }
 }

@@ -13,6 +13,10 @@ namespace PELBETOR.Entity.HosFees.Hddt
 
         WhenPrintThuchi,
 
-        SendActiveByUser
+        SendActiveByUser,
+        ChuaPhatHanhHDDT = 3,
+        Yes = 4,
+        No = 5,
+        Null = 6,
     }
 }

@@ -11,6 +11,18 @@ namespace PELBETOR.Entity.HosFees.Hddt
     {
         UseByOption,
 
-        UseByPhieuthuInThuchi
+        UseByPhieuthuInThuchi,
+        theo_phieuthu = UseByPhieuthuInThuchi,
+        ByThuchi = UseByPhieuthuInThuchi,
+        Default = 2,
+        theo_serialInv = 3,
+        Make_INV = 4,
+        Hddt = 5,
+        His = 6,
+        BySerialInv = 7,
+        taptrungquaphancong = 8,
+        lyvanghiepvu = 9,
+        TemplateNo_SerialNo = 10,
+        khct_quyen = 11,
     }
 }

@@ -14,6 +14,18 @@ namespace PELBETOR.Entity.HosFees.Hddt
 
         ByMakb,
 
-        ByMabnMakb
+        ByMabnMakb,
+        theo_mabn = ByMabn,
+        theo_mabnMakb = ByMabnMakb,
+        Makb = ByMakb,
+        MabnGhepMakb = ByMabnMakb,
+        SendMakb = ByMakb,
+        SendMabnMakb = ByMabnMakb,
+        MakhamBenh = ByMakb,
+        MabenhnhanAndMakhamBenh = ByMabnMakb,
+        v_Khambenh = ByMakb,
+        V_MabnKb = ByMabnMakb,
+        vaomabenhan = 3,
+        mabenhnhanvamabenhan = 4,
     }
 }

@@ -13,6 +13,8 @@ namespace PELBETOR.Entity.HosFees.Hddt
 
         Khong,
 
-        CoLoaiKH_Khac1
+        CoLoaiKH_Khac1,
+        VSend1250 = 3,
+        VSend1250_1 = 4,
     }
 }

@@ -11,6 +11,9 @@ namespace PELBETOR.Entity.HosFees.Hddt
     {
         Co,
 
-        Khong
+        Khong,
+        Yes100 = Co,
+        Default = 2,
+        UpdateFieldKHCTQuyenSOBLAndSendResult = 3,
     }
 }

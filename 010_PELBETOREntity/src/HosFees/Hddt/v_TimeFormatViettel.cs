@@ -11,6 +11,8 @@ namespace PELBETOR.Entity.HosFees.Hddt
     {
         UnixTime,
 
-        CSharpTime
+        CSharpTime,
+        _VT = 2,
+        _VN = 3,
     }
 }

@@ -8,6 +8,8 @@ namespace PELBETOR.Entity.HosFees.Hddt
     {
         Co,
 
-        Khong
+        Khong,
+        NO = Khong,
+        Yes = Co,
     }
 }

@@ -28,6 +28,25 @@ namespace PELBETOR.Entity.HosFees.Hddt
 
         None,
 
-        KXD
+        KXD,
+        VNPTHddtPortal = Vnpt,
+        VNPT = Vnpt,
+        VatPortal = Vat,
+        VAT = Vat,
+        ViettakInvoice = Viettak,
+        HddtEasyInvoice = EasyInvoice,
+        Unknown = KXD,
+        NotUsedHddt = None,
+        ADInvPos = 9,
+        HdmKhac = 10,
+        MInvoice = 11,
+        By_Cong = 12,
+        PmYeuCau_52 = 13,
+        Office365 = 14,
+        MPOS = 15,
+        PmChoPhep_51 = 16,
+        UseByPortal = 17,
+        UseGroupHddt = 18,
+        UseHddt = 19,
     }
 }

@@ -13,6 +13,12 @@ namespace PELBETOR.Entity.HosFees.Hddt
 
         UserCreateThuchi,
 
-        UserSendInvoice
+        UserSendInvoice,
+        UserCreate = UserCreateThuchi,
+        AsUserPaymentThuchi = UserCreateThuchi,
+        UserLogin = UserSendInvoice,
+        Default = NotUse,
+        taikhoantong = 3,
+        taikhoannganvien = 4,
     }
 }

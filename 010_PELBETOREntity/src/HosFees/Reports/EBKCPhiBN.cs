@@ -1,5 +1,4 @@
 using System;
-using PELBETOR.Entity.HosFees.Invoice;
 
 namespace PELBETOR.Entity.HosFees.Reports
 {

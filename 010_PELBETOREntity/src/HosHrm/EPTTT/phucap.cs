@@ -1,9 +1,6 @@
 using Newtonsoft.Json;
-using PELBETOR.Common.DbHelper;
 using PELBETOR.Entity.Enum;
 using PELBETOR.Entity.Enum.HosHrm;
-using PELBETOR.Entity.Interface;
-using PELBETOR.TemplateDocument;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 namespace PELBETOR.Entity.HosHrm.EPTTT

@@ -1,11 +1,8 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using PELBETOR;
-using PELBETOR.Common.DbHelper;
 using PELBETOR.Entity.Enum;
 using PELBETOR.Entity.Enum.HosHrm;
-using PELBETOR.Entity.Interface;
-using PELBETOR.TemplateDocument;
 using System.Data.SqlClient;
 using PELBETOR.Common;
 

@@ -1,10 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using PELBETOR;
-using PELBETOR.Common.DbHelper;
 using PELBETOR.Entity.Enum;
 using PELBETOR.Entity.Enum.HosHrm;
-using PELBETOR.Entity.Interface;
-using PELBETOR.TemplateDocument; 
 namespace PELBETOR.Entity.HosHrm.KhamSK
 {
     /// <summary>

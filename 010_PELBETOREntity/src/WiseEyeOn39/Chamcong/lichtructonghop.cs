@@ -8,10 +8,6 @@ using PELBETOR.Entity.current;
 using PELBETOR.Common.Gas;
 using PELBETOR.Common;
 using System.Data;
-using DTO;
-using PELBETOR.Common.Json;
-using Roo.DAO;
-using PELBETOR.Common.FastReportExtensions;
 
 namespace PELBETOR.Entity.WiseEyeOn39.Chamcong
 {

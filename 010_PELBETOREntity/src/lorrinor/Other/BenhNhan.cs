@@ -1,5 +1,4 @@
 using PELBETOR.Common;
-using PELBETOR.Common.StandardExtension;
 using PELBETOR.Entity.Enum.Lorrinor;
 using PELBETOR.Entity.Lorrinor.XmlArv;
 using System;

@@ -13,6 +13,9 @@ namespace PELBETOR.Entity.Enum.HosFees.Reports
     {
         BienLai,
         HoaDon,
-        TatCa
+        TatCa,
+        BL = BienLai,
+        HĐ = HoaDon,
+        BNTra = 3,
     }
 }

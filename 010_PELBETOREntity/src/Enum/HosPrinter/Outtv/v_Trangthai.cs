@@ -14,5 +14,8 @@ namespace PELBETOR.Entity.Enum.HosPrinter.Outtv
         KET_THUC,
 
         KXD,
+        CHOGOITS = 5,
+        NGUNGPHVU = 6,
+        BATDAUPV = BAT_DAU,
     }
 }

@@ -35,6 +35,10 @@ namespace PELBETOR.Entity.HosFees.Hddt.Viettel
         onform_congno_miengiam,
         onform_congno_thatthu,
         onform_congno_hoanung,
-        onform_congno_conno
+        onform_congno_conno,
+        tendoituong = doituongbn,
+        tendonvi = tendonvidieutribn,
+        tenphong = tenphongdieutribn,
+        column_name_in_thuchi = column_in_thuchi,
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using PELBETOR.Common;
-using PELBETOR.Entity.HosFees.Account;
 
 namespace PELBETOR.Entity.HosFees.Reports.TongHopDV
 {

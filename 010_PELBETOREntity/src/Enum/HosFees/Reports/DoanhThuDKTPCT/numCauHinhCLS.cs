@@ -33,6 +33,9 @@ namespace PELBETOR.Entity.Enum.HosFees.Reports.DoanhThuDKTPCT
 
         CPHI_CLS_THUC_HIEN_TAI_KHOA_46_RMH,
 
-        CPHI_CLS_THUC_HIEN_TAI_KHOA_47_TMH
+        CPHI_CLS_THUC_HIEN_TAI_KHOA_47_TMH,
+        enCanLamSang_ThucHienTaiKhoa_NoiTieuHoa = CPHI_CLS_THUC_HIEN_TAI_KHOA_21_NOI_TIEU_HOA,
+        enCanLamSang_ThucHienTaiKhoa_TaiMuiHong = CPHI_CLS_THUC_HIEN_TAI_KHOA_47_TMH,
+        _08_Khoa_Chi_Dinh = CPHI_CLS_THUC_HIEN_TAI_KHOA_CHI_DINH,
     }
 }

@@ -12,6 +12,7 @@ namespace PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV
     public enum v_CoTDvTN
     {
         Co,
-        Khong
+        Khong,
+        DichVuAndThuTuDoVaNo = 2,
     }
 }

@@ -25,6 +25,12 @@ namespace PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV
         /// <summary>
         /// Xem theo dạng dung
         /// </summary>
-        XemTheoDVDung
+        XemTheoDVDung,
+        NGANG = XemTheoDVNgang,
+        DOC = XemTheoDVDung,
+        TheoKho_TenDV = 3,
+        TheoKho_TenDichVu = 4,
+        TenDonVi = 5,
+        DuyetTheoNhomDichVu = 6,
     }
 }

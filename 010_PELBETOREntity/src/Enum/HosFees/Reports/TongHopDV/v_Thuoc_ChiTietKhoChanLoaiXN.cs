@@ -12,6 +12,7 @@ namespace PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV
     public enum v_Thuoc_ChiTietKhoChanLoaiXN
     {
         Co,
-        Khong
+        Khong,
+        NO = Khong,
     }
 }

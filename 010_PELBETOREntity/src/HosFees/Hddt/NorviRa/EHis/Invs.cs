@@ -1,11 +1,8 @@
-using API3.Win.Hddt.PELBETORViettel.modelKetNoiApi;
 using PELBETOR.Common;
-using PELBETOR.Common.Gas.Functions;
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.HosFees.VnptHddt;
 using System;
 using System.Linq;
-using vn.vnpt.invoice.cal.core.utils;
 
 namespace PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis
 {

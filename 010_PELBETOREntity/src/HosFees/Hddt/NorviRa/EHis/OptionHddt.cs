@@ -5,7 +5,6 @@ using PELBETOR.Common.Gas;
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.HosFees.Hddt.Viettak;
 using PELBETOR.Entity.HosFees.VnptHddt;
-using Roo.Wrappers;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -1,0 +1,195 @@
+// for core: members the entity calls in namespaces that 005_PELBETOR (PELBETOR.dll) owns and does
+// not hold yet. The lead moves each one into 005 and deletes it here.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
+using PELBETOR.Common;
+using RestSharp;
+using Roo.Exe.InGdrive;
+
+namespace PELBETOR.Common
+{
+    /// <summary>
+    /// for core: a contract resolver that leaves out the properties named with AddIgnoreProperty
+    /// (BenhnhanInfo.ToCustomJson).
+    /// </summary>
+    public class PropertyRenameAndIgnoreSerializerContractResolver : DefaultContractResolver
+    {
+        private readonly HashSet<string> ignores = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        public void AddIgnoreProperty(params string[] names)
+        {
+            foreach (var name in names) ignores.Add(name);
+        }
+
+        protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
+        {
+            var property = base.CreateProperty(member, memberSerialization);
+            if (ignores.Contains(property.PropertyName)) property.ShouldSerialize = _ => false;
+            return property;
+        }
+    }
+}
+
+namespace PELBETOR.Common.RSharp
+{
+    /// <summary>
+    /// for core: a RestSharp 106 client on one base address.
+    /// </summary>
+    public class RClient
+    {
+        private readonly RestClient client;
+
+        public RClient(string baseUrl)
+        {
+            client = new RestClient(baseUrl);
+        }
+
+        public IRestResponse Execute(IRestRequest request)
+        {
+            return client.Execute(request);
+        }
+    }
+}
+
+namespace LibraryApp
+{
+    /// <summary>
+    /// for core: hospital parameters (current.thamso: ten, giatri) and the server's clock.
+    /// </summary>
+    public static class ClsThamSo
+    {
+        public static string GetThamSo(string ten)
+        {
+            // core reads giatri of current.thamso where ten = @ten once ClsPostgres is there.
+            return "";
+        }
+    }
+
+    public static class ClsOtherMethods
+    {
+        public static DateTime GetDateTimeSystem()
+        {
+            return DateTime.Now;
+        }
+    }
+}
+
+namespace Roo.Exe.InGdrive
+{
+    /// <summary>
+    /// for core: one released version of a program.
+    /// </summary>
+    public class VersionInfo
+    {
+        public string id { get; set; }
+    }
+}
+
+namespace Roo.Exe
+{
+    /// <summary>
+    /// for core: the kind of program (the updater keeps versions per kind).
+    /// </summary>
+    public enum V_KindExe
+    {
+        UnKnown
+    }
+
+    /// <summary>for core: a progress step of the updater.</summary>
+    public class EventSteps : EventArgs
+    {
+    }
+
+    /// <summary>for core.</summary>
+    public static class Utils
+    {
+        public static V_KindExe GetV_KindExeBy(string tenFile)
+        {
+            V_KindExe kind;
+            return Enum.TryParse(System.IO.Path.GetFileNameWithoutExtension(tenFile ?? ""), true, out kind) ? kind : V_KindExe.UnKnown;
+        }
+
+        public static Exception LogException(Exception ex, string message, MethodBase method, params object[] args)
+        {
+            return PELBETOR.Common.Gas.CommonMethod.LogException(message.IsEmpty() ? ex : new Exception(message, ex), method, args);
+        }
+    }
+
+    /// <summary>for core: a version of a program kept in the database.</summary>
+    public class PgExe
+    {
+        public enum V_CreateBy
+        {
+            UpdaterGetNew
+        }
+
+        public string key { get; set; }
+
+        public VersionInfo CreateVersionInfo()
+        {
+            return new VersionInfo { id = key };
+        }
+    }
+
+    /// <summary>for core: the active version of a program.</summary>
+    public class PgActive
+    {
+        public string key { get; set; }
+
+        public static PgActive LoadPgActiveBy(V_KindExe kind, InPgSvrApp inPgSvrApp)
+        {
+            return new PgActive();
+        }
+    }
+
+    /// <summary>for core: a module file of a program.</summary>
+    public class PgModule
+    {
+    }
+
+    /// <summary>for core: the updater's database side.</summary>
+    public class InPgSvrApp
+    {
+        public List<PgExe> GetAllPgExesForceBy(V_KindExe kind)
+        {
+            return new List<PgExe>();
+        }
+
+        public List<PgModule> GetModulesForce(V_KindExe kind)
+        {
+            return new List<PgModule>();
+        }
+    }
+
+    /// <summary>for core: the updater.</summary>
+    public class InSyncUpdater
+    {
+        public EventHandler<EventSteps> EventHandler;
+        public InPgSvrApp InPgSvrApp { get; } = new InPgSvrApp();
+
+        public List<VersionInfo> GetDsVersionInfo(bool isCorrectMabvbh)
+        {
+            return new List<VersionInfo>();
+        }
+
+        public bool SyncToPgBy(VersionInfo versionInfo, PgExe.V_CreateBy createBy)
+        {
+            return false;
+        }
+    }
+
+    /// <summary>for core: the updater of one kind of program.</summary>
+    public class InMain
+    {
+        public InMain(V_KindExe kind)
+        {
+            VKindExe = kind;
+        }
+
+        public V_KindExe VKindExe { get; }
+        public InSyncUpdater InSyncUpdater { get; } = new InSyncUpdater();
+    }
+}

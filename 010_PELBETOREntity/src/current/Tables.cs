@@ -1,0 +1,10 @@
+using System.ComponentModel;
+
+namespace PELBETOR.Entity.current
+{
+    // Tables that currentObj lists; no job reads their columns.
+    [Category("current")]
+    public class dmnhomicd
+    {
+    }
+}

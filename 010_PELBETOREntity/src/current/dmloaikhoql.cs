@@ -1,0 +1,10 @@
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+
+namespace PELBETOR.Entity.current
+{
+    [Category("current")]
+    public class dmloaikhoql
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+
+namespace PELBETOR.Entity.lorrinor
+{
+    [Category("lorrinor")]
+    public class lorrinor_phacdo
+    {
+    }
+}
