@@ -1,27 +1,11 @@
 using System;
 using PELBETOR;
-using PELBETOR.Controller;
-using PELBETOR.DataAccess;
 using PELBETOR.Entity;
-using PELBETOR.Entity.SQL;
-using PELBETOR.Entity.Hos.RecordMedical;
-using PELBETOR.Entity.Hos.FAccounting;
 using PELBETOR.Common;
 using PELBETOR.Entity.Common;
-using Entity.His;
-using Entity.ChiPhiKCB.Models;
-using PELBETOR.Entity.HosFees.Models;
-using VIC.ISP.Core;
-using VIC.ISP.Core.Table;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraReports.UI;
-using Helpers;
-using DH;
-using PELBETOR.Entity.Him;
-using PELBETOR.Entity.CoHStore;
-using PELBETOR.Entity.Base.BHYT_QD4750;
 using PELBETOR.Entity.HosFees.Hddt;
-using l = PELBETOR.Adapter.HisLibrary;
 using v = PELBETOR.Entity.Common.PrivateCodeKind;
 
 namespace PELBETOR.Adapter.Common

@@ -146,7 +146,7 @@ namespace PELBETOR.Adapter.Common
             {
                 // Any failure, including a missing setting, returns an empty string instead of
                 // throwing, so callers cannot tell an error from an empty value.
-                return ClsPostgres.CmdOver.CurrentWithoutCauhinh.GetString("SELECT * FROM current.system WHERE UPPER(tents)=UPPER(" + tents.toPgVAR() + ")");
+                return ClsPostgres.CmdOver.CurrentWithoutCauhinh.GetString("SELECT giatri FROM current.system WHERE UPPER(tents)=UPPER(" + tents.toPgVAR() + ")");
             }
             catch
             {

@@ -581,9 +581,9 @@ namespace PELBETOR.Adapter.DQG
                         x.Thangkt,
                         x.Namkt,
                     }));
-                    // The insert is added only for Post. A successful delete leaves the row
+                    // The insert is added only for CreateAndUpdate. A successful delete leaves the row
                     // removed and adds nothing back.
-                    if (resultSend.vSend == v_Send.Post) sql += GenerateInsert.CreateSQLInsertAllFields(saveSendObject);
+                    if (resultSend.vSend == v_Send.CreateAndUpdate) sql += GenerateInsert.CreateSQLInsertAllFields(saveSendObject);
                     CmdOver.Duocquocgia.ExecuteSQL(sql);
                 }
             }

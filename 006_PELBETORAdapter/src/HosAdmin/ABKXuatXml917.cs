@@ -1,5 +1,5 @@
 using PELBETOR.ClsPostgres;
-using PELBETOR.ClsPostgres.CmdOver;
+using static PELBETOR.ClsPostgres.CmdOver;
 using PELBETOR.Common;
 using PELBETOR.Entity;
 using PELBETOR.Entity.Common;

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using static PELBETOR.ClsPostgres;
+using PELBETOR.ClsPostgres;
 using static PELBETOR.Common.O;
 using static PELBETOR.Common.ClsExtensionMethods;
 namespace PELBETOR.Adapter.HosAdmin

@@ -117,7 +117,7 @@ namespace PELBETOR.Adapter.HosAdmin
                         o.ThoiGianCN = o.NgayCN - o.NgayCDCN;
                         o.ThoiGianChoHA = o.NgayHA - o.NgayCDHA;
                         o.ThoiGianChoXN = o.NgayXN - o.NgayCDXN;
-                        o.ThoiGianChoXN = o.NgayCN - o.NgayCDCN;
+                        o.ThoiGianChoCN = o.NgayCN - o.NgayCDCN;
                         // Total visit time runs from registration to the latest of the exam,
                         // result and end times; null entries are ignored by Max.
                         o.ThoiGianKham = new List<DateTime?> { o.NgayKB, o.NgayXN, o.NgayHA, o.NgayCN, o.NgayKT }.Max() - o.NgayDK;

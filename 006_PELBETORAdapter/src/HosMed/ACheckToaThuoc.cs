@@ -41,7 +41,7 @@ namespace PELBETOR.Adapter.HosMed
 
                 // The setting gives 0 to skip the check, 1 to warn and let the user go on, and 2
                 // to block. Prefixing "0" turns a missing or empty setting into 0.
-                int isKiemtraSonsaytoithieucusudungthuoc = Convert.ToInt32("0" + ClsThamSo.GetThamSo("thuoc.songaytoithieu.canhbao"));
+                int isKiemtraSonsaytoithieucusudungthuoc = Convert.ToInt32("0" + HOSSytem.GetThamSo("thuoc.songaytoithieu.canhbao"));
                 if (isKiemtraSonsaytoithieucusudungthuoc > 0)
                 {
                     double songaytoithieu = GetSongaytoithieu(mahh);

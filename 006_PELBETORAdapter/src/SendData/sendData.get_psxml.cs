@@ -126,7 +126,7 @@ namespace PELBETOR.Adapter.SendData
                 sSQL += " LEFT JOIN current.psdangky AS dk ON dk.mabn=psxml.mabn AND dk.makb=psxml.makb AND loaihosokcb='NGOAI_TRU' ";
                 sSQL += " LEFT JOIN current.dmdoituong AS dkdt ON dkdt.madt=dk.madt ";
                 sSQL += " LEFT JOIN current.bnnoitru AS nt ON nt.mabn=psxml.mabn AND nt.makb=psxml.makb AND nt.maba=psxml.maba AND loaihosokcb<>'NGOAI_TRU' ";
-                sSQL += " LEFT JOIN current.dmdoituong AS ntdt ON ntdt.madt=dk.madt ";
+                sSQL += " LEFT JOIN current.dmdoituong AS ntdt ON ntdt.madt=nt.madt ";
                 sSQL += " LEFT JOIN xml130.bang1 AS bang1 ON psxml.ma_lk=bang1.ma_lk ";
                 sSQL += " WHERE 1 = 1 ";
                 // Skips link keys that contain two underscores in a row. Such keys come from an

@@ -20,7 +20,7 @@ namespace PELBETOR.Adapter.SendData
             {
                 // Read lazily and cached, with "" meaning not loaded yet. If the query returns an
                 // empty string, the lookup is repeated on every access.
-                if (m_MABVBH == "") m_MABVBH = CmdPgSQL.GetString("SELECT tents FROM current.system WHERE UPPER(tents) = UPPER('MABVBH') LIMIT 1;");
+                if (m_MABVBH == "") m_MABVBH = CmdPgSQL.GetString("SELECT giatri FROM current.system WHERE UPPER(tents) = UPPER('MABVBH') LIMIT 1;");
                 return m_MABVBH;
             }
         }

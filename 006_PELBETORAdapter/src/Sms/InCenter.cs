@@ -179,12 +179,12 @@ namespace PELBETOR.Adapter.Sms
                     // 2 through toStringChuan.
                     DateTime ngaytaikham = contentSms.paraInfo.JSON_GetStringValueOrEmpty("ngayhentaikham").toDateTime();
                     SMSDATA req = new SMSDATA();
-                    // Only these facility codes (this.CommonHis.Mabvbh) build a VNPT request; any
+                    // Only these facility codes (CommonHis.Mabvbh) build a VNPT request; any
                     // other code falls through to the outer break and SendSms returns null, which
                     // SendSmsByContent records as Fail.
-                    if (PELBETOR.Common.ClsExtensionMethods.forceContains("|96133|70071|96148|96152|", this.CommonHis.Mabvbh))
+                    if (PELBETOR.Common.ClsExtensionMethods.forceContains("|96133|70071|96148|96152|", CommonHis.Mabvbh))
                     {
-                        switch (this.CommonHis.Mabvbh)
+                        switch (CommonHis.Mabvbh)
                         {
                             case "96133":
                                 req.RQST = new RQST()
@@ -338,11 +338,11 @@ namespace PELBETOR.Adapter.Sms
                 {
                     // Only fills values the caller left empty, so an explicit user or create date
                     // is kept.
-                    if (contentSms.userhis.IsEmpty() && this.CommonHis.LoginHis.IsNotNull()) contentSms.userhis = CommonHis.LoginHis.taikhoanlv;
+                    if (contentSms.userhis.IsEmpty() && CommonHis.LoginHis.IsNotNull()) contentSms.userhis = CommonHis.LoginHis.taikhoanlv;
                     if (contentSms.createdate.IsNull()) contentSms.createdate = PgConn.DATESYS;
 
                     if (dicParas.IsNotNullAndAny()) contentSms.paraInfo = dicParas.ToJsonNewtonSerialize();
-                    contentSms.PgMabvbh = this.CommonHis.Mabvbh;
+                    contentSms.PgMabvbh = CommonHis.Mabvbh;
                     // Every new row starts as Sending, which is the state SendSMSByTimer picks up.
                     contentSms.resultsend = ResultSend.Sending;
 

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using static PELBETOR.ClsPostgres;
+using PELBETOR.ClsPostgres;
 
 namespace PELBETOR.Adapter.HosMed.Reports
 {

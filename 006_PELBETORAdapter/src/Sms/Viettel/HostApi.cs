@@ -1,6 +1,5 @@
 using PELBETOR.Common;
 using PELBETOR.WebServices.Roo.Sms.Viettel;
-using Roo.IO;
 using System.Linq;
 using System.Diagnostics;
 using PELBETOR.ClsPostgres;
@@ -14,8 +13,6 @@ using PELBETOR.Entity.Smscenter;
 using PELBETOR.Entity.Smscenter.RooDb;
 using Roo.Exe;
 using PELBETOR.SQLPg;
-using Roo.IO.ExcelOpenXML;
-using Roo.Method.Extensions;
 
 namespace PELBETOR.Adapter.Sms.Viettel
 {

@@ -1,21 +1,19 @@
 using Newtonsoft.Json;
 using PELBETOR.Common;
 using PELBETOR.Entity.Sms;
-using PELBETOR.Entity.Sms.Params;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
-using PELBETOR.Common.Lamdba;
+using static PELBETOR.Common.Lamdba;
 using PELBETOR.Adapter.Common;
 using PELBETOR.Entity.Smscenter;
 using Roo.Exe;
 using System;
 using System.Net;
 using System.Net.Security;
-using Roo.Method.Extensions;
 
 namespace PELBETOR.Adapter.Sms.Vnpt
 {
