@@ -2,7 +2,6 @@ using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
 using PELBETOR.Entity;
 using PELBETOR.Entity.Common;
-using PELBETOR.Entity.Common.Attribute;
 using System;
 using System.Collections.Generic;
 using System.Data;

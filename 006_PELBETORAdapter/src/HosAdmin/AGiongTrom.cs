@@ -1,14 +1,12 @@
 using System;
 using System.Diagnostics;
 using PELBETOR.ClsPostgres;
-using PELBETOR.Entity.Login;
 using PELBETOR.Entity.current;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 using PELBETOR.Entity;
 using Npgsql;
 using NpgsqlTypes;
-using PELBETOR.Entity.changed;
 using PELBETOR.Entity.Common;
 namespace PELBETOR.Adapter.HosAdmin
 {

@@ -7,7 +7,6 @@ using PELBETOR.Adapter.Common;
 using PELBETOR.ClsPostgres;
 
 using PELBETOR.Common;
-using PELBETOR.Common.Attributes;
 using PELBETOR.Common.Gas;
 
 using PELBETOR.Entity.current;

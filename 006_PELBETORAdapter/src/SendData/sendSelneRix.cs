@@ -7,7 +7,6 @@ using PELBETOR.Entity.Enum.BHXH;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
 using PELBETOR.Entity.SendData;
-using PELBETOR.Entity.SendData.Server;
 
 
 namespace PELBETOR.Adapter.SendData

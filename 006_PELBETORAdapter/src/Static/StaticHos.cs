@@ -7,7 +7,6 @@ using PELBETOR.Adapter.HosLicense;
 using PELBETOR.Common;
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.current;
-using PELBETOR.Entity.Security;
 using PELBETOR.Common.Gas;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Entity;

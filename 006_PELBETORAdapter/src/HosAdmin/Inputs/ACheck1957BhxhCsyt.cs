@@ -5,7 +5,6 @@ using PELBETOR.Entity.Common;
 using PELBETOR.Entity.Enum.Hos;
 using PELBETOR.Entity.HosAdmin;
 using PELBETOR.Entity.HosAdmin.Inputs;
-using PELBETOR.Entity.v1.Object;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -8,7 +8,6 @@ using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.HosAdmin.Inputs;
-using PELBETOR.Entity.v1.Object;
 
 namespace PELBETOR.Adapter.HosAdmin.Inputs
 {

@@ -9,7 +9,6 @@ using PELBETOR.Entity.Common;
 using PELBETOR.Entity.current;
 using PELBETOR.Entity.Enum.Hos;
 using PELBETOR.Entity.HosAdmin.Inputs;
-using PELBETOR.Entity.v1.Object;
 
 namespace PELBETOR.Adapter.HosAdmin.Inputs
 {

@@ -23,7 +23,6 @@ using static PELBETOR.Common.Lamdba;
 
 namespace PELBETOR.Adapter.HosHrm.Reports
 {
-	using Entity.v._1._0.Tables.THONGKE;
 
 	public class AGiolamviec
 	{

@@ -1,6 +1,5 @@
 using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
-using PELBETOR.Model.Reports.HOSMed;
 using PELBETOR.SQL;
 using System;
 using System.Collections.Generic;
