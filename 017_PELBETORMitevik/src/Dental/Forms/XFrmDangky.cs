@@ -18,6 +18,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using PELBETOR.Model.Mitevik.Dental.OnForm;
 using QRCoder;
+using XRMitevik;
 using PELBETOR.Mitevik.Global;
 
 namespace PELBETOR.Mitevik.Dental.Forms {

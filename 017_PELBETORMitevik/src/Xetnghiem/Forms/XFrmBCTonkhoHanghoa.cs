@@ -13,7 +13,6 @@ using PELBETOR.Mitevik.Xetnghiem.Adapter;
 using PELBETOR.Mitevik.Xetnghiem.Entities;
 using PELBETOR.XControl;
 using XRMitevik;
-using XRMitevik.New;
 using System.Windows.Forms;
 using PELBETOR.Common;
 
