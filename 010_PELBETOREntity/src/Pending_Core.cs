@@ -3,35 +3,9 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Serialization;
 using PELBETOR.Common;
 using RestSharp;
 using Roo.Exe.InGdrive;
-
-namespace PELBETOR.Common
-{
-    /// <summary>
-    /// for core: a contract resolver that leaves out the properties named with AddIgnoreProperty
-    /// (BenhnhanInfo.ToCustomJson).
-    /// </summary>
-    public class PropertyRenameAndIgnoreSerializerContractResolver : DefaultContractResolver
-    {
-        private readonly HashSet<string> ignores = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-
-        public void AddIgnoreProperty(params string[] names)
-        {
-            foreach (var name in names) ignores.Add(name);
-        }
-
-        protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
-        {
-            var property = base.CreateProperty(member, memberSerialization);
-            if (ignores.Contains(property.PropertyName)) property.ShouldSerialize = _ => false;
-            return property;
-        }
-    }
-}
 
 namespace PELBETOR.Common.RSharp
 {
