@@ -268,7 +268,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         {
             if (Dmvitrilaymaus.IsNotNullAndAny())
             {
-                return Dmvitrilaymaus.Where(x => x.Code == maso).FirstOrNew().diengiai;
+                return Dmvitrilaymaus.Where(x => x.maso == maso).FirstOrNew().diengiai;
             }
             return "";
         }
@@ -307,7 +307,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         {
             if (Dmchandoans.IsNotNullAndAny())
             {
-                return Dmchandoans.Where(x => x.Code == maso).FirstOrNew().diengiai;
+                return Dmchandoans.Where(x => x.maso == maso).FirstOrNew().diengiai;
             }
             return "";
         }
@@ -345,7 +345,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         {
             if (Dmloaimaus.IsNotNullAndAny())
             {
-                return Dmloaimaus.Where(x => x.Code == maso).FirstOrNew().diengiai;
+                return Dmloaimaus.Where(x => x.maso == maso).FirstOrNew().diengiai;
             }
             return "";
         }
@@ -384,7 +384,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         {
             if (Dmnoiguimaus.IsNotNullAndAny())
             {
-                return Dmnoiguimaus.Where(x => x.Code == maso).FirstOrNew().diengiai;
+                return Dmnoiguimaus.Where(x => x.maso == maso).FirstOrNew().diengiai;
             }
             return "";
         }
@@ -407,7 +407,7 @@ namespace PELBETOR.Mitevik.Dental.Class
                 case v_DMDefault.noiguimau:
                     nv_dm = Dmnoiguimaus.CastToList<Object>();
                     nv_fieldBool = nameof(noiguimau.macdinh);
-                    nv_fieldKey = nameof(noiguimau.Code);
+                    nv_fieldKey = nameof(noiguimau.maso);
                     break;
                 case v_DMDefault.dmbacsi_chidinh:
                     nv_dm = Dmbacsis.CastToList<Object>();
@@ -427,17 +427,17 @@ namespace PELBETOR.Mitevik.Dental.Class
                 case v_DMDefault.vitrilaymau:
                     nv_dm = Dmvitrilaymaus.CastToList<Object>();
                     nv_fieldBool = nameof(vitrilaymau.macdinh);
-                    nv_fieldKey = nameof(vitrilaymau.Code);
+                    nv_fieldKey = nameof(vitrilaymau.maso);
                     break;
                 case v_DMDefault.chandoan:
                     nv_dm = Dmchandoans.CastToList<Object>();
                     nv_fieldBool = nameof(chandoan.macdinh);
-                    nv_fieldKey = nameof(chandoan.Code);
+                    nv_fieldKey = nameof(chandoan.maso);
                     break;
                 case v_DMDefault.loaimau:
                     nv_dm = Dmloaimaus.CastToList<Object>();
                     nv_fieldBool = nameof(loaimau.macdinh);
-                    nv_fieldKey = nameof(loaimau.Code);
+                    nv_fieldKey = nameof(loaimau.maso);
                     break;
             }
             if (nv_dm.IsNotNullAndAny() && nv_fieldBool.IsNotEmpty() && nv_fieldKey.IsNotEmpty())

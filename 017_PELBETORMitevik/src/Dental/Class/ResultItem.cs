@@ -10,7 +10,7 @@ namespace PELBETOR.Mitevik.Dental.Class
 
         public ResultItem(int maso, string diengiai)
         {
-            this.Code = maso;
+            this.maso = maso;
             this.diengiai = diengiai;
         }
 

@@ -94,7 +94,7 @@ namespace PELBETOR.Mitevik.Dental.Class
 
         public dmloaicls(int maso, string diengiai)
         {
-            this.Code = maso;
+            this.maso = maso;
             this.diengiai = diengiai;
         }
 

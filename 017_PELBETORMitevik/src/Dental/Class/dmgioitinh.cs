@@ -13,7 +13,7 @@ namespace PELBETOR.Mitevik.Dental.Class
 
         public dmgioitinh(int maso, string diengiai)
         {
-            this.Code = maso;
+            this.maso = maso;
             this.diengiai = diengiai;
         }
 

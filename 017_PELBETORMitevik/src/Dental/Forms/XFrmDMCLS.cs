@@ -166,7 +166,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                     // The row's loai is compared against each type's maso. When no code
                     // matches, FirstOrNew supplies the item whose diengiai is shown.
                     decimal loai = ClsGridView.GetListSourceRowCellValue(view, e, "loai").toDecimalForce0();
-                    e.Value = loaicls.Dmloaiclss.Where(x => x.Code == loai).FirstOrNew().diengiai;
+                    e.Value = loaicls.Dmloaiclss.Where(x => x.maso == loai).FirstOrNew().diengiai;
                     
                 }
             };

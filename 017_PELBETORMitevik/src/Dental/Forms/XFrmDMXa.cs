@@ -1,12 +1,8 @@
 using DevExpress.Utils;
 using PELBETOR.Common;
 using PELBETOR.CtrlDev;
-using PELBETOR.Filter;
-using PELBETOR.Filter.DevGridFilterSort.ClsPGsql;
 using PELBETOR.Forms.SelectItem;
 using PELBETOR.Model.Mitevik.Dental.OnForm;
-using PELBETOR.Properties;
-using PELBETOR.Tools;
 using PELBETOR.XControl;
 using System;
 using System.Windows.Forms;
@@ -14,14 +10,10 @@ using PELBETOR.XForms.CtrlForm;
 using System.Data;
 using PELBETOR.ClsPostgres;
 using System.Collections.Generic;
-using PELBETOR.Entity.Mitevik.Dental;
 using PELBETOR.Entity.Smscenter.RooDb;
 using System.Linq;
-using PELBETOR.Filter.DevGridFilterSort.ClsPGsql.BindingFilter;
 using NpgsqlTypes;
 using DevExpress.Data;
-using PELBETOR.XControl.Report;
-using PELBETOR.XControl.Report.Utils;
 
 namespace PELBETOR.Mitevik.Dental.Forms
 {

@@ -11,7 +11,6 @@ using PELBETOR.Model.Mitevik.Dental.OnForm;
 using PELBETOR.Mitevik.Dental.Class;
 using PELBETOR.XForms.CtrlForm;
 using PELBETOR.ClsPostgres;
-using PELBETOR.Mitevik.Dental.AppCode;
 using PELBETOR.XControl;
 using PELBETOR.Entity.Smscenter.RooDb;
 

@@ -1,9 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using PELBETOR.Common;
-using PELBETOR.Entity.Dental;
 using PELBETOR.Model.Mitevik.Dental.OnForm;
-using PELBETOR.SQL.Dental;
 using PELBETOR.Mitevik.HealthStations;
 using PELBETOR.XControl;
 using System;

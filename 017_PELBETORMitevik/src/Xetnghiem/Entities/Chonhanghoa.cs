@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using PELBETOR.Common;
-using PELBETOR.Mitevik.Xetnghiem.Xform;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using PELBETOR.Common;
-using PELBETOR.Mitevik.Xetnghiem.Xform;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 

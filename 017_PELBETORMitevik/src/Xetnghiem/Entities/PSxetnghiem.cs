@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using PELBETOR.Common;
-using PELBETOR.Mitevik.Xetnghiem.Xform;
 using PELBETOR.Mitevik.Xetnghiem;
 using DevExpress.XtraEditors;
 using PELBETOR.Mitevik.Xetnghiem.Entities;
-using PELBETOR.Mitevik.Xetnghiem.Properties;
 
 
 namespace PELBETOR.Mitevik.Xetnghiem.Entities

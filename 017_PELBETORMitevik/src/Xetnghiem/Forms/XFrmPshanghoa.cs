@@ -64,7 +64,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             Controls.Add(pnlTop);
             Controls.Add(pnlDown);
             xButton.xBtnChonVisible = xButton.xBtnLapVisible = xButton.xBtnXemVisible = xButton.xBtnInVisible = false;
-            xButton.xBtnInBTCVisible = xButton.xBtnInChiTietVisible = xButton.xBtnExcelVisible = xButton.xBtnWordVisible = false;
+            xButton.xBTnInBTCVisible = xButton.xBtnInChiTietVisible = xButton.xBtnExcelVisible = xButton.xBtnWordVisible = false;
             xButton.xBtnThemText = "Thêm";
             xButton.xBtnSuaText = "Chỉnh";
             xButton.xBtnXoaText = "Xóa";

@@ -54,7 +54,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             Controls.Add(pnlTop);
             Controls.Add(pnlDown);
             xButton.xBtnChonVisible = xButton.xBtnLapVisible = xButton.xBtnXemVisible = xButton.xBtnInVisible = false;
-            xButton.xBtnInBTCVisible = xButton.xBtnInChiTietVisible = xButton.xBtnExcelVisible = xButton.xBtnWordVisible = false;
+            xButton.xBTnInBTCVisible = xButton.xBtnInChiTietVisible = xButton.xBtnExcelVisible = xButton.xBtnWordVisible = false;
             xButton.xBtnThemText = "Thêm";
             xButton.xBtnSuaText = "Chỉnh";
             xButton.xBtnXoaText = "Xóa";
@@ -74,7 +74,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                 SetState(BtnStateEnum.Xem);
                 LoadList();
             };
-            btnXemDS.Click += (sender, e) => Run(LoadList);
+            btnXemDS.Click += (sender, e) => Run(() => LoadList());
             gridCT.SelectionChanged += (sender, e) =>
             {
                 if (xButton.XButtonState == BtnStateEnum.Xem) Run(() => Show(gridCT.CurrentRow?.DataBoundItem as ctxetnghiem));
