@@ -18,7 +18,6 @@ namespace PELBETOR.Common
 {
     public static partial class ClsExtensionMethods
     {
-        public static readonly CultureInfo VietNam = new CultureInfo("vi-VN");
 
         #region bool / compare
         public static bool IsTrue(this bool? b) => b == true;
@@ -42,10 +41,6 @@ namespace PELBETOR.Common
         public static decimal toSUMDecimal(this IEnumerable<decimal> values) => values == null ? 0 : values.Sum();
         /// <summary>Làm tròn tiền: mặc định .5 làm tròn ra xa số 0.</summary>
         public static decimal toRound(this decimal value, int decimals = 0, MidpointRounding mode = MidpointRounding.AwayFromZero) => Math.Round(value, decimals, mode);
-        /// <summary>Số kiểu Việt Nam: 1.234.567,5 (dấu chấm ngăn nghìn, dấu phẩy thập phân).</summary>
-        public static string ToStringNumberVN(this decimal value) => value.ToString("#,##0.##", VietNam);
-        public static string ToStringNumberVN(this double value) => value.ToString("#,##0.##", VietNam);
-        public static string ToStringNumberVNWithRound(this decimal value, int decimals = 0) => value.toRound(decimals).ToStringNumberVN();
         #endregion
 
         #region date
@@ -95,14 +90,14 @@ namespace PELBETOR.Common
 
         private static readonly Random random = new Random();
         /// <summary>Chuỗi ngẫu nhiên gồm chữ hoa và số.</summary>
-        public static string RandomString(int length)
+        public static string RandomString(this int length)
         {
             const string chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
             lock (random) return new string(Enumerable.Range(0, length).Select(_ => chars[random.Next(chars.Length)]).ToArray());
         }
 
         /// <summary>Nối đường dẫn và tạo các thư mục (trừ phần cuối nếu nó có đuôi tệp).</summary>
-        public static string forceCombinePath(string root, string[] parts)
+        public static string forceCombinePath(this string root, string[] parts)
         {
             string path = Path.Combine(new[] { root }.Concat(parts ?? new string[0]).ToArray());
             string dir = Path.HasExtension(path) ? Path.GetDirectoryName(path) : path;
@@ -293,12 +288,19 @@ namespace PELBETOR.Common
             throw new NotSupportedException("ToZA: licence token codec is not available.");
         }
 
+        /// <summary>Giải mã mã riêng; không giải được thì "" (ở đây luôn "", nên tính năng riêng tắt).</summary>
+        public static string OpenSSLDecryptForceEmpty(this string s)
+        {
+            return "";
+        }
+
         #endregion
 
         #region exception
         /// <summary>Bọc lỗi với một câu giải thích thêm; lỗi gốc là InnerException.</summary>
         public static Exception AddString(this Exception ex, string message) => new Exception(message + (ex == null ? "" : Environment.NewLine + ex.Message), ex);
-        public static Exception newException(this string message) => new Exception(message);
+        /// <summary>Ghi log và trả lại lỗi để throw (như CommonMethod.LogException).</summary>
+        public static Exception newException(this Exception ex, System.Reflection.MethodBase method, params object[] args) => Gas.CommonMethod.LogException(ex, method, args);
         #endregion
 
         #region xml

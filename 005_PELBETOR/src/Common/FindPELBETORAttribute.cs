@@ -34,10 +34,16 @@ namespace PELBETOR.Common
                 .ToDictionary(x => x.Key.Name, y => y.Value.First(z => z.field_description.IsNotEmpty()).field_description);
         }
 
-        public static string GetSchemanameByPELBETORAttribute(Type type)
+        public static string GetSchemanameByPELBETORAttribute(this Type type)
         {
             var lst = GetListPELBETORAttributeOfClass(type);
             return lst.Any() ? lst.First().SchemaName.toVString() : "";
+        }
+
+        public static string GetTablenameByPELBETORAttribute(this Type type)
+        {
+            var lst = GetListPELBETORAttributeOfClass(type);
+            return lst.Any() ? lst.First().TableName.toVString() : "";
         }
 
         public static bool IsFieldInPg(this PropertyInfo pro)

@@ -36,6 +36,8 @@ namespace PELBETOR.Common
             return source == null ? new List<T>() : source as List<T> ?? source.ToList();
         }
 
+        public static List<string> ListColumns(System.Data.DataTable table) => ClsExtensionMethods.ListColumns(table);
+
         public static List<T> forceAddRange<T>(this List<T> source, IEnumerable<T> items)
         {
             source = source ?? new List<T>();

@@ -34,6 +34,9 @@ namespace PELBETOR.Common
         public static void ForceSetValueProperty(object obj, string propertyName, object value) => obj.ForceSetValueProperty(propertyName, value);
         public static List<string> ListProperty(object obj, bool lowerCase = false) => obj.ListProperty(lowerCase);
 
+        public static string DisplayAttributeOfName(PropertyInfo pro) => pro.DisplayAttributeOfName();
+        public static string DisplayAttributeOfDescription(PropertyInfo pro) => pro.DisplayAttributeOfDescription();
+
         public static MethodBase GetMethodByName(object obj, string methodName)
         {
             if (obj == null) return null;

@@ -62,6 +62,13 @@ namespace PELBETOR.Common.Gas
             return values != null && values.All(x => s.forceContains(x));
         }
 
+        public static bool ContainsIgnoreCase(string s, string value) => s.forceContains(value);
+        public static string ReplaceIgnoreCase(this string s, string oldValue, string newValue) => s.replaceForce(oldValue, newValue);
+        public static string CombinePath(this string path1, string path2) => Path.Combine(path1 ?? "", path2 ?? "");
+        public static string GetFileName(string path) => Path.GetFileName(path);
+        public static bool ExistsFile(this string path) => path.IsNotEmpty() && File.Exists(path);
+        public static bool ExistsDirectory(string path) => path.IsNotEmpty() && Directory.Exists(path);
+
         public static string DownloadString(string url)
         {
             using (var client = new WebClient { Encoding = Encoding.UTF8 })
