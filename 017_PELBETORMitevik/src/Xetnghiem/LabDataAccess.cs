@@ -122,14 +122,14 @@ namespace PELBETOR.Mitevik.Xetnghiem {
             }
         }
         /// <summary>
-        /// Returns the driver exception only when the inner NpgsqlException names the
+        /// Returns the driver exception only when the inner PostgresException names the
         /// tonkhohanghoa_tonkho_LonHon0_chk constraint, so callers can rethrow it and show the
         /// stock check message; any other failure gives null and the original exception is
         /// rethrown.
         /// </summary>
-        private static NpgsqlException checkErrorTonkhohanghoa(Exception ex) {
-            if (ex.IsNotNull() && ex.InnerException.IsNotNull() && ex.InnerException.IsTypeOf2<NpgsqlException>()) {
-                var sqlEx = ex.InnerException.As<NpgsqlException>();
+        private static PostgresException checkErrorTonkhohanghoa(Exception ex) {
+            if (ex.IsNotNull() && ex.InnerException.IsNotNull() && ex.InnerException.IsTypeOf2<PostgresException>()) {
+                var sqlEx = ex.InnerException.As<PostgresException>();
                 if (sqlEx.ConstraintName == "tonkhohanghoa_tonkho_LonHon0_chk") {
                     return sqlEx;
                 }

@@ -149,7 +149,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                             if (dtxa.IsRowCountGreater0())
                             {
                                var result = dtxa.ToListByNewtonJson<dmhanhchinh>();
-                                var lstXaHienTai = gridData.DataSource<DMXa>();
+                                var lstXaHienTai = ClsGridView.DataSource<DMXa>(gridData);
                                 if (lstXaHienTai.IsNotNullAndAny())
                                 {
                                     // Communes whose code is already in the grid are dropped from
