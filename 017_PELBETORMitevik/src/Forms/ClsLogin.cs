@@ -17,8 +17,8 @@ namespace PELBETOR.Forms.Login
     {
         public static string MaHoa(string matkhau)
         {
-            using (var sha = SHA256.Create())
-                return string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(matkhau ?? "")).Select(x => x.ToString("x2")));
+            using (var md5 = MD5.Create())
+                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(matkhau ?? "")).Select(x => x.ToString("x2")));
         }
 
         /// <summary>The account whose name and password match, or null.</summary>

@@ -19,18 +19,21 @@ namespace PELBETOR.Model.Mitevik.Dental.OnForm
 
 namespace PELBETOR.Model.Mitevik.Dental
 {
-    /// <summary>A staff account: the sign-in name, the name shown and the password's SHA-256 (hex).</summary>
+    /// <summary>
+    /// A staff account: the sign-in name, the name shown and the password's MD5 (hex). The table
+    /// danhmuc.nhanvien is the one the staff entity of rr_sale describes too; the columns agree.
+    /// </summary>
     [Category("danhmuc")]
     public class NhanVien
     {
         [Key]
-        [Display(AutoGenerateField = true, Name = "Tài khoản", GroupName = "varchar(50)")]
+        [Display(AutoGenerateField = true, Name = "Tài khoản", GroupName = "varchar(25)")]
         public string TaiKhoan { get; set; } = "";
 
         [Display(AutoGenerateField = true, Name = "Họ tên", GroupName = "varchar(255)")]
         public string HoTen { get; set; } = "";
 
-        [Display(AutoGenerateField = true, Name = "Mật khẩu", GroupName = "varchar(64)")]
+        [Display(AutoGenerateField = true, Name = "Mật khẩu", GroupName = "varchar(500)")]
         public string MatKhau { get; set; } = "";
 
         public long oid { get; set; }
@@ -40,7 +43,7 @@ namespace PELBETOR.Model.Mitevik.Dental
     [Category("danhmuc")]
     public class QuyenMenu
     {
-        [Display(AutoGenerateField = true, Name = "Tài khoản", GroupName = "varchar(50)")]
+        [Display(AutoGenerateField = true, Name = "Tài khoản", GroupName = "varchar(25)")]
         public string TaiKhoan { get; set; }
 
         [Display(AutoGenerateField = true, Name = "Menu", GroupName = "varchar(100)")]

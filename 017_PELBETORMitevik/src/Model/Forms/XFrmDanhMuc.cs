@@ -108,7 +108,7 @@ namespace PELBETOR.Model.Mitevik.Dental.Forms
         public XFrmThamSoHT(Login login) : base("Tham số hệ thống", new system(), login) { }
     }
 
-    /// <summary>The staff accounts; a password typed in the grid is kept as its SHA-256.</summary>
+    /// <summary>The staff accounts; a password typed in the grid is kept as its MD5.</summary>
     public class XFrmDMNhanVien : XFrmDanhMuc
     {
         public XFrmDMNhanVien(Login login) : base("Danh mục nhân viên", new NhanVien(), login)
