@@ -25,6 +25,29 @@ namespace Mitevik.Tests
                 new Hashtable { { "@tk", TaiKhoan }, { "@mk", MatKhau } });
         }
 
+        /// <summary>The catalogues a registration needs, made as the program makes its tables.</summary>
+        public static void SeedDangky()
+        {
+            Reset();
+            if (seeded) return;
+            seeded = true;
+            foreach (var type in new[] { typeof(PELBETOR.Mitevik.Dental.Forms.DMTinh), typeof(PELBETOR.Mitevik.Dental.Forms.DMHuyen), typeof(PELBETOR.Mitevik.Dental.Forms.DMXa),
+                typeof(PELBETOR.Mitevik.Dental.Class.dmcls), typeof(PELBETOR.Mitevik.Dental.Class.dmbacsi), typeof(PELBETOR.Mitevik.Dental.Class.vitrilaymau),
+                typeof(PELBETOR.Mitevik.Dental.Class.chandoan), typeof(PELBETOR.Mitevik.Dental.Class.loaimau), typeof(PELBETOR.Mitevik.Dental.Class.noiguimau) })
+            {
+                new PELBETOR.Adapter.Common.PgCheckType(CmdOver.Current, type).CheckPgTable();
+                CmdOver.Current.check(type);
+            }
+            CmdPgSQL.ExecuteSQL("INSERT INTO danhmuc.dmtinh (matinh, tentinh) VALUES ('79', 'TP Hồ Chí Minh');"
+                + "INSERT INTO danhmuc.dmhuyen (mahuyen, tenhuyen, matinh) VALUES ('760', 'Quận 1', '79');"
+                + "INSERT INTO danhmuc.dmxa (maxa, tenxa, matinh, mahuyen) VALUES ('26734', 'Phường Bến Nghé', '79', '760');"
+                + "INSERT INTO danhmuc.dmcls (macls, tencls, loai, maudon, maugop, dongia) VALUES ('TN01', 'Test nhanh kháng nguyên', 0, true, false, 150000), ('PCR01', 'RT PCR', 1, false, true, 700000);"
+                + "INSERT INTO danhmuc.dmbacsi (mabacsi, hoten, macdinh_chidinh, macdinh_thuchien, macdinh_kiemtra) VALUES ('BS01', 'Nguyễn Văn An', true, true, true);"
+                + "INSERT INTO danhmuc.loaimau (maso, diengiai, macdinh) VALUES ('DMH', 'Dịch mũi họng', true);");
+        }
+
+        private static bool seeded;
+
         public static object Value(string sql, Hashtable prms = null)
         {
             var dt = CmdOver.Current.GetDataTable(sql, prms ?? new Hashtable());

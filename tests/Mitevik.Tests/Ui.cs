@@ -7,6 +7,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using PELBETOR.XControl;
+using Xunit;
 
 namespace Mitevik.Tests
 {
@@ -32,10 +33,22 @@ namespace Mitevik.Tests
             {
                 queue.Add(() =>
                 {
-                    try { test(); }
-                    catch (Exception ex) { error = ex; }
+                    unexpected.Clear();
+                    var watchdog = new Timer { Interval = 1500 };
+                    watchdog.Tick += (s, e) =>
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            unexpected.Add(Texts(box));
+                            box.DialogResult = DialogResult.Cancel;
+                        }
+                    };
+                    watchdog.Start();
+                    try { test(); Assert.Empty(unexpected); }
+                    catch (Exception ex) { error = unexpected.Any() ? new Exception("Message boxes: " + string.Join(" | ", unexpected), ex) : ex; }
                     finally
                     {
+                        watchdog.Dispose();
                         foreach (var f in Application.OpenForms.Cast<Form>().ToList()) { try { f.Dispose(); } catch { } }
                         done.Set();
                     }
@@ -46,6 +59,9 @@ namespace Mitevik.Tests
         }
 
         private static System.Threading.Thread uiThread;
+
+        /// <summary>Message boxes that no step of the test answered (closed after a while).</summary>
+        private static readonly List<string> unexpected = new List<string>();
 
         /// <summary>Once a visible form matching the test opens (a modal loop runs the timer), runs the action on it.</summary>
         public static void When(Func<Form, bool> match, Action<Form> action)

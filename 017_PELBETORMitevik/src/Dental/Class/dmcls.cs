@@ -102,7 +102,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// maso
         /// </summary>
         [Display(AutoGenerateField = false, Name = "Mã số", Description = "Mã số")]
-        public int maso { get; set; }
+        public decimal maso { get; set; }
 
         /// <summary>
         /// diengiai
