@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using PELBETOR.Mitevik.Dental.Class;
 using PELBETOR.Mitevik.Dental.Forms;
 using PELBETOR.XControl;
+using PELBETOR.Common;
 using Xunit;
 
 namespace Mitevik.Tests
@@ -43,13 +44,11 @@ namespace Mitevik.Tests
         public static psdichvu Focus(XFrmDangky form, string hoten, string macls)
         {
             Ui.Click(Ui.Field<XButton>(form, "xButtonDanhsach"), "btnXem");
-            var danhsach = Ui.Field<GridView>(form, "gridDanhsachView");
-            danhsach.FocusedRowHandle = ((List<dmkhachhang>)Ui.Field<GridControl>(form, "gridDanhsach").DataSource).FindIndex(x => x.hoten == hoten);
-            Ui.Pump();
-            var cls = Ui.Field<GridView>(form, "gridCLSDVView");
-            cls.FocusedRowHandle = ((List<psdichvu>)Ui.Field<GridControl>(form, "gridCLSDV").DataSource).FindIndex(x => x.macls == macls);
-            Ui.Pump();
-            return (psdichvu)cls.GetFocusedRow();
+            var danhsach = Ui.Field<GridControl>(form, "gridDanhsach");
+            Ui.ClickRow(danhsach, ((List<dmkhachhang>)danhsach.DataSource).FindIndex(x => x.hoten == hoten));
+            var cls = Ui.Field<GridControl>(form, "gridCLSDV");
+            Ui.ClickRow(cls, ((List<psdichvu>)cls.DataSource).FindIndex(x => x.macls == macls));
+            return (psdichvu)((GridView)cls.MainView).GetFocusedRow();
         }
 
         [Fact]
@@ -65,6 +64,77 @@ namespace Mitevik.Tests
                 Assert.Equal(new[] { "PCR01", "TN01" }, orders.Cast<System.Data.DataRow>().Select(x => x["macls"].ToString()));
                 Assert.All(orders.Cast<System.Data.DataRow>(), x => Assert.NotEqual(DBNull.Value, x["ngaydk"]));
                 Assert.Equal("26734", Db.Value($"SELECT maxa FROM danhmuc.dmkhachhang WHERE makh = '{makh}'"));
+            });
+        }
+    
+
+        /// <summary>Enters a positive result of the rapid test (the single-sample list shows that test only).</summary>
+        public static psdichvu EnterResult(XFrmDangky form, string hoten)
+        {
+            var ps = Focus(form, hoten, "TN01");
+            var xButton = Ui.Field<XButton>(form, "xButton");
+            Ui.Click(xButton, "btnSua");
+            Ui.Set(Ui.Field<ComboBoxEdit>(form, "ketquaComboBoxEdit"), "Dương tính");
+            Ui.Set(Ui.Field<SpinEdit>(form, "ketqua_chisoSpinEdit"), 23.5m);
+            Ui.Click(xButton, "btnLuu");
+            return ps;
+        }
+
+        [Fact]
+        public void EnterResult_OnASavedPatient_UpdatesTheTestRowOnly()
+        {
+            Ui.Run(() =>
+            {
+                var form = Register(MainTests.SignIn(), "Lê Văn Kết Quả");
+                var ps = EnterResult(form, "Lê Văn Kết Quả");
+                var row = Db.Table($"SELECT ketqua, ketqua_chiso FROM phatsinh.psdichvu WHERE oid = {ps.oid}").Rows[0];
+                Assert.Equal("Dương tính", row["ketqua"]);
+                Assert.Equal(23.5m, row["ketqua_chiso"]);
+                Assert.Equal(2L, Db.Value($"SELECT COUNT(*) FROM phatsinh.psdichvu WHERE makh = '{ps.makh}'"));
+            });
+        }
+
+        [Fact]
+        public void Print_ResultSheetAndReceipt_PreviewsTheDataAndMarksThePaidTest()
+        {
+            Ui.Run(() =>
+            {
+                var form = Register(MainTests.SignIn(), "Phạm Thị In Phiếu");
+                var ps = EnterResult(form, "Phạm Thị In Phiếu");
+                Focus(form, "Phạm Thị In Phiếu", "TN01");
+                var xButton = Ui.Field<XButton>(form, "xButton");
+                string sheet = null, receipt = null;
+                Ui.WhenDialog("XFrmPrintPreview", f => { sheet = Ui.Find<TextBox>(f, "txtPage").Text; Ui.Click(f, "btnThoat"); });
+                Ui.Click(xButton, "btnInan");
+                Assert.Contains("TEST NHANH", sheet);
+                Assert.Contains("PHẠM THỊ IN PHIẾU", sheet);
+                Assert.Contains("Kết quả: DƯƠNG TÍNH (CT:23.50)", sheet);
+                Assert.Equal(0m, Db.Value($"SELECT COALESCE(trangthai, 0) FROM phatsinh.psdichvu WHERE oid = {ps.oid}"));
+
+                Ui.WhenDialog("XFrmPrintPreview", f => { receipt = Ui.Find<TextBox>(f, "txtPage").Text; Ui.Click(f, "btnIn"); });
+                Ui.Click(xButton, "btnInBTC");
+                Assert.Contains("PHIẾU THU", receipt);
+                Assert.Contains("Số tiền: 150000", receipt);
+                Assert.Equal(1m, Db.Value($"SELECT trangthai FROM phatsinh.psdichvu WHERE oid = {ps.oid}"));
+            });
+        }
+
+        [Fact]
+        public void ResultsReport_CountsNegativeAndPositiveTestsOfTheDay()
+        {
+            Ui.Run(() =>
+            {
+                var main = MainTests.SignIn();
+                var form = Register(main, "Võ Văn Báo Cáo");
+                EnterResult(form, "Võ Văn Báo Cáo");
+                var report = Ui.Ribbon<XFrmBaocao>(main, "cmdBaocaoxetnghiem");
+                Ui.Set(Ui.Field<DateEdit>(report, "tungayDateEdit"), DateTime.Today);
+                Ui.Set(Ui.Field<DateEdit>(report, "denngayDateEdit"), DateTime.Today);
+                Ui.Click(Ui.Field<XButton>(report, "xButton"), "btnThem");
+                var rows = ((List<ReportRow>)Ui.Field<GridControl>(report, "gridBaocao").DataSource).Where(x => x.hoten == "Võ Văn Báo Cáo").ToList();
+                Assert.Equal(2, rows.Count);
+                Assert.Single(rows, x => x.ketqua_duongtinh.IsNotEmpty());
+                Assert.Equal("Quận 1", rows[0].tenhuyen);
             });
         }
     }

@@ -19,9 +19,9 @@ namespace Mitevik.Tests
             CmdPgSQL.ExecuteSQL("DROP SCHEMA IF EXISTS xetnghiem, f0danhmuc, f0phatsinh, phatsinh CASCADE;"
                 + "DROP TABLE IF EXISTS danhmuc.dmcls, danhmuc.dmkhachhang, danhmuc.dmtinh, danhmuc.dmhuyen, danhmuc.dmxa, danhmuc.dmhanhchinh, danhmuc.dmbacsi,"
                 + " danhmuc.vitrilaymau, danhmuc.chandoan, danhmuc.loaimau, danhmuc.noiguimau, danhmuc.dmloaicls, danhmuc.quyenmenu;");
-            PELBETOR.ClsPostgres.ClsDBStruc.Check(typeof(PELBETOR.Model.Mitevik.Dental.NhanVien));
-            CmdPgSQL.ExecuteSQL("DELETE FROM danhmuc.nhanvien WHERE taikhoan LIKE 'mitevik_%';"
-                + "INSERT INTO danhmuc.nhanvien (taikhoan, hoten, matkhau) VALUES (@tk, 'Người thử', md5(@mk));",
+            PELBETOR.ClsPostgres.ClsDBStruc.Check(typeof(PELBETOR.Model.Mitevik.Dental.dmnhanvien));
+            CmdPgSQL.ExecuteSQL("DELETE FROM danhmuc.dmnhanvien WHERE taikhoan LIKE 'mitevik_%';"
+                + "INSERT INTO danhmuc.dmnhanvien (taikhoan, hoten, matkhau) VALUES (@tk, 'Người thử', md5(@mk));",
                 new Hashtable { { "@tk", TaiKhoan }, { "@mk", MatKhau } });
         }
 

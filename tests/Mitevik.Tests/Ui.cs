@@ -112,6 +112,14 @@ namespace Mitevik.Tests
             Pump();
         }
 
+        /// <summary>Clicks a row of a grid (the stand-in grid is a DataGridView).</summary>
+        public static void ClickRow(DevExpress.XtraGrid.GridControl grid, int index)
+        {
+            var g = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+            g.CurrentCell = g.Rows[index].Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+            Pump();
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 10; i++) Application.DoEvents();

@@ -12,7 +12,7 @@ using PELBETOR.Model.Mitevik.Dental.OnForm;
 
 namespace PELBETOR.Forms.Login
 {
-    /// <summary>Signs a staff member in against danhmuc.nhanvien; cancelling gives a failed login.</summary>
+    /// <summary>Signs a staff member in against danhmuc.dmnhanvien; cancelling gives a failed login.</summary>
     public static class ClsLogin
     {
         public static string MaHoa(string matkhau)
@@ -22,16 +22,16 @@ namespace PELBETOR.Forms.Login
         }
 
         /// <summary>The account whose name and password match, or null.</summary>
-        public static NhanVien DangNhap(string taikhoan, string matkhau)
+        public static dmnhanvien DangNhap(string taikhoan, string matkhau)
         {
-            var dt = CmdOver.Current.GetDataTable("SELECT * FROM danhmuc.nhanvien WHERE LOWER(taikhoan) = LOWER(@taikhoan) AND matkhau = @matkhau",
+            var dt = CmdOver.Current.GetDataTable("SELECT * FROM danhmuc.dmnhanvien WHERE LOWER(taikhoan) = LOWER(@taikhoan) AND matkhau = @matkhau",
                 new Hashtable { { "@taikhoan", taikhoan.toVString() }, { "@matkhau", MaHoa(matkhau) } });
-            return dt.Rows.Count > 0 ? dt.ToListByNewtonJson<NhanVien>().First() : null;
+            return dt.Rows.Count > 0 ? dt.ToListByNewtonJson<dmnhanvien>().First() : null;
         }
 
         public static PELBETOR.Model.Mitevik.Dental.OnForm.Login ShowWithLogin(Form owner)
         {
-            ClsDBStruc.Check(typeof(NhanVien));
+            ClsDBStruc.Check(typeof(dmnhanvien));
             var login = new PELBETOR.Model.Mitevik.Dental.OnForm.Login();
             using (var form = new XFrmLogin())
             {

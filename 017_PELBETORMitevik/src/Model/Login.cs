@@ -13,7 +13,7 @@ namespace PELBETOR.Model.Mitevik.Dental.OnForm
     public class Login
     {
         public bool LoginSuccess { get; set; }
-        public NhanVien NhanVienLV { get; set; } = new NhanVien();
+        public dmnhanvien NhanVienLV { get; set; } = new dmnhanvien();
     }
 }
 
@@ -21,10 +21,10 @@ namespace PELBETOR.Model.Mitevik.Dental
 {
     /// <summary>
     /// A staff account: the sign-in name, the name shown and the password's MD5 (hex). The table
-    /// danhmuc.nhanvien is the one the staff entity of rr_sale describes too; the columns agree.
+    /// danhmuc.dmnhanvien is the one the staff entity of rr_sale describes too; the columns agree.
     /// </summary>
     [Category("danhmuc")]
-    public class NhanVien
+    public class dmnhanvien
     {
         [Key]
         [Display(AutoGenerateField = true, Name = "Tài khoản", GroupName = "varchar(25)")]
@@ -62,7 +62,7 @@ namespace PELBETOR.Model.Mitevik.Dental
                 .Rows.Cast<System.Data.DataRow>().Select(x => x[0].toVString()).ToArray();
         }
 
-        public void PhanQuyen(ref RibbonControl ribbon, NhanVien nhanVien)
+        public void PhanQuyen(ref RibbonControl ribbon, dmnhanvien nhanVien)
         {
             var dsMenu = DsMenu(nhanVien.TaiKhoan);
             foreach (BarItem item in ribbon.Items)

@@ -111,7 +111,7 @@ namespace PELBETOR.Model.Mitevik.Dental.Forms
     /// <summary>The staff accounts; a password typed in the grid is kept as its MD5.</summary>
     public class XFrmDMNhanVien : XFrmDanhMuc
     {
-        public XFrmDMNhanVien(Login login) : base("Danh mục nhân viên", new NhanVien(), login)
+        public XFrmDMNhanVien(Login login) : base("Danh mục nhân viên", new dmnhanvien(), login)
         {
             grid.CellParsing += (sender, e) =>
             {

@@ -24,8 +24,8 @@ namespace PELBETOR.Model.Mitevik.Dental.Forms
             Name = "XFrmPhanQuyen";
             Text = "Phân quyền";
             Size = new Size(500, 600);
-            ClsDBStruc.Check(typeof(NhanVien));
-            cboTaiKhoan.DataSource = CmdPgSQL.GetDataTable("SELECT taikhoan FROM danhmuc.nhanvien ORDER BY taikhoan").Rows.Cast<DataRow>().Select(x => x[0].toVString()).ToList();
+            ClsDBStruc.Check(typeof(dmnhanvien));
+            cboTaiKhoan.DataSource = CmdPgSQL.GetDataTable("SELECT taikhoan FROM danhmuc.dmnhanvien ORDER BY taikhoan").Rows.Cast<DataRow>().Select(x => x[0].toVString()).ToList();
             foreach (BarItem item in ribbon.Items)
                 if (item is BarButtonItem && !PSQuyenMenu_AD.IsAlwaysOn(item.Name)) lstMenu.Items.Add(new MenuItem(item.Name, item.Caption));
             var btnLuu = new Button { Name = "btnLuu", Text = "Lưu", Dock = DockStyle.Bottom };
