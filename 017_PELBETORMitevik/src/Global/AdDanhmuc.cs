@@ -46,6 +46,8 @@ namespace PELBETOR.Mitevik.Global
             {
                 // oid is selected next to the columns so it can land on T when T has a matching
                 // property.
+                // The catalogue's table is made from its entity first, as its own form makes it.
+                new PELBETOR.Adapter.Common.PgCheckType(CmdOver.Current, typeof(T)).CheckPgTable();
                 DataTable dt = CmdPgSQL.GetDataTable("SELECT oid, * FROM " + SchemaTable);
                 if (dt.IsRowCountGreater0())
                 {

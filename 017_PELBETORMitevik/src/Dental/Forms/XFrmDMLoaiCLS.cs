@@ -109,7 +109,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
 								   {
 								       objEntity.UpdatePg();
 								   }
-								   xButton.XButtonState = BtnStateEnum.Sua;
+								   xButton.XButtonState = BtnStateEnum.Xem;
                                    break;
                                }
                            case v_xBtnClicked.btnBoqua:
@@ -119,7 +119,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                        // This restores the current row from its stored values,
                                        // discarding the unsaved changes.
                                        objEntity.SetOidOfCurrent();
-                                       xButton.XButtonState = BtnStateEnum.Sua;
+                                       xButton.XButtonState = BtnStateEnum.Xem;
                                    }
                                    break;
                                }
@@ -131,7 +131,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                        // The row leaves the grid only after DeletePg returns. If
                                        // the delete throws, the grid still matches the database.
                                        gridDataView.DeleteSelectedRows();
-                                       xButton.XButtonState = BtnStateEnum.Sua;
+                                       xButton.XButtonState = BtnStateEnum.Xem;
                                    }
                                    break;
                                }

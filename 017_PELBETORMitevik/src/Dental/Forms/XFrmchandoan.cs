@@ -76,14 +76,14 @@ namespace PELBETOR.Mitevik.Dental.Forms {
                                 objEntity.UpdatePg();
                             }
 
-                            this.xButton.XButtonState = BtnStateEnum.Sua;
+                            this.xButton.XButtonState = BtnStateEnum.Xem;
                             break;
                         case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this)) {
                                 // The current record is set again after confirmation, and the
                                 // reload below discards the unsaved edits.
                                 objEntity.SetOidOfCurrent();
-                                this.xButton.XButtonState = BtnStateEnum.Sua;
+                                this.xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
                         case v_xBtnClicked.btnXoa:
@@ -94,7 +94,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
                                 objEntity.DeletePg();
 
                                 this.gridDataView.DeleteSelectedRows();
-                                this.xButton.XButtonState = BtnStateEnum.Sua;
+                                this.xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
                         case v_xBtnClicked.btnThoat:

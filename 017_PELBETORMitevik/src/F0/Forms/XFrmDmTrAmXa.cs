@@ -130,7 +130,7 @@ namespace PELBETOR.Mitevik.F0.Forms
                             // This runs whether XSaveEnum was insert, update or neither, so the
                             // buttons always return to the idle state after a save that passes the
                             // checks.
-                            xButton.XButtonState = BtnStateEnum.Sua;
+                            xButton.XButtonState = BtnStateEnum.Xem;
 
                             break;
                         case v_xBtnClicked.btnBoqua:
@@ -140,7 +140,7 @@ namespace PELBETOR.Mitevik.F0.Forms
                                 // Cancelling resets the button state only when the user confirms;
                                 // otherwise editing continues.
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.Sua;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
 
                             break;
@@ -158,7 +158,7 @@ namespace PELBETOR.Mitevik.F0.Forms
                                 //xóa dòng dữ liệu trên giao diện
                                 gridDataView.DeleteSelectedRows();
 
-                                xButton.XButtonState = BtnStateEnum.Sua;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
 

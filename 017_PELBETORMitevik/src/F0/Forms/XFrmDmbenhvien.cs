@@ -100,13 +100,13 @@ namespace PELBETOR.Mitevik.F0.Forms
                                 objEntity.UpdatePg();
                             }
                             
-                            xButton.XButtonState = BtnStateEnum.Sua;
+                            xButton.XButtonState = BtnStateEnum.Xem;
                             break;
                         case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = BtnStateEnum.Sua;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
                             break;
                         case v_xBtnClicked.btnXoa:
@@ -118,7 +118,7 @@ namespace PELBETOR.Mitevik.F0.Forms
                                 // thrown.
                                 gridDataView.DeleteSelectedRows();
 
-                                xButton.XButtonState = BtnStateEnum.Sua;
+                                xButton.XButtonState = BtnStateEnum.Xem;
                             }
 
                             break;

@@ -165,7 +165,8 @@ namespace PELBETOR.XForms.CtrlForm
         /// <summary>Moves the values typed in the editors into the entity.</summary>
         private void WriteBindings()
         {
-            foreach (var edit in Editors)
+            // An empty editor leaves the entity as it is (Mono's binding would write DBNull into it).
+            foreach (var edit in Editors.Where(x => x.EditValue != null && x.EditValue != DBNull.Value))
                 foreach (Binding b in edit.DataBindings) b.WriteValue();
             bindingSource.EndEdit();
         }

@@ -1,0 +1,99 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using PELBETOR.Common;
+using PELBETOR.XControl;
+using PELBETOR.XForms.CtrlForm;
+using Xunit;
+
+namespace Mitevik.Tests
+{
+    public class DanhmucTests
+    {
+        public static IEnumerable<object[]> Catalogues => new[]
+        {
+            "cmdDMTinh", "cmdDMHuyen", "cmdDMXa", "cmddmbacsi", "cmdvitrilaymau", "cmdchandoan", "cmdloaimau", "cmdnoiguimau", "cmddmhanhchanh",
+            "cmdDMCLS", "cmdDMLoaiCLS", "cmddmxetnghiem", "cmdDmhanghoa", "cmdDmdonvitinh", "cmdDmtramyte", "cmdDmbenhvien",
+        }.Select(x => new object[] { x });
+
+        private static string Field(Control c) => c.DataBindings.Count > 0 ? c.DataBindings[0].BindingMemberInfo.BindingField : "";
+
+        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => x is BaseEdit ? new[] { x } : All(x));
+
+        private static List<BaseEdit> Editors(Form form, Type type) => All(form.Controls.Find("layoutControl", true).First()).OfType<BaseEdit>()
+            .Where(x => type.GetProperty(Field(x), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) != null).ToList();
+
+        private static IEnumerable<BaseLayoutItem> Items(BaseLayoutItem item) => new[] { item }.Concat(
+            item is LayoutGroup g ? g.Items.Cast<BaseLayoutItem>().SelectMany(Items) : item is TabbedGroup t ? t.TabPages.SelectMany(Items) : Enumerable.Empty<BaseLayoutItem>());
+
+        /// <summary>Opens the tab of the layout that holds the key's editor, as the user does before typing.</summary>
+        private static void ShowEditors(Form form, PropertyInfo key)
+        {
+            var layout = (LayoutControl)form.Controls.Find("layoutControl", true).First();
+            foreach (var tabbed in Items(layout.Root).OfType<TabbedGroup>())
+                foreach (var page in tabbed.TabPages)
+                    if (Items(page).OfType<LayoutControlItem>().Any(x => x.Control != null && Field(x.Control).forceEqual(key.Name))) tabbed.SelectedTabPage = page;
+            Ui.Pump();
+        }
+
+        /// <summary>Types a value into every editor of the row, the key getting the code.</summary>
+        private static void Fill(Form form, Type type, PropertyInfo key, string code, string text)
+        {
+            foreach (var edit in Editors(form, type))
+            {
+                var pro = type.GetProperty(Field(edit), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                var t = Nullable.GetUnderlyingType(pro.PropertyType) ?? pro.PropertyType;
+                if (pro.Name == key.Name) Ui.Set(edit, code);
+                else if (edit is LookUpEdit look && look.Properties.DataSource is IEnumerable rows && rows.Cast<object>().Any())
+                    Ui.Set(edit, rows.Cast<object>().First().GetValueProperty(look.Properties.ValueMember));
+                else if (t == typeof(string)) Ui.Set(edit, text);
+                else if (t == typeof(decimal)) Ui.Set(edit, 1m);
+                else if (t == typeof(bool)) Ui.Set(edit, true);
+            }
+        }
+
+        /// <summary>Adds, edits and deletes a row in a catalogue, as its buttons do.</summary>
+        [Theory]
+        [MemberData(nameof(Catalogues))]
+        public void Catalogue_AddEditDelete_KeepsTheTableInStep(string item)
+        {
+            Ui.Run(() =>
+            {
+                var main = MainTests.SignIn();
+                Db.SeedDangky();
+                if (item == "cmdDMLoaiCLS") // in no group of the ribbon: opened as its case there would open it
+                    ClsShowForm.Show(typeof(PELBETOR.Mitevik.Dental.Forms.XFrmDMLoaiCLS), main, new PELBETOR.Model.Mitevik.Dental.OnForm.Login());
+                else
+                    Ui.Ribbon<Form>(main, item);
+                var form = Application.OpenForms.Cast<Form>().Last(x => x != main && x.Visible);
+                var entity = Ui.Field<EntityEditV2>(form, "objEntity");
+                var xButton = Ui.Field<XButton>(form, "xButton");
+                var key = entity.Type.GetProperties().First(x => x.GetCustomAttributes(typeof(PELBETORAttribute), true).Cast<PELBETORAttribute>().Any(a => a.IsPrimaryKey) || x.IsDefined(typeof(KeyAttribute), true));
+                string table = entity.Type.OfTable(), code = "T" + item.Length + DateTime.Now.Ticks % 100000;
+                string where = $" FROM {table} WHERE {key.Name.ToLower()} = '{code}'";
+
+                ShowEditors(form, key);
+                Ui.Click(xButton, "btnThem");
+                Fill(form, entity.Type, key, code, "Thêm mới");
+                Ui.Click(xButton, "btnLuu");
+                Assert.Equal(1L, Db.Value("SELECT COUNT(*)" + where));
+
+                Ui.Click(xButton, "btnSua");
+                Fill(form, entity.Type, key, code, "Đã sửa");
+                Ui.Click(xButton, "btnLuu");
+                var name = entity.Type.GetProperties().First(x => x.PropertyType == typeof(string) && x != key && Editors(form, entity.Type).Any(e => Field(e).forceEqual(x.Name) && !(e is LookUpEdit)));
+                Assert.Equal("Đã sửa", Db.Value($"SELECT {name.Name.ToLower()}" + where));
+
+                Ui.Answer(DialogResult.Yes);
+                Ui.Click(xButton, "btnXoa");
+                Assert.Equal(0L, Db.Value("SELECT COUNT(*)" + where));
+            });
+        }
+    }
+}
