@@ -32,13 +32,13 @@ namespace Mitevik.Tests
         private static IEnumerable<BaseLayoutItem> Items(BaseLayoutItem item) => new[] { item }.Concat(
             item is LayoutGroup g ? g.Items.Cast<BaseLayoutItem>().SelectMany(Items) : item is TabbedGroup t ? t.TabPages.SelectMany(Items) : Enumerable.Empty<BaseLayoutItem>());
 
-        /// <summary>Opens the tab of the layout that holds the key's editor, as the user does before typing.</summary>
-        private static void ShowEditors(Form form, PropertyInfo key)
+        /// <summary>Opens the tab of the layout that holds the control, as the user does before using it.</summary>
+        private static void ShowTab(Form form, Func<Control, bool> control)
         {
             var layout = (LayoutControl)form.Controls.Find("layoutControl", true).First();
             foreach (var tabbed in Items(layout.Root).OfType<TabbedGroup>())
                 foreach (var page in tabbed.TabPages)
-                    if (Items(page).OfType<LayoutControlItem>().Any(x => x.Control != null && Field(x.Control).forceEqual(key.Name))) tabbed.SelectedTabPage = page;
+                    if (Items(page).OfType<LayoutControlItem>().Any(x => x.Control != null && control(x.Control))) tabbed.SelectedTabPage = page;
             Ui.Pump();
         }
 
@@ -78,7 +78,7 @@ namespace Mitevik.Tests
                 string table = entity.Type.OfTable(), code = "T" + item.Length + DateTime.Now.Ticks % 100000;
                 string where = $" FROM {table} WHERE {key.Name.ToLower()} = '{code}'";
 
-                ShowEditors(form, key);
+                ShowTab(form, x => Field(x).forceEqual(key.Name));
                 Ui.Click(xButton, "btnThem");
                 Fill(form, entity.Type, key, code, "Thêm mới");
                 Ui.Click(xButton, "btnLuu");
@@ -93,6 +93,30 @@ namespace Mitevik.Tests
                 Ui.Answer(DialogResult.Yes);
                 Ui.Click(xButton, "btnXoa");
                 Assert.Equal(0L, Db.Value("SELECT COUNT(*)" + where));
+            });
+        }
+    
+
+        /// <summary>The import tab: a file with the catalogue's columns is checked, then its new rows go in.</summary>
+        [Fact]
+        public void Import_FileWithTheColumns_AddsItsRows()
+        {
+            Ui.Run(() =>
+            {
+                var main = MainTests.SignIn();
+                var form = Ui.Ribbon<PELBETOR.Mitevik.Dental.Forms.XFrmDMTinh>(main, "cmdDMTinh");
+                var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dmtinh_import.csv");
+                System.IO.File.WriteAllText(path, "matinh,tentinh\r\nI01,Tỉnh nhập một\r\nI02,Tỉnh nhập hai\r\n", new System.Text.UTF8Encoding(true));
+                Ui.Field<XChooseFile>(form, "xChooseFile").EditValue = path;
+                var imports = Ui.Field<XButton>(form, "xButtonImports");
+                ShowTab(form, x => x == imports);
+                var messages = new List<string>();
+                Ui.Answer(DialogResult.OK, messages);
+                Ui.Click(imports, "btnSua");
+                Ui.Answer(DialogResult.OK, messages);
+                Ui.Click(imports, "btnXoa");
+                Assert.True(messages[0].Contains("hợp lệ"), string.Join(" | ", messages));
+                Assert.Equal(2L, Db.Value("SELECT COUNT(*) FROM danhmuc.dmtinh WHERE matinh IN ('I01', 'I02')"));
             });
         }
     }

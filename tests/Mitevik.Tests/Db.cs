@@ -7,7 +7,8 @@ namespace Mitevik.Tests
     /// <summary>The database as the tests see it: a fresh set of Mitevik tables and a staff account to sign in with.</summary>
     static class Db
     {
-        public const string TaiKhoan = "mitevik_test", MatKhau = "Mk@2024";
+        /// <summary>The administrator keeps the whole ribbon; the staff member sees what is granted.</summary>
+        public const string TaiKhoan = "admin", MatKhau = "Mk@2024", NhanVien = "mitevik_nv";
 
         private static bool reset;
 
@@ -20,9 +21,9 @@ namespace Mitevik.Tests
                 + "DROP TABLE IF EXISTS danhmuc.dmcls, danhmuc.dmkhachhang, danhmuc.dmtinh, danhmuc.dmhuyen, danhmuc.dmxa, danhmuc.dmhanhchinh, danhmuc.dmbacsi,"
                 + " danhmuc.vitrilaymau, danhmuc.chandoan, danhmuc.loaimau, danhmuc.noiguimau, danhmuc.dmloaicls, danhmuc.quyenmenu;");
             PELBETOR.ClsPostgres.ClsDBStruc.Check(typeof(PELBETOR.Model.Mitevik.Dental.dmnhanvien));
-            CmdPgSQL.ExecuteSQL("DELETE FROM danhmuc.dmnhanvien WHERE taikhoan LIKE 'mitevik_%';"
-                + "INSERT INTO danhmuc.dmnhanvien (taikhoan, hoten, matkhau) VALUES (@tk, 'Người thử', md5(@mk));",
-                new Hashtable { { "@tk", TaiKhoan }, { "@mk", MatKhau } });
+            CmdPgSQL.ExecuteSQL("DELETE FROM danhmuc.dmnhanvien WHERE taikhoan IN (@tk, @nv);"
+                + "INSERT INTO danhmuc.dmnhanvien (taikhoan, hoten, matkhau) VALUES (@tk, 'Người thử', md5(@mk)), (@nv, 'Nhân viên', md5(@mk));",
+                new Hashtable { { "@tk", TaiKhoan }, { "@nv", NhanVien }, { "@mk", MatKhau } });
         }
 
         /// <summary>The catalogues a registration needs, made as the program makes its tables.</summary>
@@ -47,6 +48,21 @@ namespace Mitevik.Tests
         }
 
         private static bool seeded;
+
+        /// <summary>The lab catalogues: a unit, a supply and two tests, made as the program makes its tables.</summary>
+        public static void SeedXetnghiem()
+        {
+            Reset();
+            if (seededLab) return;
+            seededLab = true;
+            foreach (var type in new[] { typeof(PELBETOR.Mitevik.Xetnghiem.Entities.dmdonvitinh), typeof(PELBETOR.Mitevik.Xetnghiem.Entities.dmhanghoa), typeof(PELBETOR.Mitevik.Xetnghiem.Entities.dmxetnghiem) })
+                new PELBETOR.Adapter.Common.PgCheckType(CmdOver.Current, type).CheckPgTable();
+            CmdPgSQL.ExecuteSQL("INSERT INTO xetnghiem.dmdonvitinh (maso, diengiai) VALUES ('HOP', 'Hộp');"
+                + "INSERT INTO xetnghiem.dmhanghoa (mahh, tenhh, maso_donvitinh) VALUES ('KIT01', 'Bộ kit test nhanh', 'HOP');"
+                + "INSERT INTO xetnghiem.dmxetnghiem (maxn, tenxn, sort) VALUES ('XN01', 'Test nhanh kháng nguyên', 1), ('XN02', 'RT PCR', 2);");
+        }
+
+        private static bool seededLab;
 
         public static object Value(string sql, Hashtable prms = null)
         {

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using PELBETOR.Forms.Login;
 using PELBETOR.Mitevik.Dental.Forms;
+using PELBETOR.Model.Mitevik.Dental.Forms;
+using DevExpress.XtraBars.Ribbon;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -58,6 +60,51 @@ namespace Mitevik.Tests
                 var login = ClsLogin.ShowWithLogin(null);
                 Assert.False(login.LoginSuccess);
                 Assert.Contains("không đúng", messages.Single());
+            });
+        }
+    
+
+        [Fact]
+        public void Permissions_GrantedItems_AreTheOnlyOnesAStaffMemberSees()
+        {
+            Ui.Run(() =>
+            {
+                var admin = SignIn();
+                var form = Ui.Ribbon<XFrmPhanQuyen>(admin, "cmdPhanQuyen");
+                Ui.Find<ComboBox>(form, "cboTaiKhoan").SelectedItem = Db.NhanVien;
+                var menu = Ui.Find<CheckedListBox>(form, "lstMenu");
+                for (int i = 0; i < menu.Items.Count; i++) menu.SetItemChecked(i, menu.Items[i].ToString().Contains("(cmdTiepNhanBenhNhan)"));
+                Ui.Answer(DialogResult.OK);
+                Ui.Click(form, "btnLuu");
+                admin.Dispose();
+
+                var main = SignIn(Db.NhanVien);
+                var items = Ui.Field<RibbonControl>(main, "ribMain").Items.Cast<BarItem>().ToDictionary(x => x.Name, x => x.Visibility);
+                Assert.Equal(BarItemVisibility.Always, items["cmdTiepNhanBenhNhan"]);
+                Assert.Equal(BarItemVisibility.Never, items["cmdDMTinh"]);
+                Assert.Equal(BarItemVisibility.Always, items["cmdDangXuat"]);
+            });
+        }
+    
+
+        [Fact]
+        public void SignOut_ClosesTheOpenFormsAndSignsInAgain()
+        {
+            Ui.Run(() =>
+            {
+                var main = SignIn();
+                var child = Ui.Ribbon<XFrmDMTinh>(main, "cmdDMTinh");
+                Ui.Answer(DialogResult.Yes);
+                Ui.WhenDialog("XFrmLogin", f =>
+                {
+                    Ui.Find<TextBox>(f, "txtTaiKhoan").Text = Db.NhanVien;
+                    Ui.Find<TextBox>(f, "txtMatKhau").Text = Db.MatKhau;
+                    Ui.Click(f, "btnDangNhap");
+                });
+                Ui.Field<RibbonControl>(main, "ribMain").Items.Cast<BarItem>().First(x => x.Name == "cmdDangXuat16_2").PerformClick();
+                Ui.Pump();
+                Assert.True(child.IsDisposed || !child.Visible, child.Name + " " + child.Visible + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.Name)));
+                Assert.Contains(Db.NhanVien, Ui.Field<BarStaticItem>(main, "ribStatusTaiKhoanLV").Caption);
             });
         }
     }

@@ -49,6 +49,8 @@ namespace Mitevik.Tests
                     finally
                     {
                         watchdog.Dispose();
+                        pending.ForEach(x => x.Dispose());
+                        pending.Clear();
                         foreach (var f in Application.OpenForms.Cast<Form>().ToList()) { try { f.Dispose(); } catch { } }
                         done.Set();
                     }
@@ -60,6 +62,9 @@ namespace Mitevik.Tests
 
         private static System.Threading.Thread uiThread;
 
+        /// <summary>Steps waiting for a window; a step that no window met ends with its test.</summary>
+        private static readonly List<Timer> pending = new List<Timer>();
+
         /// <summary>Message boxes that no step of the test answered (closed after a while).</summary>
         private static readonly List<string> unexpected = new List<string>();
 
@@ -67,12 +72,14 @@ namespace Mitevik.Tests
         public static void When(Func<Form, bool> match, Action<Form> action)
         {
             var timer = new Timer { Interval = 50 };
+            pending.Add(timer);
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && match(x));
                 if (form == null) return;
                 timer.Stop();
                 timer.Dispose();
+                pending.Remove(timer);
                 action(form);
             };
             timer.Start();

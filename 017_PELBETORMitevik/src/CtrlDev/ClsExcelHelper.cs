@@ -1,5 +1,6 @@
 using System.Data;
 using System.IO;
+using System.Linq;
 using ExcelDataReader;
 
 namespace PELBETOR.Common
@@ -18,11 +19,7 @@ namespace PELBETOR.Common
                     var dt = ds.Tables.Add(reader.Name ?? "Sheet" + (ds.Tables.Count + 1));
                     for (int i = 0; i < reader.FieldCount; i++) dt.Columns.Add("F" + (i + 1), typeof(object));
                     while (reader.Read())
-                    {
-                        var values = new object[reader.FieldCount];
-                        reader.GetValues(values);
-                        dt.Rows.Add(values);
-                    }
+                        dt.Rows.Add(Enumerable.Range(0, reader.FieldCount).Select(reader.GetValue).ToArray());
                 } while (reader.NextResult());
             }
             return ds;
