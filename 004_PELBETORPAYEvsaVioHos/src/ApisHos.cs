@@ -68,19 +68,19 @@ namespace PELBETOR.PAY.EvsaVio.Hos
         }
 
         /// <summary>
-        /// The MTI is written as the numeric value of the enum member. PROVIDERID and HOSPITALID
+        /// The MTI is written as the last four digits of the enum value. PROVIDERID and HOSPITALID
         /// always come from Option, overwriting whatever the caller set on the request.
         /// </summary>
-        public MESSAGEREQUEST createMESSAGE(REQUEST request, v_MTI v_MTI)
+        public MESSAGEREQUEST createMESSAGE(REQUEST request, v_MTI v_MTI = v_MTI.PaymentMessages_1900)
         {
             var x = new MESSAGEREQUEST(request);
-            x.REQUEST.MTI = ((int)v_MTI).ToString();
+            x.REQUEST.MTI = ((int)v_MTI % 10000).ToString();
             x.REQUEST.PROVIDERID = Option.PROVIDERID;
             x.REQUEST.HOSPITALID = Option.HOSPITALID;
             return x;
         }
 
-        public RESPONSE sendRequest(REQUEST request, v_MTI v_MTI)
+        public RESPONSE sendRequest(REQUEST request, v_MTI v_MTI = v_MTI.PaymentMessages_1900)
         {
             string resultXml = "";
             try
@@ -150,7 +150,7 @@ namespace PELBETOR.PAY.EvsaVio.Hos
                 return null;
             }
         }
-        public RESPONSE sendRequest(string dataMessageXml, v_MTI v_MTI)
+        public RESPONSE sendRequest(string dataMessageXml, v_MTI v_MTI = v_MTI.PaymentMessages_1900)
         {
             string resultXml = "";
             try

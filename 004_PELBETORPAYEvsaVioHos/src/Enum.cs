@@ -39,7 +39,14 @@ namespace PELBETOR.PAY.EvsaVio.Hos
         /// <summary>
         /// The DoiSoat1700 message types correspond to this code, 1700.
         /// </summary>
-        reconcileTrx = 1700
+        reconcileTrx = 1700,
+        /// <summary>
+        /// Web-service method names used by the adapter and the admin screen: the name is the method
+        /// called, the last four digits of the value are the MTI sent.
+        /// </summary>
+        PaymentMessages_1900 = 11900,
+        PaymentMessages_1400 = 11400,
+        _1900 = 21900
     }
 
     /// <summary>
@@ -61,6 +68,14 @@ namespace PELBETOR.PAY.EvsaVio.Hos
         /// Shares the value 1400 with refundTrx in v_MTI, unlike the six-digit codes above.
         /// </summary>
         YeuCauDaoGiaoDich = 1400,
+        // Names used by the adapter and the admin screen for the same codes.
+        HuyPanMap = 888888,
+        TuNhap = 777771,
+        XacMinhGiaoDich = 555551,
+        ThuCongYeuCauRutToanBo = 777772,
+        XacMinhGiaoDich_RutTienToanBo = 555552,
+        XacNhanThanhToan = 666666,
+        _333333 = 333333,
     }
 
     /// <summary>
@@ -73,6 +88,8 @@ namespace PELBETOR.PAY.EvsaVio.Hos
         /// Selects whether the gateway is reached over the internet or a leased line.
         /// </summary>
         UseNet,
-        UseLeasedline
+        UseLeasedline,
+        Net = UseNet,
+        Leasedline = UseLeasedline
     }
 }

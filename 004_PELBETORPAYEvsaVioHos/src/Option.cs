@@ -80,7 +80,7 @@ namespace PELBETOR.PAY.EvsaVio.Hos
                 if (option.EditTime.IsNotEmptyOnGas())
                 {
                     option.CreateBy = "fromFB";
-                    coderun.setCode(coderun.v_coderun.OPTION_EVSAVIO_HOSPITAL, option.ToJsonNewtonSerialize());
+                    coderun.setCode(coderun.v_coderun.pay_viettin_thekb, option.ToJsonNewtonSerialize());
                     HisObj.ReloadOptionViettinPayTheKB();
                     return option;
                 }
@@ -123,7 +123,7 @@ namespace PELBETOR.PAY.EvsaVio.Hos
                 option.EditTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 string s = JsonConvert.SerializeObject(option);
-                coderun.setCode(coderun.v_coderun.OPTION_EVSAVIO_HOSPITAL, s);
+                coderun.setCode(coderun.v_coderun.pay_viettin_thekb, s);
 
                 return option;
             }

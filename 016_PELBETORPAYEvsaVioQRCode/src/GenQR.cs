@@ -266,7 +266,7 @@ namespace PELBETOR.PAY.EvsaVio.QRCode
         /// always empty, so purpose and reference stay blank and only the amount and bill number
         /// change per call.
         /// </summary>
-        private static string baseCreateQRAsBIDV(
+        internal static string baseCreateQRAsBIDV(
            string masterMerCode = ""
            , string merchantCode = ""
            , string merchantName = ""

@@ -1,6 +1,4 @@
 using PELBETOR.Common;
-using PELBETOR.PAY.EvsaVio.Apis.Net.Entities;
-using PELBETOR.PAY.EvsaVio.Apis.Net.Models;
 using System.Collections.Generic;
 
 namespace PELBETOR.PAY.EvsaVio.Hos.Entities

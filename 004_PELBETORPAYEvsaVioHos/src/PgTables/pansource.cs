@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using PELBETOR.Entity.hos;
 using PELBETOR.Entity.current;
-using PELBETOR.PAY.EvsaVio.Hos.NonPgTables;
 using PELBETOR.PAY.EvsaVio.Apis.Leasedline;
 using PELBETOR.PAY.EvsaVio.Hos.Entities;
 
