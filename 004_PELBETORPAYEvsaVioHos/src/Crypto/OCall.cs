@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
-using System.Text;
 using System.Xml;
 
 namespace PELBETOR.PAY.EvsaVio.Crypto
@@ -14,6 +13,12 @@ namespace PELBETOR.PAY.EvsaVio.Crypto
     /// </summary>
     public static class OCall
     {
+        static OCall()
+        {
+            // Mono's CryptoConfig lacks the XML-Enc AES-256 name that EncryptedXml looks up when decrypting.
+            CryptoConfig.AddAlgorithm(typeof(RijndaelManaged), EncryptedXml.XmlEncAES256Url);
+        }
+
         /// <summary>
         /// Ký bao (enveloped) RSA-SHA256; referenceUri rỗng là ký toàn bộ tài liệu. Chữ ký và chứng thư được gắn vào gốc.
         /// </summary>

@@ -1,7 +1,6 @@
 using PELBETOR.Common;
 using System;
 using System.Windows.Forms;
-using PELBETOR.Entity.hos;
 using PELBETOR.Entity.current;
 using PELBETOR.PAY.EvsaVio.Apis.Leasedline;
 using PELBETOR.PAY.EvsaVio.Hos.Entities;

@@ -1,0 +1,127 @@
+using PELBETOR.PAY.EvsaVio.Hos;
+using PELBETOR.PAY.EvsaVio.Hos.Entities;
+using PELBETOR.PAY.EvsaVio.QRCode;
+using System;
+using System.IO;
+using System.Net;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography.Xml;
+using System.Text;
+using System.Xml;
+using Xunit;
+using Shb = PELBETOR.PAY.SHB.Apis;
+
+namespace Pay.Tests
+{
+    public class VietQRTests
+    {
+        const string Listener = "{\"VietQR\":{\"00\":\"01\",\"01\":\"12\",\"38\":{\"00\":\"A000000727\",\"01\":{\"00\":\"970415\",\"01\":\"113366668888\"},\"02\":\"QRIBFTTA\"},"
+            + "\"53\":\"704\",\"54\":\"{{amount}}\",\"58\":\"VN\",\"62\":{\"01\":\"{{billNumber}}\"}},"
+            + "\"VietQRNhaThuoc\":{\"00\":\"01\",\"01\":\"12\",\"38\":{\"00\":\"A000000727\",\"01\":{\"00\":\"970415\",\"01\":\"999900001111\"},\"02\":\"QRIBFTTA\"},"
+            + "\"53\":\"704\",\"54\":\"{{amount}}\",\"58\":\"VN\",\"62\":{\"01\":\"{{billNumber}}\"}}}";
+
+        [Fact]
+        public void BillPayload_CarriesAmountBillAndCrc_PharmacyReadsItsOwnNode()
+        {
+            Assert.Equal("00020101021238560010A0000007270126000697041501121133666688880208QRIBFTTA530370454061500005802VN62100106HD0001630495C0",
+                ByVietQR.genQRDataByQrListenerOption(Listener, 0, 150000m, "HD0001"));
+            Assert.Equal("00020101021238560010A0000007270126000697041501129999000011110208QRIBFTTA530370454061500005802VN62100106HD00016304FDAD",
+                ByVietQR.genQRDataByQrListenerOption(Listener, 1, 150000m, "HD0001"));
+            Assert.Equal("", ByVietQR.genQRDataByQrListenerOption("{\"Momo\":{}}", 0, 150000m, "HD0001"));
+        }
+    }
+
+    public class ShbTests
+    {
+        static string Md5(string s)
+        {
+            using (var md5 = MD5.Create())
+                return BitConverter.ToString(md5.ComputeHash(Encoding.ASCII.GetBytes(s))).Replace("-", "");
+        }
+
+        [Fact]
+        public void RequestChecksums_CoverTheFieldsInOrderWithBankKey()
+        {
+            var m = new Shb.requestMapping("9704150000000001", "0123456789", "NGUYEN VAN A", "12/30", "", "", "0900000000", "001200000001", "BN0001", "Nguyen Van A", "01/01/1990");
+            Assert.Matches(@"^\d{12}$", m.requestID);
+            Assert.Matches(@"^\d{2}/\d{2}/\d{4} \d{2}:\d{2}:\d{2}$", m.tranDate);
+            Assert.Equal(Md5(m.requestID + m.tranDate + "9704150000000001" + "0123456789" + "NGUYEN VAN A" + "12/30" + "0900000000" + "001200000001" + "BN0001" + Shb.OCall.BANK_KEY), m.checkSum);
+
+            var p = new Shb.requestPayment("TOKEN01", "150000");
+            Assert.Equal(Md5(p.requestID + p.tranDate + "TOKEN01" + "150000" + "VND" + Shb.OCall.BANK_KEY), p.checkSum);
+        }
+    }
+
+    public class VietinBankTests
+    {
+        static Option TestOption(string url, v_KindUse kindUse = v_KindUse.UseNet)
+        {
+            string keys = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "keys");
+            var privateKey = new CryptoKey(Path.Combine(keys, "HOSPITAL_TEST_PRIVATE.p12"), "123456");
+            var publicKey = new CryptoKey(Path.Combine(keys, "HOSPITAL_TEST_PUBLIC.der"), "");
+            var use = new OptionKindUse
+            {
+                Url = url,
+                UrlBV = "",
+                SIGN_Use = new CryptoUse { PrivateKey = privateKey, PublicKey = publicKey },
+                ENC_Use = new CryptoUse { v_KindCryptoUse = v_KindCryptoUse.ENC, SessionKeyEncrypt = "BV_ENC", SessionKeyDecrypt = "BV_ENC", PrivateKey = privateKey, PublicKey = publicKey }
+            };
+            return new Option { PROVIDERID = "352", HOSPITALID = "3522", v_KindUse = kindUse, OptionUseNet = use, OptionUseLeasedline = use };
+        }
+
+        [Fact]
+        public void Request_SignedEncrypted_ReadsBackVerified()
+        {
+            Option option = TestOption("http://127.0.0.1:1/VB2BHospitalService.asmx");
+            var apis = new ApisHos(option);
+            var request = new REQUEST(v_ProcessingCode.KiemTraThongTin) { PAN = "9704157002958005", PATIENTID = "111111", SETTLEMENTAMOUNT = 0 };
+
+            string sent = apis.SignAndEncryptXML(apis.createMESSAGE(request).SerializeToXml());
+            Assert.DoesNotContain("9704157002958005", sent);
+
+            var doc = new XmlDocument { PreserveWhitespace = true };
+            doc.LoadXml(apis.DecryptXML(sent));
+            var signed = new SignedXml(doc);
+            signed.LoadXml((XmlElement)doc.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl)[0]);
+            Assert.True(signed.CheckSignature(new X509Certificate2(Convert.FromBase64String(option.OptionUseNet.SIGN_Use.PublicKey.Base64RawData)), true));
+            Assert.Equal("1900", doc.SelectSingleNode("/MESSAGE/REQUEST/MTI").InnerText);
+            Assert.Equal("352", doc.SelectSingleNode("/MESSAGE/REQUEST/PROVIDERID").InnerText);
+            Assert.Equal("333333", doc.SelectSingleNode("/MESSAGE/REQUEST/PROCESSINGCODE").InnerText);
+            Assert.Equal("9704157002958005", doc.SelectSingleNode("/MESSAGE/REQUEST/PAN").InnerText);
+
+            doc.SelectSingleNode("/MESSAGE/REQUEST/PAN").InnerText = "9704157002958021";
+            signed = new SignedXml(doc);
+            signed.LoadXml((XmlElement)doc.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl)[0]);
+            Assert.False(signed.CheckSignature(new X509Certificate2(Convert.FromBase64String(option.OptionUseNet.SIGN_Use.PublicKey.Base64RawData)), true));
+        }
+
+        [Fact]
+        public void Reversal_ByAdapterName_SendsMti1400WithRefundFieldsOnly()
+        {
+            var apis = new ApisHos(new Option());
+            var request = new REQUEST(v_ProcessingCode.YeuCauDaoGiaoDich) { PAN = "9704157002958005", REFUNDTRANID = "123456789012", SETTLEMENTAMOUNT = 50000 };
+
+            string xml = apis.createMESSAGE(request, v_MTI.PaymentMessages_1400).SerializeToXml();
+            Assert.Contains("<MTI>1400</MTI>", xml);
+            Assert.Contains("<REFUNDTRANID>123456789012</REFUNDTRANID>", xml);
+            Assert.DoesNotContain("<PAN>", xml);
+            Assert.Contains("<MTI>1900</MTI>", apis.createMESSAGE(new REQUEST(v_ProcessingCode.TuNhap)).SerializeToXml());
+        }
+
+        [Fact]
+        public void EveryMti_ReachesItsWebMethod_OnBothTransports()
+        {
+            foreach (v_KindUse kindUse in new[] { v_KindUse.UseNet, v_KindUse.UseLeasedline })
+            {
+                var apis = new ApisHos(TestOption("http://127.0.0.1:1/VB2BHospitalService.asmx", kindUse));
+                foreach (v_MTI mti in Enum.GetValues(typeof(v_MTI)))
+                {
+                    Exception ex = Assert.Throws<Exception>(() => apis.callApis("<MESSAGE><REQUEST><MTI>1900</MTI></REQUEST></MESSAGE>", mti));
+                    while (ex.InnerException != null && !(ex is WebException)) ex = ex.InnerException;
+                    Assert.IsType<WebException>(ex);
+                }
+            }
+        }
+    }
+}
