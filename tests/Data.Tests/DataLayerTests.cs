@@ -64,6 +64,8 @@ namespace Data.Tests
                 CmdPgSQL.ExecuteSQL("ALTER TABLE datatests.bncheck DROP COLUMN xoa;");
                 ClsDBStruc.Check(typeof(bncheck));
                 Assert.DoesNotContain("xoa", Columns());
+                var ex = Assert.Throws<Npgsql.PostgresException>(() => CmdPgSQL.GetDataTable("SELECT xoa FROM datatests.bncheck;"));
+                Assert.Equal("42703", ex.SqlState);
                 ClsDBStruc.ReCheck(typeof(bncheck));
                 Assert.Contains("xoa", Columns());
             }
@@ -131,6 +133,26 @@ namespace Data.Tests
                 Assert.Equal("a'; DROP TABLE datatests.kv; --", dt.Rows[0]["k"]);
                 Assert.Equal(DBNull.Value, dt.Rows[1]["v"]);
                 Assert.Equal(2, CmdPgSQL.ExecuteSQLReturn("UPDATE datatests.kv SET v = 'x';"));
+            }
+        }
+
+        [Fact]
+        public void CmdSQL_TableAndDictionaryStatementsRun()
+        {
+            lock (dbLock)
+            {
+                NewSchema();
+                CmdPgSQL.ExecuteSQL("CREATE SCHEMA datatests; CREATE TABLE datatests.kv(k varchar, v varchar, t timestamp);");
+                string sql = CmdSQL.getCMDInsert("datatests.kv", new Dictionary<string, object> { { "k", "O'Neil" }, { "v", null }, { "t", "LOCALTIMESTAMP" } })
+                           + CmdSQL.getCMDInsert("datatests.kv", new Dictionary<string, object> { { "k", "b" }, { "v", "x" }, { "t", "LOCALTIMESTAMP" } })
+                           + CmdSQL.getCMDUpdate("datatests.kv", new Dictionary<string, object> { { "v", "set" } }, new Dictionary<string, object> { { "v", null } })
+                           + CmdSQL.getCMDDelete("datatests.kv", new Dictionary<string, object> { { "k", "b" } });
+                CmdPgSQL.ExecuteSQL(sql);
+                var row = CmdPgSQL.getFirstRow("SELECT k, v, t FROM datatests.kv;");
+                Assert.Equal("O'Neil", row["k"]);
+                Assert.Equal("set", row["v"]);
+                Assert.InRange((DateTime)row["t"], CmdPgSQL.DATESYS.AddMinutes(-1), CmdPgSQL.DATESYS);
+                Assert.Equal("1", CmdPgSQL.GetString("SELECT count(*) FROM datatests.kv;"));
             }
         }
 
