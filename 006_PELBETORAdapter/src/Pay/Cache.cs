@@ -2,7 +2,6 @@ using PELBETOR.Adapter.Pay;
 using PELBETOR.Common;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Adapter.Common;
-using PELBETOR.Entity.Pay;
 
 namespace PELBETOR.Adapter.Pay
 {

@@ -5,8 +5,6 @@ using PELBETOR.Common;
 using PELBETOR.Entity;
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.current;
-using PELBETOR.Entity.current.accounting;
-using PELBETOR.Entity.Data.receipt2;
 using PELBETOR.PAY.SHB.Apis;
 using PELBETOR.PAY.EvsaVio.Hos;
 using PELBETOR.PAY.EvsaVio.Hos.Entities;
