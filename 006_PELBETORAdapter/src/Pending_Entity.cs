@@ -58,3 +58,26 @@ namespace PELBETOR.Entity.Enum.Hos
         Data
     }
 }
+
+namespace PELBETOR.Entity.HosFees.Hddt.ERoleUser
+{
+    /// <summary>
+    /// Who may see which invoices in the end-of-day summary (coderun option_roleuser_hddt; AHoaDonTong).
+    /// </summary>
+    public class RootRole
+    {
+        public v_QTongHopHoaDonCuoiNgay VQTongHopHoaDonCuoiNgay { get; set; } = v_QTongHopHoaDonCuoiNgay.None;
+        public System.Collections.Generic.List<string> Admins { get; set; } = new System.Collections.Generic.List<string>();
+        public System.Collections.Generic.List<string> Users { get; set; } = new System.Collections.Generic.List<string>();
+
+        public bool CheckIsAdmin(string taikhoan)
+        {
+            return Admins != null && Admins.Exists(x => string.Equals(x, taikhoan, System.StringComparison.OrdinalIgnoreCase));
+        }
+
+        public bool CheckIsUser(string taikhoan)
+        {
+            return Users != null && Users.Exists(x => string.Equals(x, taikhoan, System.StringComparison.OrdinalIgnoreCase));
+        }
+    }
+}

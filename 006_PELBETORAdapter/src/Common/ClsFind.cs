@@ -387,7 +387,7 @@ namespace PELBETOR.Adapter.Common
             }
         }
 
-        public static List<T> FindListOf<T>(this object objOfType, CmdPgSQLOver cmdOver, v_Compare vCompare = v_Compare.FALSEBOOL, v_Datetime vDatetime = v_Datetime.DATETIME,params string[] byProperties)
+        public static List<T> FindListOf<T>(this T objOfType, CmdPgSQLOver cmdOver, v_Compare vCompare = v_Compare.FALSEBOOL, v_Datetime vDatetime = v_Datetime.DATETIME,params string[] byProperties)
         {
             if (objOfType.IsNull()) return new List<T>();
 

@@ -1158,7 +1158,7 @@ namespace PELBETOR.Adapter.Common
         /// entry whose "[code]" form appears inside another entry is dropped as well. For example,
         /// "K29;Viêm dạ dày [K29]" comes out as "Viêm dạ dày [K29]".
         /// </summary>
-        public static string JoinChinhVaPhuOfKqcdoanOrMaicd(string kqcdoanOrMaicd, string kqcdoanOrMaicd_p, string exclusionIcd)
+        public static string JoinChinhVaPhuOfKqcdoanOrMaicd(string kqcdoanOrMaicd, string kqcdoanOrMaicd_p, string exclusionIcd = "")
         {
             try
             {

@@ -9,6 +9,7 @@ using PELBETOR.Entity.HosAdmin.Inputs;
 using PELBETOR.Entity.HosBHXH;
 using PELBETOR.Entity.HosBHXH.EBKChiPhiKCB;
 using PELBETOR.Entity.HosFees;
+using PELBETOR.Entity.HosFees.Hddt.ERoleUser;
 using PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis;
 using PELBETOR.Entity.HosFees.VnptHddt;
 using PELBETOR.Entity.HosPrinter;

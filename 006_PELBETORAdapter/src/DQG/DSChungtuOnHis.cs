@@ -245,7 +245,7 @@ namespace PELBETOR.Adapter.DQG
         bool? f_IsUseNhieukho = null;
         public bool IsUseNhieukho()
         {
-            if (f_IsUseNhieukho.IsNull()) f_IsUseNhieukho = HisPrivateCode.IsUseFeatureByToken(coderun.v_coderun.dqg_chonnhieukho);
+            if (f_IsUseNhieukho.IsNull()) f_IsUseNhieukho = HisPrivateCode.IsUseFeatureByToken(Adapter.Common.coderun.v_coderun.dqg_chonnhieukho);
             return f_IsUseNhieukho.toBool();
         }
     }

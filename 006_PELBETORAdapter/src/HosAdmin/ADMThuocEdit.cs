@@ -1,4 +1,5 @@
 using PELBETOR.Common;
+using PELBETOR.ClsPostgres;
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.HosAdmin.EDMThuocEdit;
 using System;

@@ -12,6 +12,7 @@ using PELBETOR.Entity.Common;
 using PELBETOR.Entity.current;
 using PELBETOR.Entity.HosAdmin;
 using PELBETOR.Entity.HosAdmin.ETT04;
+using pshdxn = PELBETOR.Entity.HosAdmin.ETT04.pshdxn;
 
 using PELBETOR.Adapter.Common;
 using PELBETOR.Adapter.HosAdmin;

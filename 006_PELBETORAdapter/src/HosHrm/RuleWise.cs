@@ -33,7 +33,7 @@ namespace PELBETOR.Adapter.HosHrm
 		{
 			List<dmloaichamcong> lstResult = new List<dmloaichamcong>();
 
-			lstResult = findEntity.FindListBy<dmloaichamcong>(o: CmdOver.WiseEyeOn39, v: v_Compare.All);
+			lstResult = findEntity.FindListBy<dmloaichamcong>(cmdOver: CmdOver.WiseEyeOn39, vCompare: v_Compare.All);
 
 			return lstResult;
 		}

@@ -20,6 +20,7 @@ using PELBETOR.Entity.WiseEyeOn39.Chamcong;
 
 using static PELBETOR.Common.ClsExtensionMethods;
 using static PELBETOR.Common.Lamdba;
+using Rule = PELBETOR.Entity.WiseEyeOn39.Rule;
 
 namespace PELBETOR.Adapter.HosHrm.Reports
 {
