@@ -20,7 +20,15 @@ namespace PELBETOR.XControl
         /// </summary>
         None,
         CancelByNew,
-        CancelByEdit
+        CancelByEdit,
+        // Names the forms of 008 and 017 give the starting value: no cancel pending.
+        NONE = None,
+        Default = None,
+        Normal = None,
+        Cancel = None,
+        ThoatForm = None,
+        BoQuaNoRefrestTable = None,
+        XRollbackPendingChange = None
     }
 
 }

@@ -18,7 +18,32 @@ namespace PELBETOR.XControl
         /// </summary>
         None,
         SaveAsNew,
-        SaveAsEdit
+        SaveAsEdit,
+        // Names the forms of 008 and 017 call: each with the value of the save it names.
+        NONE = None,
+        XNone = None,
+        Default = None,
+        Normal = None,
+        Esc = None,
+        LuuNoRefrestTable = None,
+        Insert = SaveAsNew,
+        XInsert = SaveAsNew,
+        Add = SaveAsNew,
+        ADD = SaveAsNew,
+        New = SaveAsNew,
+        AddNew = SaveAsNew,
+        SaveAddNew = SaveAsNew,
+        Save = SaveAsNew,
+        Saving = SaveAsNew,
+        BTN_LUU_THEM = SaveAsNew,
+        Update = SaveAsEdit,
+        XUpdate = SaveAsEdit,
+        Edit = SaveAsEdit,
+        EDIT = SaveAsEdit,
+        SaveEdit = SaveAsEdit,
+        Save_Edit = SaveAsEdit,
+        Updating = SaveAsEdit,
+        BTN_LUU_SUA = SaveAsEdit
     }
 
 }

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.ButtonsPanelControl;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 using DevExpress.XtraBars.Docking2010;
-using DevExpress.XtraBars.Docking;
 using PELBETOR.Resources;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Mask;

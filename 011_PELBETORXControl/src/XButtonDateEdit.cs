@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Design;
 using PELBETOR.XControl.Properties;
 using DevExpress.Utils;
 

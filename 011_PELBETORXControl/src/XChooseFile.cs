@@ -1,7 +1,5 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using PELBETOR.AcadPELBETOR;
-using PELBETOR.AcadPELBETOR.Command;
 using PELBETOR.Common;
 using PELBETOR.Entity;
 using PELBETOR.Resources;
@@ -13,7 +11,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using XColor;
 
 namespace PELBETOR.XControl
 {

@@ -18,6 +18,16 @@ namespace PELBETOR.XControl
     {
         FILE,
         FOLDER,
-        FILE_OR_FOLDER
+        FILE_OR_FOLDER,
+        // Names the forms of 008 and 017 call: each with the value of the choice it names.
+        File = FILE,
+        IsFile = FILE,
+        FileChoosen = FILE,
+        xAPDFOnly = FILE,
+        None = FILE,
+        No = FILE,
+        Default = FILE,
+        Folder_Click = FOLDER,
+        FileAndFolder = FILE_OR_FOLDER
     }
 }

@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using PELBETOR.ChilkatRR.GDrive;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
-using PELBETOR.Entity.SYS_DTB.Module;
 using PELBETOR.Resources;
 using Roo.Exe;
 using System;
@@ -15,10 +14,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Linq.Expressions;
-using Roo.Exception;
 using DevExpress.XtraBars.Docking2010;
-using PELBETOR.Resources.Helper;
-using PELBETOR.Entity.ViewModel.Sys;
 
 namespace PELBETOR.XControl.Ribbon
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using PELBETOR.ChilkatRR.GDrive.v2.DbEnties;
 using PELBETOR.ChilkatRR.GDrive.v2.Common;
 using PELBETOR.ChilkatRR.GDrive.v2.Utils;
-using Roo.d_Designer;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;
 using PELBETOR.Common;

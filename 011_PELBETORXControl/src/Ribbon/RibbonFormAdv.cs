@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using PELBETOR.CtrlDev;
 using PELBETOR.Entity;
-using PELBETOR.Entity.Resources;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;

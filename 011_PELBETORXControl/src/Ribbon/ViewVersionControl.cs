@@ -1,8 +1,8 @@
 namespace PELBETOR.XControl.Ribbon
 {
-    using Common;
-    using Common.Gas;
-    using CtrlDev;
+    using PELBETOR.Common;
+    using PELBETOR.Common.Gas;
+    using PELBETOR.CtrlDev;
     using DevExpress.XtraBars.Docking2010;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.ButtonsPanelControl;
@@ -16,8 +16,8 @@ namespace PELBETOR.XControl.Ribbon
     using System.ComponentModel;
     using System.Linq;
     using System.Windows.Forms;
-    using static Common.ClsExtensionMethods;
-    using static Common.Lamdba;
+    using static PELBETOR.Common.ClsExtensionMethods;
+    using static PELBETOR.Common.Lamdba;
 
     public class ViewVersionControl : XtraUserControl
     {

@@ -6,8 +6,6 @@ using System.Drawing.Drawing2D;
 using DevExpress.XtraEditors;
 using System.Drawing.Imaging;
 using DevExpress.XtraLayout;
-using Roo.Controls;
-using Roo;
 
 namespace PELBETOR.XControl.XBase
 {
