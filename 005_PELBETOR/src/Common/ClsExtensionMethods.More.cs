@@ -40,6 +40,7 @@ namespace PELBETOR.Common
         public static decimal toAbs(this decimal value) => Math.Abs(value);
         public static decimal toSUMDecimal(this IEnumerable<decimal> values) => values == null ? 0 : values.Sum();
         /// <summary>Làm tròn tiền: mặc định .5 làm tròn ra xa số 0.</summary>
+        public static double toRound(this double value, int decimals = 0, MidpointRounding mode = MidpointRounding.AwayFromZero) => Math.Round(value, decimals, mode);
         public static decimal toRound(this decimal value, int decimals = 0, MidpointRounding mode = MidpointRounding.AwayFromZero) => Math.Round(value, decimals, mode);
         #endregion
 
@@ -49,6 +50,7 @@ namespace PELBETOR.Common
         public static decimal toDecimalDate(this DateTime? date) => date.HasValue ? date.Value.toDecimalDate() : 0;
         public static string toStringVNDate(this DateTime date) => date.ToString("dd/MM/yyyy", Invariant);
         public static string toStringTimeChuan(this DateTime date) => date.ToString("dd/MM/yyyy HH:mm:ss", Invariant);
+        public static string toStringTimeChuan(this DateTime? date) => date.HasValue ? date.Value.toStringTimeChuan() : "";
         public static string toDayOfWeekVN(this DateTime date)
         {
             string[] names = { "Chủ nhật", "Thứ hai", "Thứ ba", "Thứ tư", "Thứ năm", "Thứ sáu", "Thứ bảy" };
@@ -135,6 +137,13 @@ namespace PELBETOR.Common
 
         #region json
         public static string ToJsonNewtonSerialize(this object obj) => JsonConvert.SerializeObject(obj);
+        /// <summary>JSON bỏ các thuộc tính có tên trong danh sách.</summary>
+        public static string ToJsonNewtonSerialize(this object obj, string[] ignoreProperties)
+        {
+            var resolver = new PropertyRenameAndIgnoreSerializerContractResolver();
+            resolver.AddIgnoreProperty(ignoreProperties ?? new string[0]);
+            return obj.ToJsonNewtonSerializeByContractResolver(resolver);
+        }
         public static T ToJsonNewtonDeSerialize<T>(this string json) => json.IsEmpty() ? default(T) : JsonConvert.DeserializeObject<T>(json);
         public static string ToJsonNewtonSerializeByContractResolver(this object obj, IContractResolver resolver) => JsonConvert.SerializeObject(obj, new JsonSerializerSettings { ContractResolver = resolver });
         public static List<T> ToListByNewtonJson<T>(this DataTable table) => table == null ? new List<T>() : JsonConvert.DeserializeObject<List<T>>(JsonConvert.SerializeObject(table));
@@ -156,6 +165,20 @@ namespace PELBETOR.Common
         /// <summary>Mỗi dòng thành một entity (cột khớp tên thuộc tính, không phân biệt hoa thường).</summary>
         public static List<T> ToList<T>(this DataTable table) => table == null ? new List<T>() : table.Rows.Cast<DataRow>().Select(r => r.createEntityFromRow<T>()).ToList();
         public static List<T> ToListEntity<T>(this DataTable table) => table.ToList<T>();
+        /// <summary>List của kiểu entity (entity hoặc Type), mỗi dòng một entity.</summary>
+        public static IList ToList(this DataTable table, object typeOrEntity)
+        {
+            var type = typeOrEntity as Type ?? typeOrEntity.GetType();
+            var list = O.CreateListFromType(type);
+            foreach (DataRow row in table?.Rows ?? new DataTable().Rows)
+            {
+                var entity = Activator.CreateInstance(type);
+                foreach (DataColumn col in row.Table.Columns) entity.ForceSetValueProperty(col.ColumnName, row[col]);
+                list.Add(entity);
+            }
+            return list;
+        }
+        public static IList ToListByNewtonJson(this DataTable table, Type type) => (IList)JsonConvert.DeserializeObject(JsonConvert.SerializeObject(table ?? new DataTable()), typeof(List<>).MakeGenericType(type));
         public static T createEntityFromRow<T>(this DataRow row)
         {
             if (row == null) return default(T);
@@ -376,6 +399,12 @@ namespace PELBETOR.Common
             public override Encoding Encoding => Encoding.UTF8;
         }
         #endregion
+    }
+
+    /// <summary>Các hàm danh sách gọi theo tên lớp.</summary>
+    public static class ClsList
+    {
+        public static List<T> ToListEntity<T>(DataTable table) => table.ToListEntity<T>();
     }
 
     public static class ClsExtensionMethodsv2

@@ -122,6 +122,7 @@ namespace PELBETOR.Common
         public static string toSQLEqualDate(this string column, DateTime date) => date.CreateSQLCompareOnFieldDate(column, v_Compare.isEQ);
         public static string toSQLGreaterEqualDate(this string column, DateTime date) => date.CreateSQLCompareOnFieldDate(column, v_Compare.isGE);
         public static string toSQLLessEqualDate(this string column, DateTime date) => date.CreateSQLCompareOnFieldDate(column, v_Compare.isLE);
+        public static string toSQLEqualDate(this DateTime date, string column) => column.toSQLEqualDate(date);
         public static string toSQLGreaterEqualDate(this DateTime date, string column) => column.toSQLGreaterEqualDate(date);
         public static string toSQLLessEqualDate(this DateTime date, string column) => column.toSQLLessEqualDate(date);
         public static string toSQLBetweenEqualDate(this string column, DateTime from, DateTime to) => column.toSQLGreaterEqualDate(from) + " AND " + column.toSQLLessEqualDate(to);

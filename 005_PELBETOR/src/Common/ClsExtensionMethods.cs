@@ -139,7 +139,7 @@ namespace PELBETOR.Common
         }
 
         /// <summary>Danh sách cột cách nhau bởi dấu phẩy, có tiền tố bí danh bảng nếu có.</summary>
-        public static string toJoinSQLSelect(this IEnumerable<string> cols, string nameAs)
+        public static string toJoinSQLSelect(this IEnumerable<string> cols, string nameAs = "")
         {
             if (cols == null) return "";
             nameAs = nameAs ?? "";
@@ -149,7 +149,7 @@ namespace PELBETOR.Common
         #endregion
 
         #region string
-        public static string toJoin(this IEnumerable<string> items, string separator)
+        public static string toJoin(this IEnumerable<string> items, string separator = ",")
         {
             if (items == null) return "";
             return string.Join(separator ?? "", items);

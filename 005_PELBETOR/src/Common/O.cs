@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using PELBETOR.SQLPg;
 
 namespace PELBETOR.Common
 {
@@ -51,27 +52,20 @@ namespace PELBETOR.Common
             return (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(type));
         }
 
-        /// <summary>"cột = giá trị AND ..." (giá trị là hằng SQL) của các thuộc tính của entity.</summary>
-        public static string ofSQLColAndValue(object entityObject, params Expression<Func<object>>[] expressions)
+        /// <summary>
+        /// "cột = giá trị AND …" cho các thuộc tính của entity, viết như các hàm SQLPg (mặc định phép
+        /// bằng, ngày so theo ngày).
+        /// </summary>
+        public static string ofSQLColAndValue(this object entityObject, params Expression<Func<object>>[] expressions)
         {
-            return (expressions ?? new Expression<Func<object>>[0]).Select(x => OfColAndValue(entityObject, x)).toJoin(" AND ");
+            return (expressions ?? new Expression<Func<object>>[0]).Select(x => MemberName(x))
+                .Select(x => SQLPg.GenerateCommon.CreateSQLCompareInWhere(v_Compare.isEQ, v_Coalesce.isOff, v_Datetime.isDate, x.ToLower(), entityObject.GetProperty(x)?.PropertyType, entityObject.GetValueProperty(x)))
+                .toJoin(" AND ");
         }
 
-        public static string OfColAndValue(object entityObject, Expression<Func<object>> expression)
+        public static string ofSQLColAndValue<T>(T entityObject, v_Compare vCompare, v_Datetime vDatetime, params string[] propertyNames)
         {
-            string name = MemberName(expression);
-            var pro = entityObject.GetProperty(name);
-            object value = MemberValue(expression);
-            return name.ToLower() + " = " + ToSQLValue(pro == null ? value?.GetType() : pro.PropertyType, value);
-        }
-
-        internal static string ToSQLValue(Type type, object value)
-        {
-            if (value == null) return "NULL";
-            if (type.IsDateTimeType()) return value.toDateTime().IsNullDateInDB() ? "NULL" : value.toPgCompareTimeStamp();
-            if (type.IsNumericType()) return value.toDecimal().ToString(ClsExtensionMethods.Invariant);
-            if (type.IsBooleanType()) return value.toBool().ToString();
-            return value.toVString().toPgVAR();
+            return SQLPg.GenerateCommon.CreateSQLCompareInWhere(entityObject, vCompare, vDatetime, v_Coalesce.isOff, propertyNames);
         }
     }
 

@@ -24,7 +24,6 @@ namespace PELBETOR.Common
         FalseHasTime = isDate,
         NoDateDB_YearMonthDay = isDate,
         ChuckhongngayphutCT = isDate,
-        ChuyentatCatphay = isDate,
 
         isTimestamp = 1,
         DATETIME = isTimestamp,
@@ -39,5 +38,6 @@ namespace PELBETOR.Common
         ConvertUTC = isTimestamp,
         SetValue = isTimestamp,
         Yes = isTimestamp,
+        ChuyentatCatphay = isTimestamp,
     }
 }

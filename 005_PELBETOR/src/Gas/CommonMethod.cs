@@ -16,7 +16,7 @@ namespace PELBETOR.Common.Gas
         /// Ghi lỗi (hàm, tham số, thông báo) vào Log\yyyyMMdd.log cạnh chương trình và trả lại chính
         /// lỗi đó để hàm gọi throw; một lỗi chỉ được ghi một lần dù đi qua nhiều tầng.
         /// </summary>
-        public static Exception LogException(this Exception ex, MethodBase method, params object[] args)
+        public static Exception LogException(this Exception ex, MethodBase method = null, params object[] args)
         {
             if (ex == null) return null;
             if (ex.Data.Contains("PELBETOR.Logged")) return ex;

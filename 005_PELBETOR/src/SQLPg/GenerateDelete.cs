@@ -59,18 +59,18 @@ namespace PELBETOR.SQLPg
                 throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, vCompare, vDatetime, vCoalesce, argsFieldsInWhere);
             }
         }
-        public static string CreateSQLDeleteByFields(this object entityObject, string[] argsFieldsInWhere)
+        public static string CreateSQLDeleteByFields(this object entityObject, string[] paraName_inWhere)
         {
             try
             {
 
 
-                return CreateSQLDeleteByFields(entityObject, v_Compare.isEQ, v_Datetime.isDate, v_Coalesce.isOff, argsFieldsInWhere);
+                return CreateSQLDeleteByFields(entityObject, v_Compare.isEQ, v_Datetime.isDate, v_Coalesce.isOff, paraName_inWhere);
             }
             catch (Exception ex)
             {
 
-                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, argsFieldsInWhere);
+                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, paraName_inWhere);
             }
         }
     }

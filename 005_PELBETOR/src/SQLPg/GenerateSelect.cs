@@ -49,13 +49,13 @@ namespace PELBETOR.SQLPg
                 throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, allowCoalesceString);
             }
         }
-        public static string CreateSQLSelectOfFieldsByFields(this object entityObject, v_Compare vCompare, v_Datetime vDatetime, v_Coalesce vCoalesce, string[] argsFieldsSelect, string[] argsFieldsInWhere)
+        public static string CreateSQLSelectOfFieldsByFields(this object entityObject, v_Compare vCompare = v_Compare.isEQ, v_Datetime vDatetime = v_Datetime.isDate, v_Coalesce vCoalesce = v_Coalesce.isOff, string[] filedsPara = null, string[] whereFields = null)
         {
             try
             {
-                if (entityObject.IsNull() || argsFieldsInWhere.IsNull() || argsFieldsInWhere.Length == 0) return "";
+                if (entityObject.IsNull() || whereFields.IsNull() || whereFields.Length == 0) return "";
                 List<string> lstArgs = new List<string>();
-                if (argsFieldsSelect.IsNotNull() && argsFieldsSelect.Length > 0) lstArgs = argsFieldsSelect.Select(x => x.ToLower()).ToList();
+                if (filedsPara.IsNotNull() && filedsPara.Length > 0) lstArgs = filedsPara.Select(x => x.ToLower()).ToList();
                                 
                 List<string> lstFieldSelect = new List<string>();
                 entityObject.GetType().GetProperties().Where(x => x.IsGenerateCreateSQL() && (lstArgs.IsNull() || lstArgs.Count == 0 || lstArgs.Contains(x.Name.ToLower()).IsTrue())).ForEachIfNotNull(x =>
@@ -63,7 +63,7 @@ namespace PELBETOR.SQLPg
                 else lstFieldSelect.Add(x.Name.ToLower());
                 });
                 List<string> lstFieldInWhere = new List<string>();
-                foreach (var item in argsFieldsInWhere)
+                foreach (var item in whereFields)
                 {
                     PropertyInfo pro = entityObject.GetProperty(item);
                     if (pro.IsNotNull() && pro.IsGenerateCreateSQL())
@@ -82,7 +82,7 @@ namespace PELBETOR.SQLPg
             }
             catch (Exception ex)
             {
-                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, vCompare, vDatetime, vCoalesce, argsFieldsSelect, argsFieldsInWhere);
+                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, vCompare, vDatetime, vCoalesce, filedsPara, whereFields);
             }
         }
         public static string CreateSQLSelectAllFieldsByFields(this object entityObject, v_Compare vCompare, v_Datetime vDatetime, v_Coalesce vCoalesce,string[] argsFieldsInWhere)
@@ -97,16 +97,16 @@ namespace PELBETOR.SQLPg
                 throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, vCompare, vDatetime, vCoalesce, argsFieldsInWhere);
             }
         }
-        public static string CreateSQLSelectAllFieldsByFields(this object entityObject, string[] argsFieldsInWhere)
+        public static string CreateSQLSelectAllFieldsByFields(this object entityObject, string[] paraName_inWhere)
         {
             try
             {
-                if (entityObject.IsNull() || argsFieldsInWhere.IsNull() || argsFieldsInWhere.Length == 0) return "";
-                return entityObject.CreateSQLSelectAllFieldsByFields(v_Compare.AND, v_Datetime.Now_Date, v_Coalesce.NotAllowCoalesceString, argsFieldsInWhere);
+                if (entityObject.IsNull() || paraName_inWhere.IsNull() || paraName_inWhere.Length == 0) return "";
+                return entityObject.CreateSQLSelectAllFieldsByFields(v_Compare.AND, v_Datetime.Now_Date, v_Coalesce.NotAllowCoalesceString, paraName_inWhere);
             }
             catch (Exception ex)
             {
-                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, argsFieldsInWhere);
+                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, paraName_inWhere);
             }
         }
         public static string AddOidInSingleSelect(this string sqlSelect, string nameAs = "")

@@ -64,18 +64,18 @@ namespace PELBETOR.SQLPg
             }
         }
 
-        public static string CreateSQLUpdateOfFieldsByOid(this object entityObject, params string[] argsFieldsUpdate)
+        public static string CreateSQLUpdateOfFieldsByOid(this object entityObject, params string[] filedsPara)
         {
             try
             {
 
 
-                return CreateSQLUpdateOfFieldsByOid(entityObject, v_Datetime.isDate, argsFieldsUpdate);
+                return CreateSQLUpdateOfFieldsByOid(entityObject, v_Datetime.isDate, filedsPara);
             }
             catch (Exception ex)
             {
 
-                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, argsFieldsUpdate);
+                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, filedsPara);
             }
         }
 
@@ -88,16 +88,16 @@ namespace PELBETOR.SQLPg
                                                               v_Compare vCompare, 
                                                               v_Datetime vDatetime,
                                                               v_Coalesce vCoalesce,
-                                                              string[] argsFieldsUpdate, string[] argsFieldsInWhere)
+                                                              string[] paraName_inBody, string[] paraName_inWhere)
         {
             try
             {
 
-                if (entityObject.IsNull() || argsFieldsUpdate.IsNull() || argsFieldsUpdate.Length == 0 || argsFieldsInWhere.IsNull() || argsFieldsInWhere.Length == 0) return "";
+                if (entityObject.IsNull() || paraName_inBody.IsNull() || paraName_inBody.Length == 0 || paraName_inWhere.IsNull() || paraName_inWhere.Length == 0) return "";
 
                 var lstFieldUpdate = new System.Collections.Generic.List<string>();
 
-                foreach (var fieldName in argsFieldsUpdate)
+                foreach (var fieldName in paraName_inBody)
                 {
                     var pro = entityObject.GetProperty(fieldName);
                     if (pro.IsNotNull() && pro.IsGenerateCreateSQL())
@@ -107,7 +107,7 @@ namespace PELBETOR.SQLPg
                     }
                 }
                 System.Collections.Generic.List<string> lstFieldInWhere = new System.Collections.Generic.List<string>();
-                foreach (var fieldName in argsFieldsInWhere)
+                foreach (var fieldName in paraName_inWhere)
                 {
                     var pro = entityObject.GetProperty(fieldName);
                     if (pro.IsNotNull() && pro.IsGenerateCreateSQL())
@@ -130,22 +130,27 @@ namespace PELBETOR.SQLPg
             catch (Exception ex)
             {
 
-                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, vCompare, vDatetime, vCoalesce, argsFieldsUpdate, argsFieldsInWhere);
+                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, vCompare, vDatetime, vCoalesce, paraName_inBody, paraName_inWhere);
             }
         }
-        public static string CreateSQLUpdateOfFieldsByFields(this object entityObject, string[] argsFieldsUpdate, string[] argsFieldsInWhere)
+        public static string CreateSQLUpdateOfFieldsByFields(this object entityObject, string[] filedsPara, string[] whereFields)
         {
             try
             {
 
 
-                return CreateSQLUpdateOfFieldsByFields(entityObject, v_Compare.isEQ, v_Datetime.isDate,v_Coalesce.isOff, argsFieldsUpdate, argsFieldsInWhere);
+                return CreateSQLUpdateOfFieldsByFields(entityObject, v_Compare.isEQ, v_Datetime.isDate,v_Coalesce.isOff, filedsPara, whereFields);
             }
             catch (Exception ex)
             {
 
-                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, argsFieldsUpdate);
+                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), entityObject, filedsPara);
             }
+        }
+
+                public static string CreateSQLUpdateOfFieldsByFields(this object entityObject, string[] selectFields, string[] conditonFields, v_Datetime vDatetime = v_Datetime.isDate)
+        {
+            return CreateSQLUpdateOfFieldsByFields(entityObject, v_Compare.isEQ, vDatetime, v_Coalesce.isOff, selectFields, conditonFields);
         }
 
         public static string CreateSQLUpdateAllFieldsReverseByFields(this object entityObject,
