@@ -135,6 +135,18 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void Named_field_lists_the_callers_pass_reach_set_and_where()
+        {
+            var e = Old();
+            string expected = " UPDATE current.dmtest SET  sotien=12.5  WHERE  mabn  =  'O''Neil' ;";
+            Assert.Equal(expected, e.CreateSQLUpdateOfFieldsByFields(filedsPara: new[] { "sotien" }, whereFields: new[] { "mabn" }));
+            Assert.Equal(expected, e.CreateSQLUpdateOfFieldsByFields(selectFields: new[] { "sotien" }, conditonFields: new[] { "mabn" }));
+            Assert.Equal(expected, e.CreateSQLUpdateOfFieldsByFields(v_Compare.EqualTo, v_Datetime.isDate, v_Coalesce.Nochange, paraName_inWhere: new[] { "mabn" }, paraName_inBody: new[] { "sotien" }));
+            Assert.Equal(" SELECT sotien FROM current.dmtest WHERE  mabn  =  'O''Neil' ;", e.CreateSQLSelectOfFieldsByFields(filedsPara: new[] { "sotien" }, whereFields: new[] { "mabn" }));
+            Assert.Equal(" DELETE FROM current.dmtest WHERE  mabn  =  'O''Neil' ;", e.CreateSQLDeleteByFields(paraName_inWhere: new[] { "mabn" }));
+        }
+
+        [Fact]
         public void Empty_input_gives_empty_sql()
         {
             Assert.Equal("", ((object)null).CreateSQLInsertAllFields());

@@ -9,7 +9,7 @@ namespace PELBETOR.SQLPg
 {
     public static class GenerateUpdate
     {
-        public static string CreateSQLUpdateAllFieldsByOid(this object entityObject, v_Datetime vDatetime)
+        public static string CreateSQLUpdateAllFieldsByOid(this object entityObject, v_Datetime vDatetime = v_Datetime.Now_Datetime)
         {
             try
             {
