@@ -65,7 +65,7 @@ namespace PELBETOR.XControl
         /// Runs the action on the control's UI thread. Invoke blocks the calling thread until the
         /// action finishes. On the UI thread the action runs directly.
         /// </summary>
-        public static void SetInvokeAction(this BaseEdit baseEditControl, Action actionDoWork)
+        public static void SetInvokeAction(this Control baseEditControl, Action actionDoWork)
         {
             if (baseEditControl.InvokeRequired)
             {

@@ -65,7 +65,7 @@ namespace PELBETOR.XControl.Ribbon
             InMain i = new InMain(Roo.Exe.Utils.GetV_KindExeByNamespaceMainExe());
             ModifiedTimeContent=i.RestGdrive.GetModifiedTimeFilesAsResponseContent(IdFile);
             if (ModifiedTimeContent.IsEmpty()) return false;
-            return PELBETOR.ClsCall.IsSaveModifiedBuffer(user, this);
+            return PELBETOR.XControl.ClsCall.IsSaveModifiedBuffer(user, this);
         }
     }
 }

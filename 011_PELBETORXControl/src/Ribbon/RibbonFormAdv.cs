@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using PELBETOR.Common;
 using Roo.Exe.InGdrive;
 using DevExpress.XtraBars.Ribbon;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.ButtonPanel;
 using PELBETOR.Common.Gas;
 using PELBETOR.Resources;
@@ -392,7 +393,7 @@ namespace PELBETOR.XControl.Ribbon
 
         private void ShowBreakFormMessageWithoutInvoke(KindBar kindBar, String message)
         {
-            var messageControl = new FlayoutMessageControl(message);
+            var messageControl = new FlayoutMessageControl(message, 0);
 
             var ribbonBarItemLink = GetBarItemLink(kindBar);
 

@@ -5,6 +5,7 @@ namespace PELBETOR.XControl.Ribbon
     using PELBETOR.CtrlDev;
     using DevExpress.XtraBars.Docking2010;
     using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Popup;
     using DevExpress.XtraEditors.ButtonsPanelControl;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid;

@@ -431,26 +431,12 @@ namespace DevExpress.XtraEditors.ButtonPanel
         IButtonProperties Properties { get; }
     }
 
-    /// <summary>A header or panel button; Properties is itself.</summary>
-    public class BaseButton : IBaseButton, IButtonProperties
-    {
-        bool visible = true;
-        internal event Action Changed;
-        public string Caption { get; set; }
-        public object Tag { get; set; }
-        public bool Visible { get => visible; set { visible = value; Changed?.Invoke(); } }
-        public bool Enabled { get; set; } = true;
-        public bool Checked { get; set; }
-        public string ToolTip { get; set; }
-        public IButtonProperties Properties => this;
-    }
-
     public class BaseButtonCollection : List<IBaseButton>
     {
         internal event Action Changed;
         public new void AddRange(IEnumerable<IBaseButton> buttons)
         {
-            foreach (var b in buttons) { base.Add(b); if (b is BaseButton bb) bb.Changed += () => Changed?.Invoke(); }
+            foreach (var b in buttons) { base.Add(b); if (b is DevExpress.XtraBars.Docking2010.BaseButton bb) bb.Changed += () => Changed?.Invoke(); }
             Changed?.Invoke();
         }
         public new void Add(IBaseButton b) => AddRange(new[] { b });
@@ -462,7 +448,7 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
 {
     public class ButtonImageOptions { public Image Image { get; set; } public ImageLocation Location { get; set; } }
 
-    public class GroupBoxButton : BaseButton
+    public class GroupBoxButton : DevExpress.XtraBars.Docking2010.BaseButton
     {
         public GroupBoxButton() { }
         public GroupBoxButton(string caption, bool useCaption, ButtonImageOptions imageOptions) { Caption = useCaption ? caption : ""; if (imageOptions != null) ImageOptions = imageOptions; }
@@ -505,7 +491,24 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
 namespace DevExpress.XtraBars.Docking2010
 {
+    using DevExpress.XtraEditors.ButtonPanel;
+
     public enum ButtonStyle { PushButton, CheckButton }
+
+    /// <summary>A header or panel button; Properties is itself.</summary>
+    public class BaseButton : IBaseButton, IButtonProperties
+    {
+        bool visible = true;
+        internal event Action Changed;
+        public string Caption { get; set; }
+        public object Tag { get; set; }
+        public bool Visible { get => visible; set { visible = value; Changed?.Invoke(); } }
+        public bool Enabled { get; set; } = true;
+        public bool Checked { get; set; }
+        public string ToolTip { get; set; }
+        public IButtonProperties Properties => this;
+    }
+
     public class BaseButtonEventArgs : EventArgs
     {
         public BaseButtonEventArgs(IBaseButton button) { Button = button; }

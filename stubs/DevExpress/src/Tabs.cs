@@ -21,7 +21,7 @@ namespace DevExpress.XtraTab
         public object Tooltip { get; set; }
     }
 
-    public class CustomHeaderButton : BaseButton
+    public class CustomHeaderButton : DevExpress.XtraBars.Docking2010.BaseButton
     {
         public CustomHeaderButton() { }
         public CustomHeaderButton(DevExpress.XtraEditors.Controls.ButtonPredefines kind) { Kind = kind; }

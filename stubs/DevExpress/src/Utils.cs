@@ -101,8 +101,8 @@ namespace DevExpress.Utils
 
     public class FlyoutPanelButtonClickEventArgs : EventArgs
     {
-        public FlyoutPanelButtonClickEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) { Button = button; }
-        public DevExpress.XtraEditors.ButtonPanel.IBaseButton Button { get; }
+        public FlyoutPanelButtonClickEventArgs(DevExpress.XtraBars.Docking2010.BaseButton button) { Button = button; }
+        public DevExpress.XtraBars.Docking2010.BaseButton Button { get; }
     }
     public delegate void FlyoutPanelButtonClickEventHandler(object sender, FlyoutPanelButtonClickEventArgs e);
     public class FlyoutPanelEventArgs : EventArgs { }
@@ -153,7 +153,7 @@ namespace DevExpress.Utils
                     {
                         var btn = new Button { Text = b.Properties.Caption, AutoSize = true, Visible = b.Properties.Visible };
                         var pb = b;
-                        btn.Click += (s, e) => ButtonClick?.Invoke(this, new FlyoutPanelButtonClickEventArgs(pb));
+                        btn.Click += (s, e) => ButtonClick?.Invoke(this, new FlyoutPanelButtonClickEventArgs(pb as DevExpress.XtraBars.Docking2010.BaseButton));
                         buttonPanel.Controls.Add(btn);
                     }
                     host.Controls.Add(buttonPanel);
