@@ -341,7 +341,7 @@ namespace PELBETOR.XControl
                     }
                     // The last entry leaves a trailing "OR ", which is removed before the
                     // parentheses are added.
-                    return "(" + _ResultSQL.trimEndForce("OR") + ")";
+                    return "(" + _ResultSQL.TrimEnd().trimEndForce("OR") + ")";
                 }
             }
         }

@@ -341,7 +341,7 @@ namespace DevExpress.XtraEditors
         protected ComboBox Combo => (ComboBox)Editor;
         public ComboBoxEdit() : base(new ComboBox { DropDownStyle = ComboBoxStyle.DropDown })
         {
-            Combo.SelectedIndexChanged += (s, e) => { if (!updatingEditor) { SetValueFromEditor(Combo.SelectedItem); SelectedIndexChanged?.Invoke(this, e); } };
+            Combo.SelectedIndexChanged += (s, e) => { if (!updatingEditor) { selectedIndex = Combo.SelectedIndex; SetValueFromEditor(Combo.SelectedItem); SelectedIndexChanged?.Invoke(this, e); } };
             Combo.TextUpdate += (s, e) => SetValueFromEditor(Combo.Text);
             Combo.DropDown += (s, e) => { RaiseBeforePopup(); RaisePopup(); };
             Combo.DropDownClosed += (s, e) => RaiseClosed();
@@ -362,10 +362,16 @@ namespace DevExpress.XtraEditors
             finally { updatingEditor = was; }
             UpdateEditor();
         }
+        int selectedIndex = -1;
+        /// <summary>The chosen item's index (kept, so that equal item texts keep their own index).</summary>
         public int SelectedIndex
         {
-            get => Properties.Items.IndexOf(EditValue);
-            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null;
+            get => selectedIndex >= 0 && selectedIndex < Properties.Items.Count && Equals(Properties.Items[selectedIndex], EditValue) ? selectedIndex : Properties.Items.IndexOf(EditValue);
+            set
+            {
+                selectedIndex = value >= 0 && value < Properties.Items.Count ? value : -1;
+                EditValue = selectedIndex >= 0 ? Properties.Items[selectedIndex] : null;
+            }
         }
         public object SelectedItem { get => SelectedIndex >= 0 ? EditValue : null; set => EditValue = value; }
         protected override void UpdateEditor()
@@ -374,7 +380,7 @@ namespace DevExpress.XtraEditors
             updatingEditor = true;
             try
             {
-                int i = Properties.Items.IndexOf(EditValue);
+                int i = SelectedIndex;
                 if (i >= 0 && i < Combo.Items.Count) Combo.SelectedIndex = i;
                 else { Combo.SelectedIndex = -1; Combo.Text = EditValue?.ToString() ?? ""; }
             }

@@ -321,7 +321,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
-        public RepositoryItemDateEdit() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
@@ -411,7 +410,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
         object dataSource;
-        public RepositoryItemCheckedComboBoxEdit() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public object DataSource { get => dataSource; set { dataSource = value; (OwnerEdit as CheckedComboBoxEdit)?.ResetSource(); } }
         public string DisplayMember { get; set; } = "";
         public string ValueMember { get; set; } = "";

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using PELBETOR.Entity.Common;
+using PELBETOR.XControl;
+using Xunit;
+
+namespace UI.Tests
+{
+    /// <summary>The shared controls of 011 on the DevExpress stand-in, each shown on a form (run under Xvfb).</summary>
+    public class XControlTests : IDisposable
+    {
+        readonly Form form = new Form { Width = 900, Height = 300, ShowInTaskbar = false };
+
+        T Show<T>(T control) where T : Control
+        {
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return control;
+        }
+
+        public void Dispose() => form.Dispose();
+
+        [Fact]
+        public void XButton_click_reports_the_action_of_the_button_name_to_the_switch_of_the_forms()
+        {
+            var xButton = Show(new XButton());
+            var clicked = new List<v_xBtnClicked>();
+            xButton.xAllButton_EvtClick += (sender, e) => clicked.Add(sender.xBtnClicked);
+
+            xButton.btnSua.PerformClick();
+            Assert.Equal(BtnSaveEnum.SaveAsEdit, xButton.XSaveEnum);
+            Assert.Equal(BtnSaveEnum.Update, xButton.XSaveEnum);
+            Assert.Equal(BtnCancelEnum.CancelByEdit, xButton.XCancelEnum);
+            xButton.XButtonState = BtnStateEnum.Edit;
+            Application.DoEvents();
+            Assert.True(xButton.btnLuu.Visible);
+            xButton.btnLuu.PerformClick();
+            xButton.XButtonState = BtnStateEnum.View;
+            Application.DoEvents();
+            Assert.False(xButton.btnLuu.Visible);
+            xButton.btnThoat.PerformClick();
+
+            Assert.Equal(new[] { v_xBtnClicked.btnSua, v_xBtnClicked.btnLuu, v_xBtnClicked.btnThoat }, clicked.ToArray());
+            // The names the forms of 008 and 017 switch on carry the clicked button's value.
+            Assert.Equal(v_xBtnClicked.Sua, clicked[0]);
+            Assert.Equal(v_xBtnClicked.SAVE, clicked[1]);
+            Assert.Equal(v_xBtnClicked.xThoat, clicked[2]);
+            Assert.Equal(v_xBtnClicked.Thoat, xButton.CurrentBtnClicked);
+        }
+
+        public static IEnumerable<object[]> PeriodPickers() => new[]
+        {
+            new object[] { typeof(XRptTimeHorAndVer2) }, new object[] { typeof(XRptTimeHorAndVer3) }, new object[] { typeof(XRptTimeHorizontal) },
+            new object[] { typeof(XRptTimeHorizontalByTblLay) }, new object[] { typeof(XRptTimeVertical) },
+        };
+
+        [Theory]
+        [MemberData(nameof(PeriodPickers))]
+        public void Period_picker_writes_the_chosen_quarter_into_the_login(Type pickerType)
+        {
+            dynamic picker = Show((Control)Activator.CreateInstance(pickerType));
+            picker.SetXRptTime("2024", "05", new DateTime(2024, 5, 15));
+            picker.XVLoaiBC = v_LoaiBC.QuiII;
+            var login = new ELogin("u", "2024", "05", new DateTime(2024, 5, 15));
+
+            picker.CreateTimeBCOfLogin(login);
+
+            Assert.Equal(new DateTime(2024, 4, 1, 0, 0, 1), login.timeBC.tungay);
+            Assert.Equal(new DateTime(2024, 6, 30, 23, 59, 59), login.timeBC.denngay);
+            Assert.Equal("2024", login.timeBC.nambc);
+            Assert.Equal("QuiII", login.timeBC.loaibc_string);
+        }
+
+        [Fact]
+        public void Period_picker_month_spans_the_whole_month_only_when_asked()
+        {
+            var picker = Show(new XRptTimeVertical());
+            picker.SetXRptTime("2024", "02", new DateTime(2024, 2, 10));
+            picker.XVLoaiBC = v_LoaiBC.Thang;
+            Assert.Equal(new DateTime(2024, 2, 10), picker.XTuNgay);
+            Assert.Equal(new DateTime(2024, 2, 10), picker.XDenNgay);
+
+            picker.XXCathangCheckEdit.Checked = true;
+            var login = new ELogin("u", "2024", "02", new DateTime(2024, 2, 10));
+            picker.CreateTimeBCOfLogin(login);
+
+            Assert.Equal(new DateTime(2024, 2, 1, 0, 0, 1), login.timeBC.tungay);
+            Assert.Equal(new DateTime(2024, 2, 29, 23, 59, 59), login.timeBC.denngay);
+        }
+
+        [Fact]
+        public void XChooseFile_returns_the_path_chosen_from_its_presets()
+        {
+            var chooser = Show(new XChooseFile());
+            var path = Path.Combine(Path.GetTempPath(), "pelbetor-choose.txt");
+            chooser.XLines = new[] { path };
+            int changed = 0;
+            chooser.xEditValueChanged += (s, e) => changed++;
+
+            var barManager = (DevExpress.XtraBars.BarManager)typeof(XChooseFile).GetField("barManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(chooser);
+            barManager.Items.First(i => i.Caption == path).PerformClick();
+
+            Assert.Equal(path, chooser.xPath);
+            Assert.Equal(1, changed);
+            barManager.Items.First(i => i.Caption == "").PerformClick();
+            Assert.Equal("", chooser.xPath);
+        }
+
+        static GridControl GridOf(DataTable table, Control host)
+        {
+            var grid = new GridControl { Dock = DockStyle.Top, Height = 150 };
+            var view = new GridView(grid);
+            grid.MainView = view;
+            host.Controls.Add(grid);
+            grid.DataSource = table;
+            return grid;
+        }
+
+        static DataTable Patients()
+        {
+            var table = new DataTable();
+            table.Columns.Add("mabn");
+            table.Columns.Add("hoten");
+            table.Rows.Add("A01", "Nguyễn Văn An");
+            table.Rows.Add("B02", "Trần Thị Bé");
+            table.Rows.Add("C03", "O'Brien Văn Cơ");
+            return table;
+        }
+
+        static string[] Shown(GridControl grid, string field)
+        {
+            var view = (GridView)grid.MainView;
+            return Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, field).ToString()).ToArray();
+        }
+
+        [Fact]
+        public void Grid_filter_keeps_the_rows_whose_value_is_checked()
+        {
+            var filter = Show(new XGridFilter());
+            var grid = GridOf(Patients(), form);
+            filter.xGridParent = grid;
+            filter.xFilterBy = v_FilterBy.CheckComboBox;
+            filter.xFieldNameToFilter = "mabn";
+            filter.xSetDataSourceWhenClick = true;
+
+            filter.xCtrlCheckBox.ShowPopup();
+            filter.xCtrlCheckBox.ClosePopup();
+            Assert.Equal(new object[] { "A01", "B02", "C03" }, filter.xCtrlCheckBox.Properties.GetItems().Select(i => i.Value).ToArray());
+            filter.xCtrlCheckBox.SetEditValue("A01, C03");
+
+            Assert.Equal("( [mabn] = 'A01' OR  [mabn] = 'C03' )", filter.xFilterActive);
+            Assert.Equal(new[] { "A01", "C03" }, Shown(grid, "mabn"));
+        }
+
+        [Fact]
+        public void Grid_filter_by_text_keeps_the_rows_that_contain_it_quotes_included()
+        {
+            var filter = Show(new XGridFilter());
+            var grid = GridOf(Patients(), form);
+            filter.xGridParent = grid;
+            filter.xFilterBy = v_FilterBy.TextEdit;
+            filter.xFilterType = v_FilterType.Contains;
+            filter.xFieldNameToFilter = "hoten";
+
+            filter.xCtrlTextBox.EditValue = "O'Brien";
+
+            Assert.Equal(new[] { "O'Brien Văn Cơ" }, Shown(grid, "hoten"));
+            filter.xCtrlTextBox.EditValue = "Văn";
+            Assert.Equal(new[] { "Nguyễn Văn An", "O'Brien Văn Cơ" }, Shown(grid, "hoten"));
+        }
+    }
+}
