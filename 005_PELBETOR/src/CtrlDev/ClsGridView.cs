@@ -120,8 +120,79 @@ namespace PELBETOR.CtrlDev
             return grid.DataSource is IEnumerable items ? items.OfType<T>().ToList() : new List<T>();
         }
 
+        /// <summary>Dòng đang chọn của lưới dưới dạng T.</summary>
+        public static T GetFocusedRow<T>(this GridControl grid) => ((ColumnView)grid.MainView).GetFocusedRow<T>();
+
+        /// <summary>Cột không gắn nguồn dữ liệu (giá trị lấy qua CustomUnboundColumnData), hiện ở vị trí visibleIndex.</summary>
+        public static GridColumn addUnboundColumn(GridView view, string fieldName, string caption, int visibleIndex)
+        {
+            var col = new GridColumn { FieldName = fieldName, Name = "col" + fieldName, Caption = caption, UnboundType = UnboundColumnType.String };
+            view.Columns.Add(col);
+            col.VisibleIndex = visibleIndex;
+            return col;
+        }
+
+        /// <summary>Giá trị trường của dòng nguồn mà sự kiện CustomUnboundColumnData đang hỏi.</summary>
+        public static object GetListSourceRowCellValue(ColumnView view, CustomColumnDataEventArgs e, string fieldName) => view.GetListSourceRowCellValue(e.ListSourceRowIndex, fieldName);
+
+        /// <summary>Định dạng hiển thị (vd. "dd/MM/yyyy") cho các cột fieldNames.</summary>
+        public static void setColumnFormat(GridControl grid, string format, params string[] fieldNames)
+        {
+            foreach (var field in fieldNames)
+            {
+                var col = grid.GetColumnByFileName(field);
+                if (col == null) continue;
+                col.DisplayFormat.FormatType = format.Contains("yy") ? DevExpress.Utils.FormatType.DateTime : DevExpress.Utils.FormatType.Numeric;
+                col.DisplayFormat.FormatString = format;
+            }
+        }
+
+        /// <summary>Kiểu thường dùng cho lưới xem: chỉ đọc, không nhóm, có dòng lọc.</summary>
+        public static void SetUsuallyStyle(GridControl grid)
+        {
+            var view = grid.MainGridView();
+            view.OptionsBehavior.Editable = false;
+            view.OptionsView.ShowGroupPanel = false;
+            view.OptionsView.ShowAutoFilterRow = true;
+        }
+
+        /// <summary>numColumns cột hiện đầu tiên cố định bên trái.</summary>
+        public static void FixLeftColumn(GridControl grid, int numColumns)
+        {
+            foreach (var col in grid.MainGridView().Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).Take(numColumns))
+                col.Fixed = FixedStyle.Left;
+        }
+
+        /// <summary>Dòng tổng (Sum) cho mọi cột số.</summary>
+        public static void AddTotalSumaryAuto(GridControl grid)
+        {
+            var view = grid.MainGridView();
+            foreach (var col in view.Columns.Where(c => c.Visible))
+            {
+                var type = Nullable.GetUnderlyingType(col.ColumnType) ?? col.ColumnType;
+                if (type == typeof(decimal) || type == typeof(double) || type == typeof(float) || type == typeof(int) || type == typeof(long) || type == typeof(short))
+                {
+                    col.Summary.Clear();
+                    col.Summary.Add(SummaryItemType.Sum, col.FieldName, "{0:n0}");
+                }
+            }
+            view.OptionsView.ShowFooter = true;
+        }
+
+        /// <summary>Khóa lưới (không đổi dòng đang chọn) khi isLock.</summary>
+        public static void SetLockGridview(GridControl grid, bool isLock) => grid.Enabled = !isLock;
+
         /// <summary>Dòng đang chọn của view dưới dạng T.</summary>
-        public static T GetFocusedRow<T>(this ColumnView view) => view.GetFocusedRow().CastToModel<T>();
+        public static T GetFocusedRow<T>(this ColumnView view)
+        {
+            var row = view.GetFocusedRow();
+            if (row is System.Data.DataRowView drv)
+            {
+                if (typeof(T) == typeof(System.Data.DataRow)) return (T)(object)drv.Row;
+                return drv.Row.createEntityFromRow<T>();
+            }
+            return row.CastToModel<T>();
+        }
 
         /// <summary>
         /// Đặt một lưới (GridView) phủ kín parent, hiện dataSource với numFixLeft cột đầu cố định bên trái;

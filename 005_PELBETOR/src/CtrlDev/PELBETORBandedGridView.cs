@@ -4,6 +4,7 @@ using PELBETOR.Common.Gas;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace PELBETOR.CtrlDev
@@ -57,6 +58,18 @@ namespace PELBETOR.CtrlDev
             GridControl.MainView = BandedView;
             GridControl.DataSource = dataSource;
             BandedView.BestFitColumns();
+        }
+
+        /// <summary>showTo với numLeft cột đầu cố định bên trái.</summary>
+        public void showToFixLeft(Control parentControl, int numLeft) => showToFixLeftRight(parentControl, numLeft, 0);
+
+        /// <summary>showTo với numLeft cột đầu cố định bên trái và numRight cột cuối cố định bên phải.</summary>
+        public void showToFixLeftRight(Control parentControl, int numLeft, int numRight)
+        {
+            showTo(parentControl);
+            var columns = BandedView.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            foreach (var col in columns.Take(numLeft)) col.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
+            foreach (var col in columns.Skip(Math.Max(numLeft, columns.Count - numRight))) col.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Right;
         }
     }
 }
