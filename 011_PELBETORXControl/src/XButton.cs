@@ -45,6 +45,9 @@ namespace PELBETOR.XControl
             InitializeComponent();
             autoSize();
             SetAllButtonFocusBold();
+            // Buttons count as visible only once the host form shows, so the widths are spread
+            // again then; a resize before that finds no visible button.
+            this.VisibleChanged += new System.EventHandler(this.ControlButton_Resize);
         }
 
         #region " Button State "
