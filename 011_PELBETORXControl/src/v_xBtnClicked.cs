@@ -49,6 +49,7 @@ namespace PELBETOR.XControl
         CtrThem = btnThem,
         BTN_THEM = btnThem,
         xBtnThem = btnThem,
+        xThemNhanh = btnThem,
         Xem = btnThem,
         Luu = btnLuu,
         luu = btnLuu,
