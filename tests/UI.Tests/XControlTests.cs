@@ -98,6 +98,26 @@ namespace UI.Tests
         }
 
         [Fact]
+        public void Period_picker_month_on_the_hospital_books_takes_the_bounds_of_its_thangkt_row()
+        {
+            var thangkt = new DataTable();
+            foreach (var c in new[] { "thangkt", "namkt", "ngaybd", "ngaykt", "ngaygiobd", "ngaygiokt" }) thangkt.Columns.Add(c, c.StartsWith("ngay") ? typeof(DateTime) : typeof(string));
+            thangkt.Rows.Add("04", "2024", new DateTime(2024, 3, 26), new DateTime(2024, 4, 25), DBNull.Value, DBNull.Value);
+            thangkt.Rows.Add("05", "2024", new DateTime(2024, 4, 26), new DateTime(2024, 5, 25), new DateTime(2024, 4, 26, 7, 0, 0), DBNull.Value);
+            var picker = Show(new XRptTimeHorAndVer2());
+            picker.XVOnMonth = v_OnMonth.DateOnHospital;
+            picker.SetXRptTime("2024", "05", new DateTime(2024, 5, 10), thangkt);
+            picker.XVLoaiBC = v_LoaiBC.Thang;
+
+            picker.XXCathangCheckEdit.Checked = true;
+            var login = new ELogin("u", "2024", "05", new DateTime(2024, 5, 10));
+            picker.CreateTimeBCOfLogin(login);
+
+            Assert.Equal(new DateTime(2024, 4, 26, 7, 0, 0), login.timeBC.tungay);
+            Assert.Equal(new DateTime(2024, 5, 25, 23, 59, 59), login.timeBC.denngay);
+        }
+
+        [Fact]
         public void XChooseFile_returns_the_path_chosen_from_its_presets()
         {
             var chooser = Show(new XChooseFile());
