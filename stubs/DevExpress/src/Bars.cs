@@ -308,8 +308,10 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Context menu (ContextMenuStrip) of item links.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         ContextMenuStrip menu;
         public PopupMenu() { }
         public PopupMenu(BarManager manager) { Manager = manager; }

@@ -243,8 +243,10 @@ namespace DevExpress.XtraEditors
     public enum SplitFixedPanel { None, Panel1, Panel2 }
 
     /// <summary>A horizontal rule.</summary>
-    public class SeparatorControl : Control
+    public class SeparatorControl : Control, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public SeparatorControl() { Height = 10; }
         public Color LineColor { get; set; } = SystemColors.ControlDark;
         public int LineThickness { get; set; } = 1;

@@ -398,6 +398,11 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         string activeFilter = "";
         bool syncing;
+        /// <summary>Rows ticked in the check-box column (MultiSelectMode = CheckBoxRowSelect).</summary>
+        readonly HashSet<object> checkedRows = new HashSet<object>();
+        const string CheckColumnName = "DX$CheckboxSelectorColumn";
+        bool CheckBoxSelect => OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect;
+        static object Key(object row) => row is DataRowView drv ? drv.Row : row;
         public ColumnView()
         {
             Columns = new GridColumnCollection(this);
@@ -426,10 +431,12 @@ namespace DevExpress.XtraGrid.Views.Base
         BindingSource Source => GridControl?.Source;
         internal virtual GridColumn CreateColumn() => new GridColumn();
 
+        DataGridView hooked;
         protected override void OnGridControlChanged()
         {
             var g = Grid;
-            if (g == null) return;
+            if (g == null || g == hooked) return;
+            hooked = g;
             int prev = -1;
             g.CurrentCellChanged += (s, e) =>
             {
@@ -440,6 +447,14 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             g.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
             g.CellClick += (s, e) => { if (e.RowIndex >= 0) RaiseClick(e); };
+            g.CellContentClick += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || g.Columns[e.ColumnIndex].Name != CheckColumnName) return;
+                var key = Key(g.Rows[e.RowIndex].DataBoundItem);
+                if (!checkedRows.Remove(key)) checkedRows.Add(key);
+                g.InvalidateCell(e.ColumnIndex, e.RowIndex);
+                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
+            };
             g.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) RaiseDoubleClick(e); };
             g.KeyDown += (s, e) => RaiseKeyDown(e);
             g.CellValueChanged += (s, e) =>
@@ -450,6 +465,7 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             g.CellFormatting += (s, e) =>
             {
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && g.Columns[e.ColumnIndex].Name == CheckColumnName) { e.Value = checkedRows.Contains(Key(g.Rows[e.RowIndex].DataBoundItem)); return; }
                 if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(g.Columns[e.ColumnIndex].Tag is GridColumn col)) return;
                 if (col.UnboundType != UnboundColumnType.Bound && CustomUnboundColumnData != null)
                 {
@@ -523,7 +539,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (c.AppearanceHeader.Font != null) dc.HeaderCell.Style.Font = c.AppearanceHeader.Font;
                     g.Columns.Add(dc);
                 }
-                g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                if (CheckBoxSelect) g.Columns.Insert(0, new DataGridViewCheckBoxColumn { Name = CheckColumnName, HeaderText = "", Width = 24, ReadOnly = true });
+                g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth && !g.Columns.Cast<DataGridViewColumn>().Any(c => c.Frozen) ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 g.MultiSelect = OptionsSelection.MultiSelect;
                 g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
                 g.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
@@ -531,7 +548,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 if (Appearance.HeaderPanel.Font != null) g.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
                 if (Appearance.Row.Font != null) g.DefaultCellStyle.Font = Appearance.Row.Font;
-                if (!Appearance.SelectedRow.BackColor.IsEmpty) g.DefaultCellStyle.SelectionBackColor = Appearance.SelectedRow.BackColor;
+                if (!Appearance.SelectedRow.BackColor.IsEmpty)
+                {
+                    g.DefaultCellStyle.SelectionBackColor = Appearance.SelectedRow.BackColor;
+                    g.DefaultCellStyle.SelectionForeColor = Appearance.SelectedRow.ForeColor.IsEmpty ? SystemColors.ControlText : Appearance.SelectedRow.ForeColor;
+                }
             }
             finally { syncing = false; }
         }
@@ -654,15 +675,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public int[] GetSelectedRows()
         {
             if (Grid == null) return new int[0];
+            if (CheckBoxSelect) return Enumerable.Range(0, Grid.Rows.Count).Where(i => checkedRows.Contains(Key(Grid.Rows[i].DataBoundItem))).ToArray();
             var rows = Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
             if (rows.Length == 0 && Valid(FocusedRowHandle) && !OptionsSelection.MultiSelect) rows = new[] { FocusedRowHandle };
             return rows;
         }
-        public void SelectRow(int rowHandle) { if (Valid(rowHandle)) Grid.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { if (Valid(rowHandle)) Grid.Rows[rowHandle].Selected = false; }
-        public void SelectAll() => Grid?.SelectAll();
-        public void ClearSelection() => Grid?.ClearSelection();
-        public bool IsRowSelected(int rowHandle) => Valid(rowHandle) && Grid.Rows[rowHandle].Selected;
+        public void SelectRow(int rowHandle) { if (!Valid(rowHandle)) return; if (CheckBoxSelect) { checkedRows.Add(Key(GetRow(rowHandle))); Grid.InvalidateRow(rowHandle); } else Grid.Rows[rowHandle].Selected = true; }
+        public void UnselectRow(int rowHandle) { if (!Valid(rowHandle)) return; if (CheckBoxSelect) { checkedRows.Remove(Key(GetRow(rowHandle))); Grid.InvalidateRow(rowHandle); } else Grid.Rows[rowHandle].Selected = false; }
+        public void SelectAll() { if (CheckBoxSelect) { for (int i = 0; i < RowCount; i++) SelectRow(i); } else Grid?.SelectAll(); }
+        public void ClearSelection() { checkedRows.Clear(); Grid?.ClearSelection(); Grid?.Invalidate(); }
+        public bool IsRowSelected(int rowHandle) => Valid(rowHandle) && (CheckBoxSelect ? checkedRows.Contains(Key(GetRow(rowHandle))) : Grid.Rows[rowHandle].Selected);
         public void DeleteRow(int rowHandle)
         {
             var row = GetRow(rowHandle);

@@ -94,8 +94,10 @@ namespace DevExpress.XtraTab.ViewInfo
 namespace DevExpress.XtraTabbedMdi
 {
     /// <summary>Shows a form's MDI children as tabs; the stand-in leaves them as plain MDI windows.</summary>
-    public class XtraTabbedMdiManager : Component
+    public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public XtraTabbedMdiManager() { }
         public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
         public Form MdiParent { get; set; }
