@@ -178,7 +178,7 @@ namespace DevExpress.XtraBars
             var content = edit?.PopupControl;
             if (content == null || ToolItem?.Owner == null) return;
             if (!(ToolItem is ToolStripMenuItem mi)) return;
-            if (mi.DropDownItems.Count == 0) mi.DropDownItems.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size });
+            if (mi.DropDownItems.Count == 0) mi.DropDownItems.Add(DevExpress.Utils.HostItem.Of(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size }));
             mi.ShowDropDown();
         }
         public void CloseEditor() => (ToolItem as ToolStripMenuItem)?.HideDropDown();

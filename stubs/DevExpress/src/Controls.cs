@@ -277,7 +277,7 @@ namespace DevExpress.XtraEditors
             content.OwnerEdit = this;
             dropDown = dropDown ?? new ToolStripDropDown { Padding = Padding.Empty };
             dropDown.Items.Clear();
-            dropDown.Items.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty });
+            dropDown.Items.Add(HostItem.Of(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty }));
             RaisePopup();
             dropDown.Show(this, new Point(0, Height));
         }

@@ -497,7 +497,7 @@ namespace DevExpress.XtraEditors
             arrow.SendToBack();
             arrow.Click += (s, e) => ShowPopup();
             MaskBox.Click += (s, e) => ShowPopup();
-            dropDown.Items.Add(new ToolStripControlHost(list) { Margin = Padding.Empty, AutoSize = false });
+            dropDown.Items.Add(HostItem.Of(new ToolStripControlHost(list) { Margin = Padding.Empty, AutoSize = false }));
             dropDown.Closed += (s, e) => RaiseClosed();
             list.ItemCheck += (s, e) =>
             {

@@ -87,7 +87,7 @@ namespace DevExpress.XtraGrid
             get => navigator != null;
             set
             {
-                if (value && navigator == null) { navigator = new BindingNavigator(true) { Dock = DockStyle.Bottom, BindingSource = Source }; Controls.Add(navigator); }
+                if (value && navigator == null) { navigator = new BindingNavigator(true) { Dock = DockStyle.Bottom, BindingSource = Source }; foreach (ToolStripItem item in navigator.Items) HostItem.Of(item); Controls.Add(navigator); }
                 else if (!value && navigator != null) { Controls.Remove(navigator); navigator = null; }
             }
         }

@@ -90,6 +90,19 @@ namespace DevExpress.Utils
 
     public class ToolTipController : Component { }
 
+    /// <summary>
+    /// Mono's ToolStripControlHost disposes its control from the finalizer, laying out a strip that may be
+    /// gone; the stand-in's hosted items are disposed with their owner instead.
+    /// </summary>
+    static class HostItem
+    {
+        internal static T Of<T>(T item) where T : ToolStripItem
+        {
+            if (item is ToolStripControlHost) GC.SuppressFinalize(item);
+            return item;
+        }
+    }
+
     /// <summary>A button shown on a flyout panel or a peek form.</summary>
     public class PeekFormButton : DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton
     {
