@@ -70,10 +70,4 @@ namespace PELBETOR.Common
             Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
         }
     }
-
-    public static class CommonVar
-    {
-        /// <summary>Tệp JSON thông tin CSDL (HisObj.CheckInfoDbPg), cạnh chương trình.</summary>
-        public static string PathInfoDbPg => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "InfoDbPg.json");
-    }
 }
