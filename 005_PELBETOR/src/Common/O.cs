@@ -72,13 +72,13 @@ namespace PELBETOR.Common
     /// <summary>Tên thuộc tính lấy từ biểu thức trên một đối tượng kiểu T.</summary>
     public static class O2
     {
-        public static string OfName<T>(this T obj, Expression<Func<T, object>> expression) => O.MemberName(expression);
+        public static string OfName<T>(T obj, Expression<Func<T, object>> expression) => O.MemberName(expression);
         public static string nameOf<T>(T obj, Expression<Func<T, object>> expression) => O.MemberName(expression);
 
         /// <summary>
         /// Tên các thuộc tính trong x =&gt; new { x.a, b = x.b } (hoặc x =&gt; x.a), theo thứ tự viết.
         /// </summary>
-        public static string[] OfParaName<T>(this T obj, Expression<Func<T, object>> expression)
+        public static string[] OfParaName<T>(T obj, Expression<Func<T, object>> expression)
         {
             Expression body = expression.Body;
             if (body is UnaryExpression u) body = u.Operand;
