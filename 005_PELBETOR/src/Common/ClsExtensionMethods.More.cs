@@ -330,13 +330,15 @@ namespace PELBETOR.Common
         #endregion
 
         #region xml
-        public static string toSerializeXml(this object obj)
+        public static string toSerializeXml(this object obj) => obj.toSerializeXml(null);
+
+        private static string toSerializeXml(this object obj, XmlAttributeOverrides overrides)
         {
             if (obj == null) return "";
             var ns = new XmlSerializerNamespaces(); ns.Add("", "");
             using (var sw = new Utf8StringWriter())
             {
-                new XmlSerializer(obj.GetType()).Serialize(sw, obj, ns);
+                (overrides == null ? new XmlSerializer(obj.GetType()) : new XmlSerializer(obj.GetType(), overrides)).Serialize(sw, obj, ns);
                 return sw.ToString();
             }
         }
@@ -364,10 +366,16 @@ namespace PELBETOR.Common
             return SerializeXmlBHXH(obj, genEmpty, omitXmlDeclaration, fields, true);
         }
 
-        private static string SerializeXmlBHXH(object obj, bool genEmpty, bool omitXmlDeclaration, List<string> fields, bool cdata)
+        /// <summary>Như toSerializeXmlBHXH, với tên thẻ đổi bởi XmlAttributeOverrides.</summary>
+        public static string toSerializeXmlBHXHByXmlAttributeOverrides(this object obj, bool genEmpty, bool omitXmlDeclaration, XmlAttributeOverrides overrides)
+        {
+            return SerializeXmlBHXH(obj, genEmpty, omitXmlDeclaration, null, false, overrides);
+        }
+
+        private static string SerializeXmlBHXH(object obj, bool genEmpty, bool omitXmlDeclaration, List<string> fields, bool cdata, XmlAttributeOverrides overrides = null)
         {
             if (obj == null) return "";
-            var doc = System.Xml.Linq.XDocument.Parse(obj.toSerializeXml());
+            var doc = System.Xml.Linq.XDocument.Parse(obj.toSerializeXml(overrides));
             var root = doc.Root;
             if (fields != null && fields.Count > 0)
             {

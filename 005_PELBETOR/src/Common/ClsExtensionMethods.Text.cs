@@ -45,6 +45,12 @@ namespace PELBETOR.Common
             int i = s.IndexOf(start ?? "", StringComparison.Ordinal), j = s.LastIndexOf(end ?? "", StringComparison.Ordinal);
             return i < 0 || j < i ? "" : s.Substring(i, j - i + (end ?? "").Length);
         }
+        /// <summary>MD5 (UTF-8) dạng hex chữ thường.</summary>
+        public static string toCreateMD5(this string s)
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+                return BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(s ?? ""))).Replace("-", "").ToLowerInvariant();
+        }
         public static string RemoveSpecialCharactersOnlyAz09(this string s) => Regex.Replace(s ?? "", "[^A-Za-z0-9]", "");
         public static string replaceXMLSpecial(this string s) => System.Security.SecurityElement.Escape(s ?? "");
         /// <summary>Giá trị chuỗi, null thành "".</summary>
@@ -130,6 +136,9 @@ namespace PELBETOR.Common
         #endregion
 
         #region object / type
+        public static bool IsNotDefault<T>(this T value) => !EqualityComparer<T>.Default.Equals(value, default(T));
+        /// <summary>Giá trị số của enum bằng n.</summary>
+        public static bool eqInt(this Enum value, int n) => Convert.ToInt64(value) == n;
         public static T As<T>(this object obj) => obj is T t ? t : default(T);
         public static bool IsTypeOf<T>(this object obj) => obj is T;
         public static bool IsList(this object obj) => obj is IList;
@@ -182,6 +191,10 @@ namespace PELBETOR.Common
             var settings = new JsonSerializerSettings { Error = (s, e) => e.ErrorContext.Handled = true };
             return JsonConvert.DeserializeObject<List<T>>(JsonConvert.SerializeObject(table), settings) ?? new List<T>();
         }
+        public static IList ToListOfType(this DataTable table, Type type) => table.ToList(type);
+        /// <summary>Như ToJsonNewtonDeSerialize, giá trị không đổi được kiểu thì bỏ qua.</summary>
+        public static T ToJsonNewtonDeSerializeIgnoreError<T>(this string json) =>
+            json.IsEmpty() ? default(T) : JsonConvert.DeserializeObject<T>(json, new JsonSerializerSettings { Error = (s, e) => e.ErrorContext.Handled = true });
         public static T ToEntityByNewtonJson<T>(this DataRow row)
         {
             if (row == null) return default(T);
@@ -201,6 +214,9 @@ namespace PELBETOR.Common
         #endregion
 
         #region file
+        public static bool IsTrueExistFile(this string path) => path.IsNotEmpty() && File.Exists(path);
+        public static bool IsTrueExistDir(this string path) => path.IsNotEmpty() && Directory.Exists(path);
+
         public static string forceCombineAndCreateFolder(this string root, string folder)
         {
             string path = Path.Combine(root ?? "", folder ?? "");

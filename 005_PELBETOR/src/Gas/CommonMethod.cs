@@ -62,6 +62,12 @@ namespace PELBETOR.Common.Gas
             return values != null && values.All(x => s.forceContains(x));
         }
 
+        /// <summary>Chuỗi chứa ít nhất một giá trị (không phân biệt hoa thường).</summary>
+        public static bool ContainsIgnoreCaseByOr(this string s, params string[] values)
+        {
+            return values != null && values.Any(x => s.forceContains(x));
+        }
+
         public static bool ContainsIgnoreCase(string s, string value) => s.forceContains(value);
         public static string ReplaceIgnoreCase(this string s, string oldValue, string newValue) => s.replaceForce(oldValue, newValue);
         public static string CombinePath(this string path1, string path2) => Path.Combine(path1 ?? "", path2 ?? "");
