@@ -7,10 +7,6 @@ using PELBETOR.Entity.current;
 using PELBETOR.Common.Gas;
 using PELBETOR.Common;
 using System.Data;
-using DTO;
-using PELBETOR.Common.Json;
-using Roo.DAO;
-using PELBETOR.Common.FastReportExtensions;
 
 namespace PELBETOR.Entity.WiseEyeOn39.Chamcong
 {
@@ -316,7 +312,7 @@ namespace PELBETOR.Entity.WiseEyeOn39.Chamcong
             }
             catch
             {
-                return v_LoaiChamcong.ChamcongSang;
+                return WiseEyeOn39.v_LoaiChamcong.ChamcongSang;
             }
         }
 
