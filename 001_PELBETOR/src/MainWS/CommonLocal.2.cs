@@ -184,7 +184,7 @@ namespace PELBETOR.MainWS
                 {
                     #region oldNpgsql
                     eLog.WriteFormat("CommonLocal.PathBinPELBETOROld", CommonLocal.PathBinPELBETOROld);
-                    lstFind = Directory.GetFiles(CommonLocal.PathBinPELBETOROld, nameNpgsql, SearchOption.AllDirectories).ToList();
+                    lstFind = Directory.Exists(CommonLocal.PathBinPELBETOROld) ? Directory.GetFiles(CommonLocal.PathBinPELBETOROld, nameNpgsql, SearchOption.AllDirectories).ToList() : new List<string>();
                     eLog.WriteFormat("lstFind.Any()", lstFind.Any());
                     if (lstFind.Any())
                     {

@@ -29,7 +29,7 @@ namespace PELBETOR.MainWS
         {
             get
             {
-                return Process.GetCurrentProcess().MainModule.FileName.Replace(".vshost", "");
+                return Assembly.GetExecutingAssembly().Location.Replace(".vshost", "");
             }
         }
 

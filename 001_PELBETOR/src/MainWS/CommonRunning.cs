@@ -45,9 +45,9 @@ namespace PELBETOR.MainWS
                         try
                         {
                             ShowWindowAsync(intPtr, 1);
+                            SetForegroundWindow(intPtr);
                         }
                         catch { }
-                        SetForegroundWindow(intPtr);
                         break;
                     }
                 }

@@ -1,0 +1,69 @@
+using System;
+using System.Configuration;
+using System.Net;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+
+namespace PELBETOR.MainWS
+{
+    /// <summary>
+    /// Client của web service cập nhật (SOAP): phiên bản và tập tin nén theo tên.
+    /// Địa chỉ lấy từ appSettings "PELBETOR.MainWS.OnWS" của exe.
+    /// </summary>
+    public static class OnWS
+    {
+        public enum v_Method
+        {
+            GetVersion,
+            GetAssemblyByZip,
+        }
+
+        /// <summary>
+        /// Lần gọi trước không tới được web service: GetValue bỏ qua, chỉ GetValueForce gọi lại
+        /// </summary>
+        private static bool isOffline = false;
+
+        public static object GetValue(v_Method method, params object[] args)
+        {
+            if (isOffline) return null;
+            return GetValueForce(method, args);
+        }
+
+        public static object GetValueForce(v_Method method, params object[] args)
+        {
+            try
+            {
+                var ws = new ServiceUpdate();
+                object value = method == v_Method.GetVersion ? (object)ws.GetVersion("" + args[0]) : ws.GetAssemblyByZip("" + args[0]);
+                isOffline = false;
+                return value;
+            }
+            catch (WebException)
+            {
+                isOffline = true;
+                throw;
+            }
+        }
+
+        [WebServiceBinding(Name = "ServiceUpdateSoap", Namespace = "http://tempuri.org/")]
+        private class ServiceUpdate : SoapHttpClientProtocol
+        {
+            public ServiceUpdate()
+            {
+                Url = ConfigurationManager.AppSettings["PELBETOR.MainWS.OnWS"];
+            }
+
+            [SoapDocumentMethod("http://tempuri.org/GetVersion")]
+            public string GetVersion(string name)
+            {
+                return (string)Invoke("GetVersion", new object[] { name })[0];
+            }
+
+            [SoapDocumentMethod("http://tempuri.org/GetAssemblyByZip")]
+            public byte[] GetAssemblyByZip(string name)
+            {
+                return (byte[])Invoke("GetAssemblyByZip", new object[] { name })[0];
+            }
+        }
+    }
+}
