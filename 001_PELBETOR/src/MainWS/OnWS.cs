@@ -23,6 +23,8 @@ namespace PELBETOR.MainWS
         /// </summary>
         private static bool isOffline = false;
 
+        private static readonly string urlWS = ConfigurationManager.AppSettings["PELBETOR.MainWS.OnWS"];
+
         public static object GetValue(v_Method method, params object[] args)
         {
             if (isOffline) return null;
@@ -33,7 +35,7 @@ namespace PELBETOR.MainWS
         {
             try
             {
-                var ws = new ServiceUpdate();
+                var ws = new ServiceUpdate { Url = urlWS };
                 object value = method == v_Method.GetVersion ? (object)ws.GetVersion("" + args[0]) : ws.GetAssemblyByZip("" + args[0]);
                 isOffline = false;
                 return value;
@@ -48,11 +50,6 @@ namespace PELBETOR.MainWS
         [WebServiceBinding(Name = "ServiceUpdateSoap", Namespace = "http://tempuri.org/")]
         private class ServiceUpdate : SoapHttpClientProtocol
         {
-            public ServiceUpdate()
-            {
-                Url = ConfigurationManager.AppSettings["PELBETOR.MainWS.OnWS"];
-            }
-
             [SoapDocumentMethod("http://tempuri.org/GetVersion")]
             public string GetVersion(string name)
             {
