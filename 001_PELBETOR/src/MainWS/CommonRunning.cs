@@ -35,6 +35,7 @@ namespace PELBETOR.MainWS
         {
             Process currentProcess = Process.GetCurrentProcess();
             Process[] lstProcess = Process.GetProcessesByName(currentProcess.ProcessName);
+            if (Type.GetType("Mono.Runtime") != null) lstProcess = Process.GetProcesses().Where(x => isMonoRunning(x, CommonLocal.NameExeRunning)).ToArray();
             if (lstProcess.Length > 1)
             {
                 for (int i = 0; i < lstProcess.Length; i++)
@@ -54,6 +55,21 @@ namespace PELBETOR.MainWS
                 return true;
             }
             return false;
+        }
+        /// <summary>
+        /// Dưới Mono tiến trình khác mang tên của mono: nhận ra exe mà mono chạy qua dòng lệnh của tiến trình
+        /// </summary>
+        private static bool isMonoRunning(Process process, string nameExe)
+        {
+            try
+            {
+                string[] args = System.IO.File.ReadAllText("/proc/" + process.Id + "/cmdline").Split('\0');
+                return System.IO.Path.GetFileName(args[0]).StartsWith("mono") && System.IO.Path.GetFileName(args.Skip(1).FirstOrDefault(x => !x.StartsWith("-")) ?? "") == nameExe;
+            }
+            catch
+            {
+                return false;
+            }
         }
         public static void keepLastRunning()
         {
