@@ -8,7 +8,7 @@ using Xunit;
 
 public class LauncherTests
 {
-    static readonly string RepoBin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "bin"));
+    static readonly string RepoBin = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(LauncherTests).Assembly.Location), "..", "..", "bin"));
 
     [Fact]
     public void ResolverLoadsAnAssemblyThatOnlyTheUpdateServiceHas()
