@@ -20,10 +20,10 @@ using PELBETOR.Entity.WiseEyeOn39.Chamcong;
 
 using static PELBETOR.Common.ClsExtensionMethods;
 using static PELBETOR.Common.Lamdba;
+using Rule = PELBETOR.Entity.WiseEyeOn39.Rule;
 
 namespace PELBETOR.Adapter.HosHrm.Reports
 {
-	using Entity.v._1._0.Tables.THONGKE;
 
 	public class AGiolamviec
 	{
