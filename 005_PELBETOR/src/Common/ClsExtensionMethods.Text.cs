@@ -150,6 +150,12 @@ namespace PELBETOR.Common
             var itemType = type?.IsArray == true ? type.GetElementType() : type?.GetGenericArguments().FirstOrDefault();
             return itemType == null ? null : Activator.CreateInstance(itemType);
         }
+        /// <summary>Các phần tử của danh sách (hoặc các dòng của DataTable) dạng object.</summary>
+        public static List<object> toListObject(this object source)
+        {
+            if (source is DataTable table) return table.Rows.Cast<object>().ToList();
+            return source is IEnumerable items && !(source is string) ? items.Cast<object>().ToList() : new List<object>();
+        }
         public static T LastOrNew<T>(this IEnumerable<T> source) => (source ?? new T[0]).Reverse().FirstOrNew();
         public static T secondOrNew<T>(this IEnumerable<T> source) => (source ?? new T[0]).Skip(1).FirstOrNew();
 
@@ -214,6 +220,17 @@ namespace PELBETOR.Common
         #endregion
 
         #region file
+        public static string GetFileName(this string path) => Path.GetFileName(path);
+
+        /// <summary>Hộp chọn tệp mở ở thư mục initialPath; trả về đường dẫn đã chọn, "" nếu bỏ qua.</summary>
+        public static string showChooseFileDialog(this string initialPath)
+        {
+            using (var dialog = new System.Windows.Forms.OpenFileDialog())
+            {
+                if (initialPath.IsTrueExistDir()) dialog.InitialDirectory = initialPath;
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dialog.FileName : "";
+            }
+        }
         public static bool IsTrueExistFile(this string path) => path.IsNotEmpty() && File.Exists(path);
         public static bool IsTrueExistDir(this string path) => path.IsNotEmpty() && Directory.Exists(path);
 
