@@ -147,12 +147,24 @@ namespace PELBETOR.Common
         public static T ToJsonNewtonDeSerialize<T>(this string json) => json.IsEmpty() ? default(T) : JsonConvert.DeserializeObject<T>(json);
         public static string ToJsonNewtonSerializeByContractResolver(this object obj, IContractResolver resolver) => JsonConvert.SerializeObject(obj, new JsonSerializerSettings { ContractResolver = resolver });
         public static List<T> ToListByNewtonJson<T>(this DataTable table) => table == null ? new List<T>() : JsonConvert.DeserializeObject<List<T>>(JsonConvert.SerializeObject(table));
-        /// <summary>Như ToJsonNewtonDeSerialize, nhưng rỗng hay null thì tạo mới (với các tham số hàm dựng).</summary>
-        public static T ToJsonNewtonDeSerializeForceNew<T>(this string json, params object[] args)
+        /// <summary>
+        /// Như ToJsonNewtonDeSerialize, nhưng rỗng, null hay sai thì tạo mới; sau đó gán các giá trị
+        /// kèm theo: một Dictionary tên → giá trị, hoặc từng cặp tên, giá trị.
+        /// </summary>
+        public static T ToJsonNewtonDeSerializeForceNew<T>(this string json, params object[] values)
         {
             T result = default(T);
             try { result = json.ToJsonNewtonDeSerialize<T>(); } catch { }
-            return result != null ? result : (T)Activator.CreateInstance(typeof(T), args ?? new object[0]);
+            if (result == null) result = Activator.CreateInstance<T>();
+            values = values ?? new object[0];
+            for (int i = 0; i < values.Length; i++)
+            {
+                if (values[i] is IDictionary dic)
+                    foreach (DictionaryEntry x in dic) result.ForceSetValueProperty(x.Key.toVString(), x.Value);
+                else if (values[i] is string name && i + 1 < values.Length)
+                    result.ForceSetValueProperty(name, values[++i]);
+            }
+            return result;
         }
 
         /// <summary>So sánh hai JSON, coi ngày rỗng (0001-01-01 …) như null.</summary>

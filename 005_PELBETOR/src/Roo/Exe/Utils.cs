@@ -20,6 +20,31 @@ namespace Roo.Exe
 
     public static class Utils
     {
+        /// <summary>Tên chương trình (exe không đuôi) của mỗi loại.</summary>
+        public static System.Collections.Generic.Dictionary<V_KindExe, string> DicKindExeRunnings =>
+            Enum.GetValues(typeof(V_KindExe)).Cast<V_KindExe>().Where(x => x != V_KindExe.UnKnown).Distinct().ToDictionary(x => x, x => x.ToString());
+
+        /// <summary>Tên assembly của chương trình đang chạy.</summary>
+        public static string NamespaceMainExe => (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Name;
+
+        /// <summary>Thư mục đệm của Roo cho một loại dữ liệu (tạo nếu chưa có), cạnh chương trình.</summary>
+        public static string CreatePathDirOnBuffer(string kind)
+        {
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RooBuffer", kind ?? "");
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>Chờ số giây rồi chạy việc ở luồng nền; lỗi được ghi log.</summary>
+        public static void WaitSecondsForAction(Action action, int seconds)
+        {
+            System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(Math.Max(seconds, 0))).ContinueWith(_ =>
+            {
+                try { action?.Invoke(); }
+                catch (Exception ex) { LogException(ex, "", action?.Method); }
+            });
+        }
+
         /// <summary>
         /// Logs the exception through the common log, with the message in front when one is given,
         /// and returns the exception to throw.
