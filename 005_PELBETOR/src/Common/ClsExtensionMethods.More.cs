@@ -291,6 +291,8 @@ namespace PELBETOR.Common
             if (value == null || value is DBNull) return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
             if (type.IsInstanceOfType(value)) return value;
             var t = Nullable.GetUnderlyingType(type) ?? type;
+            // Chuỗi rỗng (ô nhập để trống) làm trống thuộc tính kiểu khác chuỗi.
+            if (value is string text && text.Trim() == "" && t != typeof(string)) return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
             if (t.IsEnum) return value is string s ? Enum.Parse(t, s, true) : Enum.ToObject(t, value.toToInt32());
             if (t == typeof(string)) return value.toVString();
             if (t == typeof(DateTime)) return value.toDateTime();
