@@ -36,6 +36,20 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void Values_from_editors_are_set_by_property_type()
+        {
+            var e = new dmtest { ngaykt = new DateTime(2024, 1, 1), loai = 3 };
+            e.ForceSetValueProperty("NGAYKT", "");
+            e.ForceSetValueProperty("sotien", "12.5");
+            e.ForceSetValueProperty("trangthai", "DaGui");
+            e.ForceSetValueProperty("loai", DBNull.Value);
+            Assert.Null(e.ngaykt);
+            Assert.Equal(12.5m, e.sotien);
+            Assert.Equal(v_TrangThai.DaGui, e.trangthai);
+            Assert.Null(e.loai);
+        }
+
+        [Fact]
         public void Fetch_posts_json_and_returns_the_reply()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
