@@ -13,6 +13,23 @@ namespace PELBETOR.Common.Gas
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
         }
+
+        private static string fmabvbh = "";
+
+        /// <summary>Mã bệnh viện (current.system, tents = 'mabvbh'); đọc lại khi còn rỗng.</summary>
+        public static string mabvbh
+        {
+            get
+            {
+                if (fmabvbh.IsEmpty())
+                {
+                    var dt = PELBETOR.ClsPostgres.CmdOver.Current.GetDataTable("SELECT giatri FROM current.system WHERE UPPER(tents) = UPPER(@tents) LIMIT 1;",
+                        new System.Collections.Hashtable { { "@tents", "mabvbh" } });
+                    fmabvbh = dt.IsRowCountGreater0() ? dt.Rows[0][0].toVString() : "";
+                }
+                return fmabvbh;
+            }
+        }
     }
 
     public static class CommonVar
