@@ -1,35 +1,74 @@
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
+using PELBETOR.ClsPostgres;
 using PELBETOR.MainWS;
 using Xunit;
 
-public class LauncherTests
+/// <summary>The update service stand-in on the port of this project's config, serving an empty folder.</summary>
+public class UpdateServiceFixture : IDisposable
 {
-    static readonly string RepoBin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "bin"));
+    public static readonly string RepoBin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "bin"));
+    public readonly string Served = Path.Combine(Path.GetTempPath(), "launcher-served-" + Guid.NewGuid().ToString("N"));
+    readonly Process service;
+
+    public UpdateServiceFixture()
+    {
+        Directory.CreateDirectory(Served);
+        service = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(RepoBin, "UpdateService.exe")}\" \"{Served}\" http://127.0.0.1:8732/") { UseShellExecute = false, RedirectStandardOutput = true });
+        service.StandardOutput.ReadLine();
+    }
+
+    public void Dispose()
+    {
+        service.Kill();
+    }
+}
+
+public class LauncherTests : IClassFixture<UpdateServiceFixture>
+{
+    readonly UpdateServiceFixture fixture;
+
+    public LauncherTests(UpdateServiceFixture fixture)
+    {
+        this.fixture = fixture;
+        if (Directory.Exists(CommonLocal.PathDirBinExeRunning)) Directory.Delete(CommonLocal.PathDirBinExeRunning, true);
+    }
 
     [Fact]
     public void ResolverLoadsAnAssemblyThatOnlyTheUpdateServiceHas()
     {
-        string served = Path.Combine(Path.GetTempPath(), "launcher-served-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(served);
-        File.Copy(Path.Combine(RepoBin, "UpdateService.exe"), Path.Combine(served, "UpdateService.exe"));
-        if (Directory.Exists(CommonLocal.PathDirBinExeRunning)) Directory.Delete(CommonLocal.PathDirBinExeRunning, true);
+        File.Copy(Path.Combine(UpdateServiceFixture.RepoBin, "UpdateService.exe"), Path.Combine(fixture.Served, "UpdateService.exe"), true);
 
-        Process service = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(RepoBin, "UpdateService.exe")}\" \"{served}\" http://127.0.0.1:8732/") { UseShellExecute = false, RedirectStandardOutput = true });
+        Assembly assembly = CommonResolve.Domain_AssemblyResolve(null, new ResolveEventArgs("UpdateService, Version=0.0.0.0, Culture=neutral, PublicKeyToken=null"));
+
+        Assert.Equal("UpdateService", assembly.GetName().Name);
+        Assert.True(File.Exists(CommonLocal.CreatePath("UpdateService.exe", "0.0.0.0")));
+    }
+
+    [Fact]
+    public void ResolverLoadsAnAssemblyThatOnlyTheModuleStoreHas()
+    {
+        CmdOver.App.createForceDatabase();
+        CmdOver.App.ExecuteSQL(" CREATE TABLE IF NOT EXISTS public.module (module VARCHAR(255) DEFAULT '', name VARCHAR(255) DEFAULT '', folder VARCHAR(255) DEFAULT '', " +
+            " version VARCHAR(255) DEFAULT '', version_file VARCHAR(255) DEFAULT '', noid NUMERIC(20,6) DEFAULT 0, run VARCHAR(255) DEFAULT '', md5 VARCHAR(100) DEFAULT ''); ");
+        int noid = CmdOver.App.SaveLargeObject(File.ReadAllBytes(Path.Combine(UpdateServiceFixture.RepoBin, "PELBETOR.DeleteFile.exe")));
+        var prms = new Hashtable { { "@name", "PELBETOR.DeleteFile.exe" }, { "@noid", noid } };
+        CmdOver.App.ExecuteSQL(" INSERT INTO public.module (module, name, version, version_file, noid) VALUES ('Test', @name, '0.0.0.0', '0.0.0.0', @noid); ", prms);
         try
         {
-            service.StandardOutput.ReadLine();
-            Assembly assembly = CommonResolve.Domain_AssemblyResolve(null, new ResolveEventArgs("UpdateService, Version=0.0.0.0, Culture=neutral, PublicKeyToken=null"));
+            Assembly assembly = CommonResolve.Domain_AssemblyResolve(null, new ResolveEventArgs("PELBETOR.DeleteFile, Version=0.0.0.0, Culture=neutral, PublicKeyToken=null"));
 
-            Assert.Equal("UpdateService", assembly.GetName().Name);
-            Assert.True(File.Exists(CommonLocal.CreatePath("UpdateService.exe", "0.0.0.0")));
+            Assert.Equal("PELBETOR.DeleteFile", assembly.GetName().Name);
+            Assert.True(File.Exists(CommonLocal.CreatePath("PELBETOR.DeleteFile.exe", "0.0.0.0")));
         }
         finally
         {
-            service.Kill();
+            CmdOver.App.ExecuteSQL(" DELETE FROM public.module WHERE noid = @noid; ", prms);
+            CmdOver.App.DeleteLargeObject(noid);
         }
     }
 
@@ -61,7 +100,7 @@ public class LauncherTests
         Assert.Equal("PELBETOR.XForms.dll", CommonVar.NameDLLMain);
         Assert.Equal("PELBETOR.XForms.HosAdmin.XFrmAutoUpdate", CommonVar.FullClassMain);
 
-        Type commonVar = Assembly.LoadFrom(Path.Combine(RepoBin, "PELBETOR.LorrinorXmlCmd.exe")).GetType("PELBETOR.MainWS.CommonVar");
+        Type commonVar = Assembly.LoadFrom(Path.Combine(UpdateServiceFixture.RepoBin, "PELBETOR.LorrinorXmlCmd.exe")).GetType("PELBETOR.MainWS.CommonVar");
         Assert.Equal("PELBETOR.Adapter.dll", commonVar.GetProperty("NameDLLMain").GetValue(null));
         Assert.Equal("PELBETOR.Adapter.Lorrinor.ALorrinorXml", commonVar.GetProperty("FullClassMain").GetValue(null));
     }
