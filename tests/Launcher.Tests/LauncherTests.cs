@@ -3,23 +3,30 @@ using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using PELBETOR.ClsPostgres;
 using PELBETOR.MainWS;
 using Xunit;
 
-/// <summary>The update service stand-in on the port of this project's config, serving an empty folder.</summary>
+/// <summary>The update service stand-in, serving an empty folder, with OnWS pointed at it.</summary>
 public class UpdateServiceFixture : IDisposable
 {
-    public static readonly string RepoBin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "bin"));
+    public static readonly string RepoBin = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(UpdateServiceFixture).Assembly.CodeBase).LocalPath), "..", "..", "bin"));
     public readonly string Served = Path.Combine(Path.GetTempPath(), "launcher-served-" + Guid.NewGuid().ToString("N"));
     readonly Process service;
 
     public UpdateServiceFixture()
     {
         Directory.CreateDirectory(Served);
-        service = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(RepoBin, "UpdateService.exe")}\" \"{Served}\" http://127.0.0.1:8732/") { UseShellExecute = false, RedirectStandardOutput = true });
+        var free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        service = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(RepoBin, "UpdateService.exe")}\" \"{Served}\" http://127.0.0.1:{port}/") { UseShellExecute = false, RedirectStandardOutput = true });
         service.StandardOutput.ReadLine();
+        OnWS.UrlWS = $"http://127.0.0.1:{port}/ServiceUpdate.asmx";
     }
 
     public void Dispose()

@@ -8,7 +8,7 @@ namespace PELBETOR.MainWS
 {
     /// <summary>
     /// Client của web service cập nhật (SOAP): phiên bản và tập tin nén theo tên.
-    /// Địa chỉ lấy từ appSettings "PELBETOR.MainWS.OnWS" của exe.
+    /// Địa chỉ lấy từ appSettings "PELBETOR.MainWS.OnWS" trong tập tin .config của exe.
     /// </summary>
     public static class OnWS
     {
@@ -23,7 +23,10 @@ namespace PELBETOR.MainWS
         /// </summary>
         private static bool isOffline = false;
 
-        private static readonly string urlWS = ConfigurationManager.AppSettings["PELBETOR.MainWS.OnWS"];
+        /// <summary>
+        /// Địa chỉ web service; đọc trước khi tạo client (System.Web của Mono thay cấu hình khi nạp)
+        /// </summary>
+        public static string UrlWS = ConfigurationManager.AppSettings["PELBETOR.MainWS.OnWS"];
 
         public static object GetValue(v_Method method, params object[] args)
         {
@@ -35,7 +38,7 @@ namespace PELBETOR.MainWS
         {
             try
             {
-                var ws = new ServiceUpdate { Url = urlWS };
+                var ws = new ServiceUpdate { Url = UrlWS };
                 object value = method == v_Method.GetVersion ? (object)ws.GetVersion("" + args[0]) : ws.GetAssemblyByZip("" + args[0]);
                 isOffline = false;
                 return value;
