@@ -10,10 +10,7 @@ using Newtonsoft.Json;
 using PELBETOR.Entity;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
-using PELBETOR.Common.Gas.CrmAdapter;
-using PELBETOR.Common.Gas.Extension;
 using PELBETOR.Entity.current;
-using PELBETOR.Entity.Cr;
 using PELBETOR.Entity.HosFees.Hddt;
 using PELBETOR.Entity.HosFees.VnptHddt;
 using PELBETOR.Entity.HosPrinter;
@@ -1161,7 +1158,7 @@ namespace PELBETOR.Adapter.Common
         /// entry whose "[code]" form appears inside another entry is dropped as well. For example,
         /// "K29;Viêm dạ dày [K29]" comes out as "Viêm dạ dày [K29]".
         /// </summary>
-        public static string JoinChinhVaPhuOfKqcdoanOrMaicd(string kqcdoanOrMaicd, string kqcdoanOrMaicd_p, string exclusionIcd)
+        public static string JoinChinhVaPhuOfKqcdoanOrMaicd(string kqcdoanOrMaicd, string kqcdoanOrMaicd_p, string exclusionIcd = "")
         {
             try
             {
