@@ -59,6 +59,12 @@ namespace PELBETOR.ClsPostgres
             return getCMDDelete(entity.OfTable(), where);
         }
 
+        /// <summary>where: a condition such as O.OfColAndValue gives ("id = 5").</summary>
+        public static string getCMDDelete(object entity, string where)
+        {
+            return " DELETE FROM " + entity.OfTable() + " WHERE " + where + ";";
+        }
+
         public static string getCMDDeleteAllRecord(object entity)
         {
             return " DELETE FROM " + entity.OfTable() + ";";
