@@ -137,7 +137,7 @@ namespace Data.Tests
         }
 
         [Fact]
-        public void CmdSQL_TableAndDictionaryStatementsRun()
+        public void CmdSQL_StatementsFromDictionariesAndEntitiesRun()
         {
             lock (dbLock)
             {
@@ -153,6 +153,15 @@ namespace Data.Tests
                 Assert.Equal("set", row["v"]);
                 Assert.InRange((DateTime)row["t"], CmdPgSQL.DATESYS.AddMinutes(-1), CmdPgSQL.DATESYS);
                 Assert.Equal("1", CmdPgSQL.GetString("SELECT count(*) FROM datatests.kv;"));
+
+                // From an entity: insert, select with a filter, delete by one column's value.
+                ClsDBStruc.ReCheck(typeof(bntest));
+                var bn = new bntest { mabn = "BN02", sotien = 5, ngay = new DateTime(2024, 1, 2) };
+                CmdPgSQL.ExecuteSQL(CmdSQL.getCMDInsert(bn) + CmdSQL.getCMDInsert(new bntest { mabn = "BN03" }));
+                var dt = CmdPgSQL.GetDataTable(bn.getCMDSELECTALLProperty(new Dictionary<string, object> { { "mabn", "BN02" } }));
+                Assert.Equal(5m, dt.Rows.Cast<DataRow>().Single()["sotien"]);
+                CmdPgSQL.ExecuteSQL(CmdSQL.getCMDDelete(bn, bn.OfColAndValue(() => bn.mabn)));
+                Assert.Equal("BN03", CmdPgSQL.GetString("SELECT string_agg(mabn, ',') FROM datatests.bntest;"));
             }
         }
 

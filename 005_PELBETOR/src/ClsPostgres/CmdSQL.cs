@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Linq.Expressions;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 using PELBETOR.SQLPg;
@@ -59,10 +60,10 @@ namespace PELBETOR.ClsPostgres
             return getCMDDelete(entity.OfTable(), where);
         }
 
-        /// <summary>where: a condition such as O.OfColAndValue gives ("id = 5").</summary>
-        public static string getCMDDelete(object entity, string where)
+        /// <summary>{ column: value } of one property of the entity, a filter for getCMDDelete.</summary>
+        public static Dictionary<string, object> OfColAndValue(this object entity, Expression<Func<object>> expression)
         {
-            return " DELETE FROM " + entity.OfTable() + " WHERE " + where + ";";
+            return new Dictionary<string, object> { { O.MemberName(expression).ToLower(), O.MemberValue(expression) } };
         }
 
         public static string getCMDDeleteAllRecord(object entity)
