@@ -73,19 +73,7 @@ namespace PELBETOR.ClsPostgres
             }
         }
 
-        public DataTable GetDataTable(string sql)
-        {
-            try
-            {
-                return Run(c => ReadTable(NewCommand(sql, c, null, null)));
-            }
-            catch (Exception ex)
-            {
-                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), sql);
-            }
-        }
-
-        public DataTable GetDataTable(string sql, Hashtable prms)
+        public DataTable GetDataTable(string sql, Hashtable prms = null)
         {
             try
             {
@@ -98,10 +86,10 @@ namespace PELBETOR.ClsPostgres
         }
 
         /// <summary>The first column of the first row as text; "" when there is no row or the value is NULL.</summary>
-        public string GetString(string sql)
+        public string GetString(string sql, Hashtable prms = null)
         {
-            var value = ExecuteScalarSQL(sql);
-            return value == null || value == DBNull.Value ? "" : value.ToString();
+            var dt = GetDataTable(sql, prms);
+            return dt.Rows.Count > 0 && dt.Columns.Count > 0 ? dt.Rows[0][0].ToString() : "";
         }
 
         public DataRow getFirstRow(string sql)
