@@ -18,7 +18,6 @@ namespace PELBETOR.Common
 {
     public static partial class ClsExtensionMethods
     {
-        public static readonly CultureInfo VietNam = new CultureInfo("vi-VN");
 
         #region bool / compare
         public static bool IsTrue(this bool? b) => b == true;
@@ -41,11 +40,8 @@ namespace PELBETOR.Common
         public static decimal toAbs(this decimal value) => Math.Abs(value);
         public static decimal toSUMDecimal(this IEnumerable<decimal> values) => values == null ? 0 : values.Sum();
         /// <summary>Làm tròn tiền: mặc định .5 làm tròn ra xa số 0.</summary>
+        public static double toRound(this double value, int decimals = 0, MidpointRounding mode = MidpointRounding.AwayFromZero) => Math.Round(value, decimals, mode);
         public static decimal toRound(this decimal value, int decimals = 0, MidpointRounding mode = MidpointRounding.AwayFromZero) => Math.Round(value, decimals, mode);
-        /// <summary>Số kiểu Việt Nam: 1.234.567,5 (dấu chấm ngăn nghìn, dấu phẩy thập phân).</summary>
-        public static string ToStringNumberVN(this decimal value) => value.ToString("#,##0.##", VietNam);
-        public static string ToStringNumberVN(this double value) => value.ToString("#,##0.##", VietNam);
-        public static string ToStringNumberVNWithRound(this decimal value, int decimals = 0) => value.toRound(decimals).ToStringNumberVN();
         #endregion
 
         #region date
@@ -54,6 +50,7 @@ namespace PELBETOR.Common
         public static decimal toDecimalDate(this DateTime? date) => date.HasValue ? date.Value.toDecimalDate() : 0;
         public static string toStringVNDate(this DateTime date) => date.ToString("dd/MM/yyyy", Invariant);
         public static string toStringTimeChuan(this DateTime date) => date.ToString("dd/MM/yyyy HH:mm:ss", Invariant);
+        public static string toStringTimeChuan(this DateTime? date) => date.HasValue ? date.Value.toStringTimeChuan() : "";
         public static string toDayOfWeekVN(this DateTime date)
         {
             string[] names = { "Chủ nhật", "Thứ hai", "Thứ ba", "Thứ tư", "Thứ năm", "Thứ sáu", "Thứ bảy" };
@@ -95,14 +92,14 @@ namespace PELBETOR.Common
 
         private static readonly Random random = new Random();
         /// <summary>Chuỗi ngẫu nhiên gồm chữ hoa và số.</summary>
-        public static string RandomString(int length)
+        public static string RandomString(this int length)
         {
             const string chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
             lock (random) return new string(Enumerable.Range(0, length).Select(_ => chars[random.Next(chars.Length)]).ToArray());
         }
 
         /// <summary>Nối đường dẫn và tạo các thư mục (trừ phần cuối nếu nó có đuôi tệp).</summary>
-        public static string forceCombinePath(string root, string[] parts)
+        public static string forceCombinePath(this string root, string[] parts)
         {
             string path = Path.Combine(new[] { root }.Concat(parts ?? new string[0]).ToArray());
             string dir = Path.HasExtension(path) ? Path.GetDirectoryName(path) : path;
@@ -140,6 +137,13 @@ namespace PELBETOR.Common
 
         #region json
         public static string ToJsonNewtonSerialize(this object obj) => JsonConvert.SerializeObject(obj);
+        /// <summary>JSON bỏ các thuộc tính có tên trong danh sách.</summary>
+        public static string ToJsonNewtonSerialize(this object obj, string[] ignoreProperties)
+        {
+            var resolver = new PropertyRenameAndIgnoreSerializerContractResolver();
+            resolver.AddIgnoreProperty(ignoreProperties ?? new string[0]);
+            return obj.ToJsonNewtonSerializeByContractResolver(resolver);
+        }
         public static T ToJsonNewtonDeSerialize<T>(this string json) => json.IsEmpty() ? default(T) : JsonConvert.DeserializeObject<T>(json);
         public static string ToJsonNewtonSerializeByContractResolver(this object obj, IContractResolver resolver) => JsonConvert.SerializeObject(obj, new JsonSerializerSettings { ContractResolver = resolver });
         public static List<T> ToListByNewtonJson<T>(this DataTable table) => table == null ? new List<T>() : JsonConvert.DeserializeObject<List<T>>(JsonConvert.SerializeObject(table));
@@ -161,6 +165,20 @@ namespace PELBETOR.Common
         /// <summary>Mỗi dòng thành một entity (cột khớp tên thuộc tính, không phân biệt hoa thường).</summary>
         public static List<T> ToList<T>(this DataTable table) => table == null ? new List<T>() : table.Rows.Cast<DataRow>().Select(r => r.createEntityFromRow<T>()).ToList();
         public static List<T> ToListEntity<T>(this DataTable table) => table.ToList<T>();
+        /// <summary>List của kiểu entity (entity hoặc Type), mỗi dòng một entity.</summary>
+        public static IList ToList(this DataTable table, object typeOrEntity)
+        {
+            var type = typeOrEntity as Type ?? typeOrEntity.GetType();
+            var list = O.CreateListFromType(type);
+            foreach (DataRow row in table?.Rows ?? new DataTable().Rows)
+            {
+                var entity = Activator.CreateInstance(type);
+                foreach (DataColumn col in row.Table.Columns) entity.ForceSetValueProperty(col.ColumnName, row[col]);
+                list.Add(entity);
+            }
+            return list;
+        }
+        public static IList ToListByNewtonJson(this DataTable table, Type type) => (IList)JsonConvert.DeserializeObject(JsonConvert.SerializeObject(table ?? new DataTable()), typeof(List<>).MakeGenericType(type));
         public static T createEntityFromRow<T>(this DataRow row)
         {
             if (row == null) return default(T);
@@ -293,12 +311,19 @@ namespace PELBETOR.Common
             throw new NotSupportedException("ToZA: licence token codec is not available.");
         }
 
+        /// <summary>Giải mã mã riêng; không giải được thì "" (ở đây luôn "", nên tính năng riêng tắt).</summary>
+        public static string OpenSSLDecryptForceEmpty(this string s)
+        {
+            return "";
+        }
+
         #endregion
 
         #region exception
         /// <summary>Bọc lỗi với một câu giải thích thêm; lỗi gốc là InnerException.</summary>
         public static Exception AddString(this Exception ex, string message) => new Exception(message + (ex == null ? "" : Environment.NewLine + ex.Message), ex);
-        public static Exception newException(this string message) => new Exception(message);
+        /// <summary>Ghi log và trả lại lỗi để throw (như CommonMethod.LogException).</summary>
+        public static Exception newException(this Exception ex, System.Reflection.MethodBase method, params object[] args) => Gas.CommonMethod.LogException(ex, method, args);
         #endregion
 
         #region xml
@@ -374,6 +399,12 @@ namespace PELBETOR.Common
             public override Encoding Encoding => Encoding.UTF8;
         }
         #endregion
+    }
+
+    /// <summary>Các hàm danh sách gọi theo tên lớp.</summary>
+    public static class ClsList
+    {
+        public static List<T> ToListEntity<T>(DataTable table) => table.ToListEntity<T>();
     }
 
     public static class ClsExtensionMethodsv2
