@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using System.Data;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using PELBETOR.ClsPostgres;
 
@@ -49,17 +49,16 @@ namespace PELBETOR.MainWS
         private static string getVersion(string name)
         {
             string sql = " SELECT version_file FROM public.module WHERE UPPER(name) = UPPER(@name) ORDER BY version_file DESC LIMIT 1; ";
-            DataTable dt = CmdOver.App.GetDataTable(sql, new Hashtable { { "@name", name } });
-            return dt.Rows.Count > 0 ? "" + dt.Rows[0][0] : "";
+            return CmdOver.App.GetString(sql, new Hashtable { { "@name", name } });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static byte[] getBytes(string name, string version)
         {
             string sql = " SELECT noid FROM public.module WHERE UPPER(name) = UPPER(@name) AND version_file = @version LIMIT 1; ";
-            DataTable dt = CmdOver.App.GetDataTable(sql, new Hashtable { { "@name", name }, { "@version", version } });
-            if (dt.Rows.Count == 0) return null;
-            return CmdOver.App.GetLargeObject(Convert.ToInt32(dt.Rows[0][0]));
+            string noid = CmdOver.App.GetString(sql, new Hashtable { { "@name", name }, { "@version", version } });
+            if (noid == "") return null;
+            return CmdOver.App.GetLargeObject(Convert.ToInt32(Convert.ToDecimal(noid, CultureInfo.InvariantCulture)));
         }
     }
 }
