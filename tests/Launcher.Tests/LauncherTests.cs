@@ -20,13 +20,21 @@ public class UpdateServiceFixture : IDisposable
     public UpdateServiceFixture()
     {
         Directory.CreateDirectory(Served);
+        int port;
+        service = Serve(Path.Combine(RepoBin, "UpdateService.exe"), Served, out port);
+        OnWS.UrlWS = $"http://127.0.0.1:{port}/ServiceUpdate.asmx";
+    }
+
+    /// <summary>Runs the service from exe (a copy may bear another name) on a free port, once it listens.</summary>
+    public static Process Serve(string exe, string folder, out int port)
+    {
         var free = new TcpListener(IPAddress.Loopback, 0);
         free.Start();
-        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        port = ((IPEndPoint)free.LocalEndpoint).Port;
         free.Stop();
-        service = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(RepoBin, "UpdateService.exe")}\" \"{Served}\" http://127.0.0.1:{port}/") { UseShellExecute = false, RedirectStandardOutput = true });
+        Process service = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" \"{folder}\" http://127.0.0.1:{port}/") { UseShellExecute = false, RedirectStandardOutput = true });
         service.StandardOutput.ReadLine();
-        OnWS.UrlWS = $"http://127.0.0.1:{port}/ServiceUpdate.asmx";
+        return service;
     }
 
     public void Dispose()
@@ -76,6 +84,31 @@ public class LauncherTests : IClassFixture<UpdateServiceFixture>
         {
             CmdOver.App.ExecuteSQL(" DELETE FROM public.module WHERE noid = @noid; ", prms);
             CmdOver.App.DeleteLargeObject(noid);
+        }
+    }
+
+    [Fact]
+    public void AlreadyRunningCountsTheProcessesThatMonoRunsFromThisExeName()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "launcher-running-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        string exe = Path.Combine(dir, CommonLocal.NameExeRunning);
+        File.Copy(Path.Combine(UpdateServiceFixture.RepoBin, "UpdateService.exe"), exe);
+        int port;
+        Process first = UpdateServiceFixture.Serve(exe, dir, out port);
+        Process other = UpdateServiceFixture.Serve(Path.Combine(UpdateServiceFixture.RepoBin, "UpdateService.exe"), exe, out port);
+        Process second = null;
+        try
+        {
+            Assert.False(CommonRunning.AlreadyRunning());
+            second = UpdateServiceFixture.Serve(exe, dir, out port);
+            Assert.True(CommonRunning.AlreadyRunning());
+        }
+        finally
+        {
+            first.Kill();
+            other.Kill();
+            second?.Kill();
         }
     }
 
