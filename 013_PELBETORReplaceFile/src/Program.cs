@@ -72,8 +72,9 @@ namespace PELBETOR.ReplaceFile
                     try
                     {
                         // Overwrites the old file; a failed copy is swallowed, and the program is
-                        // still restarted from whatever file remains.
-                        System.IO.File.Copy(newFile, oldFile, true);
+                        // still restarted from whatever file remains. A restart names the same file
+                        // twice: Windows refuses that copy, Mono would empty the file.
+                        if (newFile != oldFile) System.IO.File.Copy(newFile, oldFile, true);
                     }
                     catch
                     {
