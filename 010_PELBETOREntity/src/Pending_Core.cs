@@ -7,6 +7,19 @@ using PELBETOR.Common;
 using RestSharp;
 using Roo.Exe.InGdrive;
 
+namespace PELBETOR.Common
+{
+    /// <summary>for core: extension methods that ClsExtensionMethods does not hold yet.</summary>
+    public static class PendingCoreExtensions
+    {
+        /// <summary>True when the object is a list (an IList that is not null).</summary>
+        public static bool IsList(this object obj)
+        {
+            return obj is System.Collections.IList;
+        }
+    }
+}
+
 namespace PELBETOR.Common.RSharp
 {
     /// <summary>
