@@ -14,7 +14,7 @@ namespace PELBETOR.Entity.HosFees.Hddt.Viettel
         }
 
         public v_Metadatav2_OptionType Metadatav2OptionType { get; set; }
-        public string CustomFieldId { get; set; }
+        public int CustomFieldId { get; set; }
         public string StaticText { get; set; }
         public bool isRequired { get; set; }
         public bool isSeller { get; set; }
