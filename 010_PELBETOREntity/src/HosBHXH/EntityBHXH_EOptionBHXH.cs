@@ -556,7 +556,8 @@ namespace PELBETOR.Entity.HosBHXH
         public enum v_GT_THE_DEN_CA_BQP
         {
             GiaTriRong = 1,
-            GiaTriLayInDatabase = 2
+            GiaTriLayInDatabase = 2,
+            KhongCoTTHanThe = GiaTriRong,
         }
     }
 

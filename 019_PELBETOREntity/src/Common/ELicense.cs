@@ -102,6 +102,8 @@ namespace PELBETOR.Entity.Common
         HisFeatureApi = 2,
         Unknow,
         CustomMinutes = 4,
+        MIRORIA = 5,
+        Demo = 6,
     }
     public class ExpiresToken
     {

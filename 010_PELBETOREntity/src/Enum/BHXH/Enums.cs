@@ -16,6 +16,7 @@ namespace PELBETOR.Entity.Enum.BHXH
         BenhNhanNoiTru = 7,
         GIAY_RAVIEN = 8,
         THU_PHI = 9,
+        BNBaoHiem = 10,
     }
 
     /// <summary>

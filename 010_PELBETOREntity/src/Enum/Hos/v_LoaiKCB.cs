@@ -36,5 +36,8 @@ namespace PELBETOR.Entity.Enum.Hos
         KND = 10,
         XemLL = 11,
         Bao_Cao_KCBTH = 12,
+        KhoaKham_KhoaKCBBanNgay = 13,
+        KhoaKhamKhoaKCBBanNgay_KCBNgoaiGioChanhNgay = 14,
+        KCBNgoaiGioChanhNgay = 15,
     }
 }

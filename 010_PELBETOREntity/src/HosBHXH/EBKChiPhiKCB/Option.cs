@@ -236,6 +236,8 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
             ChandoanDau = 2,
             ChandoanCuoi = 3,
             LastRecord = 4,
+            LanKhamDau = 5,
+            HoTro_DauTien = 6,
         }
         public static string v_ChandoanKhambenhToString(Option.v_ChandoanKhambenh vChandoanKhambenh)
         {

@@ -7,6 +7,7 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
     {
         IsKhamBenh,
 
-        IsDieuTriNgoaiTru
+        IsDieuTriNgoaiTru,
+        Khong = 2,
     }
 }

@@ -7,6 +7,7 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
     {
         ChiChanDoanPhu,
 
-        CdoanPhuThemYHCT
+        CdoanPhuThemYHCT,
+        Co = CdoanPhuThemYHCT,
     }
 }

@@ -8,6 +8,8 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
     {
         IsKhamBenh,
 
-        IsBANTHangNgay
+        IsBANTHangNgay,
+        Nhapbenh = 2,
+        KhamPhongBANT = 3,
     }
 }

@@ -9,6 +9,9 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
 
         THUOC,
 
-        VTYT
+        VTYT,
+        Khongthuoctinhtheodanhmucchiphi = 3,
+        DV = CLS,
+        Thuoc = THUOC,
     }
 }

@@ -13,6 +13,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// <summary>
         /// Sử dụng áp dụng thông tư 78
         /// </summary>
-        Co
+        Co,
+        Apdung = Co,
     }
 }

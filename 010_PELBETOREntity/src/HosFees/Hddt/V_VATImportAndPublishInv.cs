@@ -16,5 +16,9 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// </summary>
         ImportAndPublishInvMTT32,
         ImportInv = 2,
+        Portal = ImportAndPublishInv,
+        MTT = ImportAndPublishInvMTT32,
+        No0 = 3,
+        TachDinhKhoanCHITIET = 4,
     }
 }

@@ -13,6 +13,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// <summary>
         /// Hoá đơn giá trị gia tăng
         /// </summary>
-        GTGT
+        GTGT,
+        Anini = 2,
     }
 }

@@ -18,6 +18,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// <summary>
         /// Có cắt node amout và thêm node total vào
         /// </summary>
-        Co
+        Co,
+        No0 = Khong,
     }
 }

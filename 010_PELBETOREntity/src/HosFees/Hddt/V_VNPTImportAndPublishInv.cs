@@ -15,5 +15,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// </summary>
         ImportAndPublishInvMTT32,
         CameToPublish = 2,
+        Yes1 = 3,
+        _1_ImportAndPublishInvMTT32 = ImportAndPublishInvMTT32,
     }
 }

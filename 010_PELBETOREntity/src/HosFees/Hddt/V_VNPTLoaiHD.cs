@@ -17,6 +17,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
         /// <summary>
         /// Loại hoá đơn nhập (Loại bỏ tổng tiền =0, loại bỏ đẩy lên ở ngoại trú)
         /// </summary>
-        Nhap
+        Nhap,
+        _1_Phieuxuatkhohang = 2,
     }
 }

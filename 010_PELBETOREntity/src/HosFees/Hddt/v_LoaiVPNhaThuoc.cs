@@ -14,6 +14,8 @@ namespace PELBETOR.Entity.HosFees.Hddt
 
         ChiVienPhi,
 
-        ChiNhaThuoc
+        ChiNhaThuoc,
+        NhaThuoc = ChiNhaThuoc,
+        BV = ChiVienPhi,
     }
 }

@@ -27,5 +27,10 @@ namespace PELBETOR.Entity.HosFees.Hddt
         V_MabnKb = ByMabnMakb,
         vaomabenhan = 3,
         mabenhnhanvamabenhan = 4,
+        mabn_khambenh = 5,
+        mabn_dot_khambenh = ByMabnMakb,
+        No = 6,
+        SendMakham = ByMakb,
+        SendMabn_Makham = ByMabnMakb,
     }
 }

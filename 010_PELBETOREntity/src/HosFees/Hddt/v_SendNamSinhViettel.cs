@@ -16,5 +16,6 @@ namespace PELBETOR.Entity.HosFees.Hddt
         CoLoaiKH_Khac1,
         VSend1250 = 3,
         VSend1250_1 = 4,
+        Yes = Co,
     }
 }

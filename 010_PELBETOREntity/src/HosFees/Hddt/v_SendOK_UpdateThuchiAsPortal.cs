@@ -15,5 +15,6 @@ namespace PELBETOR.Entity.HosFees.Hddt
         Yes100 = Co,
         Default = 2,
         UpdateFieldKHCTQuyenSOBLAndSendResult = 3,
+        Yes = Co,
     }
 }

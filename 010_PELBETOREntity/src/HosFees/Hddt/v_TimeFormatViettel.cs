@@ -14,5 +14,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
         CSharpTime,
         _VT = 2,
         _VN = 3,
+        ByDateEpoch = UnixTime,
+        ByDateSYS = CSharpTime,
     }
 }

@@ -48,5 +48,9 @@ namespace PELBETOR.Entity.HosFees.Hddt
         UseByPortal = 17,
         UseGroupHddt = 18,
         UseHddt = 19,
+        VnptEfy = 20,
+        ViettelApi = Viettel,
+        VnptPortal = Vnpt,
+        ViettakPos = Viettak,
     }
 }

@@ -20,5 +20,8 @@ namespace PELBETOR.Entity.HosFees.Hddt
         Default = NotUse,
         taikhoantong = 3,
         taikhoannganvien = 4,
+        NoSend = NotUse,
+        SendUserName = UserCreateThuchi,
+        SendCurrentUserName = UserSendInvoice,
     }
 }

@@ -14,6 +14,15 @@ namespace PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV
     {
         TongHopDV,
 
-        ChiTietDV
+        ChiTietDV,
+        TenLoai = 2,
+        MaCLS = 3,
+        CLS = 4,
+        CphiDV = 5,
+        Dv = 6,
+        DV_LOAI = 7,
+        DV_LOAI_KHO = 8,
+        Ngang = 9,
+        ClCdTenKho = 10,
     }
 }

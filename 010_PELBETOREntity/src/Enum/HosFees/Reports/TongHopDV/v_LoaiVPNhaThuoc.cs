@@ -20,6 +20,14 @@ namespace PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV
 
         ChiCPNoibo,
 
-        ChiNhaThuocTienIch
+        ChiNhaThuocTienIch,
+        ALL = TatCa,
+        NhaThuoc = ChiNhaThuoc,
+        VienPhi_TuTruc = 5,
+        Khoaduoc = 6,
+        BL_VayCanh = 7,
+        KhongBaoGomBanThuocTaiQuay = 8,
+        ChiThuTaiPhongBanThuoc = 9,
+        ChiBanThuoc = 10,
     }
 }

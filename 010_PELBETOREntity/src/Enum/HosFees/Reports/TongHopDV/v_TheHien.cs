@@ -32,5 +32,7 @@ namespace PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV
         TheoKho_TenDichVu = 4,
         TenDonVi = 5,
         DuyetTheoNhomDichVu = 6,
+        CLS = 7,
+        Kho = 8,
     }
 }
