@@ -3,8 +3,15 @@ using System.ComponentModel.DataAnnotations;
 
 namespace PELBETOR.Entity.current
 {
+    /// <summary>
+    /// Danh mục ICD.
+    /// </summary>
     [Category("current")]
     public class dmicd
     {
+        [Display(GroupName = "varchar(20)")]
+        public string maicd { get; set; }
+        [Display(GroupName = "varchar")]
+        public string tenviet { get; set; }
     }
 }

@@ -3,8 +3,13 @@ using System.ComponentModel.DataAnnotations;
 
 namespace PELBETOR.Entity.current
 {
+    /// <summary>
+    /// Danh mục kho cận lâm sàng.
+    /// </summary>
     [Category("current")]
     public class dmkhocls
     {
+        [Display(GroupName = "varchar(20)")]
+        public string kho { get; set; }
     }
 }

@@ -3,8 +3,23 @@ using System.ComponentModel.DataAnnotations;
 
 namespace PELBETOR.Entity.current
 {
+    /// <summary>
+    /// Phẫu thuật, thủ thuật của một lượt khám.
+    /// </summary>
     [Category("current")]
     public class phauthuat
     {
+        [Display(GroupName = "varchar(20)")]
+        public string id { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string mabn { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string makb { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string maba { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string macls { get; set; }
+        [Display(GroupName = "varchar")]
+        public string trinhtu { get; set; }
     }
 }
