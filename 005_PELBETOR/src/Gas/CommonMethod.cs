@@ -16,7 +16,7 @@ namespace PELBETOR.Common.Gas
         /// Ghi lỗi (hàm, tham số, thông báo) vào Log\yyyyMMdd.log cạnh chương trình và trả lại chính
         /// lỗi đó để hàm gọi throw; một lỗi chỉ được ghi một lần dù đi qua nhiều tầng.
         /// </summary>
-        public static Exception LogException(this Exception ex, MethodBase method, params object[] args)
+        public static Exception LogException(this Exception ex, MethodBase method = null, params object[] args)
         {
             if (ex == null) return null;
             if (ex.Data.Contains("PELBETOR.Logged")) return ex;
@@ -61,6 +61,13 @@ namespace PELBETOR.Common.Gas
         {
             return values != null && values.All(x => s.forceContains(x));
         }
+
+        public static bool ContainsIgnoreCase(string s, string value) => s.forceContains(value);
+        public static string ReplaceIgnoreCase(this string s, string oldValue, string newValue) => s.replaceForce(oldValue, newValue);
+        public static string CombinePath(this string path1, string path2) => Path.Combine(path1 ?? "", path2 ?? "");
+        public static string GetFileName(string path) => Path.GetFileName(path);
+        public static bool ExistsFile(this string path) => path.IsNotEmpty() && File.Exists(path);
+        public static bool ExistsDirectory(string path) => path.IsNotEmpty() && Directory.Exists(path);
 
         public static string DownloadString(string url)
         {
