@@ -4,42 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using PELBETOR.Common;
-using RestSharp;
 using Roo.Exe.InGdrive;
-
-namespace PELBETOR.Common
-{
-    /// <summary>for core: extension methods that ClsExtensionMethods does not hold yet.</summary>
-    public static class PendingCoreExtensions
-    {
-        /// <summary>True when the object is a list (an IList that is not null).</summary>
-        public static bool IsList(this object obj)
-        {
-            return obj is System.Collections.IList;
-        }
-    }
-}
-
-namespace PELBETOR.Common.RSharp
-{
-    /// <summary>
-    /// for core: a RestSharp 106 client on one base address.
-    /// </summary>
-    public class RClient
-    {
-        private readonly RestClient client;
-
-        public RClient(string baseUrl)
-        {
-            client = new RestClient(baseUrl);
-        }
-
-        public IRestResponse Execute(IRestRequest request)
-        {
-            return client.Execute(request);
-        }
-    }
-}
 
 namespace LibraryApp
 {
@@ -90,8 +55,11 @@ namespace Roo.Exe
     {
     }
 
-    /// <summary>for core.</summary>
-    public static class Utils
+    /// <summary>
+    /// for core: Roo.Exe.Utils.GetV_KindExeBy, which core's Utils does not hold yet. Internal, so
+    /// that only this assembly sees it beside core's Utils.
+    /// </summary>
+    internal static class Utils
     {
         public static V_KindExe GetV_KindExeBy(string tenFile)
         {
@@ -99,9 +67,9 @@ namespace Roo.Exe
             return Enum.TryParse(System.IO.Path.GetFileNameWithoutExtension(tenFile ?? ""), true, out kind) ? kind : V_KindExe.UnKnown;
         }
 
-        public static Exception LogException(Exception ex, string message, MethodBase method, params object[] args)
+        public static Exception LogException(Exception ex, string message = "", MethodBase method = null, params object[] args)
         {
-            return PELBETOR.Common.Gas.CommonMethod.LogException(message.IsEmpty() ? ex : new Exception(message, ex), method, args);
+            return PELBETOR.Common.Gas.CommonMethod.LogException(message.IsEmpty() ? ex : ex.AddString(message), method, args);
         }
     }
 
