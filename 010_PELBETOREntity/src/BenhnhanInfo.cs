@@ -34,6 +34,23 @@ namespace PELBETOR.Entity
         public DateTime? Ngaysinh { get; set; }
         public string Dienthoai { get; set; }
         public BenhnhanInfo() { }
+
+        /// <summary>
+        /// The same codes under the names the order-slip adapter reads (Mabn, Makb, Maba).
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public string mabn { get => Mabn; set => Mabn = value; }
+        [Newtonsoft.Json.JsonIgnore]
+        public string makb { get => Makb; set => Makb = value; }
+        [Newtonsoft.Json.JsonIgnore]
+        public string maba { get => Maba; set => Maba = value; }
+        /// <summary>
+        /// Loại khám chữa bệnh that filters the patient's orders, and the orders loaded.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public Enum.Hos.v_LoaiKCB VLoaiKCB { get; set; }
+        [Newtonsoft.Json.JsonIgnore]
+        public System.Collections.Generic.List<current.chidinhcls> DSChidinhCls { get; set; }
         public BenhnhanInfo(KindBenhnhan kindBenhnhan, string mabn, string makb, string maba, string mabattcon, string mababh2)
         {
             KindBenhnhan = kindBenhnhan;
