@@ -8,18 +8,7 @@ using Roo.Exe.InGdrive;
 
 namespace LibraryApp
 {
-    /// <summary>
-    /// for core: hospital parameters (current.thamso: ten, giatri) and the server's clock.
-    /// </summary>
-    public static class ClsThamSo
-    {
-        public static string GetThamSo(string ten)
-        {
-            // core reads giatri of current.thamso where ten = @ten once ClsPostgres is there.
-            return "";
-        }
-    }
-
+    /// <summary>for core: the server's clock.</summary>
     public static class ClsOtherMethods
     {
         public static DateTime GetDateTimeSystem()
@@ -42,35 +31,9 @@ namespace Roo.Exe.InGdrive
 
 namespace Roo.Exe
 {
-    /// <summary>
-    /// for core: the kind of program (the updater keeps versions per kind).
-    /// </summary>
-    public enum V_KindExe
-    {
-        UnKnown
-    }
-
     /// <summary>for core: a progress step of the updater.</summary>
     public class EventSteps : EventArgs
     {
-    }
-
-    /// <summary>
-    /// for core: Roo.Exe.Utils.GetV_KindExeBy, which core's Utils does not hold yet. Internal, so
-    /// that only this assembly sees it beside core's Utils.
-    /// </summary>
-    internal static class Utils
-    {
-        public static V_KindExe GetV_KindExeBy(string tenFile)
-        {
-            V_KindExe kind;
-            return Enum.TryParse(System.IO.Path.GetFileNameWithoutExtension(tenFile ?? ""), true, out kind) ? kind : V_KindExe.UnKnown;
-        }
-
-        public static Exception LogException(Exception ex, string message = "", MethodBase method = null, params object[] args)
-        {
-            return PELBETOR.Common.Gas.CommonMethod.LogException(message.IsEmpty() ? ex : ex.AddString(message), method, args);
-        }
     }
 
     /// <summary>for core: a version of a program kept in the database.</summary>
