@@ -86,7 +86,7 @@ namespace PELBETOR.Entity.Common
 		/// Builds a WHERE fragment; column names are inserted as given. An empty column name skips
 		/// its part, and an empty result becomes " true ".
 		/// </summary>
-		public string xCreateConditionLoaiBC(string colNgayBC, string colThangBC, string colNamBC)
+		public string xCreateConditionLoaiBC(string colNgayBC, string colThangBC = "", string colNamBC = "")
 		{
 			string conditionW = "";
 			if (this.loaibc == Entity.Enum.Hos.v_LoaiBC.Thang)

@@ -11,5 +11,7 @@ namespace PELBETOR.Entity.current
     {
         [Display(GroupName = "varchar(20)")]
         public string kho { get; set; }
+        [Display(GroupName = "varchar(200)")]
+        public string diengiai { get; set; }
     }
 }

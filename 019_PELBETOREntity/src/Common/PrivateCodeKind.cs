@@ -14,7 +14,8 @@ namespace PELBETOR.Entity.Common
         sync_misa,
         dhkiosqr,
         thanhtoanqr,
-        tkbayhct
+        tkbayhct,
+        PmHddt_48 = 9,
 
     }
 }

@@ -35,7 +35,7 @@ namespace PELBETOR.Entity.DQG
         /// Uses the given start time, or the current time when it converts to a null date in the DB
         /// sense; datesys is then copied from datestart, so both match.
         /// </summary>
-        public void Start(DateTime? _datestart)
+        public void Start(DateTime? _datestart = null)
         {
             datestart = _datestart.toDateTime();
             if (datestart.IsNullDateInDB()) datestart = DateTime.Now;
@@ -44,7 +44,7 @@ namespace PELBETOR.Entity.DQG
         /// <summary>
         /// Same fallback as Start: a null or DB-null end time becomes DateTime.Now.
         /// </summary>
-        public void End(DateTime? _dateend)
+        public void End(DateTime? _dateend = null)
         {
             dateend = _dateend.toDateTime();
             if (dateend.IsNullDateInDB()) dateend = DateTime.Now;

@@ -12,17 +12,17 @@ namespace PELBETOR.Entity.HosFees.Hddt.ERoleUser
     public class RootRole
     {
         public v_QTongHopHoaDonCuoiNgay VQTongHopHoaDonCuoiNgay { get; set; } = v_QTongHopHoaDonCuoiNgay.None;
-        public List<string> DsTaikhoanAdmin { get; set; } = new List<string>();
-        public List<string> DsTaikhoanUser { get; set; } = new List<string>();
+        public List<string> Admins { get; set; } = new List<string>();
+        public List<string> Users { get; set; } = new List<string>();
 
         public bool CheckIsAdmin(string taikhoan)
         {
-            return DsTaikhoanAdmin.newIfNull().Any(x => x.forceEqual(taikhoan));
+            return Admins.newIfNull().Any(x => x.forceEqual(taikhoan));
         }
 
         public bool CheckIsUser(string taikhoan)
         {
-            return DsTaikhoanUser.newIfNull().Any(x => x.forceEqual(taikhoan));
+            return Users.newIfNull().Any(x => x.forceEqual(taikhoan));
         }
     }
 }
