@@ -1,22 +1,11 @@
-// for core: members the entity calls in namespaces that 005_PELBETOR (PELBETOR.dll) owns and does
-// not hold yet. The lead moves each one into 005 and deletes it here.
+// for core: the Roo.Exe updater types the entity calls (EInstallModule, CustomVersionInfo), which
+// 005_PELBETOR (PELBETOR.dll) does not hold yet. The dx branch holds the same types in
+// 005_PELBETOR/src/CtrlDev/Pending_Core.cs; once they are in PELBETOR.dll this file goes.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 using PELBETOR.Common;
 using Roo.Exe.InGdrive;
-
-namespace LibraryApp
-{
-    /// <summary>for core: the server's clock.</summary>
-    public static class ClsOtherMethods
-    {
-        public static DateTime GetDateTimeSystem()
-        {
-            return DateTime.Now;
-        }
-    }
-}
 
 namespace Roo.Exe.InGdrive
 {
