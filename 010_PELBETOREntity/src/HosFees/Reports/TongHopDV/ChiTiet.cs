@@ -438,7 +438,7 @@ namespace PELBETOR.Entity.HosFees.Reports.TongHopDV
                         sql += "     AND makb = " + SoID.toPgVAR();
                     }
 
-                    DataRow row = null;
+                    DataRow row = PELBETOR.ClsPostgres.CmdPgSQL.getFirstRow(sql);
                     if (row != null)
                     {
                         _TienThu_KTC = row["tienthu_ktc"].toDecimal();

@@ -288,7 +288,7 @@ namespace PELBETOR.Entity.HosFees.Reports.TongHopDV
                     if (this.NoiTru == 1)
                         varQuery += " AND cn.maba = " + this.SoID.toPgVAR() + " ";
                     else varQuery += " AND cn.makb = " + this.SoID.toPgVAR();
-                    System.Data.DataRow r = null;
+                    System.Data.DataRow r = PELBETOR.ClsPostgres.CmdPgSQL.getFirstRow(varQuery);
                     if (r.IsNotNull())
                     {
                         this.MienGiam = r["miengiam"].toDecimal();
