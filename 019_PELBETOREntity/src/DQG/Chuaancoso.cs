@@ -10,8 +10,7 @@ namespace PELBETOR.Entity.DQG
     public enum v_Send
     {
         CreateAndUpdate,
-        Delete,
-        Post = 2,
+        Delete
     }
 
     /// <summary>
