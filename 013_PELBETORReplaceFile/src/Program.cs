@@ -56,7 +56,9 @@ namespace PELBETOR.ReplaceFile
                     // waiting.
                     while (bProcessIsRunning)
                     {
-                        var lstProcess = System.Diagnostics.Process.GetProcesses().ToList();
+                        // Mono reads a process's name only when asked (Windows at listing), so a
+                        // process that ends meanwhile is left out instead of throwing.
+                        var lstProcess = System.Diagnostics.Process.GetProcesses().Where(x => { try { return x.ProcessName != null; } catch { return false; } }).ToList();
 
                         // Visual Studio hosting processes are skipped so a debug host with the
                         // same base name does not block the wait.

@@ -139,6 +139,9 @@ namespace PELBETOR.Common
         public static bool IsNotDefault<T>(this T value) => !EqualityComparer<T>.Default.Equals(value, default(T));
         /// <summary>Giá trị số của enum bằng n.</summary>
         public static bool eqInt(this Enum value, int n) => Convert.ToInt64(value) == n;
+
+        /// <summary>The enum value is not its type's default (0).</summary>
+        public static bool IsNotDefault(this Enum value) => Convert.ToInt64(value) != 0;
         public static T As<T>(this object obj) => obj is T t ? t : default(T);
         public static bool IsTypeOf<T>(this object obj) => obj is T;
         public static bool IsList(this object obj) => obj is IList;
