@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Linq.Expressions;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 using PELBETOR.SQLPg;
@@ -57,6 +58,12 @@ namespace PELBETOR.ClsPostgres
         public static string getCMDDelete(object entity, Dictionary<string, object> where)
         {
             return getCMDDelete(entity.OfTable(), where);
+        }
+
+        /// <summary>{ column: value } of one property of the entity, a filter for getCMDDelete.</summary>
+        public static Dictionary<string, object> OfColAndValue(this object entity, Expression<Func<object>> expression)
+        {
+            return new Dictionary<string, object> { { O.MemberName(expression).ToLower(), O.MemberValue(expression) } };
         }
 
         public static string getCMDDeleteAllRecord(object entity)
