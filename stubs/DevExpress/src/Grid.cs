@@ -53,7 +53,9 @@ namespace DevExpress.XtraGrid
             Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, AutoGenerateColumns = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window
         };
-        internal readonly BindingSource Source = new BindingSource();
+        readonly BindingSource ownSource = new BindingSource();
+        /// <summary>The form's BindingSource when the grid is given one (so bound editors follow the focused row), else the grid's own.</summary>
+        internal BindingSource Source => dataSource as BindingSource ?? ownSource;
         BindingNavigator navigator;
         BaseView mainView;
         object dataSource;
@@ -64,7 +66,7 @@ namespace DevExpress.XtraGrid
         {
             Size = new Size(400, 200);
             Controls.Add(Grid);
-            Grid.DataSource = Source;
+            Grid.DataSource = ownSource;
             Grid.DataError += (s, e) => e.ThrowException = false;
         }
         public BaseView MainView
@@ -105,11 +107,21 @@ namespace DevExpress.XtraGrid
             if (initCount > 0) return;
             var view = mainView as ColumnView;
             var previousFocus = view?.FocusedRowHandle ?? InvalidRowHandle;
-            Source.RaiseListChangedEvents = false;
-            Source.DataMember = "";
-            Source.DataSource = dataSource;
-            if (dataMember.Length > 0) Source.DataMember = dataMember;
-            Source.RaiseListChangedEvents = true;
+            if (dataSource is BindingSource)
+            {
+                ownSource.DataSource = null;
+                Grid.DataSource = dataSource;
+            }
+            else
+            {
+                ownSource.RaiseListChangedEvents = false;
+                ownSource.DataMember = "";
+                ownSource.DataSource = dataSource;
+                if (dataMember.Length > 0) ownSource.DataMember = dataMember;
+                ownSource.RaiseListChangedEvents = true;
+                if (Grid.DataSource != ownSource) Grid.DataSource = ownSource;
+            }
+            if (navigator != null) navigator.BindingSource = Source;
             if (view != null)
             {
                 if (view.Columns.Count == 0 && dataSource != null) view.PopulateColumns();
