@@ -290,7 +290,8 @@ namespace DevExpress.XtraEditors
         {
             Picker.ValueChanged += (s, e) => SetValueFromEditor(Picker.Value);
             Picker.DropDown += (s, e) => { RaiseBeforePopup(); RaisePopup(); };
-            Picker.CloseUp += (s, e) => RaiseClosed();
+            // An empty editor takes the day the calendar closes on, even when it is the day the picker already held.
+            Picker.CloseUp += (s, e) => { if (EditValue == null) SetValueFromEditor(Picker.Value); RaiseClosed(); };
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
