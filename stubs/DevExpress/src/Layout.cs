@@ -203,6 +203,8 @@ namespace DevExpress.XtraLayout
         int lockCount;
         bool arranging;
         readonly Dictionary<LayoutControlItem, Label> labels = new Dictionary<LayoutControlItem, Label>();
+        /// <summary>What the layout last decided for each control, so that a control the code hides itself stays hidden.</summary>
+        readonly Dictionary<Control, bool> shownByLayout = new Dictionary<Control, bool>();
         readonly Dictionary<TabbedGroup, TabControl> tabHeaders = new Dictionary<TabbedGroup, TabControl>();
         readonly List<Tuple<Rectangle, LayoutGroup>> groupFrames = new List<Tuple<Rectangle, LayoutGroup>>();
 
@@ -262,7 +264,7 @@ namespace DevExpress.XtraLayout
                 {
                     var c = ci.Control;
                     if (c.Parent != this && c.Parent == null) Controls.Add(c);
-                    c.Visible = shown;
+                    if (!shownByLayout.TryGetValue(c, out var before) || before != shown) { shownByLayout[c] = shown; c.Visible = shown; }
                     labels.TryGetValue(ci, out var label);
                     bool wantLabel = shown && ci.TextVisible && ci.Text.Length > 0;
                     if (wantLabel)
