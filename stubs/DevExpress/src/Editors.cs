@@ -216,7 +216,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Text box with the buttons of Properties.Buttons beside it.</summary>
     public class ButtonEdit : TextEdit
     {
-        readonly FlowLayoutPanel buttonPanel = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
+        readonly Panel buttonPanel = new Panel { Dock = DockStyle.Right, Width = 0, Margin = Padding.Empty, Padding = Padding.Empty };
         public ButtonEdit() : this(null) { }
         protected ButtonEdit(Control inner) : base(inner)
         {
@@ -234,13 +234,17 @@ namespace DevExpress.XtraEditors
         {
             buttonPanel.SuspendLayout();
             buttonPanel.Controls.Clear();
+            int width = 0;
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!b.Visible || IsOwnButton(b)) continue;
-                var btn = new Button { Text = b.DisplayText, Image = b.ImageOptions.Image, Width = b.Width > 0 ? b.Width : Math.Max(22, TextRenderer.MeasureText(b.DisplayText, Font).Width + 8), Height = Math.Max(20, Height), Margin = Padding.Empty, Enabled = b.Enabled, Tag = b, FlatStyle = FlatStyle.System };
+                // Docked right in order, the first button stands leftmost; each takes the editor's height.
+                var btn = new SmallButton { Caption = b.DisplayText, Image = b.ImageOptions.Image, Dock = DockStyle.Right, Width = b.Width > 0 ? b.Width : Math.Max(22, b.ImageOptions.Image != null ? b.ImageOptions.Image.Width + 8 : TextRenderer.MeasureText(b.DisplayText, Font).Width + 10), Margin = Padding.Empty, Enabled = b.Enabled, Tag = b };
                 btn.Click += (s, e) => PerformClick((EditorButton)((Button)s).Tag);
                 buttonPanel.Controls.Add(btn);
+                width += btn.Width;
             }
+            buttonPanel.Width = width;
             buttonPanel.ResumeLayout();
         }
         public void PerformClick(EditorButton button)
@@ -261,6 +265,19 @@ namespace DevExpress.XtraEditors
         {
             RebuildButtons();
             base.OnCreateControl();
+        }
+    }
+
+    /// <summary>A button as low as an editor: Mono draws no text on a button shorter than its line, so the caption is drawn here.</summary>
+    class SmallButton : Button
+    {
+        public string Caption { get; set; } = "";
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Image == null)
+                TextRenderer.DrawText(e.Graphics, Caption, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
         }
     }
 

@@ -64,6 +64,7 @@ namespace DevExpress.XtraEditors.Controls
             {
                 if (!string.IsNullOrEmpty(Caption)) return Caption;
                 if (ImageOptions.Image != null) return "";
+                if (Kind == ButtonPredefines.Glyph && !string.IsNullOrEmpty(ToolTip)) return ToolTip;
                 switch (Kind)
                 {
                     case ButtonPredefines.Plus: return "+";
