@@ -18,6 +18,10 @@ namespace PELBETOR.Common
     public static partial class ClsExtensionMethods
     {
         #region string
+        /// <summary>Đánh dấu chữ đậm / nghiêng cho hộp thông báo.</summary>
+        public static string ToHTMLBold(this string s) => "<b>" + s + "</b>";
+        public static string ToHTMLItalic(this string s) => "<i>" + s + "</i>";
+        public static string ToHTMLBoldItalic(this string s) => "<b><i>" + s + "</i></b>";
         public static bool IsEmptyOnGas(this string s) => string.IsNullOrWhiteSpace(s);
         public static bool forceEqualIsFalse(this string a, string b) => !a.forceEqual(b);
         public static bool endsWith(this string s, string value) => (s ?? "").EndsWith(value ?? "", StringComparison.OrdinalIgnoreCase);

@@ -32,6 +32,8 @@ namespace PELBETOR.Common
         public static string OfTable(object entityObject) => entityObject.OfTable();
         public static T newOf<T>() => Activator.CreateInstance<T>();
         public static object GetValueProperty(object obj, string propertyName) => obj.GetValueProperty(propertyName);
+        public static PropertyInfo GetProperty(object obj, string propertyName) => obj.GetProperty(propertyName);
+        public static string OfTableByInitialCase(object entityObject) => entityObject.OfTableByInitialCase();
         public static void ForceSetValueProperty(object obj, string propertyName, object value) => obj.ForceSetValueProperty(propertyName, value);
         public static List<string> ListProperty(object obj, bool lowerCase = false) => obj.ListProperty(lowerCase);
 

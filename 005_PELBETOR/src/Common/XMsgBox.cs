@@ -36,9 +36,6 @@ namespace PELBETOR.Common
             }
         }
 
-        public static string ToHTMLBold(this string s) => "<b>" + s + "</b>";
-        public static string ToHTMLItalic(this string s) => "<i>" + s + "</i>";
-        public static string ToHTMLBoldItalic(this string s) => "<b><i>" + s + "</i></b>";
     }
 
     /// <summary>Cửa sổ "đang chờ" không chặn, hiện nội dung tiến trình.</summary>
