@@ -52,8 +52,9 @@ namespace PELBETOR.Common
             if (obj is string s)
             {
                 s = s.Trim();
-                if (decimal.TryParse(s, NumberStyles.Any, Invariant, out d)) return d;
+                if (decimal.TryParse(s, NumberStyles.Float, Invariant, out d)) return d;
                 if (decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return d;
+                if (decimal.TryParse(s, NumberStyles.Any, Invariant, out d)) return d;
                 return 0;
             }
             try { return Convert.ToDecimal(obj, Invariant); }
