@@ -59,6 +59,21 @@ namespace Entity.Tests
         }
 
         [Fact]
+        public void Fee_summary_row_reads_the_patients_debt_when_paid_and_owed_differ()
+        {
+            PELBETOR.ClsPostgres.ClsDBStruc.Check(typeof(PELBETOR.Entity.current.congno));
+            var prms = new System.Collections.Hashtable { { "@mabn", "ENTITYTEST" }, { "@makb", "KB01" } };
+            PELBETOR.ClsPostgres.CmdPgSQL.ExecuteSQL("DELETE FROM current.congno WHERE mabn = @mabn;", prms);
+            PELBETOR.ClsPostgres.CmdPgSQL.ExecuteSQL("INSERT INTO current.congno (mabn, makb, xoa, miengiam, thatthu) VALUES (@mabn, @makb, 0, 5000, 300);", prms);
+
+            var row = new PELBETOR.Entity.HosFees.Reports.TongHopDV.ChiTiet_BL { MaBN = "ENTITYTEST", SoID = "KB01", NoiTru = 0, ThucThu = 1000, BNTra = 0 };
+            Assert.Equal(1000, row.Lech_BNTra);
+            Assert.Equal(5000, row.MienGiam);
+            Assert.Equal(300, row.ThatThu);
+            PELBETOR.ClsPostgres.CmdPgSQL.ExecuteSQL("DELETE FROM current.congno WHERE mabn = @mabn;", prms);
+        }
+
+        [Fact]
         public void Cost_statement_splits_insured_and_out_of_scope_lines()
         {
             var bk = new EBKChiPhiKCB(v_LoaiBangKe.KhamBenh, Option.v_LayGiaBV.LayGiaBH);
