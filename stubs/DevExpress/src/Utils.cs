@@ -56,7 +56,7 @@ namespace DevExpress.Utils
         public event EventHandler Changed;
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
-        public Font Font { get => font; set { font = value; Options.UseFont = value != null; Changed?.Invoke(this, EventArgs.Empty); } }
+        public Font Font { get => font ?? Control.DefaultFont; set { font = value; Options.UseFont = value != null; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color ForeColor { get => foreColor; set { foreColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BackColor { get => backColor; set { backColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BackColor2 { get; set; }
@@ -101,8 +101,8 @@ namespace DevExpress.Utils
 
     public class FlyoutPanelButtonClickEventArgs : EventArgs
     {
-        public FlyoutPanelButtonClickEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) { Button = button; }
-        public DevExpress.XtraEditors.ButtonPanel.IBaseButton Button { get; }
+        public FlyoutPanelButtonClickEventArgs(DevExpress.XtraBars.Docking2010.BaseButton button) { Button = button; }
+        public DevExpress.XtraBars.Docking2010.BaseButton Button { get; }
     }
     public delegate void FlyoutPanelButtonClickEventHandler(object sender, FlyoutPanelButtonClickEventArgs e);
     public class FlyoutPanelEventArgs : EventArgs { }
@@ -153,7 +153,7 @@ namespace DevExpress.Utils
                     {
                         var btn = new Button { Text = b.Properties.Caption, AutoSize = true, Visible = b.Properties.Visible };
                         var pb = b;
-                        btn.Click += (s, e) => ButtonClick?.Invoke(this, new FlyoutPanelButtonClickEventArgs(pb));
+                        btn.Click += (s, e) => ButtonClick?.Invoke(this, new FlyoutPanelButtonClickEventArgs(pb as DevExpress.XtraBars.Docking2010.BaseButton));
                         buttonPanel.Controls.Add(btn);
                     }
                     host.Controls.Add(buttonPanel);
