@@ -56,7 +56,9 @@ namespace PELBETOR.ReplaceFile
                     // waiting.
                     while (bProcessIsRunning)
                     {
-                        var lstProcess = System.Diagnostics.Process.GetProcesses().ToList();
+                        // Mono reads a process's name only when asked (Windows at listing), so a
+                        // process that ends meanwhile is left out instead of throwing.
+                        var lstProcess = System.Diagnostics.Process.GetProcesses().Where(x => { try { return x.ProcessName != null; } catch { return false; } }).ToList();
 
                         // Visual Studio hosting processes are skipped so a debug host with the
                         // same base name does not block the wait.
@@ -72,8 +74,9 @@ namespace PELBETOR.ReplaceFile
                     try
                     {
                         // Overwrites the old file; a failed copy is swallowed, and the program is
-                        // still restarted from whatever file remains.
-                        System.IO.File.Copy(newFile, oldFile, true);
+                        // still restarted from whatever file remains. A restart names the same file
+                        // twice: Windows refuses that copy, Mono would empty the file.
+                        if (newFile != oldFile) System.IO.File.Copy(newFile, oldFile, true);
                     }
                     catch
                     {

@@ -40,6 +40,7 @@ namespace PELBETOR.Common
         public static decimal toAbs(this decimal value) => Math.Abs(value);
         public static decimal toSUMDecimal(this IEnumerable<decimal> values) => values == null ? 0 : values.Sum();
         /// <summary>Làm tròn tiền: mặc định .5 làm tròn ra xa số 0.</summary>
+        public static double toRound(this double value, int decimals = 0, MidpointRounding mode = MidpointRounding.AwayFromZero) => Math.Round(value, decimals, mode);
         public static decimal toRound(this decimal value, int decimals = 0, MidpointRounding mode = MidpointRounding.AwayFromZero) => Math.Round(value, decimals, mode);
         #endregion
 
@@ -49,6 +50,7 @@ namespace PELBETOR.Common
         public static decimal toDecimalDate(this DateTime? date) => date.HasValue ? date.Value.toDecimalDate() : 0;
         public static string toStringVNDate(this DateTime date) => date.ToString("dd/MM/yyyy", Invariant);
         public static string toStringTimeChuan(this DateTime date) => date.ToString("dd/MM/yyyy HH:mm:ss", Invariant);
+        public static string toStringTimeChuan(this DateTime? date) => date.HasValue ? date.Value.toStringTimeChuan() : "";
         public static string toDayOfWeekVN(this DateTime date)
         {
             string[] names = { "Chủ nhật", "Thứ hai", "Thứ ba", "Thứ tư", "Thứ năm", "Thứ sáu", "Thứ bảy" };
@@ -135,15 +137,34 @@ namespace PELBETOR.Common
 
         #region json
         public static string ToJsonNewtonSerialize(this object obj) => JsonConvert.SerializeObject(obj);
+        /// <summary>JSON bỏ các thuộc tính có tên trong danh sách.</summary>
+        public static string ToJsonNewtonSerialize(this object obj, string[] ignoreProperties)
+        {
+            var resolver = new PropertyRenameAndIgnoreSerializerContractResolver();
+            resolver.AddIgnoreProperty(ignoreProperties ?? new string[0]);
+            return obj.ToJsonNewtonSerializeByContractResolver(resolver);
+        }
         public static T ToJsonNewtonDeSerialize<T>(this string json) => json.IsEmpty() ? default(T) : JsonConvert.DeserializeObject<T>(json);
         public static string ToJsonNewtonSerializeByContractResolver(this object obj, IContractResolver resolver) => JsonConvert.SerializeObject(obj, new JsonSerializerSettings { ContractResolver = resolver });
         public static List<T> ToListByNewtonJson<T>(this DataTable table) => table == null ? new List<T>() : JsonConvert.DeserializeObject<List<T>>(JsonConvert.SerializeObject(table));
-        /// <summary>Như ToJsonNewtonDeSerialize, nhưng rỗng hay null thì tạo mới (với các tham số hàm dựng).</summary>
-        public static T ToJsonNewtonDeSerializeForceNew<T>(this string json, params object[] args)
+        /// <summary>
+        /// Như ToJsonNewtonDeSerialize, nhưng rỗng, null hay sai thì tạo mới; sau đó gán các giá trị
+        /// kèm theo: một Dictionary tên → giá trị, hoặc từng cặp tên, giá trị.
+        /// </summary>
+        public static T ToJsonNewtonDeSerializeForceNew<T>(this string json, params object[] values)
         {
             T result = default(T);
             try { result = json.ToJsonNewtonDeSerialize<T>(); } catch { }
-            return result != null ? result : (T)Activator.CreateInstance(typeof(T), args ?? new object[0]);
+            if (result == null) result = Activator.CreateInstance<T>();
+            values = values ?? new object[0];
+            for (int i = 0; i < values.Length; i++)
+            {
+                if (values[i] is IDictionary dic)
+                    foreach (DictionaryEntry x in dic) result.ForceSetValueProperty(x.Key.toVString(), x.Value);
+                else if (values[i] is string name && i + 1 < values.Length)
+                    result.ForceSetValueProperty(name, values[++i]);
+            }
+            return result;
         }
 
         /// <summary>So sánh hai JSON, coi ngày rỗng (0001-01-01 …) như null.</summary>
@@ -156,6 +177,20 @@ namespace PELBETOR.Common
         /// <summary>Mỗi dòng thành một entity (cột khớp tên thuộc tính, không phân biệt hoa thường).</summary>
         public static List<T> ToList<T>(this DataTable table) => table == null ? new List<T>() : table.Rows.Cast<DataRow>().Select(r => r.createEntityFromRow<T>()).ToList();
         public static List<T> ToListEntity<T>(this DataTable table) => table.ToList<T>();
+        /// <summary>List của kiểu entity (entity hoặc Type), mỗi dòng một entity.</summary>
+        public static IList ToList(this DataTable table, object typeOrEntity)
+        {
+            var type = typeOrEntity as Type ?? typeOrEntity.GetType();
+            var list = O.CreateListFromType(type);
+            foreach (DataRow row in table?.Rows ?? new DataTable().Rows)
+            {
+                var entity = Activator.CreateInstance(type);
+                foreach (DataColumn col in row.Table.Columns) entity.ForceSetValueProperty(col.ColumnName, row[col]);
+                list.Add(entity);
+            }
+            return list;
+        }
+        public static IList ToListByNewtonJson(this DataTable table, Type type) => (IList)JsonConvert.DeserializeObject(JsonConvert.SerializeObject(table ?? new DataTable()), typeof(List<>).MakeGenericType(type));
         public static T createEntityFromRow<T>(this DataRow row)
         {
             if (row == null) return default(T);
@@ -223,6 +258,9 @@ namespace PELBETOR.Common
         #endregion
 
         #region reflection
+        public static string OfName<T>(this T obj, System.Linq.Expressions.Expression<Func<T, object>> expression) => O2.OfName(obj, expression);
+        public static string[] OfParaName<T>(this T obj, System.Linq.Expressions.Expression<Func<T, object>> expression) => O2.OfParaName(obj, expression);
+
         public static List<string> ListProperty(this object obj, bool lowerCase = false)
         {
             if (obj == null) return new List<string>();
@@ -253,6 +291,8 @@ namespace PELBETOR.Common
             if (value == null || value is DBNull) return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
             if (type.IsInstanceOfType(value)) return value;
             var t = Nullable.GetUnderlyingType(type) ?? type;
+            // Chuỗi rỗng (ô nhập để trống) làm trống thuộc tính kiểu khác chuỗi.
+            if (value is string text && text.Trim() == "" && t != typeof(string)) return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
             if (t.IsEnum) return value is string s ? Enum.Parse(t, s, true) : Enum.ToObject(t, value.toToInt32());
             if (t == typeof(string)) return value.toVString();
             if (t == typeof(DateTime)) return value.toDateTime();
@@ -304,13 +344,15 @@ namespace PELBETOR.Common
         #endregion
 
         #region xml
-        public static string toSerializeXml(this object obj)
+        public static string toSerializeXml(this object obj) => obj.toSerializeXml(null);
+
+        private static string toSerializeXml(this object obj, XmlAttributeOverrides overrides)
         {
             if (obj == null) return "";
             var ns = new XmlSerializerNamespaces(); ns.Add("", "");
             using (var sw = new Utf8StringWriter())
             {
-                new XmlSerializer(obj.GetType()).Serialize(sw, obj, ns);
+                (overrides == null ? new XmlSerializer(obj.GetType()) : new XmlSerializer(obj.GetType(), overrides)).Serialize(sw, obj, ns);
                 return sw.ToString();
             }
         }
@@ -338,10 +380,16 @@ namespace PELBETOR.Common
             return SerializeXmlBHXH(obj, genEmpty, omitXmlDeclaration, fields, true);
         }
 
-        private static string SerializeXmlBHXH(object obj, bool genEmpty, bool omitXmlDeclaration, List<string> fields, bool cdata)
+        /// <summary>Như toSerializeXmlBHXH, với tên thẻ đổi bởi XmlAttributeOverrides.</summary>
+        public static string toSerializeXmlBHXHByXmlAttributeOverrides(this object obj, bool genEmpty, bool omitXmlDeclaration, XmlAttributeOverrides overrides)
+        {
+            return SerializeXmlBHXH(obj, genEmpty, omitXmlDeclaration, null, false, overrides);
+        }
+
+        private static string SerializeXmlBHXH(object obj, bool genEmpty, bool omitXmlDeclaration, List<string> fields, bool cdata, XmlAttributeOverrides overrides = null)
         {
             if (obj == null) return "";
-            var doc = System.Xml.Linq.XDocument.Parse(obj.toSerializeXml());
+            var doc = System.Xml.Linq.XDocument.Parse(obj.toSerializeXml(overrides));
             var root = doc.Root;
             if (fields != null && fields.Count > 0)
             {
@@ -376,6 +424,12 @@ namespace PELBETOR.Common
             public override Encoding Encoding => Encoding.UTF8;
         }
         #endregion
+    }
+
+    /// <summary>Các hàm danh sách gọi theo tên lớp.</summary>
+    public static class ClsList
+    {
+        public static List<T> ToListEntity<T>(DataTable table) => table.ToListEntity<T>();
     }
 
     public static class ClsExtensionMethodsv2

@@ -52,8 +52,9 @@ namespace PELBETOR.Common
             if (obj is string s)
             {
                 s = s.Trim();
-                if (decimal.TryParse(s, NumberStyles.Any, Invariant, out d)) return d;
+                if (decimal.TryParse(s, NumberStyles.Float, Invariant, out d)) return d;
                 if (decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return d;
+                if (decimal.TryParse(s, NumberStyles.Any, Invariant, out d)) return d;
                 return 0;
             }
             try { return Convert.ToDecimal(obj, Invariant); }
@@ -139,7 +140,7 @@ namespace PELBETOR.Common
         }
 
         /// <summary>Danh sách cột cách nhau bởi dấu phẩy, có tiền tố bí danh bảng nếu có.</summary>
-        public static string toJoinSQLSelect(this IEnumerable<string> cols, string nameAs)
+        public static string toJoinSQLSelect(this IEnumerable<string> cols, string nameAs = "")
         {
             if (cols == null) return "";
             nameAs = nameAs ?? "";
@@ -149,7 +150,7 @@ namespace PELBETOR.Common
         #endregion
 
         #region string
-        public static string toJoin(this IEnumerable<string> items, string separator)
+        public static string toJoin(this IEnumerable<string> items, string separator = ",")
         {
             if (items == null) return "";
             return string.Join(separator ?? "", items);

@@ -178,7 +178,7 @@ namespace DevExpress.XtraBars
             var content = edit?.PopupControl;
             if (content == null || ToolItem?.Owner == null) return;
             if (!(ToolItem is ToolStripMenuItem mi)) return;
-            if (mi.DropDownItems.Count == 0) mi.DropDownItems.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size });
+            if (mi.DropDownItems.Count == 0) mi.DropDownItems.Add(DevExpress.Utils.HostItem.Of(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size }));
             mi.ShowDropDown();
         }
         public void CloseEditor() => (ToolItem as ToolStripMenuItem)?.HideDropDown();
@@ -308,8 +308,10 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Context menu (ContextMenuStrip) of item links.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         ContextMenuStrip menu;
         public PopupMenu() { }
         public PopupMenu(BarManager manager) { Manager = manager; }

@@ -216,7 +216,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Text box with the buttons of Properties.Buttons beside it.</summary>
     public class ButtonEdit : TextEdit
     {
-        readonly FlowLayoutPanel buttonPanel = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
+        readonly Panel buttonPanel = new Panel { Dock = DockStyle.Right, Width = 0, Margin = Padding.Empty, Padding = Padding.Empty };
         public ButtonEdit() : this(null) { }
         protected ButtonEdit(Control inner) : base(inner)
         {
@@ -234,13 +234,17 @@ namespace DevExpress.XtraEditors
         {
             buttonPanel.SuspendLayout();
             buttonPanel.Controls.Clear();
+            int width = 0;
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!b.Visible || IsOwnButton(b)) continue;
-                var btn = new Button { Text = b.DisplayText, Image = b.ImageOptions.Image, Width = b.Width > 0 ? b.Width : Math.Max(22, TextRenderer.MeasureText(b.DisplayText, Font).Width + 8), Height = Math.Max(20, Height), Margin = Padding.Empty, Enabled = b.Enabled, Tag = b, FlatStyle = FlatStyle.System };
+                // Docked right in order, the first button stands leftmost; each takes the editor's height.
+                var btn = new SmallButton { Caption = b.DisplayText, Image = b.ImageOptions.Image, Dock = DockStyle.Right, Width = b.Width > 0 ? b.Width : Math.Max(22, b.ImageOptions.Image != null ? b.ImageOptions.Image.Width + 8 : TextRenderer.MeasureText(b.DisplayText, Font).Width + 10), Margin = Padding.Empty, Enabled = b.Enabled, Tag = b };
                 btn.Click += (s, e) => PerformClick((EditorButton)((Button)s).Tag);
                 buttonPanel.Controls.Add(btn);
+                width += btn.Width;
             }
+            buttonPanel.Width = width;
             buttonPanel.ResumeLayout();
         }
         public void PerformClick(EditorButton button)
@@ -261,6 +265,19 @@ namespace DevExpress.XtraEditors
         {
             RebuildButtons();
             base.OnCreateControl();
+        }
+    }
+
+    /// <summary>A button as low as an editor: Mono draws no text on a button shorter than its line, so the caption is drawn here.</summary>
+    class SmallButton : Button
+    {
+        public string Caption { get; set; } = "";
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Image == null)
+                TextRenderer.DrawText(e.Graphics, Caption, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
         }
     }
 
@@ -290,7 +307,8 @@ namespace DevExpress.XtraEditors
         {
             Picker.ValueChanged += (s, e) => SetValueFromEditor(Picker.Value);
             Picker.DropDown += (s, e) => { RaiseBeforePopup(); RaisePopup(); };
-            Picker.CloseUp += (s, e) => RaiseClosed();
+            // An empty editor takes the day the calendar closes on, even when it is the day the picker already held.
+            Picker.CloseUp += (s, e) => { if (EditValue == null) SetValueFromEditor(Picker.Value); RaiseClosed(); };
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
@@ -341,7 +359,7 @@ namespace DevExpress.XtraEditors
         protected ComboBox Combo => (ComboBox)Editor;
         public ComboBoxEdit() : base(new ComboBox { DropDownStyle = ComboBoxStyle.DropDown })
         {
-            Combo.SelectedIndexChanged += (s, e) => { if (!updatingEditor) { SetValueFromEditor(Combo.SelectedItem); SelectedIndexChanged?.Invoke(this, e); } };
+            Combo.SelectedIndexChanged += (s, e) => { if (!updatingEditor) { selectedIndex = Combo.SelectedIndex; SetValueFromEditor(Combo.SelectedItem); SelectedIndexChanged?.Invoke(this, e); } };
             Combo.TextUpdate += (s, e) => SetValueFromEditor(Combo.Text);
             Combo.DropDown += (s, e) => { RaiseBeforePopup(); RaisePopup(); };
             Combo.DropDownClosed += (s, e) => RaiseClosed();
@@ -362,10 +380,16 @@ namespace DevExpress.XtraEditors
             finally { updatingEditor = was; }
             UpdateEditor();
         }
+        int selectedIndex = -1;
+        /// <summary>The chosen item's index (kept, so that equal item texts keep their own index).</summary>
         public int SelectedIndex
         {
-            get => Properties.Items.IndexOf(EditValue);
-            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null;
+            get => selectedIndex >= 0 && selectedIndex < Properties.Items.Count && Equals(Properties.Items[selectedIndex], EditValue) ? selectedIndex : Properties.Items.IndexOf(EditValue);
+            set
+            {
+                selectedIndex = value >= 0 && value < Properties.Items.Count ? value : -1;
+                EditValue = selectedIndex >= 0 ? Properties.Items[selectedIndex] : null;
+            }
         }
         public object SelectedItem { get => SelectedIndex >= 0 ? EditValue : null; set => EditValue = value; }
         protected override void UpdateEditor()
@@ -374,7 +398,7 @@ namespace DevExpress.XtraEditors
             updatingEditor = true;
             try
             {
-                int i = Properties.Items.IndexOf(EditValue);
+                int i = SelectedIndex;
                 if (i >= 0 && i < Combo.Items.Count) Combo.SelectedIndex = i;
                 else { Combo.SelectedIndex = -1; Combo.Text = EditValue?.ToString() ?? ""; }
             }
@@ -491,7 +515,7 @@ namespace DevExpress.XtraEditors
             arrow.SendToBack();
             arrow.Click += (s, e) => ShowPopup();
             MaskBox.Click += (s, e) => ShowPopup();
-            dropDown.Items.Add(new ToolStripControlHost(list) { Margin = Padding.Empty, AutoSize = false });
+            dropDown.Items.Add(HostItem.Of(new ToolStripControlHost(list) { Margin = Padding.Empty, AutoSize = false }));
             dropDown.Closed += (s, e) => RaiseClosed();
             list.ItemCheck += (s, e) =>
             {

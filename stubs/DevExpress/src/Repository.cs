@@ -64,6 +64,7 @@ namespace DevExpress.XtraEditors.Controls
             {
                 if (!string.IsNullOrEmpty(Caption)) return Caption;
                 if (ImageOptions.Image != null) return "";
+                if (Kind == ButtonPredefines.Glyph && !string.IsNullOrEmpty(ToolTip)) return ToolTip;
                 switch (Kind)
                 {
                     case ButtonPredefines.Plus: return "+";
@@ -321,7 +322,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
-        public RepositoryItemDateEdit() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
@@ -411,7 +411,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
         object dataSource;
-        public RepositoryItemCheckedComboBoxEdit() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public object DataSource { get => dataSource; set { dataSource = value; (OwnerEdit as CheckedComboBoxEdit)?.ResetSource(); } }
         public string DisplayMember { get; set; } = "";
         public string ValueMember { get; set; } = "";

@@ -56,7 +56,7 @@ namespace DevExpress.Utils
         public event EventHandler Changed;
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
-        public Font Font { get => font; set { font = value; Options.UseFont = value != null; Changed?.Invoke(this, EventArgs.Empty); } }
+        public Font Font { get => font ?? Control.DefaultFont; set { font = value; Options.UseFont = value != null; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color ForeColor { get => foreColor; set { foreColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BackColor { get => backColor; set { backColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BackColor2 { get; set; }
@@ -90,6 +90,19 @@ namespace DevExpress.Utils
 
     public class ToolTipController : Component { }
 
+    /// <summary>
+    /// Mono's ToolStripControlHost disposes its control from the finalizer, laying out a strip that may be
+    /// gone; the stand-in's hosted items are disposed with their owner instead.
+    /// </summary>
+    static class HostItem
+    {
+        internal static T Of<T>(T item) where T : ToolStripItem
+        {
+            if (item is ToolStripControlHost) GC.SuppressFinalize(item);
+            return item;
+        }
+    }
+
     /// <summary>A button shown on a flyout panel or a peek form.</summary>
     public class PeekFormButton : DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton
     {
@@ -101,8 +114,8 @@ namespace DevExpress.Utils
 
     public class FlyoutPanelButtonClickEventArgs : EventArgs
     {
-        public FlyoutPanelButtonClickEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) { Button = button; }
-        public DevExpress.XtraEditors.ButtonPanel.IBaseButton Button { get; }
+        public FlyoutPanelButtonClickEventArgs(DevExpress.XtraBars.Docking2010.BaseButton button) { Button = button; }
+        public DevExpress.XtraBars.Docking2010.BaseButton Button { get; }
     }
     public delegate void FlyoutPanelButtonClickEventHandler(object sender, FlyoutPanelButtonClickEventArgs e);
     public class FlyoutPanelEventArgs : EventArgs { }
@@ -153,7 +166,7 @@ namespace DevExpress.Utils
                     {
                         var btn = new Button { Text = b.Properties.Caption, AutoSize = true, Visible = b.Properties.Visible };
                         var pb = b;
-                        btn.Click += (s, e) => ButtonClick?.Invoke(this, new FlyoutPanelButtonClickEventArgs(pb));
+                        btn.Click += (s, e) => ButtonClick?.Invoke(this, new FlyoutPanelButtonClickEventArgs(pb as DevExpress.XtraBars.Docking2010.BaseButton));
                         buttonPanel.Controls.Add(btn);
                     }
                     host.Controls.Add(buttonPanel);
