@@ -3,32 +3,19 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Serialization;
 using PELBETOR.Common;
 using RestSharp;
 using Roo.Exe.InGdrive;
 
 namespace PELBETOR.Common
 {
-    /// <summary>
-    /// for core: a contract resolver that leaves out the properties named with AddIgnoreProperty
-    /// (BenhnhanInfo.ToCustomJson).
-    /// </summary>
-    public class PropertyRenameAndIgnoreSerializerContractResolver : DefaultContractResolver
+    /// <summary>for core: extension methods that ClsExtensionMethods does not hold yet.</summary>
+    public static class PendingCoreExtensions
     {
-        private readonly HashSet<string> ignores = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-
-        public void AddIgnoreProperty(params string[] names)
+        /// <summary>True when the object is a list (an IList that is not null).</summary>
+        public static bool IsList(this object obj)
         {
-            foreach (var name in names) ignores.Add(name);
-        }
-
-        protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
-        {
-            var property = base.CreateProperty(member, memberSerialization);
-            if (ignores.Contains(property.PropertyName)) property.ShouldSerialize = _ => false;
-            return property;
+            return obj is System.Collections.IList;
         }
     }
 }
