@@ -3,7 +3,6 @@ using PELBETOR;
 using PELBETOR.Entity;
 using PELBETOR.Common;
 using PELBETOR.Entity.Common;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraReports.UI;
 using PELBETOR.Entity.HosFees.Hddt;
 using v = PELBETOR.Entity.Common.PrivateCodeKind;
