@@ -72,7 +72,7 @@ namespace PELBETOR.PAY.EvsaVio.QRCode
                 string qrCodeUrl = response.Content.JSON_GetStringValueOrEmpty("qrCodeUrl");
                 if(qrCodeUrl.IsNotEmpty())
                 {
-                    AddQrData(amount, billNumber, qrCodeUrl);
+                    AddQrData(amount, billNumber, response.Content);
                     return response.Content;
                 }
             }

@@ -682,9 +682,7 @@ namespace PELBETOR.PAY.EvsaVio.QRCode
                 qrBean.pointOIMethod = pointOfMethod;
                 qrBean.merchantCode = request.merchantCode;
                 qrBean.masterMerchant = request.masterMerCode;
-                // This variant puts merchantType into the category field; the BIDV variant below
-                // uses merchantCC.
-                qrBean.merchantCC = request.merchantType;
+                qrBean.merchantCC = request.merchantCC;
                 qrBean.ccy = request.ccy;
                 qrBean.amount = request.amount;
                 qrBean.tipAndFee = request.tipAndFee;
