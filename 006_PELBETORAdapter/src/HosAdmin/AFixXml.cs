@@ -1,6 +1,7 @@
 using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
 using PELBETOR.Entity;
+using current = PELBETOR.Entity.current;
 using PELBETOR.Entity.Common;
 using System;
 using System.Collections.Generic;

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Linq;
 using PELBETOR.Common;
 using PELBETOR.Entity.HosAdmin;
+using ThoiGianKB = PELBETOR.Entity.HosAdmin.ThoiGianKB;
 using PELBETOR.Entity.current;
 using PELBETOR.Adapter.Common;
 using PELBETOR.Common.Gas;

@@ -6,6 +6,7 @@ using PELBETOR.Entity.Common;
 using PELBETOR.Entity.current;
 using PELBETOR.Entity.HosPrinter;
 using PELBETOR.Entity.HosMed;
+using ECheckTonKho = PELBETOR.Entity.HosMed.ECheckTonKho;
 
 using System;
 using System.Collections.Generic;

@@ -3,6 +3,7 @@ using PELBETOR.Common;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.HosMed;
+using ETongHopToaNoiTru = PELBETOR.Entity.HosMed.ETongHopToaNoiTru;
 using System;
 using System.Collections.Generic;
 using System.Data;

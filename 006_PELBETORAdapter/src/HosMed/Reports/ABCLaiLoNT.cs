@@ -12,6 +12,7 @@ using PELBETOR.SQLPg;
 
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.HosMed.Reports;
+using EBCLaiLoNT = PELBETOR.Entity.HosMed.Reports.EBCLaiLoNT;
 
 namespace PELBETOR.Adapter.HosMed.Reports
 {

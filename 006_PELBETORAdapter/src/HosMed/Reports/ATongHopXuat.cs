@@ -8,6 +8,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using PELBETOR.ClsPostgres;
+using ENhapXuat = PELBETOR.Entity.HosMed.Reports.ENhapXuat;
 
 namespace PELBETOR.Adapter.HosMed.Reports
 {
