@@ -81,3 +81,23 @@ namespace PELBETOR.Entity.HosFees.Hddt.ERoleUser
         }
     }
 }
+
+namespace PELBETOR.Common
+{
+    using PELBETOR.Entity.Common;
+
+    public static class PendingEntityAdapter
+    {
+        /// <summary>The report-period condition on a date column alone (no month/year columns), as InCenter and AGiolamviec call it.</summary>
+        public static string xCreateConditionLoaiBC(this ETimeBC timeBC, string colNgayBC)
+        {
+            return timeBC.xCreateConditionLoaiBC(colNgayBC, "", "");
+        }
+
+        /// <summary>Marks a DQG call's start now (ChungTuOnHis calls it with no time).</summary>
+        public static void Start(this PELBETOR.Entity.DQG.historyws historyws) => historyws.Start(null);
+
+        /// <summary>Marks a DQG call's end now.</summary>
+        public static void End(this PELBETOR.Entity.DQG.historyws historyws) => historyws.End(null);
+    }
+}
