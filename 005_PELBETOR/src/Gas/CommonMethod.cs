@@ -16,7 +16,7 @@ namespace PELBETOR.Common.Gas
         /// Ghi lỗi (hàm, tham số, thông báo) vào Log\yyyyMMdd.log cạnh chương trình và trả lại chính
         /// lỗi đó để hàm gọi throw; một lỗi chỉ được ghi một lần dù đi qua nhiều tầng.
         /// </summary>
-        public static Exception LogException(this Exception ex, MethodBase method, params object[] args)
+        public static Exception LogException(this Exception ex, MethodBase method = null, params object[] args)
         {
             if (ex == null) return null;
             if (ex.Data.Contains("PELBETOR.Logged")) return ex;
@@ -60,6 +60,12 @@ namespace PELBETOR.Common.Gas
         public static bool ContainsIgnoreCaseByAnd(this string s, params string[] values)
         {
             return values != null && values.All(x => s.forceContains(x));
+        }
+
+        /// <summary>Chuỗi chứa ít nhất một giá trị (không phân biệt hoa thường).</summary>
+        public static bool ContainsIgnoreCaseByOr(this string s, params string[] values)
+        {
+            return values != null && values.Any(x => s.forceContains(x));
         }
 
         public static bool ContainsIgnoreCase(string s, string value) => s.forceContains(value);

@@ -24,7 +24,7 @@ namespace Roo.Exe
         /// Logs the exception through the common log, with the message in front when one is given,
         /// and returns the exception to throw.
         /// </summary>
-        public static Exception LogException(Exception ex, string message, MethodBase methodBase, params object[] args)
+        public static Exception LogException(Exception ex, string message = "", MethodBase methodBase = null, params object[] args)
         {
             Exception e = string.IsNullOrEmpty(message) ? ex : new Exception(message, ex);
             return CommonMethod.LogException(e, methodBase, args ?? new object[0]);
