@@ -189,7 +189,7 @@ namespace PELBETOR.Adapter.Pay
             {
                 dmbenhnhan dmbenhnhan = new dmbenhnhan() { pay_pan = pan, mabn = mabn };
                 string sql = GenerateUpdate.CreateSQLUpdateOfFieldsByFields(dmbenhnhan, v_Compare.EqualTo, v_Datetime.ChuyentatCatphay, v_Coalesce.Nochange
-                    , argsFieldsInWhere: new[] { "mabn" }, argsFieldsUpdate: new[] { "pay_pan" });
+                    , paraName_inWhere: new[] { "mabn" }, paraName_inBody: new[] { "pay_pan" });
                 CmdPgSQL.ExecuteSQL(sql);
             }
             catch (Exception ex)
@@ -350,7 +350,7 @@ namespace PELBETOR.Adapter.Pay
                 pans pans = new pans(pan, mabn, hotenbenhnhan, sotaikhoan, ngayphathanhthe, socmnd, sodienthoai);
                 // The unmapping deletes only the row matching both card and patient; other cards
                 // of that patient stay.
-                PgConn.ExecuteSQL(GenerateDelete.CreateSQLDeleteByFields(pans, argsFieldsInWhere: new[] { "pan", "patientid" }));
+                PgConn.ExecuteSQL(GenerateDelete.CreateSQLDeleteByFields(pans, paraName_inWhere: new[] { "pan", "patientid" }));
 
                 SetDmbenhnhan("", mabn);
 
@@ -1137,7 +1137,7 @@ namespace PELBETOR.Adapter.Pay
                 // The original payment's exchange is looked up by the reversed transaction id
                 // together with card and patient. When no row matches, the bills are left as they
                 // are and only the reversal is logged.
-                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, argsFieldsInWhere: new[] { "transactionid", "pan", "patientid" }));
+                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, paraName_inWhere: new[] { "transactionid", "pan", "patientid" }));
                 if (dt.IsRowCountGreater0())
                 {
                     exchanges = dt.ToListByNewtonJson<exchanges>().First();
@@ -1313,7 +1313,7 @@ namespace PELBETOR.Adapter.Pay
             try
             {
                 pans pans = new pans() { pan = pan, patientid = mabn };
-                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(pans, argsFieldsInWhere: new[] { "pan", "patientid" }));
+                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(pans, paraName_inWhere: new[] { "pan", "patientid" }));
                 if (dt.IsRowCountGreater0())
                 {
                     pans panResult = dt.ToListByNewtonJson<pans>().First();
@@ -1422,7 +1422,7 @@ namespace PELBETOR.Adapter.Pay
 
                 // Delete-then-insert keyed on pan and patientid leaves exactly one row per pair,
                 // replacing any earlier row that had no token.
-                PgConn.ExecuteSQL(GenerateDelete.CreateSQLDeleteByFields(pans, argsFieldsInWhere: new[] { "pan", "patientid" }));
+                PgConn.ExecuteSQL(GenerateDelete.CreateSQLDeleteByFields(pans, paraName_inWhere: new[] { "pan", "patientid" }));
                 PgConn.ExecuteSQL(GenerateInsert.CreateSQLInsertAllFields(pans));
 
                 SetDmbenhnhan(pans.pan, pans.patientid);
@@ -1635,7 +1635,7 @@ namespace PELBETOR.Adapter.Pay
                 exchanges exchanges = new exchanges() { patientid = pans.patientid, pan = pans.pan, transactionid = result.bankTranID };
                 // The SHB lookup for the original payment uses the bankTranID returned by the
                 // revert call, not the id passed in.
-                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, argsFieldsInWhere: new[] { "transactionid", "pan", "patientid" }));
+                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, paraName_inWhere: new[] { "transactionid", "pan", "patientid" }));
                 if (dt.IsRowCountGreater0())
                 {
                     exchanges = dt.ToListByNewtonJson<exchanges>().First();
@@ -1796,7 +1796,7 @@ namespace PELBETOR.Adapter.Pay
 
                 // Only pan and patientid matter for the delete; the other fields are left blank.
                 pans pans = new pans(pan, mabn, "", "", "", "", "");
-                PgConn.ExecuteSQL(GenerateDelete.CreateSQLDeleteByFields(pans, argsFieldsInWhere: new[] { "pan", "patientid" }));
+                PgConn.ExecuteSQL(GenerateDelete.CreateSQLDeleteByFields(pans, paraName_inWhere: new[] { "pan", "patientid" }));
 
                 SetDmbenhnhan("", mabn);
                 return true;
@@ -1819,7 +1819,7 @@ namespace PELBETOR.Adapter.Pay
             try
             {
                 pans pans = new pans(){ patientid = mabn };
-                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(pans, argsFieldsInWhere: new[] { "patientid" }));
+                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(pans, paraName_inWhere: new[] { "patientid" }));
                 if (dt.IsRowCountGreater0())
                 {
                     return dt.ToListByNewtonJson<pans>().First();
@@ -1842,7 +1842,7 @@ namespace PELBETOR.Adapter.Pay
             try
             {
                 pans pans = new pans() { pan = pan };
-                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(pans, argsFieldsInWhere: new[] { "pan" }));
+                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(pans, paraName_inWhere: new[] { "pan" }));
                 if (dt.IsRowCountGreater0())
                 {
                     return dt.ToListByNewtonJson<pans>().First();
@@ -1866,7 +1866,7 @@ namespace PELBETOR.Adapter.Pay
             {
                 List<exchanges> exchangess = new List<exchanges>();
                 exchanges exchanges = new exchanges() { patientid = mabn, pan = pan };
-                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, argsFieldsInWhere: new[] { "patientid", "pan" }));
+                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, paraName_inWhere: new[] { "patientid", "pan" }));
                 if (dt.IsRowCountGreater0())
                 {
                     exchangess = dt.ToListByNewtonJson<exchanges>();
@@ -1927,7 +1927,7 @@ namespace PELBETOR.Adapter.Pay
             {
                 List<exchanges> exchangess = new List<exchanges>();
                 exchanges exchanges = new exchanges() { ngay = dateTime };
-                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, argsFieldsInWhere: new[] { "ngay" }));
+                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, paraName_inWhere: new[] { "ngay" }));
                 if (dt.IsRowCountGreater0())
                 {
                     exchangess = dt.ToListByNewtonJson<exchanges>();
@@ -2073,7 +2073,7 @@ namespace PELBETOR.Adapter.Pay
             {
                 List<exchanges> exchangess = new List<exchanges>();
                 exchanges exchanges = new exchanges() { transactionid = transactionid };
-                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, argsFieldsInWhere: new[] { "transactionid" }));
+                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, paraName_inWhere: new[] { "transactionid" }));
                 if (dt.IsRowCountGreater0())
                 {
                     exchangess = dt.ToListByNewtonJson<exchanges>();
@@ -2098,7 +2098,7 @@ namespace PELBETOR.Adapter.Pay
                 // Only reversal exchanges (code 1400) are searched, so the result is the reversal
                 // of the given transaction, or null.
                 exchanges exchanges = new exchanges() { refundtransactionid = refundtransactionid, processingcode = "1400" };
-                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, argsFieldsInWhere: new[] { "refundtransactionid", "processingcode" }));
+                DataTable dt = PgConn.GetDataTable(GenerateSelect.CreateSQLSelectAllFieldsByFields(exchanges, paraName_inWhere: new[] { "refundtransactionid", "processingcode" }));
                 if (dt.IsRowCountGreater0())
                 {
                     exchangess = dt.ToListByNewtonJson<exchanges>();
