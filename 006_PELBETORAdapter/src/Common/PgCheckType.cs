@@ -231,7 +231,8 @@ namespace PELBETOR.Adapter.Common
             if (IsExistsTable.IsFasle())
             {
                 // The table is created with no columns; every column is added in the loop below.
-                CmdPgSQLOver.ExecuteSQL("CREATE TABLE " + SchemaName + "." + TableName + "() WITH (oids = true);");
+                CmdPgSQLOver.ExecuteSQL("CREATE TABLE " + SchemaName + "." + TableName + "();");
+                CmdPgSQLOver.CreateOidTable(SchemaName, TableName);
                 fIsExistsTable = true;
             }
             /// column

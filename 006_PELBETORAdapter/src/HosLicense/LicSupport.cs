@@ -773,14 +773,14 @@ namespace PELBETOR.Adapter.HosLicense
             sSQL = sSQL + "  " + COL_MABVBH + " VARCHAR, ";
 
             sSQL = sSQL + "  CONSTRAINT " + TABLE_LICENSE + "pkey PRIMARY KEY(" + COL_MATS + ") ";
-            sSQL = sSQL + " )  ";
-            sSQL = sSQL + " WITH (oids = true); ";
+            sSQL = sSQL + " ); ";
 
             try
             {
                 if (!ExistsTABLE)
                 {
                     CmdPgSQL.ExecuteSQL(sSQL, null);
+                    CmdOver.Current.CreateOidTable("current", TABLE_LICENSE);
                 }
 
                 InsertINITLICENSE();

@@ -47,9 +47,9 @@ namespace PELBETOR.Adapter.SendData
                         // The composite key (ma_lk, loaihosokcb) is what the delete-then-insert in
                         // send depends on to keep a single copy per record and type.
                         sql += "   CONSTRAINT psxml_{0}_idx PRIMARY KEY(ma_lk, loaihosokcb) ".toVFormat(MABVBH);
-                        sql += " )  ";
-                        sql += " WITH (oids = true); ";
+                        sql += " ); ";
                         CmdOver.SelneRix.ExecuteSQL(sql);
+                        CmdOver.SelneRix.CreateOidTable("xml_" + MABVBH, "psxml");
                     }
                     // Set only after both objects are confirmed, so a failed check is retried on
                     // the next call.
