@@ -55,7 +55,7 @@ namespace Pay.Tests
 
     public class VietinBankTests
     {
-        static Option TestOption(string url, v_KindUse kindUse = v_KindUse.UseNet)
+        internal static Option TestOption(string url, v_KindUse kindUse = v_KindUse.UseNet)
         {
             string keys = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "keys");
             var privateKey = new CryptoKey(Path.Combine(keys, "HOSPITAL_TEST_PRIVATE.p12"), "123456");
@@ -122,6 +122,44 @@ namespace Pay.Tests
                     Assert.IsType<WebException>(ex);
                 }
             }
+        }
+    }
+}
+
+namespace Pay.Tests
+{
+    using PELBETOR.Adapter.Common;
+    using PELBETOR.Adapter.Pay;
+    using PELBETOR.ClsPostgres;
+    using PELBETOR.Common;
+
+    public class EvsavioTests
+    {
+        [Fact]
+        public void CardCheck_GoesUpToTheBankCall_AndLogsTheActivity()
+        {
+            // The hospital's code, then the saved option pointing the gateway at a closed port of this machine.
+            ClsDBStruc.Check(typeof(PELBETOR.Entity.current.system));
+            foreach (string tents in new[] { "mabvbh", "tenbv", "diachi" })
+                if (!HisSystemObj.ExistSYS(tents)) CmdPgSQL.ExecuteSQL("INSERT INTO current.system(tents, giatri) VALUES ('" + tents + "', '00000');");
+            Option option = VietinBankTests.TestOption("http://127.0.0.1:1/VB2BHospitalService.asmx");
+            option.CreateBy = "test";
+            coderun.getCode(coderun.v_coderun.pay_viettin_thekb);
+            coderun.setCode(coderun.v_coderun.pay_viettin_thekb, Newtonsoft.Json.JsonConvert.SerializeObject(option));
+            HisObj.ReloadOptionViettinPayTheKB();
+
+            var pay = new evsavio();
+            pay.InitializePgTables();
+            Assert.Equal("http://127.0.0.1:1/VB2BHospitalService.asmx", pay.ApisHos.Option.OptionUseNet.Url);
+            string pan = "97041570" + DateTime.Now.ToString("HHmmssff");
+
+            Exception ex = Assert.ThrowsAny<Exception>(() => pay.KiemTraThongTin("admin", pan, "BN0001"));
+            Assert.Contains("callApis", ex.Message);
+
+            var row = CmdOver.pay.GetDataTable("SELECT requestxml, exception, taikhoan FROM pay.activity WHERE requestxml LIKE '%" + pan + "%'").Rows[0];
+            Assert.Contains("<PROCESSINGCODE>333333</PROCESSINGCODE>", row["requestxml"].ToString());
+            Assert.Contains("Lỗi gọi hàm API", row["exception"].ToString());
+            Assert.Equal("admin", row["taikhoan"].ToString());
         }
     }
 }
