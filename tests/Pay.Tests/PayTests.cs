@@ -133,15 +133,22 @@ namespace Pay.Tests
     using PELBETOR.ClsPostgres;
     using PELBETOR.Common;
 
+    [Collection("pay database")]
     public class EvsavioTests
     {
-        [Fact]
-        public void CardCheck_GoesUpToTheBankCall_AndLogsTheActivity()
+        /// <summary>The hospital settings the adapter reads first (code, name, address).</summary>
+        internal static void EnsureHospital()
         {
-            // The hospital's code, then the saved option pointing the gateway at a closed port of this machine.
             ClsDBStruc.Check(typeof(PELBETOR.Entity.current.system));
             foreach (string tents in new[] { "mabvbh", "tenbv", "diachi" })
                 if (!HisSystemObj.ExistSYS(tents)) CmdPgSQL.ExecuteSQL("INSERT INTO current.system(tents, giatri) VALUES ('" + tents + "', '00000');");
+        }
+
+        [Fact]
+        public void CardCheck_GoesUpToTheBankCall_AndLogsTheActivity()
+        {
+            // The saved option points the gateway at a closed port of this machine.
+            EnsureHospital();
             Option option = VietinBankTests.TestOption("http://127.0.0.1:1/VB2BHospitalService.asmx");
             option.CreateBy = "test";
             coderun.getCode(coderun.v_coderun.pay_viettin_thekb);
@@ -160,6 +167,21 @@ namespace Pay.Tests
             Assert.Contains("<PROCESSINGCODE>333333</PROCESSINGCODE>", row["requestxml"].ToString());
             Assert.Contains("Lỗi gọi hàm API", row["exception"].ToString());
             Assert.Equal("admin", row["taikhoan"].ToString());
+        }
+    }
+}
+
+namespace Pay.Tests
+{
+    [Collection("pay database")]
+    public class GenQRTests
+    {
+        [Fact]
+        public void MerchantQr_ForABill_IsEmvWithMerchantBillTerminalAndCrc()
+        {
+            EvsavioTests.EnsureHospital();
+            Assert.Equal("000201010212262900069704890115MERCHANT_CODE_E5206ND1000530370454061500005802VN5923EXAMPLE HEALTH CENTER E6005HANOI62450106HD00010314EXAMPLEHEALTHE0713TERMINAL_ID_E6304BE2E",
+                GenQR.createQRPhuocLongBL(150000m, "HD0001"));
         }
     }
 }
