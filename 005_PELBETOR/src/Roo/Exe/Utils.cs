@@ -87,44 +87,6 @@ namespace Roo.Exe
         public static Exception LogException(Exception ex, string message) => LogException(ex, message, new System.Diagnostics.StackFrame(1).GetMethod());
 
         /// <summary>
-        /// The folder of a kind of per-user buffer under the local application data (Roo\Buffer\name),
-        /// created when missing (for XControl, dx).
-        /// </summary>
-        public static string CreatePathDirOnBuffer(string nameBuffer)
-        {
-            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Roo", "Buffer", nameBuffer ?? "");
-            Directory.CreateDirectory(path);
-            return path;
-        }
-
-        /// <summary>
-        /// Runs the action once on a worker thread after the given number of seconds (for XControl, dx).
-        /// </summary>
-        public static Task WaitSecondsForAction(Action action, int seconds)
-        {
-            return Task.Delay(TimeSpan.FromSeconds(Math.Max(0, seconds))).ContinueWith(t => action());
-        }
-
-        /// <summary>
-        /// The name of each kind of program, as the feedback form lists its recipients (for XControl, dx).
-        /// </summary>
-        public static Dictionary<V_KindExe, string> DicKindExeRunnings
-        {
-            get
-            {
-                var dic = new Dictionary<V_KindExe, string>();
-                foreach (V_KindExe kind in Enum.GetValues(typeof(V_KindExe)))
-                    if (!dic.ContainsKey(kind)) dic.Add(kind, Enum.GetName(typeof(V_KindExe), kind));
-                return dic;
-            }
-        }
-
-        /// <summary>
-        /// The name of the running program's kind (for XControl, dx).
-        /// </summary>
-        public static string NamespaceMainExe => DicKindExeRunnings[GetV_KindExeByNamespaceMainExe()];
-
-        /// <summary>
         /// MD5 of a file's bytes, as lower-case hex.
         /// </summary>
         public static string GetMD5Checksum(string filePath)
