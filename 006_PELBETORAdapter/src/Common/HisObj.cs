@@ -665,7 +665,7 @@ namespace PELBETOR.Adapter.Common
         private static PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis.Option fOptionHddtViettel;
 
         /// <summary>
-        /// The provider type is always set after deserialisation, and the cached property below
+        /// The provider type is set on the deserialised option (an empty one stays null), and the cached property below
         /// runs RemoveSplashTNRInfoPortal a second time.
         /// </summary>
         public static PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis.Option GetOptionHddtViettel()
@@ -675,8 +675,8 @@ namespace PELBETOR.Adapter.Common
             if (option.IsNotNull())
             {
                 option.RemoveSplashTNRInfoPortal();
+                option.v_UseHddtBy = Hddt.v_UseHddtBy.ViettelApi;
             }
-            option.v_UseHddtBy = Hddt.v_UseHddtBy.ViettelApi;
             return option;
         }
 
@@ -886,8 +886,8 @@ namespace PELBETOR.Adapter.Common
                 {
                     option.OptionApiEasyInvoice.is_sent_serial = true;
                 }
+                option.v_UseHddtBy = Hddt.v_UseHddtBy.EasyInvoice;
             }
-            option.v_UseHddtBy = Hddt.v_UseHddtBy.EasyInvoice;
             return option;
         }
 
@@ -914,8 +914,8 @@ namespace PELBETOR.Adapter.Common
             if (option.IsNotNull())
             {
                 option.RemoveSplashTNRInfoPortal();
+                option.v_UseHddtBy = Hddt.v_UseHddtBy.ViettakPos;
             }
-            option.v_UseHddtBy = Hddt.v_UseHddtBy.ViettakPos;
             return option;
         }
 
