@@ -54,6 +54,7 @@ namespace Adapter.Tests
             Assert.Equal("0", HOSSytem.GetThamSo("TAMUNGTUIN"));
             Assert.Equal("0", Value("SELECT giatri FROM current.system WHERE tents='tamungtuin'"));
             Assert.Equal("00000", HOSSytem.mabvbh);
+            Assert.Equal("00000", HisSystemObj.FindGiaTriSYSSringWithouCauhinh("MABVBH"));
 
             CmdPgSQL.ExecuteSQL("DROP TABLE IF EXISTS current.coderun;");
             ClsDBStruc.ReCheck(typeof(PELBETOR.Entity.current.coderun));
