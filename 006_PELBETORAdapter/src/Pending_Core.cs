@@ -44,5 +44,19 @@ namespace PELBETOR.Common
 
         /// <summary>An enum member's name as an SQL string literal.</summary>
         public static string toPgVAR(this Enum value) => value.ToString().toPgVAR();
+
+        /// <summary>A band of one column ({caption, field}) (the stock reports).</summary>
+        public static DevExpress.XtraGrid.Views.BandedGrid.GridBand AddGridBand(this PELBETOR.CtrlDev.PELBETORBandedGridView view, string caption, List<string> column)
+        {
+            return view.AddGridBand(caption, new[] { column });
+        }
+
+        /// <summary>A band that stays in the grid, hidden, for grouping and filtering (the stock reports).</summary>
+        public static DevExpress.XtraGrid.Views.BandedGrid.GridBand AddGridBandHide(this PELBETOR.CtrlDev.PELBETORBandedGridView view, string caption, params List<string>[] columns)
+        {
+            var band = view.AddGridBand(caption, columns);
+            band.Visible = false;
+            return band;
+        }
     }
 }
