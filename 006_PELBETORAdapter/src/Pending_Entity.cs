@@ -101,3 +101,53 @@ namespace PELBETOR.Common
         public static void End(this PELBETOR.Entity.DQG.historyws historyws) => historyws.End(null);
     }
 }
+
+namespace PELBETOR.Entity.current
+{
+    /// <summary>
+    /// A claim sent to the health ministry portal, logged on the OverData database (AGiamDinh writes it,
+    /// APsGuiBYT lists it by send date).
+    /// </summary>
+    [Category("current")]
+    public class psguibyt
+    {
+        [Display(GroupName = "timestamp without time zone")]
+        public System.DateTime ngaygui { get; set; }
+        [Display(GroupName = "varchar(100)")]
+        public string ma_lk { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string mabn { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string makb { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string maba { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string mabattconbh2 { get; set; }
+        [Display(GroupName = "varchar(50)")]
+        public string loaihosokcb { get; set; }
+        [Display(GroupName = "varchar(50)")]
+        public string loaithongdiep { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string ngay_ttoan { get; set; }
+        [Display(GroupName = "varchar(2)")]
+        public string thang_qt { get; set; }
+        [Display(GroupName = "varchar(4)")]
+        public string nam_qt { get; set; }
+        [Display(GroupName = "numeric(18,2)")]
+        public decimal t_tongchi { get; set; }
+        [Display(GroupName = "numeric(18,2)")]
+        public decimal t_bhtt { get; set; }
+        [Display(GroupName = "numeric(18,2)")]
+        public decimal t_bntt { get; set; }
+        [Display(GroupName = "numeric(18,2)")]
+        public decimal t_thuoc { get; set; }
+        [Display(GroupName = "numeric(18,2)")]
+        public decimal t_vtyt { get; set; }
+        [Display(GroupName = "varchar(100)")]
+        public string Transaction_ID { get; set; }
+        [Display(GroupName = "text")]
+        public string Error_Message { get; set; }
+        [Display(GroupName = "text")]
+        public string xml { get; set; }
+    }
+}
