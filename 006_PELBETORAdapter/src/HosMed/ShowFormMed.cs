@@ -1,5 +1,8 @@
 using PELBETOR.Common;
+using PELBETOR.Model.Reports.HOSMed;
+using PELBETOR.Model.Reports.HOSMed.Entity;
 using PELBETOR.ClsPostgres;
+using PELBETOR.Model.Reports.HOSCommon.Adapter;
 using PELBETOR.Adapter.Common;
 using System;
 using System.Linq;

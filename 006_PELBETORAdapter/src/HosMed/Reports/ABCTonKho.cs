@@ -1,5 +1,6 @@
 using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
+using PELBETOR.Model.Reports.HOSMed;
 using PELBETOR.SQL;
 using System;
 using System.Collections.Generic;
