@@ -2,6 +2,7 @@ using PELBETOR.PAY.EvsaVio.Hos;
 using PELBETOR.PAY.EvsaVio.Hos.Entities;
 using PELBETOR.PAY.EvsaVio.QRCode;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography;
@@ -34,7 +35,7 @@ namespace Pay.Tests
 
     public class ShbTests
     {
-        static string Md5(string s)
+        internal static string Md5(string s)
         {
             using (var md5 = MD5.Create())
                 return BitConverter.ToString(md5.ComputeHash(Encoding.ASCII.GetBytes(s))).Replace("-", "");
@@ -144,19 +145,27 @@ namespace Pay.Tests
                 if (!HisSystemObj.ExistSYS(tents)) CmdPgSQL.ExecuteSQL("INSERT INTO current.system(tents, giatri) VALUES ('" + tents + "', '00000');");
         }
 
-        [Fact]
-        public void CardCheck_GoesUpToTheBankCall_AndLogsTheActivity()
+        /// <summary>The adapter over a saved option that points the gateway at a closed port of this machine.</summary>
+        static evsavio NewEvsavio()
         {
-            // The saved option points the gateway at a closed port of this machine.
             EnsureHospital();
             Option option = VietinBankTests.TestOption("http://127.0.0.1:1/VB2BHospitalService.asmx");
             option.CreateBy = "test";
+            option.UserIds.Add(new User { HosUser = "thungan", UserId = "VTB_THUNGAN" });
+            option.OptionUseLeasedline.PrivateKeyWhenSendData = "KEY1";
             coderun.getCode(coderun.v_coderun.pay_viettin_thekb);
             coderun.setCode(coderun.v_coderun.pay_viettin_thekb, Newtonsoft.Json.JsonConvert.SerializeObject(option));
             HisObj.ReloadOptionViettinPayTheKB();
 
             var pay = new evsavio();
             pay.InitializePgTables();
+            return pay;
+        }
+
+        [Fact]
+        public void CardCheck_GoesUpToTheBankCall_AndLogsTheActivity()
+        {
+            evsavio pay = NewEvsavio();
             Assert.Equal("http://127.0.0.1:1/VB2BHospitalService.asmx", pay.ApisHos.Option.OptionUseNet.Url);
             string pan = "97041570" + DateTime.Now.ToString("HHmmssff");
 
@@ -167,6 +176,23 @@ namespace Pay.Tests
             Assert.Contains("<PROCESSINGCODE>333333</PROCESSINGCODE>", row["requestxml"].ToString());
             Assert.Contains("Lỗi gọi hàm API", row["exception"].ToString());
             Assert.Equal("admin", row["taikhoan"].ToString());
+        }
+
+        [Fact]
+        public void ReconciliationFile_RowsAndFooterCarryKeyedChecksums()
+        {
+            evsavio pay = NewEvsavio();
+            var payment = new PELBETOR.PAY.EvsaVio.Hos.PgTables.exchanges { pan = "9704157002958005", settlementamount = 150000, requesttime = "20240131153000", bank_trx_id = "88", transactionid = "111122223333" };
+            var refund = new PELBETOR.PAY.EvsaVio.Hos.PgTables.exchanges { pan = "9704157002958005", settlementamount = 150000, requesttime = "20240131160000", bank_trx_id = "89", transactionid = "444455556666", refundtransactionid = "111122223333" };
+
+            string[] lines = pay.CreateStringBuilderDoisoatByExchanges(new List<PELBETOR.PAY.EvsaVio.Hos.PgTables.exchanges> { payment, refund }).ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+            Assert.Equal(4, lines.Length);
+            Assert.Equal("002|00|9704157002958005|VND|150000.00|31/01/2024 15:30:00|88|111122223333||3522|" + ShbTests.Md5("00200" + "9704157002958005" + "VND150000.0031/01/2024 15:30:00" + "88111122223333" + "3522" + "KEY1"), lines[1]);
+            Assert.StartsWith("002|00|9704157002958005|VND|150000.00|31/01/2024 16:00:00|89|111122223333|444455556666|3522|", lines[2]);
+            string[] footer = lines[3].Split('|');
+            Assert.Equal(new[] { "009", "2", "VTB_THUNGAN" }, new[] { footer[0], footer[2], footer[3] });
+            Assert.Equal(ShbTests.Md5("VTB_THUNGAN" + "2" + footer[1] + "KEY1"), footer[4]);
         }
     }
 }
