@@ -1,11 +1,7 @@
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraTab;
 
 namespace PELBETOR.CtrlDev
 {
@@ -57,22 +53,4 @@ namespace PELBETOR.CtrlDev
             }
         }
     }
-
-    public static class ClsXtraTabPage
-    {
-        /// <summary>Shows the table in a grid that fills the page.</summary>
-        public static void DataSourceOnControl(this XtraTabPage page, DataTable dataTable)
-        {
-            var grid = new GridControl { Dock = DockStyle.Fill };
-            grid.MainView = new GridView(grid);
-            grid.DataSource = dataTable;
-            page.Controls.Add(grid);
-        }
-    }
-
-    /// <summary>The Vietnamese texts of the editors; the stand-in editors carry no texts of their own.</summary>
-    public class VietnameEditorsLocalizer : DevExpress.XtraEditors.Controls.Localizer { }
-
-    /// <summary>The Vietnamese texts of the grid.</summary>
-    public class VnGridLocalizer : DevExpress.XtraGrid.Localization.GridLocalizer { }
 }
