@@ -137,5 +137,27 @@ namespace Mitevik.Tests
                 Assert.Equal("Quận 1", rows[0].tenhuyen);
             });
         }
+    
+
+        /// <summary>The code a new patient shows is the one saved, and the next patient takes the next one.</summary>
+        [Fact]
+        public void Register_TwoPatients_TakeConsecutiveCodes()
+        {
+            Ui.Run(() =>
+            {
+                var main = MainTests.SignIn();
+                Db.SeedDangky();
+                var form = Ui.Ribbon<XFrmDangky>(main, "cmdTiepNhanBenhNhan");
+                Ui.Click(Ui.Field<XButton>(form, "xButton"), "btnThem");
+                var shown = Ui.Field<TextEdit>(form, "makhTextEdit").Text;
+                form.Dispose();
+                Register(main, "Mã Số Một");
+                Register(main, "Mã Số Hai");
+                var first = Db.Value("SELECT makh FROM danhmuc.dmkhachhang WHERE hoten = 'Mã Số Một'").ToString();
+                var second = Db.Value("SELECT makh FROM danhmuc.dmkhachhang WHERE hoten = 'Mã Số Hai'").ToString();
+                Assert.Equal(shown, first);
+                Assert.Equal(long.Parse(first) + 1, long.Parse(second));
+            });
+        }
     }
 }

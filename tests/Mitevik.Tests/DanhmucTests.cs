@@ -119,5 +119,36 @@ namespace Mitevik.Tests
                 Assert.Equal(2L, Db.Value("SELECT COUNT(*) FROM danhmuc.dmtinh WHERE matinh IN ('I01', 'I02')"));
             });
         }
+    
+
+        /// <summary>A row with no code, or with a code already there, is refused and nothing is written.</summary>
+        [Fact]
+        public void Save_EmptyOrDuplicateCode_IsRefused()
+        {
+            Ui.Run(() =>
+            {
+                var main = MainTests.SignIn();
+                var form = Ui.Ribbon<PELBETOR.Mitevik.Dental.Forms.XFrmDMTinh>(main, "cmdDMTinh");
+                var xButton = Ui.Field<XButton>(form, "xButton");
+                var key = typeof(PELBETOR.Mitevik.Dental.Forms.DMTinh).GetProperty("matinh");
+                var messages = new List<string>();
+                ShowTab(form, x => Field(x) == "matinh");
+                Ui.Click(xButton, "btnThem");
+                Fill(form, key.DeclaringType, key, "D01", "Tỉnh gốc");
+                Ui.Click(xButton, "btnLuu");
+
+                Ui.Click(xButton, "btnThem");
+                Fill(form, key.DeclaringType, key, "", "Không mã");
+                Ui.Answer(DialogResult.OK, messages);
+                Ui.Click(xButton, "btnLuu");
+                Fill(form, key.DeclaringType, key, "D01", "Trùng mã");
+                Ui.Answer(DialogResult.OK, messages);
+                Ui.Click(xButton, "btnLuu");
+
+                Assert.Contains("không thể rỗng", messages[0]);
+                Assert.Contains("đã tồn tại", messages[1]);
+                Assert.Equal("Tỉnh gốc", Db.Value("SELECT string_agg(tentinh, ',') FROM danhmuc.dmtinh WHERE matinh IN ('D01', '')"));
+            });
+        }
     }
 }
