@@ -159,5 +159,23 @@ namespace Mitevik.Tests
                 Assert.Equal(long.Parse(first) + 1, long.Parse(second));
             });
         }
+    
+
+        /// <summary>Editing the patient just registered updates its rows instead of adding them again.</summary>
+        [Fact]
+        public void Register_ThenEditAtOnce_KeepsOneRowPerTest()
+        {
+            Ui.Run(() =>
+            {
+                var form = Register(MainTests.SignIn(), "Đỗ Văn Sửa Ngay");
+                var xButton = Ui.Field<XButton>(form, "xButton");
+                Ui.Click(xButton, "btnSua");
+                Ui.Set(Ui.Field<TextEdit>(form, "dienthoaiTextEdit"), "0911000111");
+                Ui.Click(xButton, "btnLuu");
+                var makh = Db.Value("SELECT makh FROM danhmuc.dmkhachhang WHERE hoten = 'Đỗ Văn Sửa Ngay'").ToString();
+                Assert.Equal("0911000111", Db.Value($"SELECT dienthoai FROM danhmuc.dmkhachhang WHERE makh = '{makh}'"));
+                Assert.Equal(2L, Db.Value($"SELECT COUNT(*) FROM phatsinh.psdichvu WHERE makh = '{makh}'"));
+            });
+        }
     }
 }

@@ -76,6 +76,8 @@ namespace PELBETOR.Mitevik.Dental.Class
         {
             var psdichvu = this.ToJsonNewtonSerialize().ToJsonNewtonDeSerializeForceNew<psdichvu>();
             psdichvu.makh = makh;
+            // The catalogue row's oid (an ordinary column here) is not the new order's.
+            psdichvu.oid = 0;
             if (dicChidinh.IsNotNullAndAny())
             {
                 // Entries are applied after the customer code, so a key naming that property

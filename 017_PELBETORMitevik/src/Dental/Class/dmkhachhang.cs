@@ -10,6 +10,7 @@ using System.Dynamic;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Linq;
 
 namespace PELBETOR.Mitevik.Dental.Class
 {
@@ -184,6 +185,14 @@ namespace PELBETOR.Mitevik.Dental.Class
 
                 // Nothing is executed when no statement was built.
                 if (sql.IsNotEmpty()) PELBETOR.ClsPostgres.CmdPgSQL.ExecuteSQL(sql);
+                // The rows just inserted take their oids, so that the next save updates them
+                // instead of inserting them again.
+                var prms = new System.Collections.Hashtable { { "@makh", this.makh } };
+                if (this.oid <= 0) this.oid = Convert.ToInt64(CmdOver.Current.GetDataTable("SELECT oid FROM danhmuc.dmkhachhang WHERE makh = @makh", prms).Rows[0][0]);
+                var known = Psdichvus.newListIfNull().Where(x => x.oid > 0).Select(x => x.oid).ToList();
+                var oids = new Queue<long>(CmdOver.Current.GetDataTable("SELECT oid FROM phatsinh.psdichvu WHERE makh = @makh ORDER BY oid", prms).Rows
+                    .Cast<DataRow>().Select(x => Convert.ToInt64(x[0])).Where(x => !known.Contains(x)));
+                Psdichvus.newListIfNull().Where(x => x.oid <= 0).ToList().ForEach(x => x.oid = oids.Dequeue());
             }
             catch (Exception ex)
             {
