@@ -107,5 +107,29 @@ namespace Mitevik.Tests
                 Assert.Contains(Db.NhanVien, Ui.Field<BarStaticItem>(main, "ribStatusTaiKhoanLV").Caption);
             });
         }
+    
+
+        /// <summary>Every item of the ribbon's groups opens its window without an error.</summary>
+        [Fact]
+        public void Ribbon_EveryItemInAGroup_OpensItsWindow()
+        {
+            Ui.Run(() =>
+            {
+                var main = SignIn();
+                Db.SeedDangky();
+                Db.SeedXetnghiem();
+                var skip = new[] { "cmdDangXuat", "cmdKetThuc", "cmdCauHinhDB", "cmdBackupDB" };
+                var items = Ui.Field<RibbonControl>(main, "ribMain").Pages.Cast<RibbonPage>().SelectMany(x => x.Groups.Cast<RibbonPageGroup>())
+                    .Where(x => x.Visible).SelectMany(x => x.ItemLinks.Select(l => l.Item)).Where(x => !skip.Any(s => x.Name.StartsWith(s))).ToList();
+                Assert.True(items.Count > 25);
+                foreach (var item in items)
+                {
+                    int open = Application.OpenForms.Count;
+                    item.PerformClick();
+                    Ui.Pump();
+                    Assert.True(Application.OpenForms.Count > open, item.Name);
+                }
+            });
+        }
     }
 }

@@ -103,9 +103,10 @@ namespace PELBETOR.Model.Mitevik.Dental.Forms
         public XFrmDMThuoc(Login login) : base("Danh mục thuốc", new DMThuoc(), login) { }
     }
 
+    /// <summary>The ribbon opens it with no argument (ClsShowForm.Show(type, parent, null)).</summary>
     public class XFrmThamSoHT : XFrmDanhMuc
     {
-        public XFrmThamSoHT(Login login) : base("Tham số hệ thống", new system(), login) { }
+        public XFrmThamSoHT() : base("Tham số hệ thống", new system(), null) { }
     }
 
     /// <summary>The staff accounts; a password typed in the grid is kept as its MD5.</summary>
