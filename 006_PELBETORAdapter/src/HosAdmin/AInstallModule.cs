@@ -75,8 +75,7 @@ namespace PELBETOR.Adapter.HosAdmin
             sql += "   noid NUMERIC(20,6) DEFAULT 0, ";
             sql += "   run VARCHAR(255) DEFAULT ''::character varying, ";
             sql += "   md5 VARCHAR(100) DEFAULT ''::character varying ";
-            sql += " )  ";
-            sql += " WITH (oids = true); ";
+            sql += " ); ";
             sql += "  ";
             sql += " COMMENT ON COLUMN public.module.module ";
             sql += " IS 'Module'; ";
@@ -102,6 +101,7 @@ namespace PELBETOR.Adapter.HosAdmin
                 if (!existsTable())
                 {
                     CmdOver.App.ExecuteSQL(sql);
+                    CmdOver.App.CreateOidTable("public", "module");
                 }
             }
             catch (Exception ex)
