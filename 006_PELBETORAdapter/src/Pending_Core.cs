@@ -2,8 +2,6 @@
 // They belong to 005_PELBETOR (core); the lead moves each one there and deletes it here.
 // Also needed from core, which no pending file can add (members of its static classes):
 //   ClsExtensionMethodsv2.CheckConnectHost(ip, port, double seconds) (HostApi passes a double; a stopgap stands below);
-//   ClsExtensionMethods.IsLess(DateTime?, DateTime) must be true
-//   for no date, so that a missing feature token means "expired" (ExpiresToken.IsExpires; the SMS Center gate).
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -28,7 +28,8 @@ namespace PELBETOR.Common
         public static bool IsGreater(this DateTime a, DateTime b) => a > b;
         public static bool IsGreater(this DateTime? a, DateTime b) => a.HasValue && a.Value > b;
         public static bool IsLess(this DateTime a, DateTime b) => a < b;
-        public static bool IsLess(this DateTime? a, DateTime b) => a.HasValue && a.Value < b;
+        /// <summary>No date counts as before any date (a missing expiry date means expired).</summary>
+        public static bool IsLess(this DateTime? a, DateTime b) => !a.HasValue || a.Value < b;
         #endregion
 
         #region number
