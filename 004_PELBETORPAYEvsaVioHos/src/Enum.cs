@@ -69,13 +69,13 @@ namespace PELBETOR.PAY.EvsaVio.Hos
         /// </summary>
         YeuCauDaoGiaoDich = 1400,
         // Names used by the adapter and the admin screen for the same codes.
-        HuyPanMap = 888888,
-        TuNhap = 777771,
-        XacMinhGiaoDich = 555551,
-        ThuCongYeuCauRutToanBo = 777772,
-        XacMinhGiaoDich_RutTienToanBo = 555552,
-        XacNhanThanhToan = 666666,
-        _333333 = 333333,
+        HuyPanMap = HuyMapThe,
+        TuNhap = YeuCauThucHienGiaoDichNapTien,
+        XacMinhGiaoDich = YeuCauXacThucGiaoDichNapTien,
+        ThuCongYeuCauRutToanBo = YeuCauThucHienGiaoDichRutTien,
+        XacMinhGiaoDich_RutTienToanBo = YeuCauXacThucGiaoDichRutTien,
+        XacNhanThanhToan = YeuCauThanhToan,
+        _333333 = KiemTraThongTin,
     }
 
     /// <summary>
