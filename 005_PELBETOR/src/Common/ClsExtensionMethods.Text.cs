@@ -142,6 +142,9 @@ namespace PELBETOR.Common
         #region object / type
         public static bool IsNotDefault<T>(this T value) => !EqualityComparer<T>.Default.Equals(value, default(T));
         /// <summary>Giá trị số của enum bằng n.</summary>
+        /// <summary>Each word with a capital first letter: "nguyễn văn an" gives "Nguyễn Văn An".</summary>
+        public static string toUpperWord(string s) => System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase((s ?? "").ToLower());
+
         public static bool eqInt(this Enum value, int n) => Convert.ToInt64(value) == n;
 
         /// <summary>The enum value is not its type's default (0).</summary>

@@ -43,7 +43,7 @@ namespace PELBETOR.Common
         public static string GetTablenameByPELBETORAttribute(this Type type)
         {
             var lst = GetListPELBETORAttributeOfClass(type);
-            return lst.Any() ? lst.First().TableName.toVString() : "";
+            return lst.Any() && lst.First().TableName.IsNotEmpty() ? lst.First().TableName : type.Name.ToLower();
         }
 
         public static bool IsFieldInPg(this PropertyInfo pro)

@@ -505,7 +505,8 @@ namespace DevExpress.XtraBars.Docking2010
         public string Caption { get; set; }
         public object Tag { get; set; }
         public bool Visible { get => visible; set { visible = value; Changed?.Invoke(); } }
-        public bool Enabled { get; set; } = true;
+        bool enabled = true;
+        public bool Enabled { get => enabled; set { enabled = value; Changed?.Invoke(); } }
         public bool Checked { get; set; }
         public string ToolTip { get; set; }
         public IButtonProperties Properties => this;

@@ -106,7 +106,6 @@ namespace DevExpress.XtraGrid
         {
             if (initCount > 0) return;
             var view = mainView as ColumnView;
-            var previousFocus = view?.FocusedRowHandle ?? InvalidRowHandle;
             if (dataSource is BindingSource)
             {
                 ownSource.DataSource = null;
@@ -129,7 +128,7 @@ namespace DevExpress.XtraGrid
                 view.ApplyFilterAndSort();
             }
             Source.ResetBindings(true);
-            view?.RaiseFocusedRowChanged(previousFocus);
+            view?.RaiseFocusedRowChanged(InvalidRowHandle);
         }
     }
 
