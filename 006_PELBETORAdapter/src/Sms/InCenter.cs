@@ -514,9 +514,9 @@ namespace PELBETOR.Adapter.Sms
             string sql = "";
             sql += $" SELECT *,oid FROM smscenter.{"content"} ";
             sql += " WHERE   1=1 ";
-            // Selects Timer rows whose timersend is compared against the database time. They are
+            // Selects Timer rows whose timersend date is on or before the database date. They are
             // sent one at a time in createdate order, and each send updates its own row.
-            sql += $"  AND {GenerateCommon.CreateSQLCompareInWhere(v_Compare.And, v_Coalesce.None, v_Datetime.None, columnName, typeof(DateTime), now)} ";
+            sql += $"  AND {GenerateCommon.CreateSQLCompareInWhere(v_Compare.isLE, v_Coalesce.None, v_Datetime.None, columnName, typeof(DateTime), now)} ";
             // Only rows still in Sending are picked up, so a row is not sent twice across timer
             // runs once its status has been written.
             sql += $" AND UPPER(resultsendstr)=UPPER('{ResultSend.Sending.ToString()}') ";
