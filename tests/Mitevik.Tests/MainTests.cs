@@ -109,6 +109,28 @@ namespace Mitevik.Tests
         }
     
 
+        /// <summary>Sign-out, clicked on the ribbon's application menu, reaches the ribbon's ItemClick.</summary>
+        [Fact]
+        public void SignOut_FromTheApplicationMenu_SignsInAgain()
+        {
+            Ui.Run(() =>
+            {
+                var main = SignIn();
+                Ui.Answer(DialogResult.Yes);
+                Ui.WhenDialog("XFrmLogin", f =>
+                {
+                    Ui.Find<TextBox>(f, "txtTaiKhoan").Text = Db.NhanVien;
+                    Ui.Find<TextBox>(f, "txtMatKhau").Text = Db.MatKhau;
+                    Ui.Click(f, "btnDangNhap");
+                });
+                var app = (ToolStripMenuItem)Ui.Field<MenuStrip>(Ui.Field<RibbonControl>(main, "ribMain"), "strip").Items[0];
+                app.DropDownItems.Cast<ToolStripItem>().First(x => x.Text == "Đăng xuất").PerformClick();
+                Ui.Pump();
+                Assert.Contains(Db.NhanVien, Ui.Field<BarStaticItem>(main, "ribStatusTaiKhoanLV").Caption);
+            });
+        }
+    
+
         /// <summary>Every item of the ribbon's groups opens its window without an error.</summary>
         [Fact]
         public void Ribbon_EveryItemInAGroup_OpensItsWindow()

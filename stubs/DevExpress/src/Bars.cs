@@ -425,7 +425,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    /// <summary>The ribbon as a MenuStrip: a menu per page holding its groups' items, then the quick-toolbar and page-header items.</summary>
+    /// <summary>The ribbon as a MenuStrip: the application menu, a menu per page holding its groups' items, then the quick-toolbar and page-header items.</summary>
     public class RibbonControl : Control, ISupportInitialize
     {
         readonly MenuStrip strip = new MenuStrip { Dock = DockStyle.Fill };
@@ -475,6 +475,14 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (initCount > 0) return;
             strip.Items.Clear();
+            if (ApplicationButtonDropDownControl != null)
+            {
+                var image = ApplicationButtonImage ?? ApplicationIcon;
+                var app = new ToolStripMenuItem(image == null ? "≡" : "", image);
+                foreach (var link in ApplicationButtonDropDownControl.ItemLinks) link.Ribbon = this;
+                ApplicationButtonDropDownControl.ItemLinks.BuildInto(app.DropDownItems, true);
+                strip.Items.Add(app);
+            }
             foreach (var page in Pages.Where(p => p.Visible))
             {
                 var pageItem = new ToolStripMenuItem(page.Text) { Tag = page };
@@ -536,6 +544,8 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
+        /// <summary>The ribbon whose application button opens this menu.</summary>
+        public new RibbonControl Ribbon { get => base.Ribbon; set { base.Ribbon = value; if (value == null) return; value.ApplicationButtonDropDownControl = this; value.Rebuild(); } }
         public bool ShowRightPane { get; set; }
     }
 

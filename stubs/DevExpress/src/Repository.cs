@@ -354,9 +354,10 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
     {
         object dataSource;
+        string displayMember = "", valueMember = "";
         public object DataSource { get => dataSource; set { dataSource = value; OnDataSourceChanged(); } }
-        public string DisplayMember { get; set; } = "";
-        public string ValueMember { get; set; } = "";
+        public string DisplayMember { get => displayMember; set { displayMember = value; OnDataSourceChanged(); } }
+        public string ValueMember { get => valueMember; set { valueMember = value; OnDataSourceChanged(); } }
         public DevExpress.XtraEditors.PopupFilterMode PopupFilterMode { get; set; }
         public bool ShowFooter { get; set; } = true;
         public bool ShowHeader { get; set; } = true;
@@ -411,9 +412,10 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
         object dataSource;
+        string displayMember = "", valueMember = "";
         public object DataSource { get => dataSource; set { dataSource = value; (OwnerEdit as CheckedComboBoxEdit)?.ResetSource(); } }
-        public string DisplayMember { get; set; } = "";
-        public string ValueMember { get; set; } = "";
+        public string DisplayMember { get => displayMember; set { displayMember = value; (OwnerEdit as CheckedComboBoxEdit)?.ResetSource(); } }
+        public string ValueMember { get => valueMember; set { valueMember = value; (OwnerEdit as CheckedComboBoxEdit)?.ResetSource(); } }
         public char SeparatorChar { get; set; } = ',';
         public bool AllowMultiSelect { get; set; }
         public string SelectAllItemCaption { get; set; }
