@@ -1,16 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using PELBETOR.BHXH.Entity;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
-using XML4750;
 using System.Windows.Forms;
 using System.Web.Script.Serialization;
-using PELBETOR.Entity.PELBETORStore;
 using PELBETOR.Entity.HosBHXH;
 using PELBETOR.Entity.HosBHXH.ECheckTheBHYT2018;
+using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 using PELBETOR.Adapter.Common;
 

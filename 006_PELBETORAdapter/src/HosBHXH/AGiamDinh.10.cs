@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
-using PELBETOR.Common.Global;
 using PELBETOR.Entity;
 using PELBETOR.Entity.Enum;
 using PELBETOR.Entity.Enum.BHXH;
-using PELBETOR.Entity.V._1._0.Class;
-using PELBETOR.Entity.V._1._0.Class.Objects;
 using PELBETOR.Adapter.Common;
 using PELBETOR.Entity.HosBHXH.EGiamDinh;
-using PELBETOR.Entity.YHCT;
-using PELBETOR.Entity.UVTUYEN;
 using PELBETOR.Entity.HosBHXH;
 using PELBETOR.ClsPostgres;
 

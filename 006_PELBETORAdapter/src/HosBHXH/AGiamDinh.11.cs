@@ -19,23 +19,15 @@ using EFPTOption = PELBETOR.Entity.HosBHXH.EOptionBHXH;
 
 using DH.ChuKySo;
 
-using PELBETOR.ClsPostgres.EMRDB;
 
 using PELBETOR.Adapter.HosBHXH;
 
-using Roo.PostgresDB;
-using DH.Helpers;
 using System.Xml.Serialization;
 using System.Xml.Linq;
-using PELBETOR.Adapter.HosBHXH.FPT.MTC;
-using PELBETOR.Adapter.HosBHXH.FPT;
-using PELBETOR.Adapter.HosBHXH.FPT.PHC;
 using PELBETOR.ClsPostgres;
 
-using PELBETOR.WebServices.API;
 using RestSharp;
 using Newtonsoft.Json.Linq;
-using API3.SDK;
 
 namespace PELBETOR.Adapter.HosBHXH
 {
@@ -139,8 +131,8 @@ namespace PELBETOR.Adapter.HosBHXH
 
 				sendHoso_hososuckhoeViettel(
 					baseUrl: "https://api.hososuckhoe.com.vn"
-					, api_upload130: "api/v1/dataexchange/upload130"
-					, api_login: "api/v1/resource/authentication/login"
+					, resourcePath: "api/v1/dataexchange/upload130"
+					, loginPath: "api/v1/resource/authentication/login"
 					, username: "", password: "");
 
 				return true;
@@ -352,6 +344,7 @@ namespace PELBETOR.Adapter.HosBHXH
 
 		public string exportQD130Hoso()
 		{
+			fGIAMDINHHS4750 = null;
 			genAllXML4750(this.vLoadDataForDT);
 			if (TONG_HOP.IsNull()) return "";
 			var dic = new Dictionary<string, object>();

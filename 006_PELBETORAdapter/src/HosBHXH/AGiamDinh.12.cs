@@ -8,7 +8,6 @@ using PELBETOR.Entity.current;
 using PELBETOR.Entity.HosBHXH;
 using PELBETOR.Entity.HosBHXH.EBKChiPhiKCB;
 using PELBETOR.Entity.HosBHXH.EGiamDinh;
-using PELBETOR.Entity.v._1._0;
 using PELBETOR.SQL;
 using RestSharp;
 using System;
@@ -24,6 +23,9 @@ namespace PELBETOR.Adapter.HosBHXH
 {
     public partial class AGiamDinh
     {
+        private string loginPath, username, password;
+        private RestClient client;
+
         public string sendHoso_daotaogdbhyt()
         {
             try

@@ -3,8 +3,6 @@ using PELBETOR.Entity;
 using PELBETOR.Entity.Enum.BHXH;
 using PELBETOR.Entity.HosBHXH;
 using PELBETOR.Entity.HosBHXH.EGiamDinh;
-using PELBETOR.Entity.Id;
-using PELBETOR.SQL.Class;
 using System.Collections.Generic;
 
 namespace PELBETOR.Adapter.HosBHXH

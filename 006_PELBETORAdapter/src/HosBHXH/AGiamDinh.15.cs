@@ -1,14 +1,9 @@
-using PELBETOR.Adapter.HosBHXH.FirstBase;
 using PELBETOR.Common;
 using PELBETOR.Entity;
 using PELBETOR.Entity.Enum;
 using PELBETOR.Entity.Enum.BHXH;
 using PELBETOR.Entity.HosBHXH;
 using PELBETOR.Entity.HosBHXH.EGiamDinh;
-using PELBETOR.Entity.Interface;
-using PELBETOR.Entity.ModelDefault;
-using TORVEMEX.RepositoryPostgre;
-using PELBETOR4750;
 
 namespace PELBETOR.Adapter.HosBHXH
 {

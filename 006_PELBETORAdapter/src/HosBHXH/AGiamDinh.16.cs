@@ -8,19 +8,14 @@ using DevExpress.XtraReports.UI;
 
 using PELBETOR.ClsPostgres;
 using PELBETOR.SQLPg;
-using PELBETOR.SQLPg.SqlBank;
-using PELBETOR.SQLPg.SqlCommon;
 using PELBETOR.Common;
 using PELBETOR.Adapter.Common;
 using PELBETOR.Entity;
 using PELBETOR.Entity.Enum.Hos;
 using PELBETOR.Entity.HosBHXH.EBKChiPhiKCB;
-using PELBETOR.Entity.HosBHXH.EBKChiPhiKCB.Option;
+using static PELBETOR.Entity.HosBHXH.EBKChiPhiKCB.Option;
 using PELBETOR.Entity.HosBHXH.EGiamDinh;
-using PELBETOR.Entity.Enum.No025XMLTool;
-using PELBETOR.Entity.Base.WebClient;
 using System.ServiceModel;
-using PELBETOR.Entity.current.Option;
 
 namespace PELBETOR.Adapter.HosBHXH
 {
@@ -386,7 +381,7 @@ namespace PELBETOR.Adapter.HosBHXH
         }
         public void UpdateXmlMaBenhTenBenh(v_ChandoanKhambenh v_ChandoanKhambenh, bool IsUpdateChandoanXml = true)
         {
-            this.UpdateXmlMaBenhTenBenh(v_ChandoanKhambenh: v_ChandoanKhambenh, IsUpdateChandoanXml: IsUpdateChandoanXml, IsUpdateChandoan01: true);
+            this.UpdateXmlMaBenhTenBenh(v_ChandoanKhambenh: v_ChandoanKhambenh, IsUpdateChandoanXml: IsUpdateChandoanXml, IsBYPrint01: true);
         }
         public void ChangeICDWhenPrint01(v_ChandoanKhambenh v_ChandoanKhambenh, EBKChiPhiKCB bkChiphi = null)
         {

@@ -4,7 +4,7 @@ using PELBETOR.Entity;
 using PELBETOR.Entity.current;
 using PELBETOR.Entity.Enum.BHXH;
 using PELBETOR.Entity.HosBHXH;
-using PELBETOR.Entity.HosBHXH.EBKChiPhiKCB.Option;
+using static PELBETOR.Entity.HosBHXH.EBKChiPhiKCB.Option;
 using PELBETOR.Entity.HosBHXH.EGiamDinh;
 using RestSharp;
 using System;
@@ -156,14 +156,14 @@ namespace PELBETOR.Adapter.HosBHXH
         /// <summary>
         /// Posts the username and password as JSON and returns data.access_token from the reply.
         /// </summary>
-        private static string CheckWriteClsPassGd130(ref mw c)
+        private string layTokenQuaStringJSONLaToken()
         {
-            RestRequest request = new RestRequest(c.loginPath, Method.POST);
+            RestRequest request = new RestRequest(loginPath, Method.POST);
             request.AddHeader("Content-Type", "application/json");
             request.AddJsonBody(new Dictionary<string, string>
-            { { "username", c.username }, { "password", c.password } });
+            { { "username", username }, { "password", password } });
 
-            IRestResponse response = c.client.Execute(request);
+            IRestResponse response = client.Execute(request);
             string h = Fetch.GetValueJSONByPathForce(response.Content, "data.access_token");
             return h;
         }

@@ -432,13 +432,6 @@ namespace PELBETOR.Adapter.HosBHXH
             return xml8;
         }
 
-        private static string SqlText(string value)
-        {
-            // Doubling each single quote keeps a value inside its quoted SQL literal, so a name
-            // like O'Neil becomes O''Neil. A null input returns null, which concatenates as an
-            // empty string into the query.
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

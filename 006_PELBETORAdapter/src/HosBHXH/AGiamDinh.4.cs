@@ -5,9 +5,7 @@ using PELBETOR.Entity.Enum.BHXH;
 using PELBETOR.Entity.HosBHXH;
 using PELBETOR.Entity.HosBHXH.EGiamDinh;
 using EntityQD130 = PELBETOR.Entity.HosBHXH.QD130;
-using PELBETOR.Entity.Interface.BHXH;
 using PELBETOR.Adapter.Common;
-using PELBETOR.Adapter.Interface.BHXH;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 

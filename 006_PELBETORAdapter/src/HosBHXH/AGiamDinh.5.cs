@@ -8,14 +8,12 @@ using PELBETOR.Adapter.Common;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Entity.Enum.BHXH;
 using PELBETOR.Entity;
-using PELBETOR.Entity.EInOut;
 using PELBETOR.Entity.HosBHXH;
 using PELBETOR.Entity.HosBHXH.QD130;
 using PELBETOR.Entity.HosBHXH.QD130Enum;
 using PELBETOR.Entity.Enum;
 using PELBETOR.Entity.current;
 using EGD = PELBETOR.Entity.HosBHXH.EGiamDinh;
-using PELBETOR.Entity.Extension;
 
 namespace PELBETOR.Adapter.HosBHXH
 {

@@ -3,21 +3,14 @@ using PELBETOR.ClsPostgres;
 using PELBETOR.Common.Gas;
 using PELBETOR.Adapter.Common;
 using PELBETOR.Entity.HosBHXH;
+using EGiamDinh = PELBETOR.Entity.HosBHXH.EGiamDinh;
 using PELBETOR.Entity.Common;
-using PELBETOR.Entity.RestApi.LichSu;
-using PELBETOR.Common.GTvalue;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data;
 using PELBETOR.Entity.Enum.BHXH;
-using PELBETOR.Entity.Constant;
-using PELBETOR.Entity.Medisoft;
-using PELBETOR.Interface;
-using PELBETOR.Entity.v.One;
-using PELBETOR.Entity.HosBHXH.KQ;
-using PELBETOR.Entity.Server;
 using PELBETOR.Entity.current;
 
 namespace PELBETOR.Adapter.HosBHXH

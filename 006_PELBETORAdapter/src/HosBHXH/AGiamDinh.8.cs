@@ -9,8 +9,6 @@ using PELBETOR.Entity;
 using PELBETOR.Entity.Enum;
 using PELBETOR.Entity.Enum.BHXH;
 using PELBETOR.Adapter.Common;
-using PELBETOR.CrystalReport;
-using PELBETOR.Entity.Constant.BHXH;
 using PELBETOR.Entity.HosBHXH;
 using System.Xml.Serialization;
 using PELBETOR.ClsPostgres;
@@ -19,23 +17,16 @@ using PELBETOR.Entity.HosBHXH.EGiamDinh;
 using PELBETOR.Entity.current;
 using System.Reflection;
 using PELBETOR.Entity.HosBHXH.QD130;
-using PELBETOR.ClsPostgres.CmdOver;
+using static PELBETOR.ClsPostgres.CmdOver;
 using PELBETOR.SQL;
 using OleDb = System.Data.OleDb;
 using DH.ChuKySo;
-using DH.Helpers.Extension;
 using Newtonsoft.Json;
 
 namespace PELBETOR.Adapter.HosBHXH
 {
     public partial class AGiamDinh
     {
-        public PELBETOR.Entity.HosBHXH.EGiamDinh.TONG_HOP TONG_HOP { get; set; }
-        public PELBETOR.Entity.HosBHXH.EGiamDinh.DSACH_CHI_TIET_THUOC DSACH_CHI_TIET_THUOC { get; set; }
-        public PELBETOR.Entity.HosBHXH.EGiamDinh.DSACH_CHI_TIET_DVKT DSACH_CHI_TIET_DVKT { get; set; }
-        public PELBETOR.Entity.HosBHXH.EGiamDinh.DSACH_CHI_TIET_CLS DSACH_CHI_TIET_CLS { get; set; }
-        public PELBETOR.Entity.HosBHXH.EGiamDinh.DSACH_CHI_TIET_DIEN_BIEN_BENH DSACH_CHI_TIET_DIEN_BIEN_BENH { get; set; }
-        public PELBETOR.Entity.HosBHXH.EGiamDinh.GIAMDINHHS GIAMDINHHS { get; set; }
 
         /// <summary>
         /// The summary is loaded before the export, because exportQD130CheckIn works from TONG_HOP.

@@ -7,7 +7,8 @@ using PELBETOR.Entity.current;
 using PELBETOR.Entity.Enum.BHXH;
 using PELBETOR.Entity.Enum.Hos;
 using PELBETOR.Entity.HosBHXH;
-using PELBETOR.Hos.DevEx;
+using PELBETOR.Entity.HosBHXH.ECheckTheBHYT2018;
+using EGiamDinh = PELBETOR.Entity.HosBHXH.EGiamDinh;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -215,7 +216,7 @@ namespace PELBETOR.Adapter.HosBHXH
                                         string pathKQGuiHS = "nhanChiTietLoiHS";
                                         if (HOSSytem.GetThamSo("congdulieuBHXH.guitudong4210").forceEqual("1"))
                                             pathKQGuiHS = "nhanChiTietLoiHS4210";
-                                        HttpResponseMessage responseKQgiaoDich = client.PostAsJsonAsync("api/egw/{0}?".toVFormat(pathKQGuiHS) + apiKeyUri, new aa()).Result;
+                                        HttpResponseMessage responseKQgiaoDich = client.PostAsJsonAsync("api/egw/{0}?".toVFormat(pathKQGuiHS) + apiKeyUri, new { }).Result;
                                         nkguigiamdinh.result_kqguihosogiamdinh = responseKQgiaoDich.Headers.ToString();
                                         if (responseKQgiaoDich.IsSuccessStatusCode)
                                         {

@@ -1,12 +1,10 @@
 using PELBETOR.Entity.Enum.BHXH;
 using System;
 using System.Linq;
-using PELBETOR.Mapper;
 using PELBETOR.Entity;
 using System.Xml.Serialization;
 using PELBETOR.Common;
 using PELBETOR.ClsPostgres;
-using static PELBETOR.Common.CommonMemory;
 using PELBETOR.Common.Gas;
 using System.Data;
 using PELBETOR.SQLPg;

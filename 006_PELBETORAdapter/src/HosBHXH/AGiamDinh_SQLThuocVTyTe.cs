@@ -4,21 +4,15 @@ using System.Windows.Forms;
 using PELBETOR.Common;
 using PELBETOR.Entity;
 using PELBETOR.Adapter.Common;
-using PELBETOR.Common.O3;
 using PELBETOR.Entity.Enum.BHXH;
 using PELBETOR.Entity.HosBHXH;
-using PELBETOR.Entity.HosBHXH.Setting;
-using PELBETOR.Entity.HosBHXH.BangKe;
 using PELBETOR.Entity.HosBHXH.EGiamDinh;
-using PELBETOR.ClsPostgres.CmdOver;
+using static PELBETOR.ClsPostgres.CmdOver;
 using Npgsql;
-using PELBETOR.Common.O2;
+using static PELBETOR.Common.O2;
 using PELBETOR.Common.Gas;
-using PELBETOR.Entity.HosBHXH.WMGiamDinh;
 
 using eBHXH = PELBETOR.Entity.HosBHXH.EGiamDinh;
-using signFile = DH.ChuKySo;
-using PELBETOR.Logger;
 
 namespace PELBETOR.Adapter.HosBHXH
 {
@@ -62,21 +56,21 @@ namespace PELBETOR.Adapter.HosBHXH
                 // insured price the rate is 100.
                 SQL += @"     CAST((CASE WHEN hd.giabhyt > 0 THEN (ROUND(hd.giabhyt/hd.giaban*100)) ELSE 100 END) AS decimal) AS TYLE_TT, ";
             }
-            SQL += @"         COALESCE(hd.{0},0) AS {0}, "._Format(EChi_tiet_thuoc.O2.OfName(o => o.giabhyt));
-            SQL += @"         COALESCE(hd.{0},0) AS {0}, "._Format(EChi_tiet_thuoc.O2.OfName(o => o.thanhtienbhyt));
+            SQL += @"         COALESCE(hd.{0},0) AS {0}, "._Format(O2.OfName(EChi_tiet_thuoc, o => o.giabhyt));
+            SQL += @"         COALESCE(hd.{0},0) AS {0}, "._Format(O2.OfName(EChi_tiet_thuoc, o => o.thanhtienbhyt));
             SQL += @"         COALESCE(dvthuoc.ma_khoa_cv2348,'') AS MA_KHOA, ";
             SQL += @"         COALESCE(nvthuoc.macc_hanhnghe_cv2348,'') AS MA_BAC_SI, ";
             SQL += @"         COALESCE(nvthuoc.macc_hanhnghe_cv2348,'') AS chidinhcls_MA_BAC_SI, ";
             SQL += @"         COALESCE(ct.maicd,'') AS MA_BENH, ";
             SQL += @"         TO_CHAR(hd.ngayhd,'YYYYMMDD')||TO_CHAR(hd.giolap,'HH24MI') AS NGAY_YL, ";
             SQL += @"         CAST(1 AS decimal) AS MA_PTTT, ";
-            SQL += $@"         COALESCE(dmthuoc.{currentObj.dmthuoc.O2.OfName(o => o.tt_thau)},'') AS {EChi_tiet_thuoc.O2.OfName(o=>o.TT_THAU)}, ";
+            SQL += $@"         COALESCE(dmthuoc.{O2.OfName(currentObj.dmthuoc, o => o.tt_thau)},'') AS {O2.OfName(EChi_tiet_thuoc, o=>o.TT_THAU)}, ";
 
             SQL += @"         COALESCE(dmthuoc.tt_thau4750,'') AS dmthuoc_tt_thau4750, ";
             SQL += @"         CASE WHEN dmthuoc.kho = '03' THEN dmthuoc.tenhh ELSE '' END AS TEN_DICH_VU, ";
             // Lines on a child prescription (toacon not 0) take the second coverage level and all
             // others take the first; a missing toacon counts as 0, so it gets the first level.
-            SQL += @"         CAST(CASE WHEN COALESCE(hd.toacon,0) = 0 THEN {0} ELSE {1} END AS decimal) AS {2}, "._Format(muc_huong_1, muc_huong_2, EChi_tiet_thuoc.O2.OfName(o=>o.MUC_HUONG));
+            SQL += @"         CAST(CASE WHEN COALESCE(hd.toacon,0) = 0 THEN {0} ELSE {1} END AS decimal) AS {2}, "._Format(muc_huong_1, muc_huong_2, O2.OfName(EChi_tiet_thuoc, o=>o.MUC_HUONG));
             SQL += @"         dmthuoc.kho AS khoql, ";
             SQL += @"         hd.sohd, ";
             SQL += @"         hd.mahh, ";
@@ -84,8 +78,8 @@ namespace PELBETOR.Adapter.HosBHXH
             SQL += @"         hd.oid, ";
             // The latest of the three day-count fields is used as the number of days of use.
             SQL += @"         GREATEST(ct.ngayuong, ct.ngayuongh, ct.ngayuongn) AS ngayuong, ";
-            SQL += @"         {0} AS {1}, "._Format(quyet_dinh.toVString().toPgVAR(), EChi_tiet_thuoc.O2.OfName(o=>o.quyet_dinh));
-            SQL += $@"         dmthuoc.{currentObj.dmthuoc.O2.OfName(o=>o.t_trantt)} AS {EChi_tiet_thuoc.O2.OfName(o=>o.T_TRANTT)}, ";
+            SQL += @"         {0} AS {1}, "._Format(quyet_dinh.toVString().toPgVAR(), O2.OfName(EChi_tiet_thuoc, o=>o.quyet_dinh));
+            SQL += $@"         dmthuoc.{O2.OfName(currentObj.dmthuoc, o=>o.t_trantt)} AS {O2.OfName(EChi_tiet_thuoc, o=>o.T_TRANTT)}, ";
             SQL += @"         ct.maicd AS maicd, ";
             SQL += @"         ct.kqcdoan AS kqcdoan, ";
             SQL += @"         ct.maicdp AS maicdp, ";
@@ -116,9 +110,9 @@ namespace PELBETOR.Adapter.HosBHXH
             SQL += @"        COALESCE(dmthuoc.dangbc,'') AS dmthuoc_dangbc, ";
             SQL += @"        COALESCE(dmtoathuoc.dangbc,'') AS dmtoathuoc_dangbc, ";
             SQL += @"        COALESCE(dmthuoc.stent,0) AS dmthuoc_stent, ";
-            SQL += @"         COALESCE(hd.giabhyt,0) AS {0}, "._Format(EChi_tiet_thuoc.O2.OfName(o=>o.pshdxn_giabhyt));
-            SQL += @"         COALESCE(dmthuoc.tyle_tt,0) AS {0}, "._Format(EChi_tiet_thuoc.O2.OfName(o=>o.dmthuoc_tyle_tt));
-            SQL += @"         COALESCE(dmthuoc.t_trantt,0) AS {0}, "._Format(EChi_tiet_thuoc.O2.OfName(o=>o.dmthuoc_t_trantt));
+            SQL += @"         COALESCE(hd.giabhyt,0) AS {0}, "._Format(O2.OfName(EChi_tiet_thuoc, o=>o.pshdxn_giabhyt));
+            SQL += @"         COALESCE(dmthuoc.tyle_tt,0) AS {0}, "._Format(O2.OfName(EChi_tiet_thuoc, o=>o.dmthuoc_tyle_tt));
+            SQL += @"         COALESCE(dmthuoc.t_trantt,0) AS {0}, "._Format(O2.OfName(EChi_tiet_thuoc, o=>o.dmthuoc_t_trantt));
             SQL += @"        COALESCE(hd.sohd,'') AS pshdxn_sohd, ";
             SQL += @"        COALESCE(hd.sohdx,'') AS pshdxn_sohdx, ";
             SQL += @"        COALESCE(hd.handung,'') AS pshdxn_handung, ";
@@ -279,10 +273,10 @@ namespace PELBETOR.Adapter.HosBHXH
             SQL += @"         TO_CHAR(cd.ngaykcb,'YYYYMMDDHH24MI') AS NGAY_YL, ";
             SQL += @"         CASE WHEN cd.ngaykq IS NOT NULL THEN TO_CHAR(cd.ngaykq,'YYYYMMDDHH24MI') ELSE '' END AS NGAY_KQ, ";
             SQL += @"         CAST(1 AS decimal) AS MA_PTTT, ";
-            SQL += @"         CAST(CASE WHEN COALESCE(cd.toacon,0) = 0 THEN {0} ELSE {1} END AS decimal) AS {2}, "._Format(muc_huong_1, muc_huong_2, EChi_tiet_dvkt.O2.OfName(o => o.MUC_HUONG));
+            SQL += @"         CAST(CASE WHEN COALESCE(cd.toacon,0) = 0 THEN {0} ELSE {1} END AS decimal) AS {2}, "._Format(muc_huong_1, muc_huong_2, O2.OfName(EChi_tiet_dvkt, o => o.MUC_HUONG));
             SQL += @"         dmcls.kho AS khocls, ";
             SQL += @"         cd.macls, dmcls.maloai, cd.madv, cd.maphong, cd.mabn, cd.makb, cd.noitru, cd.ngaykcb, ";
-            SQL += @"         {0} AS {1}, "._Format(quyet_dinh.toVString().toPgVAR(), EChi_tiet_dvkt.O2.OfName(o=>o.quyet_dinh));
+            SQL += @"         {0} AS {1}, "._Format(quyet_dinh.toVString().toPgVAR(), O2.OfName(EChi_tiet_dvkt, o=>o.quyet_dinh));
             SQL += @"        CASE WHEN dmcls.kho = 'GB' THEN COALESCE(cd.MA_GIUONG,'') ELSE '' END AS MA_GIUONG, ";
             
             SQL += @"         cd.maicd, ";
@@ -303,9 +297,9 @@ namespace PELBETOR.Adapter.HosBHXH
                 SQL += @"     '' AS kqcdoanp, ";
             }
 
-            SQL += @"         cd.id AS {0}, "._Format(EChi_tiet_dvkt.O2.OfName(o=>o.idphauthuat));
-            SQL += @"         COALESCE(cd.id,'') AS {0}, "._Format(EChi_tiet_dvkt.O2.OfName(o => o.chidinhcls_id));
-            SQL += @"         cd.{0} AS {0}, "._Format(EChi_tiet_dvkt.O2.OfName(o => o.iddienbien));
+            SQL += @"         cd.id AS {0}, "._Format(O2.OfName(EChi_tiet_dvkt, o=>o.idphauthuat));
+            SQL += @"         COALESCE(cd.id,'') AS {0}, "._Format(O2.OfName(EChi_tiet_dvkt, o => o.chidinhcls_id));
+            SQL += @"         cd.{0} AS {0}, "._Format(O2.OfName(EChi_tiet_dvkt, o => o.iddienbien));
             SQL += @"        cd.tile, ";
             SQL += @"        cd.giabh, ";
             SQL += @"        cd.giabhdm, ";

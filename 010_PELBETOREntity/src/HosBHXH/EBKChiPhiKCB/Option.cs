@@ -352,7 +352,8 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
         public enum v_LayMaCdoanPhuYHCY : int
         {
             ChiChanDoanPhu = 0,
-            CdoanPhuThemYHCT = 1
+            CdoanPhuThemYHCT = 1,
+            Co = CdoanPhuThemYHCT
         }
         public static string v_MaCdoanPhuToString(v_LayMaCdoanPhuYHCY LayMaCdoanPhuYHCY)
         {

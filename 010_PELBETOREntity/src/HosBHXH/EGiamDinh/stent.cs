@@ -292,7 +292,7 @@ namespace PELBETOR.Entity.HosBHXH.EGiamDinh
 
         public string mabattconbh2 { get; set; }
 
-        public v_LoaiHoSoKCB LoaiHoSoKCB { get; set; }
+        public string LoaiHoSoKCB { get; set; }
 
         public LoaiPhieuKySoEnum? LoaiPhieu { get; set; }
         public string filename { get; set; }
