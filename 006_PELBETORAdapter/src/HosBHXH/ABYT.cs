@@ -22,7 +22,8 @@ namespace PELBETOR.Adapter.HosBHXH
 
             _usr = Common.HisSystemObj.FindGiaTriSYSSring("congdulieuyte.taikhoan");
             _pwd = Common.HisSystemObj.FindGiaTriSYSSring("congdulieuyte.matkhau");
-            _url = "https://gateway.congdulieuyte.vn/hPortal/services/WSPortal?wsdl";
+            _url = Common.HisSystemObj.FindGiaTriSYSSring("congdulieuyte.url");
+            if (_url.IsEmpty()) _url = "https://gateway.congdulieuyte.vn/hPortal/services/WSPortal?wsdl";
          }
         /// <summary>
         /// Filled on first read and reused afterwards; createSoapEnvelope copies it into a new

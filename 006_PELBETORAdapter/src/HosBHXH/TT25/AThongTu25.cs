@@ -11,6 +11,8 @@ using PELBETOR.Entity.HosBHXH.EGiamDinh;
 using PELBETOR.Entity.HosBHXH.EThongTu25;
 using PELBETOR.Entity.HosBHXH.OBThongTu;
 using PELBETOR.Common;
+using LORDELIX.XML4750.xtraReports;
+using LORDELIX.XML4750.xtraReports.TT25;
 using PELBETOR.XForms;
 
 namespace PELBETOR.Adapter.HosBHXH.TT25
