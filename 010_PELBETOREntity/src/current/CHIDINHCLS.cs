@@ -10,7 +10,7 @@ namespace PELBETOR.Entity.current
     /// totals and flags for printed, paid and deleted state.
     /// </summary>
     [Category("current")]
-    public class chidinhcls
+    public partial class chidinhcls
     {
         public chidinhcls()
         {
@@ -213,10 +213,10 @@ namespace PELBETOR.Entity.current
         [Display(GroupName = "numeric(12,2)")]
         public decimal giabhdm { get; set; }
         /// <summary>
-        /// Has no column type annotation, unlike the other fields, and is a decimal while
-        /// dmgiuongbenh.ma_giuong is a string.
+        /// The bed code (dmgiuongbenh.ma_giuong) of a bed-day line, sent in XML3 MA_GIUONG.
         /// </summary>
-        public decimal ma_giuong { get; set; }
+        [Display(GroupName = "varchar(50)")]
+        public string ma_giuong { get; set; }
         /// <summary>
         /// One digit only, so a count of prints above 9 cannot be stored.
         /// </summary>

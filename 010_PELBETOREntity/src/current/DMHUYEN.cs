@@ -8,7 +8,7 @@ namespace PELBETOR.Entity.current
     /// District catalogue row; each district belongs to one province through matinh.
     /// </summary>
     [Category("current")]
-    public class dmhuyen
+    public partial class dmhuyen
     {
         public dmhuyen() { }
         [Display(GroupName = "varchar(20)")]

@@ -8,7 +8,7 @@ namespace PELBETOR.Entity.current
     /// Province catalogue row; matinh is the code that district rows point back to.
     /// </summary>
     [Category("current")]
-    public class dmtinh
+    public partial class dmtinh
     {
         public dmtinh() { }
         /// <summary>

@@ -8,7 +8,7 @@ namespace PELBETOR.Entity.current
     /// Commune catalogue row; each commune belongs to one district through mahuyen.
     /// </summary>
     [Category("current")]
-    public class dmxa
+    public partial class dmxa
     {
         public dmxa() { }
         [Display(GroupName = "varchar(20)")]

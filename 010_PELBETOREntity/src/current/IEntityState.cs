@@ -625,7 +625,7 @@ namespace PELBETOR.Entity.current
 
 
 	[Category("current")]
-	public class nghiom
+	public partial class nghiom
 	{
 		public nghiom()
 		{

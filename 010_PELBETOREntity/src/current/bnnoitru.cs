@@ -9,7 +9,7 @@ namespace PELBETOR.Entity.current
     #region [ Database Entities ]
     // Declare a database entity.
     [Category("current")]
-    public class bnnoitru
+    public partial class bnnoitru
     {
         // Empty-parameter constructor.
         public bnnoitru()
@@ -223,12 +223,11 @@ namespace PELBETOR.Entity.current
         [Display(GroupName = "numeric(1,0)")] public Nullable<Decimal> sdnguonkhac { get; set; }
         [Display(GroupName = "numeric(1,0)")] public Nullable<Decimal> tuyenxml { get; set; }
         /// <summary>
-        /// These three properties carry no Display attribute, so they have no declared column type,
-        /// unlike every other property in the class.
+        /// The diagnosis sent in the insurance XML (AGiamDinh reads and writes these columns).
         /// </summary>
-        public String kqcdoanxml { get; set; }
-        public String maicdpxml { get; set; }
-        public String maicdxml { get; set; }
+        [Display(GroupName = "varchar(500)")] public String kqcdoanxml { get; set; }
+        [Display(GroupName = "varchar(255)")] public String maicdpxml { get; set; }
+        [Display(GroupName = "varchar(20)")] public String maicdxml { get; set; }
         [Display(GroupName = "numeric(1,0)")] public Nullable<Decimal> thetam { get; set; }
         #endregion
     }

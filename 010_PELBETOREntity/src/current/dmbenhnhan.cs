@@ -9,7 +9,7 @@ namespace PELBETOR.Entity.current
     /// values.
     /// </summary>
     [Category("current")]
-    public class dmbenhnhan
+    public partial class dmbenhnhan
     {
 
         public dmbenhnhan()

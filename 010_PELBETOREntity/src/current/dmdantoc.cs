@@ -6,7 +6,7 @@ namespace PELBETOR.Entity.current
     /// Ethnic group list, mapped with column types in GroupName.
     /// </summary>
     [Category("current")]
-    public class dmdantoc
+    public partial class dmdantoc
     {
         public dmdantoc() { }
 

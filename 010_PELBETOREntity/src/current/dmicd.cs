@@ -7,7 +7,7 @@ namespace PELBETOR.Entity.current
     /// Danh mục ICD.
     /// </summary>
     [Category("current")]
-    public class dmicd
+    public partial class dmicd
     {
         [Display(GroupName = "varchar(20)")]
         public string maicd { get; set; }

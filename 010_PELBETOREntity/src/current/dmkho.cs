@@ -7,7 +7,7 @@ namespace PELBETOR.Entity.current
     /// Hàng hóa theo kho (mã kho, mã hàng, có BHYT).
     /// </summary>
     [Category("current")]
-    public class dmkho
+    public partial class dmkho
     {
         [Display(GroupName = "varchar(20)")]
         public string makho { get; set; }

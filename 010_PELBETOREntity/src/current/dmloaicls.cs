@@ -7,7 +7,7 @@ namespace PELBETOR.Entity.current
     /// Danh mục loại cận lâm sàng.
     /// </summary>
     [Category("current")]
-    public class dmloaicls
+    public partial class dmloaicls
     {
         [Display(GroupName = "varchar(20)")]
         public string maloai { get; set; }

@@ -8,7 +8,7 @@ namespace PELBETOR.Entity.current
     /// means updating that string to keep the mapping consistent.
     /// </summary>
     [Category("current")]
-    public class dmnghe
+    public partial class dmnghe
     {
 
         public dmnghe()

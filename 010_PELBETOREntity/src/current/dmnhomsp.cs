@@ -7,7 +7,7 @@ namespace PELBETOR.Entity.current
     /// Danh mục nhóm sản phẩm.
     /// </summary>
     [Category("current")]
-    public class dmnhomsp
+    public partial class dmnhomsp
     {
         [Display(GroupName = "varchar(20)")]
         public string manhom { get; set; }

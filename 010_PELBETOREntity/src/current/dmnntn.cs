@@ -7,7 +7,7 @@ namespace PELBETOR.Entity.current
     /// Rows map to the "current" schema. mann is a text code of up to 20 characters.
     /// </summary>
     [CategoryAttribute("current")]
-    public class dmnntn
+    public partial class dmnntn
     {
         public dmnntn () { }	
         [Display(GroupName = "varchar (20)")]

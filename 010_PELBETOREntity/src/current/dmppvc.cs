@@ -7,7 +7,7 @@ namespace PELBETOR.Entity.current
     /// Rows map to the "current" schema. mappvc is a text key of up to 20 characters.
     /// </summary>
     [CategoryAttribute("current")]
-    public class dmppvc
+    public partial class dmppvc
     {
         public dmppvc () { }	
         [Display(GroupName = "varchar (20)")]

@@ -7,7 +7,7 @@ namespace PELBETOR.Entity.current
     /// Danh mục quốc gia.
     /// </summary>
     [Category("current")]
-    public class dmquocgia
+    public partial class dmquocgia
     {
         [Display(GroupName = "varchar(20)")]
         public string maqg { get; set; }

@@ -8,7 +8,7 @@ namespace PELBETOR.Entity.current
     /// Record of one drug or supply catalogue item, keyed by mahh, which pstonkho rows also carry.
     /// </summary>
     [Category("current")]
-    public class dmthuoc
+    public partial class dmthuoc
     {
          public dmthuoc()
 		{ }

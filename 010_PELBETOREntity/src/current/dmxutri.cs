@@ -9,7 +9,7 @@ namespace PELBETOR.Entity.current
     /// from 0 to 9.
     /// </summary>
     [Category("current")]
-    public class dmxutri
+    public partial class dmxutri
     {
         
         public dmxutri()

@@ -9,7 +9,7 @@ namespace PELBETOR.Entity.current
     /// computed values and have no column type tag.
     /// </summary>
     [Category("current")]
-    public class hoichan
+    public partial class hoichan
     {
         public hoichan() { }
 

@@ -7,7 +7,7 @@ namespace PELBETOR.Entity.current
     /// Phẫu thuật, thủ thuật của một lượt khám.
     /// </summary>
     [Category("current")]
-    public class phauthuat
+    public partial class phauthuat
     {
         [Display(GroupName = "varchar(20)")]
         public string id { get; set; }

@@ -9,7 +9,7 @@ namespace PELBETOR.Entity.current
     /// Bảng ps_dangky của PELBETOR
     /// </summary>
     [Category("current")]
-    public class psdangky
+    public partial class psdangky
     {
 
         /// <summary>
@@ -299,11 +299,13 @@ namespace PELBETOR.Entity.current
         [Display(GroupName = "numeric(1,0)")]
         public decimal? thetam { get; set; }
         /// <summary>
-        /// These tuberculosis fields have no Display attribute, so they carry no column type
-        /// string.
+        /// Tuberculosis fields of the visit, read by the insurance XML (AGiamDinh).
         /// </summary>
+        [Display(GroupName = "numeric(1,0)")]
         public decimal? benhnhan_lao { get; set; }
+        [Display(GroupName = "varchar(20)")]
         public string mabv_dieutri_lao { get; set; }
+        [Display(GroupName = "timestamp without time zone")]
         public DateTime? ngaychungnhan_lao { get; set; }
     }
 }

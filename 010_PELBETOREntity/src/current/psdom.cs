@@ -10,7 +10,7 @@ namespace PELBETOR.Entity.current
 	/// numbered column group.
 	/// </summary>
 	[Category("current")]
-	public class psdom
+	public partial class psdom
 	{
 		[Display(GroupName = "varchar (20)")]
 		public string mabn { get; set; }

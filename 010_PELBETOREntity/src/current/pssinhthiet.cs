@@ -11,7 +11,7 @@ namespace PELBETOR.Entity.current
     /// carries a value, DateTime.MinValue unless set.
     /// </summary>
     [Category("current")]
-    public class pssinhthiet{
+    public partial class pssinhthiet{
         public pssinhthiet(){
         }
         [Display(GroupName="varchar (20)")]

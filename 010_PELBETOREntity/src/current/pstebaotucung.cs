@@ -11,7 +11,7 @@ namespace PELBETOR.Entity.current
     /// free text in the findings is danhgiaphetdo, up to 500 characters.
     /// </summary>
     [Category("current")]
-    public class pstebaotucung{
+    public partial class pstebaotucung{
         public pstebaotucung(){
         }
         [Display(GroupName="varchar (20)")]

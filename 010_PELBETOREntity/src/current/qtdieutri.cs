@@ -7,7 +7,7 @@ namespace PELBETOR.Entity.current
     /// one patient visit.
     /// </summary>
     [System.ComponentModel.Category("current")]
-    public class qtdieutri
+    public partial class qtdieutri
     {
         /// <summary>
         /// This is the only property without a Display GroupName, so it carries no column type, and

@@ -8,7 +8,7 @@ namespace PELBETOR.Entity.current
     /// tongket15 and tongketba, so string matching on types must accept both forms.
     /// </summary>
     [Category("current")]
-    public class ttcon
+    public partial class ttcon
     {
         public ttcon()
         {

@@ -46,7 +46,6 @@ namespace PELBETOR.Entity.Enum.BHXH
     {
         NgoaiTru,
         NoiTru,
-        KhamBenh,
         DieuDuongTu9H,
         BenhAnNgoaiTru,
         DieuDuong,
@@ -66,7 +65,6 @@ namespace PELBETOR.Entity.Enum.BHXH
         _5,
         HSBA_NGOAI_TRU,
         KhamBenhNgoaiTru,
-        HoSoNoiTru,
         HoSoSoSinhCon,
         KCB,
         GIAY_CHUNG_SINH_THUONG,
@@ -78,7 +76,6 @@ namespace PELBETOR.Entity.Enum.BHXH
         BA_NOI_TRU,
         NoiTru_Extent,
         GiayChuyenVien,
-        HoSoNgoaiTru,
         HoSoNoiTruBanNgay,
         PhauThuatThuThuat,
         NgoaiTru_CapToaThuoc_Ngoai,
@@ -99,7 +96,11 @@ namespace PELBETOR.Entity.Enum.BHXH
         DIEU_TRI_NOI_TRU = NoiTru,
         NGOAI_TRU = NgoaiTru,
         NGOAITRU = NgoaiTru,
-        NOITRU = NoiTru
+        NOITRU = NoiTru,
+        // The names the pieces give the same record kind: an outpatient visit (psdangky) and an inpatient stay.
+        KhamBenh = NgoaiTru,
+        HoSoNgoaiTru = NgoaiTru,
+        HoSoNoiTru = NoiTru
     }
 
     /// <summary>

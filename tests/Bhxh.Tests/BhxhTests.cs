@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using PELBETOR.Adapter.HosBHXH;
+using PELBETOR.ClsPostgres;
+using PELBETOR.Entity.Enum.BHXH;
+using Xunit;
+
+namespace Bhxh.Tests
+{
+    /// <summary>
+    /// The insurance dossier of one outpatient visit, built from its rows on the main database (PELBETOR.Postgres.config).
+    /// </summary>
+    public class BhxhTests
+    {
+        static readonly string[] Tables =
+        {
+            "system", "coderun", "dmbenhnhan", "psdangky", "khambenh", "chidinhcls", "dmcls", "dmloaicls", "pshdxn", "dmthuoc", "dmtoathuoc",
+            "dmnhanvien", "dmdonvi", "dmxa", "dmhuyen", "dmtinh", "dmxa4750", "tainan", "dmnntn", "dmnghe", "dmquocgia", "dmdantoc", "chuyenvien",
+            "dmbenhvien", "dmdoituong", "dmbvcunghuyen", "ttcon", "bnnoitru", "qtdieutri", "dmxutri", "dmicd", "phauthuat", "ekippt", "hoichan",
+            "tongketba", "psxml", "dmkho", "dmkhocp", "dmnhomsp", "dmduongdung", "dmppvc", "dmppdt", "dmmamay", "dmketqua", "chungtu", "pskhamha", "monitor", "dinhsuat", "nhatky", "nghiduongthai", "psnguoinuoiduong", "psgiamdinhykhoa", "nghiom", "psmotaxn", "pssinhthiet", "pstebaotucung", "psdom"
+        };
+
+        static BhxhTests()
+        {
+            CmdPgSQL.ExecuteSQL(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "current.sql")));
+            var types = typeof(PELBETOR.Entity.current.psdangky).Assembly.GetTypes().Where(t => t.Namespace == "PELBETOR.Entity.current").ToList();
+            foreach (var name in Tables)
+            {
+                var type = types.FirstOrDefault(t => t.Name == name) ?? types.First(t => t.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
+                ClsDBStruc.Check(type);
+                CmdPgSQL.ExecuteSQL("DELETE FROM current." + name + ";");
+            }
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.system(id,tents,giatri) VALUES (1,'mabvbh','92001'),(2,'tenbv','Bệnh viện thử'),(3,'ngaylv','13/12/2026'),(4,'tuyenbv','3')," +
+                "(5,'congdulieuBHXH.autoThangQT','0'),(6,'congdulieuBHXH.NAM_QT','2026'),(7,'congdulieuBHXH.THANG_QT','12'),(8,'diachi','Cần Thơ');");
+            // The other settings these jobs read, at their plain value (an unknown one shows a dialog).
+            var id = 10;
+            foreach (var tents in "XML.vocamgayte XML.vocamgayte.cauhinh baohiem.tinhvuotmuc cap cap_diemso congdulieuBHXH.guitudong4210 congdulieuBHXH.guitudongxml45 congdulieuBHXH.matkhau congdulieuBHXH.taikhoan congdulieuBHXH.url congdulieuyte.matkhau congdulieuyte.taikhoan congdulieuyte.url gioketthuc_ngayinphieu01 hosadmin.mabv_giayhentaikham ma_benh_kt.soluong ma_doituong_kcb_apdung_theo_ngayrv ma_loai_kcb.ba_ngoai_ngay ma_ttdv ma_xang_dau maubhyt.tenhh ngaytt15 pcchandoan qd3176.ngayapdung thetrongtinh xml.manoichuyen xml130.bang3.nguoi_thuc_hien xml4210.yhct".Split(' '))
+                CmdPgSQL.ExecuteSQL("INSERT INTO current.system(id,tents,giatri) VALUES (" + id++ + ",'" + tents + "','');");
+
+            // One outpatient visit: the patient, the registration with the insurance card, one examination,
+            // one laboratory order and one drug dispensed on the card.
+            CmdPgSQL.ExecuteSQL(@"
+INSERT INTO current.dmbenhnhan(mabn,holot,ten,ngaysinh,gioitinh,diachi,maxa) VALUES ('BN01','Nguyễn Văn','An','1980-05-02',1,'12 Lê Lợi','X01');
+INSERT INTO current.dmxa4750(id,maxa,mahuyen,matinh) VALUES ('X01','31120','916','92');
+INSERT INTO current.psdangky(mabn,makb,madt,ngaydk,mathe,mabvdk,ngaybd,ngaykt,kqcdoan,maicd,tuyen,madv,namkt,thangkt,ptthu,ngayrv,ravien)
+    VALUES ('BN01','KB01','BH','2026-12-10 08:00','DN4929212345678','92001','2026-01-01','2026-12-31','Viêm họng cấp','J02',0,'K01','2026','12',20,'2026-12-10 10:00',1);
+INSERT INTO current.dmdoituong(madt,tendt,bhyt) VALUES ('BH','Bảo hiểm y tế',1);
+INSERT INTO current.khambenh(mabn,makb,maicd,kqcdoan,ngaykcb,manv,madv,maphong) VALUES ('BN01','KB01','J02','Viêm họng cấp','2026-12-10 08:30','NV01','K01','P01');
+INSERT INTO current.dmnhanvien(manv,holot,ten,macc_hanhnghe_cv2348) VALUES ('NV01','Trần Bác','Sĩ','000123/CT-CCHN');
+INSERT INTO current.dmdonvi(madv,tendv,loaidv,ma_khoa_cv2348) VALUES ('K01','Khoa khám bệnh',1,'K01');
+INSERT INTO current.dmloaicls(maloai,tenloai) VALUES ('XN','Xét nghiệm');
+INSERT INTO current.dmcls(macls,kho,tencls,dvt,maloai,bhyt,giabh,giadv,macls_byt,ma_gia_917) VALUES ('CLS01','XN','Tổng phân tích tế bào máu','Lần','XN',1,46200,46200,'22.0120.1370','22.0120.1370');
+INSERT INTO current.chidinhcls(mabn,makb,madt,madv,maphong,ngaykcb,ngaycd,manv,soct,macls,soluong,dongia,giabh,thanhtien,bhyt,noitru,maicd,thangkt,namkt,id)
+    VALUES ('BN01','KB01','BH','K01','P01','2026-12-10 08:40','2026-12-10 08:40','NV01','CD01','CLS01',1,46200,46200,46200,1,0,'J02','12','2026','1');
+INSERT INTO current.dmkhocp(khocp,khocpc,loai,khoaduoc) VALUES ('KCP','KCP',1,1);
+INSERT INTO current.dmthuoc(mahh,khoql,tenhh,tenhc,dvt,hamluong,madd,mahh_byt,stt_thau,tt_thau,tyle_tt,loai_thuoc) VALUES ('TH01','01','Amoxicillin 500mg','Amoxicillin','Viên','500mg','1.01','40.1','1','G1;N1;2026',100,1);
+INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khochan,noitru,madv,mahh,soluong,giaban,giabhyt,thanhtien,thanhtienbhyt,bhyt,thangkt,namkt,stt)
+    VALUES ('HD01','2026-12-10','2026-12-10','2026-12-10 09:00','xbb','BH','BN01','KB01','KCP',0,'K01','TH01',10,1500,1500,15000,15000,1,'12','2026',1);");
+        }
+
+        [Fact]
+        public void QD130_OneVisit_BuildsXml1To3()
+        {
+            var gd = new AGiamDinh("BN01", "KB01", "", "", v_LoaiHoSoKCB.KhamBenh, v_LoadBenhNhan.GUI_GIAMDINH, v_LoadDataFor.Null, v_QuyetDinh.QD130, "tester");
+            gd.loadData();
+            var xml = gd.exportQD130Hoso();
+            File.WriteAllText("/tmp/qd130.xml", xml);
+            Assert.Contains("GIAMDINHHS", xml);
+        }
+    }
+}
