@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using System.Xml.Linq;
 using System.IO;
 using System.Linq;
+using PELBETOR.Adapter;
 using PELBETOR.Adapter.HosBHXH;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Entity.Enum.BHXH;
@@ -18,7 +23,7 @@ namespace Bhxh.Tests
             "system", "coderun", "dmbenhnhan", "psdangky", "khambenh", "chidinhcls", "dmcls", "dmloaicls", "pshdxn", "dmthuoc", "dmtoathuoc",
             "dmnhanvien", "dmdonvi", "dmxa", "dmhuyen", "dmtinh", "dmxa4750", "tainan", "dmnntn", "dmnghe", "dmquocgia", "dmdantoc", "chuyenvien",
             "dmbenhvien", "dmdoituong", "dmbvcunghuyen", "ttcon", "bnnoitru", "qtdieutri", "dmxutri", "dmicd", "phauthuat", "ekippt", "hoichan",
-            "tongketba", "psxml", "dmkho", "dmkhocp", "dmnhomsp", "dmduongdung", "dmppvc", "dmppdt", "dmmamay", "dmketqua", "chungtu", "pskhamha", "monitor", "dinhsuat", "nhatky", "nghiduongthai", "psnguoinuoiduong", "psgiamdinhykhoa", "nghiom", "psmotaxn", "pssinhthiet", "pstebaotucung", "psdom"
+            "tongketba", "psxml", "dmkho", "dmkhocp", "dmnhomsp", "dmduongdung", "dmppvc", "dmppdt", "dmmamay", "dmketqua", "chungtu", "pskhamha", "monitor", "dinhsuat", "nhatky", "nghiduongthai", "psnguoinuoiduong", "psgiamdinhykhoa", "nghiom", "psmotaxn", "pssinhthiet", "pstebaotucung", "psdom", "cauhinhmay"
         };
 
         static BhxhTests()
@@ -54,19 +59,88 @@ INSERT INTO current.dmcls(macls,kho,tencls,dvt,maloai,bhyt,giabh,giadv,macls_byt
 INSERT INTO current.chidinhcls(mabn,makb,madt,madv,maphong,ngaykcb,ngaycd,manv,soct,macls,soluong,dongia,giabh,thanhtien,bhyt,noitru,maicd,thangkt,namkt,id)
     VALUES ('BN01','KB01','BH','K01','P01','2026-12-10 08:40','2026-12-10 08:40','NV01','CD01','CLS01',1,46200,46200,46200,1,0,'J02','12','2026','1');
 INSERT INTO current.dmkhocp(khocp,khocpc,loai,khoaduoc) VALUES ('KCP','KCP',1,1);
-INSERT INTO current.dmthuoc(mahh,khoql,tenhh,tenhc,dvt,hamluong,madd,mahh_byt,stt_thau,tt_thau,tyle_tt,loai_thuoc) VALUES ('TH01','01','Amoxicillin 500mg','Amoxicillin','Viên','500mg','1.01','40.1','1','G1;N1;2026',100,1);
+INSERT INTO current.dmthuoc(mahh,kho,tenhh,tenhc,dvt,hamluong,madd,mahh_byt,stt_thau,tt_thau,tyle_tt,loai_thuoc) VALUES ('TH01','01','Amoxicillin 500mg','Amoxicillin','Viên','500mg','1.01','40.1','1','G1;N1;2026',100,1);
 INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khochan,noitru,madv,mahh,soluong,giaban,giabhyt,thanhtien,thanhtienbhyt,bhyt,thangkt,namkt,stt)
     VALUES ('HD01','2026-12-10','2026-12-10','2026-12-10 09:00','xbb','BH','BN01','KB01','KCP',0,'K01','TH01',10,1500,1500,15000,15000,1,'12','2026',1);");
         }
 
-        [Fact]
-        public void QD130_OneVisit_BuildsXml1To3()
+        private static AGiamDinh LoadVisit(v_QuyetDinh quyetDinh = v_QuyetDinh.QD130)
         {
-            var gd = new AGiamDinh("BN01", "KB01", "", "", v_LoaiHoSoKCB.KhamBenh, v_LoadBenhNhan.GUI_GIAMDINH, v_LoadDataFor.Null, v_QuyetDinh.QD130, "tester");
+            var gd = new AGiamDinh("BN01", "KB01", "", "", v_LoaiHoSoKCB.KhamBenh, v_LoadBenhNhan.GUI_GIAMDINH, v_LoadDataFor.Null, quyetDinh, "tester");
             gd.loadData();
+            return gd;
+        }
+
+        /// <summary>The files of a GIAMDINHHS package by LOAIHOSO, decoded from base64.</summary>
+        private static Dictionary<string, XElement> Files(string giamdinhhs)
+        {
+            return XDocument.Parse(giamdinhhs).Descendants("FILEHOSO")
+                .ToDictionary(x => (string)x.Element("LOAIHOSO"), x => XElement.Parse(Encoding.UTF8.GetString(Convert.FromBase64String((string)x.Element("NOIDUNGFILE")))));
+        }
+
+        private static string Value(XElement file, string name) => file.Descendants(name).First().Value;
+
+        [Fact]
+        public void QD130_OneVisit_XmlFilesCarryTheVisit()
+        {
+            var gd = LoadVisit();
+            gd.exportQD130Hoso();
             var xml = gd.exportQD130Hoso();
-            File.WriteAllText("/tmp/qd130.xml", xml);
-            Assert.Contains("GIAMDINHHS", xml);
+            var files = Files(xml);
+
+            // One file of each kind, also when the package is built twice.
+            Assert.Equal(new[] { "XML1", "XML2", "XML3" }, files.Keys.Where(k => k != "XML5" && k != "XML7").OrderBy(k => k));
+            var xml1 = files["XML1"];
+            Assert.Equal("92001_2026_12_BN01_KB01", Value(xml1, "MA_LK"));
+            Assert.Contains("Nguyễn Văn An", Value(xml1, "HO_TEN"));
+            Assert.Equal("DN4929212345678", Value(xml1, "MA_THE_BHYT"));
+            Assert.Equal("J02", Value(xml1, "MA_BENH_CHINH"));
+            Assert.Equal("01", Value(xml1, "MA_LOAI_KCB"));
+            Assert.Equal(15000m, decimal.Parse(Value(xml1, "T_THUOC"), CultureInfo.InvariantCulture));
+            Assert.Equal(61200m, decimal.Parse(Value(xml1, "T_TONGCHI_BV"), CultureInfo.InvariantCulture));
+
+            var thuoc = files["XML2"];
+            Assert.Equal("40.1", Value(thuoc, "MA_THUOC"));
+            Assert.Equal(10m, decimal.Parse(Value(thuoc, "SO_LUONG"), CultureInfo.InvariantCulture));
+            Assert.Equal(12000m, decimal.Parse(Value(thuoc, "T_BHTT"), CultureInfo.InvariantCulture));
+            Assert.Equal(3000m, decimal.Parse(Value(thuoc, "T_BNCCT"), CultureInfo.InvariantCulture));
+
+            var dvkt = files["XML3"];
+            Assert.Equal("22.0120.1370", Value(dvkt, "MA_DICH_VU"));
+            Assert.Equal(46200m, decimal.Parse(Value(dvkt, "THANH_TIEN_BH"), CultureInfo.InvariantCulture));
+            Assert.Equal("80", Value(dvkt, "MUC_HUONG"));
+        }
+
+        [Fact]
+        public void XML917_OneVisit_4210TotalsSplitAtTheCardRate()
+        {
+            var files = Files(LoadVisit(v_QuyetDinh.QD4210).XML917);
+
+            var xml1 = files["XML1"];
+            Assert.Equal(61200m, decimal.Parse(Value(xml1, "T_TONGCHI"), CultureInfo.InvariantCulture));
+            Assert.Equal(48960m, decimal.Parse(Value(xml1, "T_BHTT"), CultureInfo.InvariantCulture));
+            Assert.Equal(12240m, decimal.Parse(Value(xml1, "T_BNCCT"), CultureInfo.InvariantCulture));
+            Assert.Equal("40.1", Value(files["XML2"], "MA_THUOC"));
+            Assert.Equal("22.0120.1370", Value(files["XML3"], "MA_DICH_VU"));
+        }
+
+        [Fact]
+        public void BangKeChiPhi_OneVisit_ListsEachCostLine()
+        {
+            CommonHis.CreateLoginHis("tester", "2026", "12", new DateTime(2026, 12, 13));
+            var bk = LoadVisit(v_QuyetDinh.QD4210).CreateBangKeChiPhi();
+
+            Assert.Equal("DN4929212345678", bk.PhanHanhChanh.MA_THE);
+            // Without a licence the statement carries the unlicensed mark in place of the name.
+            Assert.Equal("***PHIÊN BẢN KHÔNG HỖ TRỢ***", bk.PhanHanhChanh.HO_TEN);
+            var dvkt = bk.PhanChiPhi.Single(x => x.Ten == "Tổng phân tích tế bào máu");
+            Assert.Equal(46200m, dvkt.ThanhtienBH);
+            Assert.Equal(36960m, dvkt.QuyBHYT);
+            Assert.Equal(9240m, dvkt.Cungchitra);
+            var thuoc = bk.PhanChiPhi.Single(x => x.Ten.Contains("Amoxicillin 500mg"));
+            Assert.Equal(10m, thuoc.Soluong);
+            Assert.Equal(12000m, thuoc.QuyBHYT);
+            Assert.Equal(3000m, thuoc.Cungchitra);
         }
     }
 }
