@@ -183,7 +183,7 @@ namespace PELBETOR.Adapter.HosBHXH
                 // Applies only when the insurance hospital code is 74206; all other hospitals
                 // return without changes.
                 if (CommonHis.Mabvbh != "74206") return;
-                if (maba.IsEmpty() && !maba.startsWith("N")) return;
+                if (maba.IsEmpty() || !maba.startsWith("N")) return;
 
                 var sql = "";
                 sql += " UPDATE current.bnnoitru ";
