@@ -36,6 +36,9 @@ namespace Bhxh.Tests
                 ClsDBStruc.Check(type);
                 CmdPgSQL.ExecuteSQL("DELETE FROM current." + name + ";");
             }
+            // The HIV treatment tables that XML6 reads (no row for this patient).
+            foreach (var type in new[] { typeof(PELBETOR.Entity.lorrinor.lorrinor_dieutriarv), typeof(PELBETOR.Entity.lorrinor.lorrinor_phacdo), typeof(PELBETOR.Entity.lorrinor.lorrinor_dmnoikhangdinhhiv) })
+                ClsDBStruc.Check(type);
             CmdPgSQL.ExecuteSQL("INSERT INTO current.system(id,tents,giatri) VALUES (1,'mabvbh','92001'),(2,'tenbv','Bệnh viện thử'),(3,'ngaylv','13/12/2026'),(4,'tuyenbv','3')," +
                 "(5,'congdulieuBHXH.autoThangQT','0'),(6,'congdulieuBHXH.NAM_QT','2026'),(7,'congdulieuBHXH.THANG_QT','12'),(8,'diachi','Cần Thơ');");
             // The other settings these jobs read, at their plain value (an unknown one shows a dialog).

@@ -10,7 +10,7 @@ namespace PELBETOR.Entity.lorrinor
     /// distinct from zero.
     /// </summary>
     [Category("lorrinor")]
-    public class lorrinor_dieutriarv
+    public partial class lorrinor_dieutriarv
     {
         public lorrinor_dieutriarv() { }
         

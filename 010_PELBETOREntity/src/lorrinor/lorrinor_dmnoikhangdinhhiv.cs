@@ -9,7 +9,7 @@ namespace PELBETOR.Entity.lorrinor
     /// it.
     /// </summary>
     [Category("lorrinor")]
-    public class lorrinor_dmnoikhangdinhhiv
+    public partial class lorrinor_dmnoikhangdinhhiv
     {
         public lorrinor_dmnoikhangdinhhiv() { }
         

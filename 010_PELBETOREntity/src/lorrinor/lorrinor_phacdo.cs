@@ -14,7 +14,8 @@ namespace PELBETOR.Entity.lorrinor
         public string maphacdo { get; set; }
         [Display(GroupName = "varchar")]
         public string tenphacdo { get; set; }
-        [Display(GroupName = "varchar(20)")]
-        public string kieu { get; set; }
+        /// <summary>Bậc phác đồ (1, 2, 3): MA_BAC_PHAC_DO of XML6.</summary>
+        [Display(GroupName = "numeric(1,0)")]
+        public decimal? kieu { get; set; }
     }
 }
