@@ -6,8 +6,11 @@ using System.Xml.Linq;
 using System.IO;
 using System.Linq;
 using PELBETOR.Adapter;
+using PELBETOR.Adapter.Common;
 using PELBETOR.Adapter.HosBHXH;
 using PELBETOR.ClsPostgres;
+using PELBETOR.Common;
+using PELBETOR.SQLPg;
 using PELBETOR.Entity.Enum.BHXH;
 using Xunit;
 
@@ -36,6 +39,14 @@ namespace Bhxh.Tests
                 ClsDBStruc.Check(type);
                 CmdPgSQL.ExecuteSQL("DELETE FROM current." + name + ";");
             }
+            // The QD130 tables the dossier is saved in (xml130.psxml, bang1 … bang15) and the send list current.psxml.
+            var entity = typeof(PELBETOR.Entity.current.psdangky).Assembly;
+            foreach (var type in entity.GetTypes().Where(t => t.Namespace == "PELBETOR.Entity.HosBHXH.QD130" && t.GetCustomAttributes(typeof(PELBETORAttributeOfClass), false).Any()))
+            {
+                new PgCheckType(CmdOver.Current, type).CheckPgTable();
+                CmdPgSQL.ExecuteSQL("DELETE FROM xml130." + ((PELBETORAttributeOfClass)type.GetCustomAttributes(typeof(PELBETORAttributeOfClass), false)[0]).TableName + ";");
+            }
+            ClsDBStruc.Check(typeof(PELBETOR.Entity.HosAdmin.EBKXuatXml917.bkxml917));
             // The HIV treatment tables that XML6 reads (no row for this patient).
             foreach (var type in new[] { typeof(PELBETOR.Entity.lorrinor.lorrinor_dieutriarv), typeof(PELBETOR.Entity.lorrinor.lorrinor_phacdo), typeof(PELBETOR.Entity.lorrinor.lorrinor_dmnoikhangdinhhiv) })
                 ClsDBStruc.Check(type);
@@ -112,6 +123,21 @@ INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khoc
             Assert.Equal("22.0120.1370", Value(dvkt, "MA_DICH_VU"));
             Assert.Equal(46200m, decimal.Parse(Value(dvkt, "THANH_TIEN_BH"), CultureInfo.InvariantCulture));
             Assert.Equal("80", Value(dvkt, "MUC_HUONG"));
+        }
+
+        [Fact]
+        public void SaveXML130_StoresTheDossierOnce()
+        {
+            var gd = LoadVisit();
+            gd.exportQD130Hoso();
+            gd.SaveXML130();
+            gd.SaveXML130();
+
+            Assert.Equal("1", CmdPgSQL.GetString("SELECT COUNT(*) FROM xml130.psxml WHERE ma_lk='92001_2026_12_BN01_KB01'"));
+            Assert.Equal("1", CmdPgSQL.GetString("SELECT COUNT(*) FROM xml130.bang1 WHERE ma_lk='92001_2026_12_BN01_KB01'"));
+            Assert.Equal("40.1", CmdPgSQL.GetString("SELECT ma_thuoc FROM xml130.bang2 WHERE ma_lk='92001_2026_12_BN01_KB01'"));
+            Assert.Equal("22.0120.1370", CmdPgSQL.GetString("SELECT ma_dich_vu FROM xml130.bang3 WHERE ma_lk='92001_2026_12_BN01_KB01'"));
+            Assert.Equal("1", CmdPgSQL.GetString("SELECT COUNT(*) FROM current.psxml WHERE ma_lk='92001_2026_12_BN01_KB01'"));
         }
 
         [Fact]

@@ -212,6 +212,7 @@ namespace PELBETOR.Adapter.HosBHXH
                 {
                     XML124750.makb = makb;
                     XML124750.mabn = mabn;
+                    XML124750.ma_lk = XML014750.MA_LK;
                     CmdPgSQL.ExecuteSQLOnTrans(SQLPg.GenerateInsert.CreateSQLInsertAllFields(XML124750), tran);
                 }
                 #endregion

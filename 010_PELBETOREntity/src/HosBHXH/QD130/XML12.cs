@@ -195,12 +195,17 @@ namespace PELBETOR.Entity.HosBHXH.QD130
         public string mabn { get; set; } = "";
         /// <summary>
         /// Local visit key for the assessment invitation. It is persisted but never serialized.
-        /// This record has no MA_LK field, so these two local keys are the only visit and patient
-        /// identifiers on the row.
         /// </summary>
         [PELBETORAttribute(vdata_type = v_Data_type.Varchar)]
         [XmlIgnore]
         public string makb { get; set; } = "";
+        /// <summary>
+        /// The dossier's MA_LK, kept on the row (not in the XML12 file), by which SaveXML130 replaces
+        /// the rows of every bang.
+        /// </summary>
+        [PELBETORAttribute(vdata_type = v_Data_type.Varchar)]
+        [XmlIgnore]
+        public string ma_lk { get; set; } = "";
     }
 
 }
