@@ -112,6 +112,9 @@ INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khoc
             Assert.Equal("01", Value(xml1, "MA_LOAI_KCB"));
             Assert.Equal(15000m, decimal.Parse(Value(xml1, "T_THUOC"), CultureInfo.InvariantCulture));
             Assert.Equal(61200m, decimal.Parse(Value(xml1, "T_TONGCHI_BV"), CultureInfo.InvariantCulture));
+            // The card pays 80 %: 48,960 of 61,200, the patient 12,240.
+            Assert.Equal(48960m, decimal.Parse(Value(xml1, "T_BHTT"), CultureInfo.InvariantCulture));
+            Assert.Equal(12240m, decimal.Parse(Value(xml1, "T_BNCCT"), CultureInfo.InvariantCulture));
 
             var thuoc = files["XML2"];
             Assert.Equal("40.1", Value(thuoc, "MA_THUOC"));
@@ -123,6 +126,7 @@ INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khoc
             Assert.Equal("22.0120.1370", Value(dvkt, "MA_DICH_VU"));
             Assert.Equal(46200m, decimal.Parse(Value(dvkt, "THANH_TIEN_BH"), CultureInfo.InvariantCulture));
             Assert.Equal("80", Value(dvkt, "MUC_HUONG"));
+            Assert.Equal(36960m, decimal.Parse(Value(dvkt, "T_BHTT"), CultureInfo.InvariantCulture));
         }
 
         [Fact]

@@ -26,7 +26,8 @@ namespace PELBETOR.Entity.Enum.BHXH
     {
         QD917,
         QD4210,
-        QD130 = 2,
+        // The QD130 dossier follows the money rules of QĐ 4210 (the EGiamDinh lines compute them for QD4210 only).
+        QD130 = QD4210,
         QD4750 = 3,
         QD3176 = 4,
         HIEU_LUC_TU_01072017 = 5,
