@@ -22,7 +22,7 @@ namespace PELBETOR.Adapter.HosBHXH
 
             _usr = Common.HisSystemObj.FindGiaTriSYSSring("congdulieuyte.taikhoan");
             _pwd = Common.HisSystemObj.FindGiaTriSYSSring("congdulieuyte.matkhau");
-            _url = Common.HisSystemObj.FindGiaTriSYSSring("congdulieuyte.url");
+            _url = Common.HisSystemObj.FindGiaTriSYSSringWithouCauhinh("congdulieuyte.url");
             if (_url.IsEmpty()) _url = "https://gateway.congdulieuyte.vn/hPortal/services/WSPortal?wsdl";
          }
         /// <summary>

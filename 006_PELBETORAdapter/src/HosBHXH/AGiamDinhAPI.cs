@@ -30,9 +30,10 @@ namespace PELBETOR.Adapter.HosBHXH
             IsPrivate = isPrivate;
         }
 
-        private string Url => HOSSytem.GetThamSo(KeyThamSo + ".url");
-        private string TaiKhoan => HOSSytem.GetThamSo(KeyThamSo + ".taikhoan");
-        private string MatKhau => HOSSytem.GetThamSo(KeyThamSo + ".matkhau").toCreateMD5();
+        protected virtual string ThamSo(string tents) => HOSSytem.GetThamSo(tents);
+        private string Url => ThamSo(KeyThamSo + ".url");
+        private string TaiKhoan => ThamSo(KeyThamSo + ".taikhoan");
+        private string MatKhau => ThamSo(KeyThamSo + ".matkhau").toCreateMD5();
 
         /// <summary>Sends one QD130 dossier (GIAMDINHHS); the body is the XML's bytes as JSON, as in guiHoSoGiamDinh.</summary>
         public string guiHoSoXmlQD130(string xml)
@@ -90,9 +91,13 @@ namespace PELBETOR.Adapter.HosBHXH
         }
     }
 
-    /// <summary>The same calls against the training gateway (current.system congdulieuBHXH_daotao.url/taikhoan/matkhau).</summary>
+    /// <summary>
+    /// The same calls against the training gateway (current.system congdulieuBHXH_daotao.url/taikhoan/matkhau,
+    /// settings with no built-in default: read as they stand, empty when unset).
+    /// </summary>
     public class AGiamDinhAPIDaotao : AGiamDinhAPI
     {
         protected override string KeyThamSo => "congdulieuBHXH_daotao";
+        protected override string ThamSo(string tents) => Common.HisSystemObj.FindGiaTriSYSSringWithouCauhinh(tents);
     }
 }
