@@ -26,7 +26,8 @@ namespace PELBETOR.Entity.Enum.BHXH
     {
         QD917,
         QD4210,
-        QD130 = 2,
+        // The QD130 dossier follows the money rules of QĐ 4210 (the EGiamDinh lines compute them for QD4210 only).
+        QD130 = QD4210,
         QD4750 = 3,
         QD3176 = 4,
         HIEU_LUC_TU_01072017 = 5,
@@ -46,7 +47,6 @@ namespace PELBETOR.Entity.Enum.BHXH
     {
         NgoaiTru,
         NoiTru,
-        KhamBenh,
         DieuDuongTu9H,
         BenhAnNgoaiTru,
         DieuDuong,
@@ -66,7 +66,6 @@ namespace PELBETOR.Entity.Enum.BHXH
         _5,
         HSBA_NGOAI_TRU,
         KhamBenhNgoaiTru,
-        HoSoNoiTru,
         HoSoSoSinhCon,
         KCB,
         GIAY_CHUNG_SINH_THUONG,
@@ -78,7 +77,6 @@ namespace PELBETOR.Entity.Enum.BHXH
         BA_NOI_TRU,
         NoiTru_Extent,
         GiayChuyenVien,
-        HoSoNgoaiTru,
         HoSoNoiTruBanNgay,
         PhauThuatThuThuat,
         NgoaiTru_CapToaThuoc_Ngoai,
@@ -99,7 +97,11 @@ namespace PELBETOR.Entity.Enum.BHXH
         DIEU_TRI_NOI_TRU = NoiTru,
         NGOAI_TRU = NgoaiTru,
         NGOAITRU = NgoaiTru,
-        NOITRU = NoiTru
+        NOITRU = NoiTru,
+        // The names the pieces give the same record kind: an outpatient visit (psdangky) and an inpatient stay.
+        KhamBenh = NgoaiTru,
+        HoSoNgoaiTru = NgoaiTru,
+        HoSoNoiTru = NoiTru
     }
 
     /// <summary>
