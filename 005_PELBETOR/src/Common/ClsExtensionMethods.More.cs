@@ -436,7 +436,7 @@ namespace PELBETOR.Common
     public static class ClsExtensionMethodsv2
     {
         /// <summary>Thử mở kết nối TCP tới ip:port trong số giây cho phép.</summary>
-        public static bool CheckConnectHost(string ip, int port, int seconds)
+        public static bool CheckConnectHost(string ip, int port, double seconds)
         {
             try
             {

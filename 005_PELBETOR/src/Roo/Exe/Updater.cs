@@ -156,6 +156,7 @@ namespace Roo.Exe
         /// <summary>Lưu byte (nén gzip) thành large object; trả về noid.</summary>
         public int ZipLargeObject(byte[] data)
         {
+            CheckStruc();
             using (var ms = new MemoryStream())
             {
                 using (var gz = new GZipStream(ms, CompressionMode.Compress)) gz.Write(data, 0, data.Length);

@@ -1,4 +1,4 @@
-// Pending (adapter): PELBETOR.XForms.HosPrinter.callForm, the printer module's call context. GenQR (016)
+// PELBETOR.XForms.HosPrinter.callForm, the printer module's call context. GenQR (016)
 // reads PrinterRunAs; AThongTu25 (006 HosBHXH) reads login. Both compile into the Adapter.
 using PELBETOR.Entity.Common;
 

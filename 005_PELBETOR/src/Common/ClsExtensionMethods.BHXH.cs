@@ -1,5 +1,3 @@
-// Pending_Core: PELBETOR.Common members that HosBHXH calls and PELBETOR.dll does not hold yet.
-// They belong to 005_PELBETOR (core); the lead moves each one there and deletes it here.
 using System;
 using System.IO;
 using System.Linq;
@@ -7,7 +5,7 @@ using PELBETOR.Common.Gas;
 
 namespace PELBETOR.Common
 {
-    public static class PendingCoreBHXH
+    public static partial class ClsExtensionMethods
     {
         /// <summary>string.Format under the name the SQL builders call (same as toVFormat).</summary>
         public static string _Format(this string format, params object[] args) => format.toVFormat(args);

@@ -1,7 +1,3 @@
-// Pending_Core: PELBETOR.Common members that the Adapter calls and PELBETOR.dll does not hold yet.
-// They belong to 005_PELBETOR (core); the lead moves each one there and deletes it here.
-// Also needed from core, which no pending file can add (members of its static classes):
-//   ClsExtensionMethodsv2.CheckConnectHost(ip, port, double seconds) (HostApi passes a double; a stopgap stands below);
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,7 +8,7 @@ using PELBETOR.SQLPg;
 
 namespace PELBETOR.Common
 {
-    public static class PendingCoreAdapter
+    public static partial class ClsExtensionMethods
     {
         /// <summary>Column names (lower case) of the properties that have a Display GroupName, i.e. the table's columns.</summary>
         public static List<string> ListPropertyHaveGroupName(this object entityObject)
@@ -55,27 +51,6 @@ namespace PELBETOR.Common
             var band = view.AddGridBand(caption, columns);
             band.Visible = false;
             return band;
-        }
-    }
-}
-
-namespace PELBETOR.Adapter.Sms.Viettel
-{
-    /// <summary>
-    /// For core: PELBETOR.Common.ClsExtensionMethodsv2.CheckConnectHost takes whole seconds, HostApi passes a
-    /// double. Until core takes a double, HostApi (the only caller) finds this one first; delete it then.
-    /// </summary>
-    internal static class ClsExtensionMethodsv2
-    {
-        /// <summary>True when a TCP connection to ip:port opens within the given seconds.</summary>
-        public static bool CheckConnectHost(string ip, int port, double seconds)
-        {
-            try
-            {
-                using (var client = new System.Net.Sockets.TcpClient())
-                    return client.ConnectAsync(ip, port).Wait(TimeSpan.FromSeconds(seconds)) && client.Connected;
-            }
-            catch { return false; }
         }
     }
 }
