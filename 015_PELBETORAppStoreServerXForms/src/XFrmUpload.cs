@@ -406,7 +406,7 @@ namespace PELBETOR.AppStore.Server.XForms
             }
             // This strips the leading ';' that appears when the memo was empty before the first
             // add.
-            memoFileDinhKem.EditValue = memoFileDinhKem.EditValue.toVString().trimStart(";").Trim();
+            memoFileDinhKem.EditValue = memoFileDinhKem.EditValue.toVString().Trim().trimStart(";");
         }
     }
 }

@@ -1,0 +1,53 @@
+using DevExpress.XtraEditors;
+using PELBETOR.AppStore.Core;
+using PELBETOR.AppStore.Server.XForms;
+using PELBETOR.CtrlDev.UserControls;
+using System;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace PayAdmin.Tests
+{
+    public class AppStoreTests
+    {
+        [Fact]
+        public void Upload_Folder_SendsEachFileWithItsAttachmentAndDescription()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "pelbetor-appstore-" + Guid.NewGuid().ToString("N"));
+            string drive = Path.Combine(root, "drive"), src = Path.Combine(root, "src");
+            Directory.CreateDirectory(Path.Combine(src, "sub"));
+            File.WriteAllText(Path.Combine(src, "App.dll"), "app");
+            File.WriteAllText(Path.Combine(src, "sub", "note.txt"), "note");
+            string attach = Path.Combine(root, "Service.exe");
+            File.WriteAllText(attach, "service");
+            new Thread(() => AppStoreDrive.Run(drive, "http://localhost:8732/")) { IsBackground = true }.Start();
+            Thread.Sleep(300);
+
+            var old = new ModelDes { Id = "1", Module = "Kho ứng dụng 1", MaBVBH = "00000", NoiDung = "v1", DATE_UPDATE = "2026-01-02 03:04:05" };
+            using (var frm = new XFrmUpload("Kho ứng dụng 1", old, true))
+            {
+                frm.Show();
+                Dialogs.Field<MemoEdit>(frm, "memotxtNoiDung").EditValue = "v2";
+                Dialogs.Field<CtrlChooseFile>(frm, "btnChonFile").EditValue = src;
+                Dialogs.Field<CtrlChooseFile>(frm, "ctrlChooseFileDinhKem").EditValue = attach;
+                Dialogs.Field<SimpleButton>(frm, "btnAdd").PerformClick();
+                Assert.Equal(attach, Dialogs.Field<MemoEdit>(frm, "memoFileDinhKem").EditValue);
+                string said = Dialogs.Answer(() => Dialogs.Field<SimpleButton>(frm, "btnDongY").PerformClick());
+                Assert.Contains("Upload thành công", said);
+            }
+
+            var entry = Assert.Single(Directory.GetDirectories(Path.Combine(drive, "1")));
+            Assert.Equal("app", File.ReadAllText(Path.Combine(entry, "App.dll")));
+            Assert.Equal("note", File.ReadAllText(Path.Combine(entry, "sub", "note.txt")));
+            Assert.Equal("service", File.ReadAllText(Path.Combine(entry, "Service.exe")));
+            var des = File.ReadAllText(entry + ".xml").toSerializeModelOf();
+            Assert.Equal(("v2", "Kho ứng dụng 1", "2026-01-02 03:04:05"), (des.NoiDung, des.Module, des.DATE_UPDATE));
+        }
+    }
+
+    static class Xml
+    {
+        public static ModelDes toSerializeModelOf(this string xml) => PELBETOR.Common.ClsExtensionMethods.toSerializeModel<ModelDes>(xml);
+    }
+}
