@@ -2,6 +2,7 @@ using PELBETOR.PAY.EvsaVio.Hos;
 using PELBETOR.PAY.EvsaVio.Hos.Entities;
 using PELBETOR.PAY.EvsaVio.QRCode;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography;
@@ -34,7 +35,7 @@ namespace Pay.Tests
 
     public class ShbTests
     {
-        static string Md5(string s)
+        internal static string Md5(string s)
         {
             using (var md5 = MD5.Create())
                 return BitConverter.ToString(md5.ComputeHash(Encoding.ASCII.GetBytes(s))).Replace("-", "");
@@ -55,7 +56,7 @@ namespace Pay.Tests
 
     public class VietinBankTests
     {
-        static Option TestOption(string url, v_KindUse kindUse = v_KindUse.UseNet)
+        internal static Option TestOption(string url, v_KindUse kindUse = v_KindUse.UseNet)
         {
             string keys = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "keys");
             var privateKey = new CryptoKey(Path.Combine(keys, "HOSPITAL_TEST_PRIVATE.p12"), "123456");
@@ -122,6 +123,91 @@ namespace Pay.Tests
                     Assert.IsType<WebException>(ex);
                 }
             }
+        }
+    }
+}
+
+namespace Pay.Tests
+{
+    using PELBETOR.Adapter.Common;
+    using PELBETOR.Adapter.Pay;
+    using PELBETOR.ClsPostgres;
+    using PELBETOR.Common;
+
+    [Collection("pay database")]
+    public class EvsavioTests
+    {
+        /// <summary>The hospital settings the adapter reads first (code, name, address).</summary>
+        internal static void EnsureHospital()
+        {
+            ClsDBStruc.Check(typeof(PELBETOR.Entity.current.system));
+            foreach (string tents in new[] { "mabvbh", "tenbv", "diachi" })
+                if (!HisSystemObj.ExistSYS(tents)) CmdPgSQL.ExecuteSQL("INSERT INTO current.system(tents, giatri) VALUES ('" + tents + "', '00000');");
+        }
+
+        /// <summary>The adapter over a saved option that points the gateway at a closed port of this machine.</summary>
+        static evsavio NewEvsavio()
+        {
+            EnsureHospital();
+            Option option = VietinBankTests.TestOption("http://127.0.0.1:1/VB2BHospitalService.asmx");
+            option.CreateBy = "test";
+            option.UserIds.Add(new User { HosUser = "thungan", UserId = "VTB_THUNGAN" });
+            option.OptionUseLeasedline.PrivateKeyWhenSendData = "KEY1";
+            coderun.getCode(coderun.v_coderun.pay_viettin_thekb);
+            coderun.setCode(coderun.v_coderun.pay_viettin_thekb, Newtonsoft.Json.JsonConvert.SerializeObject(option));
+            HisObj.ReloadOptionViettinPayTheKB();
+
+            var pay = new evsavio();
+            pay.InitializePgTables();
+            return pay;
+        }
+
+        [Fact]
+        public void CardCheck_GoesUpToTheBankCall_AndLogsTheActivity()
+        {
+            evsavio pay = NewEvsavio();
+            Assert.Equal("http://127.0.0.1:1/VB2BHospitalService.asmx", pay.ApisHos.Option.OptionUseNet.Url);
+            string pan = "97041570" + DateTime.Now.ToString("HHmmssff");
+
+            Exception ex = Assert.ThrowsAny<Exception>(() => pay.KiemTraThongTin("admin", pan, "BN0001"));
+            Assert.Contains("callApis", ex.Message);
+
+            var row = CmdOver.pay.GetDataTable("SELECT requestxml, exception, taikhoan FROM pay.activity WHERE requestxml LIKE '%" + pan + "%'").Rows[0];
+            Assert.Contains("<PROCESSINGCODE>333333</PROCESSINGCODE>", row["requestxml"].ToString());
+            Assert.Contains("Lỗi gọi hàm API", row["exception"].ToString());
+            Assert.Equal("admin", row["taikhoan"].ToString());
+        }
+
+        [Fact]
+        public void ReconciliationFile_RowsAndFooterCarryKeyedChecksums()
+        {
+            evsavio pay = NewEvsavio();
+            var payment = new PELBETOR.PAY.EvsaVio.Hos.PgTables.exchanges { pan = "9704157002958005", settlementamount = 150000, requesttime = "20240131153000", bank_trx_id = "88", transactionid = "111122223333" };
+            var refund = new PELBETOR.PAY.EvsaVio.Hos.PgTables.exchanges { pan = "9704157002958005", settlementamount = 150000, requesttime = "20240131160000", bank_trx_id = "89", transactionid = "444455556666", refundtransactionid = "111122223333" };
+
+            string[] lines = pay.CreateStringBuilderDoisoatByExchanges(new List<PELBETOR.PAY.EvsaVio.Hos.PgTables.exchanges> { payment, refund }).ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+            Assert.Equal(4, lines.Length);
+            Assert.Equal("002|00|9704157002958005|VND|150000.00|31/01/2024 15:30:00|88|111122223333||3522|" + ShbTests.Md5("00200" + "9704157002958005" + "VND150000.0031/01/2024 15:30:00" + "88111122223333" + "3522" + "KEY1"), lines[1]);
+            Assert.StartsWith("002|00|9704157002958005|VND|150000.00|31/01/2024 16:00:00|89|111122223333|444455556666|3522|", lines[2]);
+            string[] footer = lines[3].Split('|');
+            Assert.Equal(new[] { "009", "2", "VTB_THUNGAN" }, new[] { footer[0], footer[2], footer[3] });
+            Assert.Equal(ShbTests.Md5("VTB_THUNGAN" + "2" + footer[1] + "KEY1"), footer[4]);
+        }
+    }
+}
+
+namespace Pay.Tests
+{
+    [Collection("pay database")]
+    public class GenQRTests
+    {
+        [Fact]
+        public void MerchantQr_ForABill_IsEmvWithMerchantBillTerminalAndCrc()
+        {
+            EvsavioTests.EnsureHospital();
+            Assert.Equal("000201010212262900069704890115MERCHANT_CODE_E5206ND1000530370454061500005802VN5923EXAMPLE HEALTH CENTER E6005HANOI62450106HD00010314EXAMPLEHEALTHE0713TERMINAL_ID_E6304BE2E",
+                GenQR.createQRPhuocLongBL(150000m, "HD0001"));
         }
     }
 }
