@@ -36,6 +36,8 @@ namespace PELBETOR.PAY.EvsaVio.Admin
 
         public XControlOptionUse()
         {
+            // The designer's size, so that the editors anchored right keep their width.
+            Size = new Size(789, 390);
             AutoScroll = true;
             urlEdit = AddRow(this, "Url", new TextEdit());
             urlBVEdit = AddRow(this, "UrlBV", new TextEdit());
@@ -47,20 +49,20 @@ namespace PELBETOR.PAY.EvsaVio.Admin
 
         T AddRow<T>(Control parent, string caption, T edit) where T : BaseEdit
         {
-            int y = parent == this ? top : parent.Controls.Count / 2 * 26 + 26;
+            int y = parent == this ? top : parent.Controls.Count / 2 * 24 + 24;
             parent.Controls.Add(new LabelControl { Text = caption, Location = new Point(8, y + 3), AutoSize = false, Size = new Size(150, 18) });
             edit.Location = new Point(160, y);
-            edit.Size = new Size(600, 20);
+            edit.Size = new Size(parent.ClientSize.Width - 180, 20);
             edit.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
             parent.Controls.Add(edit);
             lstEdit.Add(edit);
-            if (parent == this) top += 26;
+            if (parent == this) top += 24;
             return edit;
         }
 
         UseEdit AddUse(string caption, v_KindCryptoUse kind)
         {
-            var group = new GroupControl { Text = caption, Location = new Point(4, top), Size = new Size(770, 26 * 6 + 4), Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
+            var group = new GroupControl { Text = caption, Location = new Point(4, top), Size = new Size(ClientSize.Width - 8, 24 * 6 + 4), Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
             Controls.Add(group);
             top += group.Height + 4;
             var use = new UseEdit

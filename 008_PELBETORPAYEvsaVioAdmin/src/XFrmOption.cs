@@ -138,9 +138,9 @@ namespace PELBETOR.PAY.EvsaVio.Admin
                 b2_requestXmlMemoEdit.EditValue = mESSAGEREQUEST.SerializeToXml();
                 b3_signXmlMemoEdit.EditValue = apisHos.SignXML(b2_requestXmlMemoEdit.EditValue + "");
                 b4_encryptXmlMemoEdit.EditValue = apisHos.EncryptXML(b3_signXmlMemoEdit.EditValue + "");
-                // sendRequest receives the step-2 request XML from b2, not the signed (b3) or
+                // sendMessageXml receives the step-2 request XML from b2, not the signed (b3) or
                 // encrypted (b4) text; those two boxes are only filled for display on this page.
-                b5_sendXmlMemoEdit.EditValue = apisHos.sendRequest(b2_requestXmlMemoEdit.EditValue + "", v_MTI._1900);
+                b5_sendXmlMemoEdit.EditValue = apisHos.sendMessageXml(b2_requestXmlMemoEdit.EditValue + "", v_MTI._1900);
                 // If the send returns text that is not a MESSAGERESPONSE, deserializing throws.
                 // This handler has no catch of its own.
                 Hos.Entities.MESSAGERESPONSE mESSAGERESPONSE = Hos.Entities.Utils.XmlDeserialize<Hos.Entities.MESSAGERESPONSE>(b5_sendXmlMemoEdit.EditValue + "");
