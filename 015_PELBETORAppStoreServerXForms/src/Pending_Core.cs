@@ -33,3 +33,7 @@ namespace PELBETOR.Common
 // control that is no BaseEdit, and CtrlChooseFile's Text is always "", so XFrmUpload's new-entry
 // mode (which validates btnChonFile) never passes. One line in CtrlChooseFile mends it:
 //     public override string Text { get => EditValue + ""; set => EditValue = value; }
+// And: ClsGridView.InitGridControl(grid, type) adds every column hidden. Every other caller then
+// shows its own with SetVisibleTrueAndReIndex(...), which hides the rest first; XFrmDriveStore
+// calls InitGridControl alone, so its server list shows no column. Adding the columns visible
+// (Visible = true in InitGridControl) serves both.

@@ -9,20 +9,28 @@ using Xunit;
 
 namespace PayAdmin.Tests
 {
+    [Collection("forms")]
     public class AppStoreTests
     {
+        /// <summary>The drive stand-in on the address of PELBETOR.AppStore.config, started once for the process.</summary>
+        static readonly Lazy<string> Drive = new Lazy<string>(() =>
+        {
+            string drive = Path.Combine(Path.GetTempPath(), "pelbetor-appstore-" + Guid.NewGuid().ToString("N"));
+            new Thread(() => AppStoreDrive.Run(drive, "http://localhost:8732/")) { IsBackground = true }.Start();
+            Thread.Sleep(300);
+            return drive;
+        });
+
         [Fact]
         public void Upload_Folder_SendsEachFileWithItsAttachmentAndDescription()
         {
             string root = Path.Combine(Path.GetTempPath(), "pelbetor-appstore-" + Guid.NewGuid().ToString("N"));
-            string drive = Path.Combine(root, "drive"), src = Path.Combine(root, "src");
+            string drive = Drive.Value, src = Path.Combine(root, "src");
             Directory.CreateDirectory(Path.Combine(src, "sub"));
             File.WriteAllText(Path.Combine(src, "App.dll"), "app");
             File.WriteAllText(Path.Combine(src, "sub", "note.txt"), "note");
             string attach = Path.Combine(root, "Service.exe");
             File.WriteAllText(attach, "service");
-            new Thread(() => AppStoreDrive.Run(drive, "http://localhost:8732/")) { IsBackground = true }.Start();
-            Thread.Sleep(300);
 
             var old = new ModelDes { Id = "1", Module = "Kho ứng dụng 1", MaBVBH = "00000", NoiDung = "v1", DATE_UPDATE = "2026-01-02 03:04:05" };
             using (var frm = new XFrmUpload("Kho ứng dụng 1", old, true))
@@ -37,12 +45,28 @@ namespace PayAdmin.Tests
                 Assert.Contains("Upload thành công", said);
             }
 
-            var entry = Assert.Single(Directory.GetDirectories(Path.Combine(drive, "1")));
+            var entry = Assert.Single(Directory.GetDirectories(Path.Combine(drive, "1")), x => File.Exists(Path.Combine(x, "App.dll")));
             Assert.Equal("app", File.ReadAllText(Path.Combine(entry, "App.dll")));
             Assert.Equal("note", File.ReadAllText(Path.Combine(entry, "sub", "note.txt")));
             Assert.Equal("service", File.ReadAllText(Path.Combine(entry, "Service.exe")));
             var des = File.ReadAllText(entry + ".xml").toSerializeModelOf();
             Assert.Equal(("v2", "Kho ứng dụng 1", "2026-01-02 03:04:05"), (des.NoiDung, des.Module, des.DATE_UPDATE));
+        }
+
+        [Fact]
+        public void Edit_WithoutNewUpload_RewritesOnlyTheDescription()
+        {
+            string drive = Drive.Value;
+            var old = new ModelDes { Id = "20260101000000000", Module = "Kho ứng dụng 1", MaBVBH = "00000", NoiDung = "v1", DATE_UPDATE = "2026-01-01 00:00:00" };
+            using (var frm = new XFrmUpload("Kho ứng dụng 1", old, false))
+            {
+                frm.Show();
+                Dialogs.Field<MemoEdit>(frm, "memotxtNoiDung").EditValue = "v1, sửa";
+                Assert.Contains("Cập nhật thành công", Dialogs.Answer(() => Dialogs.Field<SimpleButton>(frm, "btnDongY").PerformClick()));
+            }
+            Assert.False(Directory.Exists(Path.Combine(drive, "1", old.Id)));
+            var des = File.ReadAllText(Path.Combine(drive, "1", old.Id + ".xml")).toSerializeModelOf();
+            Assert.Equal(("v1, sửa", "2026-01-01 00:00:00"), (des.NoiDung, des.DATE_UPDATE));
         }
     }
 

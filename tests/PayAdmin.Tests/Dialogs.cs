@@ -4,7 +4,10 @@ using System.Windows.Forms;
 
 namespace PayAdmin.Tests
 {
-    /// <summary>Answers the message boxes that open while action runs (Yes) and keeps their texts.</summary>
+    /// <summary>
+    /// Answers the message boxes that open while action runs (Yes) and keeps their texts. The forms
+    /// tests share Application.OpenForms, so they run one at a time ([Collection("forms")]).
+    /// </summary>
     static class Dialogs
     {
         public static string Answer(Action action)

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace PayAdmin.Tests
 {
-    [Collection("pay database")]
+    [Collection("forms")]
     public class PayAdminTests
     {
         /// <summary>A stored gateway option (as FromFB leaves it) whose bank is a closed port of this machine.</summary>
