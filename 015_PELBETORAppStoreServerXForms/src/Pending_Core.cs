@@ -35,5 +35,7 @@ namespace PELBETOR.Common
 //     public override string Text { get => EditValue + ""; set => EditValue = value; }
 // And: ClsGridView.InitGridControl(grid, type) adds every column hidden. Every other caller then
 // shows its own with SetVisibleTrueAndReIndex(...), which hides the rest first; XFrmDriveStore
-// calls InitGridControl alone, so its server list shows no column. Adding the columns visible
-// (Visible = true in InitGridControl) serves both.
+// calls InitGridControl alone, so its server list shows no column, and the stand-in's RowCount (the
+// rows of the DataGridView) stays 0, so Update and Refresh do nothing. Adding the columns visible
+// (Visible = true in InitGridControl) serves both; PayAdmin.Tests' DriveStore test, skipped until
+// then, passes with it.

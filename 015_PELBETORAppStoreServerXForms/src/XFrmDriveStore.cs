@@ -27,7 +27,7 @@ namespace PELBETOR.AppStore.Server.XForms
             // to its items below appear once the view is refreshed.
             ClsGridView.ChangeDataSource(gridConnection, ADriveStore.lstDriveStore);
 
-            ClsXtraTab.AddCustomButton(xTab, ClsXtraTab.btnRefeshData, ClsXtraTab.btnOption, ClsXtraTab.btnDong);
+            ClsXtraTab.AddCustomButton(xTab, ClsXtraTab.btnRefeshData, ClsXtraTab.btnUpdate, ClsXtraTab.btnOption, ClsXtraTab.btnDong);
             xTab.CustomHeaderButtonClick += delegate (object sender, DevExpress.XtraTab.ViewInfo.CustomHeaderButtonEventArgs e)
             {
                 try

@@ -1,9 +1,14 @@
 using DevExpress.XtraEditors;
 using PELBETOR.AppStore.Core;
 using PELBETOR.AppStore.Server.XForms;
+using PELBETOR.ClsPostgres;
+using PELBETOR.CtrlDev;
 using PELBETOR.CtrlDev.UserControls;
+using PELBETOR.Model.OnDrive.Adapter;
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using System.Threading;
 using Xunit;
 
@@ -67,6 +72,34 @@ namespace PayAdmin.Tests
             Assert.False(Directory.Exists(Path.Combine(drive, "1", old.Id)));
             var des = File.ReadAllText(Path.Combine(drive, "1", old.Id + ".xml")).toSerializeModelOf();
             Assert.Equal(("v1, sửa", "2026-01-01 00:00:00"), (des.NoiDung, des.DATE_UPDATE));
+        }
+    }
+
+    [Collection("forms")]
+    public class DriveStoreTests
+    {
+        /// <summary>Clicks a header button of the tab (the stand-in puts them beside the tab, in its parent).</summary>
+        static void Header(Control tab, string caption) => tab.Parent.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().First(b => b.Text == caption).PerformClick();
+
+        [Fact(Skip = "needs core's InitGridControl to add visible columns (015 Pending_Core.cs); passes with it")]
+        public void Servers_StructureUpdateAndRefresh_RoundTripTheStoreInfo()
+        {
+            ADriveStore.lstDriveStore.RemoveAll(x => x.Name != "appstore0063_18");
+            var server = Assert.Single(ADriveStore.lstDriveStore);
+            new CmdPgSQLOver(server.Connection).createForceDatabase();
+            using (var frm = new XFrmDriveStore())
+            {
+                frm.Show();
+                var tab = Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(frm, "xTab");
+                var menu = Dialogs.Field<ClsPopupMenu>(frm, "objMenuOption");
+                Dialogs.Answer(() => menu.popupMenu.ItemLinks[0].Item.PerformClick());
+                server.v_AppStore = "1";
+                server.json = "{\"drive\":\"kho1\"}";
+                Assert.Contains("Chắc chắn cập nhật thông tin", Dialogs.Answer(() => Header(tab, "Cập nhật")));
+                server.v_AppStore = server.json = "";
+                Dialogs.Answer(() => Header(tab, "Làm mới"));
+            }
+            Assert.Equal(("1", "{\"drive\":\"kho1\"}"), (server.v_AppStore, server.json));
         }
     }
 
