@@ -71,6 +71,28 @@ namespace PayAdmin.Tests
         }
 
         [Fact]
+        public void ConnectionCheck_BuildsSignsAndEncryptsFromTheEditors_UpToTheBank()
+        {
+            StoreOption();
+            using (var frm = new XFrmOption())
+            {
+                Shown(frm);
+                Click(Dialogs.Field<XButton>(frm, "xButton"), "btnSua");
+                Dialogs.Field<TextEdit>(frm, "hOSPITALIDTextEdit").EditValue = "3600";
+                Dialogs.Field<DevExpress.XtraLayout.TabbedControlGroup>(frm, "tabbedControlGroup").SelectedTabPage = Dialogs.Field<DevExpress.XtraLayout.LayoutControlGroup>(frm, "pageTestConnection");
+                Dialogs.Field<TextEdit>(frm, "panTextEdit").EditValue = "9704157002958005";
+                var ex = Assert.ThrowsAny<Exception>(() => Dialogs.Field<SimpleButton>(frm, "checkConnectionDropDownButton").PerformClick());
+                Assert.Contains("callApis", ex.Message);
+                string request = Dialogs.Field<MemoEdit>(frm, "b2_requestXmlMemoEdit").EditValue + "";
+                Assert.Contains("<HOSPITALID>3600</HOSPITALID>", request);
+                Assert.Contains("<PROCESSINGCODE>333333</PROCESSINGCODE>", request);
+                Assert.Contains("<PAN>9704157002958005</PAN>", request);
+                Assert.Contains("Signature", Dialogs.Field<MemoEdit>(frm, "b3_signXmlMemoEdit").EditValue + "");
+                Assert.DoesNotContain("9704157002958005", Dialogs.Field<MemoEdit>(frm, "b4_encryptXmlMemoEdit").EditValue + "");
+            }
+        }
+
+        [Fact]
         public void CardFlow_Deposit_GoesThroughEvsavioToTheBankCall()
         {
             StoreOption();
