@@ -158,7 +158,7 @@ namespace PELBETOR.AppStore.Server.XForms
                             var strPathToSrc = strFilePath;
                             var strDirSrc = Path.GetDirectoryName(strPathToSrc);
                             var strPathDest = strPathToSrc.Replace(strDirSrc, pathDirToUpload);
-                            if (File.Exists(strPathDest))
+                            if (File.Exists(strPathDest) && Environment.OSVersion.Platform == PlatformID.Win32NT)
                                 File.Decrypt(strPathDest);
                             File.Copy(strPathToSrc, strPathDest, true);
                         }

@@ -34,6 +34,7 @@ namespace PayAdmin.Tests
             Directory.CreateDirectory(Path.Combine(src, "sub"));
             File.WriteAllText(Path.Combine(src, "App.dll"), "app");
             File.WriteAllText(Path.Combine(src, "sub", "note.txt"), "note");
+            File.WriteAllText(Path.Combine(src, "Service.exe"), "old"); // the attachment replaces it
             string attach = Path.Combine(root, "Service.exe");
             File.WriteAllText(attach, "service");
 
