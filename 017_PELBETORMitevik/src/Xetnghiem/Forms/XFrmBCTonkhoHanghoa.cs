@@ -5,15 +5,12 @@ using System.Collections.Generic;
 using System.Timers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using PELBETOR.ClsLibraries;
 using PELBETOR.ClsPostgres;
 using PELBETOR.CtrlDev;
 using PELBETOR.Model.Mitevik.Dental.OnForm;
-using PELBETOR.Mitevik.Xetnghiem.Adapter;
 using PELBETOR.Mitevik.Xetnghiem.Entities;
 using PELBETOR.XControl;
 using XRMitevik;
-using XRMitevik.New;
 using System.Windows.Forms;
 using PELBETOR.Common;
 
@@ -55,7 +52,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                 {
                     switch (sender.xBtnClicked)
                     {
-                        case v_xBtnClicked.Xem:
+                        case v_xBtnClicked.btnThem:
                             // The second argument differs between the two bounds (true for the
                             // start, false for the end), so the range is built from both dates
                             // rather than the raw picker values.
@@ -64,7 +61,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                             List<bctonkhohanghoa> lstNXT = LabDataAccess.LoadBCTonkhohanghoa(tu, den);
                             ClsGridView.ChangeDataSource(gridNXT, lstNXT);
                             break;
-                        case v_xBtnClicked.Dong:
+                        case v_xBtnClicked.btnThoat:
                             // Dispose runs before Close on the same form.
                             Dispose(true);
                             Close();
