@@ -158,7 +158,7 @@ namespace PELBETOR.AppStore.Server.XForms
                             var strPathToSrc = strFilePath;
                             var strDirSrc = Path.GetDirectoryName(strPathToSrc);
                             var strPathDest = strPathToSrc.Replace(strDirSrc, pathDirToUpload);
-                            if (File.Exists(strPathDest))
+                            if (File.Exists(strPathDest) && Environment.OSVersion.Platform == PlatformID.Win32NT)
                                 File.Decrypt(strPathDest);
                             File.Copy(strPathToSrc, strPathDest, true);
                         }
@@ -406,7 +406,7 @@ namespace PELBETOR.AppStore.Server.XForms
             }
             // This strips the leading ';' that appears when the memo was empty before the first
             // add.
-            memoFileDinhKem.EditValue = memoFileDinhKem.EditValue.toVString().trimStart(";").Trim();
+            memoFileDinhKem.EditValue = memoFileDinhKem.EditValue.toVString().Trim().trimStart(";");
         }
     }
 }
