@@ -6,18 +6,6 @@ using Newtonsoft.Json;
 
 namespace PELBETOR.Entity.current
 {
-    /// <summary>current.dmloaicls: kinds of test (HisObj.Dmloaicls, AClsTheoICD).</summary>
-    [Category("current")]
-    public class dmloaicls
-    {
-        [Display(GroupName = "varchar(20)")]
-        public string maloai { get; set; }
-        [Display(GroupName = "varchar(200)")]
-        public string tenloai { get; set; }
-        [Display(GroupName = "varchar(20)")]
-        public string kho { get; set; }
-    }
-
     /// <summary>current.dmkhocls: test departments (HisObj.Dmkhocls, AClsTheoICD).</summary>
     [Category("current")]
     public class dmkhocls

@@ -12,7 +12,6 @@ using PELBETOR.Entity.HosFees.EHoaDonTong;
 using PELBETOR.Entity.HosFees.Hddt;
 using PELBETOR.Entity.HosFees.Hddt.ERoleUser;
 using DevExpress.XtraEditors;
-using PELBETOR.Entity.XForm;
 using System.Linq;
 
 namespace PELBETOR.Adapter.HosFees
@@ -36,7 +35,7 @@ namespace PELBETOR.Adapter.HosFees
                 {
                     try
                     {
-                        fRootRole = coderun.getCode(coderun.v_coderun.option_roleuser_hddt).ToJsonNewtonDeSerialize<RootRole>();
+                        fRootRole = Common.coderun.getCode(Common.coderun.v_coderun.option_roleuser_hddt).ToJsonNewtonDeSerialize<RootRole>();
                     }
                     catch
                     {
@@ -362,7 +361,7 @@ namespace PELBETOR.Adapter.HosFees
                     vSql += $"   , thuoc.dvt AS {eInvoiceItem.OfName(x => x.dvt)}";
                     // A stored option chooses whether the VAT rate comes from the warehouse table
                     // or the drug catalogue.
-                    if (coderun.getCode(coderun.v_coderun.hddt_viettel_vatnhap_from_dmkho_nhathuoc).Equals("1"))
+                    if (Common.coderun.getCode(Common.coderun.v_coderun.hddt_viettel_vatnhap_from_dmkho_nhathuoc).Equals("1"))
                         vSql += $"   , COALESCE(dmkho.vat_nhap,0) AS {eInvoiceItem.OfName(x => x.vat)}";
                     else
                         vSql += $"   , COALESCE(thuoc.vatnhap,0) AS {eInvoiceItem.OfName(x => x.vat)}";

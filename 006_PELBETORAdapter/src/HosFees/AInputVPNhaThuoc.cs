@@ -7,6 +7,7 @@ using PELBETOR.Adapter.Common;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 using PELBETOR.Entity;
+using current = PELBETOR.Entity.current;
 using PELBETOR.Entity.HosFees;
 
 namespace PELBETOR.Adapter.HosFees

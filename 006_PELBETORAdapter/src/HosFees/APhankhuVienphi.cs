@@ -4,6 +4,7 @@ using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 using PELBETOR.Entity;
+using current = PELBETOR.Entity.current;
 using PELBETOR.Entity.HosFees;
 
 namespace PELBETOR.Adapter.HosFees

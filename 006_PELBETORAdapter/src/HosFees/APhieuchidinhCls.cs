@@ -7,10 +7,11 @@ using PELBETOR.Adapter.Common;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 using PELBETOR.Entity;
+using current = PELBETOR.Entity.current;
+using PELBETOR.Entity.current;
 using PELBETOR.Entity.Enum.Hos;
 using PELBETOR.Entity.HosFees;
 using PELBETOR.Entity.HosFees.EPhieuchidinhCls;
-using PELBETOR.Entity.WorkingTimeModel;
 
 namespace PELBETOR.Adapter.HosFees
 {

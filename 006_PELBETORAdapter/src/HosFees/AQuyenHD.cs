@@ -10,7 +10,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static PELBETOR.Entity.HosFees.EQuyenHD;
+using PELBETOR.Entity.HosFees.EQuyenHD;
+using TongHopDV = PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV;
 
 namespace PELBETOR.Adapter.HosFees
 {

@@ -1,7 +1,6 @@
 using PELBETOR.Common;
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.HosFees.Reports.EThuChiPK123;
-using PELBETOR.Entity.xSystem.API;
 using System;
 using System.Collections.Generic;
 using System.Data;

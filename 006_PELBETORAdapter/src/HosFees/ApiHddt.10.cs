@@ -8,43 +8,15 @@ using Newtonsoft.Json;
 using PELBETOR;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
-using PELBETOR.Common.v1_0;
 using PELBETOR.Entity.current;
 using PELBETOR.Entity.HosFees;
 using PELBETOR.Entity.HosFees.Hddt;
-using PELBETOR.Entity.HosFees.Hddt.Esigns;
-using PELBETOR.Entity.HosFees.Hddt.EsignNet;
-using PELBETOR.Entity.HosFees.Hddt.META_INVOICE_CONTENT;
 using PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis;
 using PELBETOR.Entity.HosFees.Hddt.Viettel;
-using PELBETOR.Entity.HosFees.Hddt.VnptHddt.Response;
-using PELBETOR.Entity.HosFees.VietelHddt;
 using PELBETOR.Entity.HosFees.VnptHddt;
-using PELBETOR.Entity.HosFees.VnptHddt.TonghopXmls;
-using PELBETOR.Helpers.SoatHelpers;
-using PELBETOR.HisForm._70200_70299___BV.BV92008.HOADONDIENTU;
-using PELBETOR.PAY.BankApi.VietinBankHUE.Bills;
-using PELBETOR.PAY.VNPT.hddt.Activate;
-using PELBETOR.PAY.VNPT.hddt.esign;
-using PELBETOR.PAY.VNPT.hddt.esign2;
-using PELBETOR.PAY.VNPT.hddt.esigncore;
-using PELBETOR.SQL.Common;
-using DH.ChuKySo;
-using DH.Helpers;
-using DH.XML4750;
-using HisFormCommon;
-using PELBETOR.Common.DataTypes;
-using PELBETOR.Common.数据库;
-using PELBETOR.Db;
 using PELBETOR.Entity.current;
-using PELBETOR.Entity.BaoHiem;
-using PELBETOR.Entity.Model;
-using PELBETOR.Entity.public_;
-using PELBETOR.PAY.VNPT.hddt;
 using PELBETOR.SQLPg;
-using WelreTro_API;
 using RestSharp;
-using Constants = PELBETOR.Common.Gas.Constants;
 using CmdPgSQL = PELBETOR.ClsPostgres.CmdPgSQL;
 using Option = PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis.Option;
 using Invoice = PELBETOR.Entity.HosFees.VnptHddt.Invoice;
@@ -58,7 +30,6 @@ namespace PELBETOR.Adapter.HosFees
 {
     public partial class ApiHddt
     {
-        public Option OptionAllHis { get; }
 
         #region VnptHddt
         private Invoices ConvertToInvoiceVnpt(thuchi thuchi, v_DateCreateInvoice v_DateCreateInvoice)

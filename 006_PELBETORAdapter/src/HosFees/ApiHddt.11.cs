@@ -5,13 +5,13 @@ using PELBETOR.Common;
 using PELBETOR.Entity.current;
 using PELBETOR.Entity.HosFees;
 using PELBETOR.Entity.HosFees.Hddt;
-using PELBETOR.Entity.HosFees.Hddt.TTHD;
 using PELBETOR.Entity.HosFees.Hddt.Viettel;
 
 namespace PELBETOR.Adapter.HosFees
 {
     public partial class ApiHddt
     {
+#if JK_LEFTOVER // a decompiler closure of ConvertToInvoiceViettel that nothing calls; kept out of the build (see README)
         private sealed partial class jk
         {
             /// <summary>
@@ -242,6 +242,7 @@ namespace PELBETOR.Adapter.HosFees
                 x.taxAmount = x.taxAmount.toRound(2, MidpointRounding.AwayFromZero);
             }
         }
+#endif
 
         public enum v_CreateDetailInvoice
         {

@@ -251,7 +251,7 @@ namespace PELBETOR.Adapter.HosFees
             }
             return dmbenhnhanInfo;
         }
-        List<InvoiceLyDo> DsInvoiceLydos => fDsInvoiceLydos.IsNullOrNotAny() ? fDsInvoiceLydos = coderun.getCode(coderun.v_coderun.hddt_InvoiceLyDo).ToJsonNewtonDeSerialize<List<InvoiceLyDo>>() : fDsInvoiceLydos;
+        List<InvoiceLyDo> DsInvoiceLydos => fDsInvoiceLydos.IsNullOrNotAny() ? fDsInvoiceLydos = Common.coderun.getCode(Common.coderun.v_coderun.hddt_InvoiceLyDo).ToJsonNewtonDeSerialize<List<InvoiceLyDo>>() : fDsInvoiceLydos;
         List<InvoiceLyDo> CreateInvoiceLyDosByLydothu(current.thuchi thuchi)
         {
             List<string> dsLydos = new List<string>();
@@ -389,6 +389,15 @@ namespace PELBETOR.Adapter.HosFees
             {
                 return lydo;
             }
+        }
+        /// <summary>
+        /// A fixed metadata text with the patient's name put in place of {tenbn}.
+        /// </summary>
+        string GetReplaceTenbnFromFET(string text, current.thuchi thuchi)
+        {
+            text = text ?? "";
+            if (!text.Contains("{tenbn}")) return text;
+            return text.Replace("{tenbn}", GetDmbenhnhanInfo(thuchi)?.hotenbn.toVString().Trim() ?? "");
         }
         string getTuoiBn(current.thuchi thuchi, dmbenhnhan benhnhanInfo = null)
         {

@@ -1,37 +1,14 @@
-using DH.Helpers;
 
 using PELBETOR.Adapter.Common;
-using PELBETOR.Adapter.His.KbList;
 using PELBETOR.Adapter.HosFees.Hddt;
-using PELBETOR.Adapter.HosFees.Hddt.Dto;
-using PELBETOR.Adapter.Models.Api4750;
-using PELBETOR.Authentication;
-using PELBETOR.ChuKySo;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 using PELBETOR.Entity;
 using PELBETOR.Entity.HosFees.Hddt;
-using PELBETOR.Entity.HosFees.Hddt.Enum;
-using PELBETOR.Entity.HosFees.Hddt.Model;
 using PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis;
 using PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal;
-using PELBETOR.Entity.HosFees.ThreeMerge;
-using PELBETOR.Entity.Via4750;
-using PELBETOR.Entity.Via4750.Digiworld;
-using PELBETOR.Entity.Via4750.Viettel;
-using PELBETOR.Entity.Via4750.Vnpt;
-using PELBETOR.Entity.v._1._0.Via4750.MISA;
-using PELBETOR.Entity.v._1._0.Via4750.MISA.Dto;
 using PELBETOR.PAY.SHB.Apis;
-using PELBETOR.PAY.EvsaVio.Hos.LibraryPay;
-using PELBETOR.SQL.Discovery;
-using PELBETOR.SQL.Discovery.TableResult;
-using PELBETOR.WebServices.HDDT.Core.Vnpt;
-using PELBETOR.WebServices.HDDT.Core.Via4750;
-using PELBETOR.WebServices.HDDT.Core.Via4750.VNPT;
-using PELBETOR.WebServices.HDDT.VietSea;
-using PELBETOR.XML4750;
 
 using RestSharp;
 
@@ -45,17 +22,13 @@ using System.Diagnostics;
 using System.IO.Compression;
 using System.Linq;
 using System.Net.Http;
-using System.Net.Http.Formatting;
 using System.Reflection;
 using System.Security.Cryptography;
 
-using API3.SDK;
-using API3.SDK.Models;
 
 using Npgsql;
 
 using PELBETOR.Entity.HosFees.Hddt.NorviRa;
-using PELBETOR.Entity.HosFees.Hddt.NorviRa.EOut;
 
 namespace PELBETOR.Adapter.HosFees
 {

@@ -6,13 +6,11 @@ using PELBETOR.Common.Gas;
 using PELBETOR.Entity;
 using PELBETOR.Entity.HosFees.Hddt;
 using PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis;
-using PELBETOR.Entity.HosFees.HistoryChanged;
 using PELBETOR.XForms;
 using PELBETOR.Adapter.HosFees.Hddt;
 using Newtonsoft.Json;
 using RestSharp;
 using System.Web.Services.Description;
-using PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis.config;
 
 namespace PELBETOR.Adapter.HosFees
 {

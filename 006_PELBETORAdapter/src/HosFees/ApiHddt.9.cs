@@ -9,14 +9,9 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
 using EntityHosfees = PELBETOR.Entity.HosFees;
-using PELBETOR.Common.Interface;
-using PELBETOR.Common.Sql;
 using System.Data;
 using PELBETOR.Common.Gas;
-using PELBETOR.Entity.HosFees.Hddt.Viettel.Message;
 using PELBETOR.Entity.HosFees.Hddt;
-using PELBETOR.Entity.Common.Tables;
-using PELBETOR.WebServices.HIS;
 
 namespace PELBETOR.Adapter.HosFees
 {
@@ -34,7 +29,7 @@ namespace PELBETOR.Adapter.HosFees
                 if (PELBETOR.Common.ClsExtensionMethods.IsNull((object)thuchi))
                     return null;
                 this.CheckThuchiInfo(thuchi);
-                DmbenhnhanInfo dmbenhnhanInfo = null;
+                Entity.current.dmbenhnhan dmbenhnhanInfo = null;
                 PELBETOR.Entity.HosFees.Hddt.Viettel.Invoice invoiceConvert = new PELBETOR.Entity.HosFees.Hddt.Viettel.Invoice();
 
                 PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis.SerialInv serialInvByThuchi = this.GetSerialInvByThuchi(thuchi);

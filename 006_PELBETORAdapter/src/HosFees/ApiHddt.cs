@@ -96,7 +96,7 @@ namespace PELBETOR.Adapter.HosFees
                     OverDataHddt.createForceDatabase();
                     OverDataHddt.reCheckWithConn(typeof(Entity.current.thuchi));
                     OverDataHddt.check(typeof(historyweb));
-                    OverDataHddt.check(typeof(checkid));
+                    OverDataHddt.check(typeof(Entity.HosFees.Hddt.NorviRa.EHis.checkid));
                 }
             }
         }

@@ -32,5 +32,18 @@ namespace PELBETOR.Adapter.HosFees
 
         public decimal stt { get; set; }
 
+
+        /// <summary>
+        /// The line as the Viettel converter reads it: code, name, price and VAT rate of the item, its
+        /// strength and discount (none in this query), and the amount with the VAT taken out.
+        /// </summary>
+        public string ma_sp => mahh;
+        public string ten_sp => tenhh;
+        public decimal dongia => giaban;
+        public decimal vat => dmthuoc_vatnhap;
+        public string hamluonggoc { get; set; }
+        public decimal tilechietkhau { get; set; }
+        public decimal sotienchietkhau { get; set; }
+        public decimal tiendakhaudoVATchuachietkhau => System.Math.Round(thanhtien / (1 + vat / 100), 0, System.MidpointRounding.AwayFromZero);
     }
 }

@@ -2,10 +2,7 @@ using PELBETOR.Common;
 using PELBETOR.Entity;
 using PELBETOR.Entity.Lorrinor.Other;
 using PELBETOR.Entity.Lorrinor.XmlArv;
-using PELBETOR.Entity.Lorrinor.XmlResult;
-using PELBETOR.Entity.PhieuSuaChuaThayThe;
 using PELBETOR.Common.Gas;
-using PELBETOR.Entity.V1p0.XForms;
 using PELBETOR.SQLPg;
 using PELBETOR.XForms;
 using RestSharp;
@@ -19,24 +16,15 @@ using System.Windows.Forms;
 using System.IO;
 using Newtonsoft.Json;
 using PELBETOR.ClsPostgres;
-using PELBETOR.Entity.Emr;
-using PELBETOR.Entity.Json;
 using PELBETOR.WebServices;
-using PELBETOR.Entity.Json.Xml4750;
 using PELBETOR.Entity.Enum.Lorrinor;
 using PELBETOR.Entity.lorrinor;
-using API3.SDK;
 using PELBETOR.Adapter.Common;
 using PELBETOR.Adapter.DataTransferLib;
 namespace PELBETOR.Adapter.Lorrinor
 {
     public partial class ALorrinorXml
     {
-        public string UrlUploadFileInFolder;
-        public ASendLorrinorXml SendXml;
-
-        public List<BenhNhan> lstData;
-
         public string loadXml(List<BenhNhan> lstBenhNhan, DateTime tuNgay, DateTime denNgay, bool showWaitting = true, Form parentForm = null)
         {
             try

@@ -1,17 +1,13 @@
 using DevExpress.XtraReports.UI;
-using ExtendReaderOfficeLib;
 using Newtonsoft.Json;
-using PELBETOR.ADO;
 using PELBETOR.Adapter.Common;
 using PELBETOR.Adapter.DataTransferLib;
-using PELBETOR.Adapter.Lorrinor.Helpers;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
 using PELBETOR.Entity.Enum.Lorrinor;
 using PELBETOR.Entity.Enum.Lorrinor.LorrinorXmlArv;
 using PELBETOR.Entity.current;
-using PELBETOR.Entity.Lorrinor.TienSuBenhGD;
 using PELBETOR.Entity.Lorrinor.XmlArv;
 using PELBETOR.Entity.lorrinor;
 using PELBETOR.XForms;
@@ -23,15 +19,8 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Net.Http;
 using System.Windows.Forms;
-using CurrentOther = PELBETOR.Entity.current.other;
-using CommonNumber = PELBETOR.Common.ClsNumber;
-using NewtonJson = PELBETOR.Common.ClsNewtonJson;
 using XmlArv = PELBETOR.Entity.Enum.Lorrinor.LorrinorXmlArv.v_Xml;
-using DtbCell = PELBETOR.Entity.ExtendReaderOfficeExcel.DtbCell;
-using UForm = LibraryApp.Form;
-using PELBETOR.Entity.Lorrinor.ExportExcel;
 using LinqList = PELBETOR.Common.ClsList;
-using PELBETOR.Entity.Obj;
 using RestSharp;
 
 namespace PELBETOR.Adapter.Lorrinor

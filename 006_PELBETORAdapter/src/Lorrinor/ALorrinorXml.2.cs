@@ -8,9 +8,8 @@ using System.Windows.Forms;
 
 namespace PELBETOR.Adapter.Lorrinor
 {
-    public class ALorrinorXml
+    public partial class ALorrinorXml
     {
-        public Benh_an benh_an;
 
         /// <summary>
         /// Returns SQL text only; nothing is run here. tuNgay and denNgay limit which treatment

@@ -6,9 +6,8 @@ using PELBETOR.Entity.Lorrinor.XmlArv;
 
 namespace PELBETOR.Adapter.Lorrinor
 {
-    public class ALorrinorXml
+    public partial class ALorrinorXml
     {
-        public Dvkt dvkt;
         public String xSQLLanKham_DVKT(String mabn, String makb, Decimal muc_huong)
         {
             try

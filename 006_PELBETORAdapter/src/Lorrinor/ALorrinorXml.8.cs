@@ -4,7 +4,6 @@ using PELBETOR.Entity;
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.Enum.Lorrinor;
 using PELBETOR.Entity.Lorrinor.Other;
-using PELBETOR.Entity.v1_0.lorrinor;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using PELBETOR.Helpers;
 
 using PELBETOR;
 namespace PELBETOR.Adapter.Lorrinor

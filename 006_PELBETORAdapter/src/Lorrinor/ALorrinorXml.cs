@@ -6,33 +6,15 @@ using PELBETOR.Entity.Common;
 using PELBETOR.Entity.Enum.Lorrinor;
 using PELBETOR.Entity.lorrinor;
 using PELBETOR.Entity.Lorrinor.Other;
-using PELBETOR.Entity.input.GoogleApiAuthent;
-using PELBETOR.Entity.input.VNPT_TokenService;
-using PELBETOR.Entity.input.VNPT_XMLManagementService;
-using PELBETOR.Entity.response.GoogleApiAuthent;
-using PELBETOR.Entity.response.VNPT_TokenService;
-using PELBETOR.Entity.response.VNPT_XMLManagementService;
-using PELBETOR.Entity11;
-using PELBETOR.MaHoa;
-using PELBETOR.Msg;
-using PELBETOR.News;
 using PELBETOR.SQLPg;
-using PELBETOR.VNPT;
 using PELBETOR.WebServices;
-using PELBETOR.WebServices.GoogleAPIHOS;
-using PELBETOR.WebServices.VNPT_XMLManagementService;
 using RestSharp;
-using SUIXml4750;
-using SUIXml4750.TT54;
-using SUIXml4750.TT54.HSSKhac;
-using SUIXml4750.XML4750;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using VNPT_XMLManagementService;
 
 namespace PELBETOR.Adapter.Lorrinor
 {

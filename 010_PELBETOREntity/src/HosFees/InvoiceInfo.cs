@@ -689,5 +689,10 @@ namespace PELBETOR.Entity.HosFees
                 }
             }
         }
+
+        /// <summary>The line as the Viettel converter reads it: name and amount of the service, and its tax rate.</summary>
+        public string itemName { get => tencls; set => tencls = value; }
+        public decimal sotien { get => thanhtien; set => thanhtien = value; }
+        public string thuesuat { get; set; }
     }
 }

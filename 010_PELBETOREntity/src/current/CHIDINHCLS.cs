@@ -242,5 +242,17 @@ namespace PELBETOR.Entity.current
         /// </summary>
         [Display(GroupName = "timestamp with time zone")]
         public Nullable<DateTime> ngaykq { get; set; }
+
+        /// <summary>
+        /// Shown on the printed order (APhieuchidinhCls), not table columns: room, unit and staff names,
+        /// the order slip title, the service kind and parent from dmcls, and the performer's signature.
+        /// </summary>
+        public string maphong_dg { get; set; }
+        public string madv_dg { get; set; }
+        public string manv_dg { get; set; }
+        public string tenphieuchidinh { get; set; }
+        public string maloai { get; set; }
+        public string macha { get; set; }
+        public System.Drawing.Image manv_chuky { get; set; }
     }
 }

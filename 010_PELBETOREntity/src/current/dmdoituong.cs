@@ -49,5 +49,7 @@ namespace PELBETOR.Entity.current
         /// </summary>
         [Display(GroupName = "numeric(1,0)")]
         public decimal? sdnguonkhac { get; set; }
+        [Display(GroupName = "varchar(10)")]
+        public string loaidt { get; set; }
     }
 }

@@ -15,5 +15,7 @@ namespace PELBETOR.Entity.current
         public string tenloai { get; set; }
         [Display(GroupName = "varchar(20)")]
         public string kho { get; set; }
+        [Display(GroupName = "varchar(255)")]
+        public string tenphieuchidinh { get; set; }
     }
 }

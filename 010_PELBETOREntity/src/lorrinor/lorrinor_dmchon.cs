@@ -36,5 +36,14 @@ namespace PELBETOR.Entity.lorrinor
         
         [Display(GroupName = "varchar (500)")]
         public string tenloai { get; set; }
+
+        [Display(GroupName = "varchar (20)")]
+        public string ma { get; set; }
+
+        [Display(GroupName = "varchar (20)")]
+        public string phannhom { get; set; }
+
+        [Display(GroupName = "varchar (1)")]
+        public string macdinh { get; set; }
     }
 }

@@ -34,5 +34,7 @@ namespace PELBETOR.Entity.lorrinor
         public DateTime? ngayxn { get; set; }
         [Display(GroupName = "varchar(20)")]
         public string tinhtrang { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string madieutri { get; set; }
     }
 }

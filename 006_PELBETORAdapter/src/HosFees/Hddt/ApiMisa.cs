@@ -3,7 +3,6 @@ using API3.SDK.Interface;
 using API3.SDK.Model.Parameter;
 using API3.SDK.Model.SDKResult;
 using API3.SDK.SignUtils;
-using DH.Helpers;
 using Newtonsoft.Json;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
@@ -22,7 +21,6 @@ using System.Net.Http.Headers;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Xml;
-using static PELBETOR.Entity.HosFees.ClsInvoiceV2;
 
 namespace PELBETOR.Adapter.HosFees.Hddt
 {

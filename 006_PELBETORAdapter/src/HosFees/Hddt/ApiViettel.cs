@@ -17,10 +17,7 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Web;
-using PELBETOR.Common.EF.Models;
 using PELBETOR.Entity.current;
-using PELBETOR.Entity.ef;
-using PELBETOR.Entity.ef.EntityV2;
 
 
 namespace PELBETOR.Adapter.HosFees.Hddt

@@ -7,21 +7,12 @@ using System.Data.SqlTypes;
 using System.Data;//datatable
 using PELBETOR;
 using PELBETOR.Common;
-using PELBETOR.Entity.PdfSigns;
-using PELBETOR.Message.Variable;
-using PELBETOR.Message;
-using PELBETOR.GUIs;
 using PELBETOR.XForms;
 using PELBETOR.CtrlDev;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Entity.HosFees.Reports.CongNoTUTH;
 using PELBETOR.Entity.Common;
-using PELBETOR.Entity.DbInformation.Current;
-using PELBETOR.Entity.DbInformation.Store;
-using HOS.GUIs;
-using DH.Helpers;
 using System.Security.Policy;
-using LibraryApp.SubClass;
 
 
 namespace PELBETOR.Adapter.HosFees.Reports
@@ -91,8 +82,8 @@ namespace PELBETOR.Adapter.HosFees.Reports
                 sql += "   AND tc.loai IN ('ttu', 'tu', 'pc') ";
                 sql += " AND tc.namkt||tc.thangkt <= " + login.timeBC.namthangbc.toPgVAR();
                 // For these two mabvbh values, older months are cut off by a fixed start month.
-                if (PELBETOR.HOSSytem.GetThamSo("mabvbh") == "92004") sql += " AND tc.namkt||tc.thangkt >= '201506'";
-                else if (PELBETOR.HOSSytem.GetThamSo("mabvbh") == "60002") sql += " AND tc.namkt||tc.thangkt >= '201509'";
+                if (HOSSytem.GetThamSo("mabvbh") == "92004") sql += " AND tc.namkt||tc.thangkt >= '201506'";
+                else if (HOSSytem.GetThamSo("mabvbh") == "60002") sql += " AND tc.namkt||tc.thangkt >= '201509'";
                 sql += SQLTESTThuChi;
 
                 return sql;
@@ -126,8 +117,8 @@ namespace PELBETOR.Adapter.HosFees.Reports
                 sql += "         '' AS chuan_sql ";
                 sql += " FROM current.congno AS cn ";
                 sql += " WHERE cn.namkt||cn.thangkt  <= " + login.timeBC.namthangbc.toPgVAR();
-                if (PELBETOR.HOSSytem.GetThamSo("mabvbh") == "92004") sql += " AND cn.namkt||cn.thangkt >= '201506' ";
-                else if (PELBETOR.HOSSytem.GetThamSo("mabvbh") == "60002") sql += " AND cn.namkt||cn.thangkt >= '201509' ";
+                if (HOSSytem.GetThamSo("mabvbh") == "92004") sql += " AND cn.namkt||cn.thangkt >= '201506' ";
+                else if (HOSSytem.GetThamSo("mabvbh") == "60002") sql += " AND cn.namkt||cn.thangkt >= '201509' ";
                 sql += SQLTESTCongNo;
                 return sql;
             }
@@ -141,7 +132,7 @@ namespace PELBETOR.Adapter.HosFees.Reports
             get
             {
                 string sql = "";
-                if (PELBETOR.HOSSytem.GetThamSo("mabvbh") == "92004")
+                if (HOSSytem.GetThamSo("mabvbh") == "92004")
                 {
                     sql += " SELECT  tu.mabn, tu.makb AS soid, tu.hoten AS hotenbn,  ";
                     sql += "         CAST(COALESCE(tu.thucthu,0) AS decimal) AS thucthu, ";
@@ -150,7 +141,7 @@ namespace PELBETOR.Adapter.HosFees.Reports
                     sql += "         '' AS chuan_sql ";
                     sql += " FROM current.tamungt05 AS tu ";
                 }
-                else if (PELBETOR.HOSSytem.GetThamSo("mabvbh") == "60002")
+                else if (HOSSytem.GetThamSo("mabvbh") == "60002")
                 {
                     sql += " SELECT  tu.mabn, tu.makb AS soid,  ";
                     sql += "         CAST(COALESCE(tu.thucthu,0) AS decimal) AS thucthu, ";
@@ -484,7 +475,7 @@ namespace PELBETOR.Adapter.HosFees.Reports
                 }
                 // Only this mabvbh keeps TheoDoi on tamungt05 as well, which matches the source
                 // used by SQLQuyTamUng.
-                if (PELBETOR.HOSSytem.GetThamSo("mabvbh") == "92004")
+                if (HOSSytem.GetThamSo("mabvbh") == "92004")
                 {
                     sql += CmdSQL.getCMDUpdate("current.tamungt05", new Dictionary<string, object>() { { "theodoi", THEODOI } }, new Dictionary<string, object>()
                                                                                 { { "mabn", chitiet3.MaBN }, 

@@ -1,24 +1,18 @@
 using DevExpress.XtraReports.UI;
-using PELBETOR.ClsExcel;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
-using PELBETOR.DAL;
 using PELBETOR.Entity;
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.current;
 using PELBETOR.Entity.Enum;
 using PELBETOR.Entity.Enum.HosFees.Reports.DoanhThuDKTPCT;
 using PELBETOR.Entity.HosFees.Reports.DoanhThuDKTPCT;
-using PELBETOR.RDLC;
 using PELBETOR.Adapter.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using FunctionClass = PELBETOR.Adapter.Common.DataSource.CommonDataSource;
 using enDoanhThuDKTPCT = PELBETOR.Entity.Enum.HosFees.Reports.DoanhThuDKTPCT.v_DoanhThuDKTPCT;
-using PELBETOR.Adapter.Admin;
-using PELBETOR.Entity.DM.HosFees.Main.DMDonVi;
 
 namespace PELBETOR.Adapter.HosFees.Reports
 {
@@ -525,7 +519,7 @@ namespace PELBETOR.Adapter.HosFees.Reports
                                              PSDangKy = grp.Key.eLoai_KCB == Loai_KCB.enNgoaiTru ? m_Source.getPSDangKy_NgoaiTru(grp.Key.MaBN, grp.Key.SoID) : m_Source.getPSDangKy_NoiTru(grp.Key.MaBN, grp.Key.SoID),
                                              BNNoiTru = grp.Key.eLoai_KCB == Loai_KCB.enNgoaiTru ? new doanhthu_bnnoitru() : m_Source.getBNNoiTru(grp.Key.MaBN, grp.Key.SoID),
                                              CongNo = grp.Key.eLoai_KCB == Loai_KCB.enNgoaiTru ? m_Source.getCongNo_NgoaiTru(grp.Key.MaBN, grp.Key.SoID) : m_Source.getCongNo_NoiTru(grp.Key.MaBN, grp.Key.SoID),
-                                             MaDV = (grp.Key.eLoai_KCB == Loai_KCB.enNgoaiTru ? m_Source.getPSDangKy_NgoaiTru(grp.Key.MaBN, grp.Key.SoID) : m_Source.getBNNoiTru(grp.Key.MaBN, grp.Key.SoID)).MaDV_BN ?? "",
+                                             MaDV = (grp.Key.eLoai_KCB == Loai_KCB.enNgoaiTru ? m_Source.getPSDangKy_NgoaiTru(grp.Key.MaBN, grp.Key.SoID).MaDV_BN : m_Source.getBNNoiTru(grp.Key.MaBN, grp.Key.SoID).MaDV_BN) ?? "",
                                              TenDV = (grp.Key.eLoai_KCB == Loai_KCB.enNgoaiTru ? m_Source.getDMDonVi((m_Source.getPSDangKy_NgoaiTru(grp.Key.MaBN, grp.Key.SoID)).MaDV_BN ?? "") : m_Source.getDMDonVi((m_Source.getBNNoiTru(grp.Key.MaBN, grp.Key.SoID)).MaDV_BN ?? "")).tendv ?? "",
                                              lstCPhi_Cls_Thuoc = grp.ToList()
                                          }).ToList();

@@ -1,18 +1,10 @@
 using System.Data;
 using System.Linq;
 using PELBETOR.Adapter;
-using PELBETOR.Adapter.HosFees.Payment;
-using PELBETOR.Adapter.HosFees.Payment.Model;
 using System.Data.SqlClient;
 using PELBETOR.Entity;
-using PELBETOR.Entity.HosFees.Payment;
-using PELBETOR.Shared.Enum;
-using PELBETOR.Shared.Resources.Extensions;
 using PELBETOR.Adapter.HosFees.Reports;
 using PELBETOR.Entity.HosFees.Reports.TongHopDV;
-using PELBETOR.Adapter.Config;
-using PELBETOR.Shared.Resources;
-using PELBETOR.EventLog.Entity;
 using PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV;
 
 namespace PELBETOR.Adapter.HosFees.Reports

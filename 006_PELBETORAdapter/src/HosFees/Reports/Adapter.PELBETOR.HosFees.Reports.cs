@@ -6,7 +6,6 @@ using PELBETOR.Entity;
 using PELBETOR.Entity.current;
 using PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV;
 using PELBETOR.Entity.HosFees.Reports.TongHopDV;
-using PELBETOR.Interface;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

@@ -5,12 +5,10 @@ using System.Text;
 using System.Data;
 using PELBETOR.Adapter.Common;
 using PELBETOR.Adapter.HosFees.VnptHddt;
+using static PELBETOR.Adapter.HosFees.ApiHddt;
 using PELBETOR.Entity.HosFees.VnptHddt;
-using PELBETOR.Mapper.HosFees.VnptHddt;
 using System.IO;
-using ApiHddt;
 using PELBETOR.Common;
-using PELBETOR.Common.Main;
 using PELBETOR.ClsPostgres;
 using PELBETOR.SQLPg;
 using PELBETOR.Entity;
@@ -18,7 +16,6 @@ using PELBETOR.Entity.current;
 using PELBETOR.Entity.HosFees.Hddt;
 using EntityHis = PELBETOR.Entity;
 using PELBETOR.Common.Gas;
-using PELBETOR.Common.Cls;
 
 namespace PELBETOR.Adapter.HosFees.VnptHddt
 {

@@ -123,7 +123,7 @@ namespace PELBETOR.Adapter.HosFees.VnptHddt
                 // Only results that begin with "ERR" raise a message; UpdateCus returns a bare
                 // number such as "-1", which never matches here, so its listed errors are not
                 // shown by this path.
-                if (ClsExtensionMethods.startsWith((object)callkq, "ERR"))
+                if (ClsExtensionMethods.startsWith(callkq, "ERR"))
                 {
                     IEnumerable<DetailError> knownErrors = null;
                     if (Lamdba.IsNotNullAndAny<DetailError>(DsErrors))
@@ -244,7 +244,7 @@ namespace PELBETOR.Adapter.HosFees.VnptHddt
                 if (ClsExtensionMethods.IsNotNull((object)customer)) customer.Address = ClsExtensionMethods.AddCDDATAIfNotExist(customer.Address);
                 var customers = new Customers();
                 customers.Customer.Add(customer);
-                string xml = ClsExtensionMethods.toSerializeXmlBHXH<Customers>(customers, false, false, (List<string>)null);
+                string xml = ClsExtensionMethods.toSerializeXmlBHXH(customers, false, false, (List<string>)null);
                 // The customer row is stored locally after the call whatever the result, including
                 // error codes.
                 int result = hddt_Publish.UpdateCus(xml, UsernameWS, PasswordWS, 0);
@@ -388,7 +388,7 @@ namespace PELBETOR.Adapter.HosFees.VnptHddt
         public string adjustInv(Invoice invoice, string fkey, string Account = "", string ACpass = "")
         {
             if (ClsExtensionMethods.IsFasle(OptionOnHis.sudung)) return string.Empty;
-            string xml = ClsExtensionMethods.toSerializeXmlBHXH<Invoice>(invoice, false, true, (List<string>)null);
+            string xml = ClsExtensionMethods.toSerializeXmlBHXH(invoice, false, true, (List<string>)null);
             try
             {
                 // The inner call already writes a history row, so each adjustment by Invoice

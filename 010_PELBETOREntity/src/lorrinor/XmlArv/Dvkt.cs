@@ -360,5 +360,17 @@ namespace PELBETOR.Entity.Lorrinor.XmlArv
         {
             return "";
         }
+
+        /// <summary>The row number the service rows are checked by: the record id.</summary>
+        [XmlIgnore]
+        public string stt => Id;
+        [XmlIgnore]
+        public string ten_dich_vu => Ten_dich_vu;
+        /// <summary>The order date of an inpatient row, when the query gives one.</summary>
+        [XmlIgnore]
+        public string noitru_wherein { get; set; }
+        /// <summary>The order execution date as text (an inpatient row sets it from noitru_wherein): Ngay_yl.</summary>
+        [XmlIgnore]
+        public string ngay_th_yl { get => Ngay_yl.toStringTimeChuan(); set => Ngay_yl = value.toDateTime(); }
     }
 }

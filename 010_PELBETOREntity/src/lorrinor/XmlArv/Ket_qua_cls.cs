@@ -153,5 +153,9 @@ namespace PELBETOR.Entity.Lorrinor.XmlArv
             set { }
         }
         #endregion
+
+        /// <summary>The index value (Gia_tri).</summary>
+        [XmlIgnore]
+        public string Chi_so { get => Gia_tri; set => Gia_tri = value; }
     }
 }

@@ -284,5 +284,8 @@ namespace PELBETOR.Entity.Lorrinor.XmlArv
 
         [XmlIgnore]
         public long qtdieutri_madieutri { get; set; }
+
+        [XmlIgnore]
+        public string mabn => Ma_bn;
     }
 }

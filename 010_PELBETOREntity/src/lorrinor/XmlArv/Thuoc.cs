@@ -174,5 +174,18 @@ namespace PELBETOR.Entity.Lorrinor.XmlArv
         /// </summary>
         [XmlIgnore]
         public long Oid { get; set; } //Số Sys id 
+
+        /// <summary>The row number the duplicate drug rows are grouped by: the record id.</summary>
+        [XmlIgnore]
+        public string stt => Id;
+        /// <summary>The usage date of an inpatient row, when the query gives one.</summary>
+        [XmlIgnore]
+        public string noitru_wherein { get; set; }
+        /// <summary>The insured share in percent (Tyle_tt).</summary>
+        [XmlIgnore]
+        public decimal tyle_tt_bh => Tyle_tt;
+        /// <summary>The usage date as text (an inpatient row sets it from noitru_wherein): Ngay_yl.</summary>
+        [XmlIgnore]
+        public string ngay_sd { get => Ngay_yl.toStringTimeChuan(); set => Ngay_yl = value.toDateTime(); }
     }
 }

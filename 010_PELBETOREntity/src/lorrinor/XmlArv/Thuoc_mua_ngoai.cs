@@ -50,5 +50,11 @@ namespace PELBETOR.Entity.Lorrinor.XmlArv
         /// </summary>
         [XmlIgnore]
         public decimal toamuangoai { get; set; }
+
+        /// <summary>The insured share in percent, read from the same drug query as Thuoc; 100 means bought outside.</summary>
+        [XmlIgnore]
+        public decimal Tyle_tt { get; set; }
+        [XmlIgnore]
+        public decimal tyle_tt_bh => Tyle_tt;
     }
 }

@@ -114,5 +114,9 @@ namespace PELBETOR.Entity.Lorrinor.XmlArv
         public string Ly_do_ket_thuc_mt { get; set; }
         [XmlElement(ElementName = "ly_do_ket_thuc_mt")]
         public string m_Ly_do_ket_thuc_mt { get { return Ly_do_ket_thuc_mt.toVString(); } set { } }
+
+        /// <summary>The period start: its registration date.</summary>
+        [XmlIgnore]
+        public DateTime Ngay_bd => Ngay_dang_ky;
     }
 }

@@ -73,7 +73,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt.EasyInvoice
         /// Signature:nonce:timestamp:username:password. The signature is the Base64 of the MD5 of
         /// METHOD + timestamp + nonce, so the portal can recompute it from the fields that follow.
         /// </summary>
-        private string GenerateToken(V_HttpMethod httpMethod, string username, string password)
+        internal static string GenerateToken(V_HttpMethod httpMethod, string username, string password)
         {
             var _baseTime = new DateTime(1970, 01, 01, 0, 0, 0, 0, DateTimeKind.Utc);
 

@@ -1,13 +1,12 @@
 using PELBETOR.Common;
 using PELBETOR.Common.Gas;
-using PELBETOR.Common.Gas.CommData;
 using PELBETOR.Entity.Common;
 using PELBETOR.Entity.current;
 using PELBETOR.Entity.HosFees.Hddt;
 using PELBETOR.Entity.HosFees.Hddt.NorviRa;
 using PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis;
+using EHis = PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis;
 using PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal;
-using PELBETOR.HosXFormsControl.Common;
 using PELBETOR.SQLPg;
 using System;
 using System.Collections.Generic;
@@ -34,7 +33,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt.NorviRa {
                 // the life of this instance.
                 if (this.fHisOption.IsNull())
                 {
-                    this.fHisOption = coderun.getCode(coderun.v_coderun.hddt_norvira_option).ToJsonNewtonDeSerialize<EHis.Option>();
+                    this.fHisOption = Adapter.Common.coderun.getCode(Adapter.Common.coderun.v_coderun.hddt_norvira_option).ToJsonNewtonDeSerialize<EHis.Option>();
                 }
                 return this.fHisOption;
             }

@@ -17,7 +17,7 @@ using System.Data;
 using System.Linq;
 using System.Net.Http;
 using static PELBETOR.Common.O2;
-using static PELBETOR.Adapter.HosFees.Hddt.Viettak.ApiHddt;
+using static PELBETOR.Adapter.HosFees.ApiHddt;
 
 namespace PELBETOR.Adapter.HosFees.Hddt.Viettak
 {
@@ -444,7 +444,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt.Viettak
                     //
                     string fileName = ClsExtensionMethods.forceCombinePath(ClsExtensionMethods.forceCombineAndCreateFolder(ClsAppRun.pathDirExeRunning, "InvoicePdf"), (thuchi.soct + thuchi.mabn + thuchi.makb).RemoveSpecialCharacters() + ".pdf");
                     //
-                    string pdfBase64 = OverData.GetString(GenerateSelect.CreateSQLSelectOfFieldsByFields(thuchi, OfParaName<thuchi>(thuchi, x => new { x.filebytespdf }), OfParaName<thuchi>(thuchi, x => new { x.soct, x.mabn, x.makb })));
+                    string pdfBase64 = OverData.GetString(GenerateSelect.CreateSQLSelectOfFieldsByFields(thuchi, filedsPara: OfParaName<thuchi>(thuchi, x => new { x.filebytespdf }), whereFields: OfParaName<thuchi>(thuchi, x => new { x.soct, x.mabn, x.makb })));
                     //
                     if (pdfBase64.IsEmpty())
                     {

@@ -12,8 +12,6 @@ using System.Net.Http.Headers;
 using PELBETOR.Entity;
 using System.Data;
 using PELBETOR.Entity.current;
-using PELBETOR.Entity.cat;
-using ApiHddt;
 
 namespace PELBETOR.Adapter.HosFees.Hddt.Viettel
 {

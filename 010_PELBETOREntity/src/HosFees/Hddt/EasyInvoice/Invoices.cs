@@ -66,6 +66,8 @@ namespace PELBETOR.Entity.HosFees.Hddt.EasyInvoice
     public class SendInvoice
     {
         public string XmlData { get; set; }
+        public string Pattern { get; set; }
+        public string Serial { get; set; }
     }
 
     /// <summary>

@@ -84,6 +84,11 @@ namespace PELBETOR.Entity.HosFees.Hddt.Misa
         public long VatAmount { get; set; }
         public long VATAmountOC { get; set; }
         public bool Promotion { get; set; }
+        public int SortOrder { get; set; }
+        public long AmountWithoutVAT { get; set; }
+        public long DiscountAmount { get; set; }
+        public long DiscountAmountOC { get; set; }
+        public decimal DiscountRate { get; set; }
     }
 
     /// <summary>

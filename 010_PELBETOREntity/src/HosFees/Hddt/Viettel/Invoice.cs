@@ -20,6 +20,18 @@ namespace PELBETOR.Entity.HosFees.Hddt.Viettel
         public List<Metadatav2> metadatav2 { get; set; }
         public List<object> extAttribute { get; set; }
         public DeliveryInfo deliveryInfo { get; set; }
+
+        /// <summary>
+        /// The JSON sent to createInvoice. Under ThuchiApi the line taxes are removed (null), and null
+        /// members are left out.
+        /// </summary>
+        public string getJsonByKindAuth(V_Viettel_KindAuth kindAuth)
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this, new Newtonsoft.Json.JsonSerializerSettings
+            {
+                NullValueHandling = kindAuth == V_Viettel_KindAuth.ThuchiApi ? Newtonsoft.Json.NullValueHandling.Ignore : Newtonsoft.Json.NullValueHandling.Include
+            });
+        }
     }
 
     /// <summary>
@@ -64,6 +76,7 @@ namespace PELBETOR.Entity.HosFees.Hddt.Viettel
         public string buyerIdType { get; set; }
         public string buyerCode { get; set; }
         public string buyerBankAccount { get; set; }
+        public string buyerBudgetCode { get; set; }
     }
 
     /// <summary>
@@ -89,7 +102,9 @@ namespace PELBETOR.Entity.HosFees.Hddt.Viettel
         public double discount { get; set; }
         public double itemDiscount { get; set; }
         public double itemTotalAmountWithoutTax { get; set; }
-        public double taxAmount { get; set; }
+        public double? taxAmount { get; set; }
+        public double? taxableAmount { get; set; }
+        public double? totalAmount { get; set; }
     }
 
     /// <summary>

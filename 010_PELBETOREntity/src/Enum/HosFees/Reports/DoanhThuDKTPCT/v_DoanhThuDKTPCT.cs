@@ -15,6 +15,10 @@ namespace PELBETOR.Entity.Enum.HosFees.Reports.DoanhThuDKTPCT
 
         THEORAVIEN,
 
-        THEOVIENPHI
+        THEOVIENPHI,
+
+        PhanTichCPhi_DTBV,
+
+        TheoBN
     }
 }
