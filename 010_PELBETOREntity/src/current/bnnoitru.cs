@@ -231,6 +231,7 @@ namespace PELBETOR.Entity.current
         public String maicdxml { get; set; }
         [Display(GroupName = "numeric(1,0)")] public Nullable<Decimal> thetam { get; set; }
         #endregion
+        [Display(GroupName = "numeric(2,0)")] public decimal loaigoi { get; set; }
     }
     #endregion
 }

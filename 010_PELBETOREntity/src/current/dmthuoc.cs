@@ -146,5 +146,7 @@ namespace PELBETOR.Entity.current
         public decimal? covid19 { get; set; }
         [Display(GroupName = "numeric(1,0)")]
         public decimal? loainguonkhac { get; set; }
+        [Display(GroupName = "numeric(1,0)")]
+        public decimal tienich { get; set; }
     }
 }

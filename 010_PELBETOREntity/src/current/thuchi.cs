@@ -279,6 +279,8 @@ namespace PELBETOR.Entity.current
         [Display(GroupName = "varchar(30)")]
         public string pay_qrid { get; set; }
 
+        [Display(GroupName = "numeric(14,0)")]
+        public decimal thucthu_tienich { get; set; }
     }
 
 

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using PELBETOR.Adapter.HosFees.Reports;
+using PELBETOR.ClsPostgres;
+using PELBETOR.Common;
+using PELBETOR.Entity.Common;
+using PELBETOR.Entity.current;
+using Xunit;
+
+namespace Fees.Tests
+{
+    public class FeesTests
+    {
+        static FeesTests()
+        {
+            CmdPgSQL.ExecuteSQL(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "current.sql")));
+            foreach (var t in new[] { typeof(system), typeof(thuchi), typeof(chidinhcls), typeof(dmcls), typeof(dmloaicls), typeof(dmdoituong), typeof(dmdonvi), typeof(ttcon), typeof(pshdxn), typeof(dmthuoc), typeof(benhnhanno), typeof(dmbenhnhan), typeof(dmloaikhoql), typeof(dmkhoql), typeof(dmphong), typeof(congno), typeof(bnnoitru) })
+            {
+                ClsDBStruc.Check(t);
+            }
+            // dmkhocls stands in both PELBETOR.Entity and the Adapter's Pending_Entity; the table is the same.
+            ClsDBStruc.Check(typeof(dmcls).Assembly.GetType("PELBETOR.Entity.current.dmkhocls"));
+            CmdPgSQL.ExecuteSQL("DELETE FROM current.system;");
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.system(id,tents,giatri) VALUES (1,'mabvbh','00000'),(2,'chenhlechgiathuoc','0'),(3,'ngaylv','13/12/2026'),(4,'tenbv','Bệnh viện thử'),(5,'diachi','Cần Thơ'),(6,'bctonghop','0'),(7,'hinhthucthanhtoan_macdinh','TM');");
+        }
+
+        private static void Exec(string sql) => CmdPgSQL.ExecuteSQL(sql);
+
+        /// <summary>One fee-paying patient's receipt PT001 for a blood count (100 000) and an ultrasound (150 000); a deleted third line.</summary>
+        private static void InsertReceipt()
+        {
+            ClsDBStruc.CreateOidTable(new thuchi());
+            ClsDBStruc.CreateOidTable(new chidinhcls());
+            Exec("DELETE FROM current.thuchi; DELETE FROM current.chidinhcls; DELETE FROM current.dmcls; DELETE FROM current.dmkhocls; DELETE FROM current.dmloaicls; DELETE FROM current.dmdoituong; DELETE FROM current.dmdonvi;");
+            Exec("INSERT INTO current.dmdoituong(madt,tendt,bhyt) VALUES ('TP','Thu phí',0);");
+            Exec("INSERT INTO current.dmdonvi(madv,tendv,loaidv) VALUES ('KB','Khoa khám',1);");
+            Exec("INSERT INTO current.dmkhocls(kho,diengiai) VALUES ('XN','Xét nghiệm'),('CDHA','Chẩn đoán hình ảnh');");
+            Exec("INSERT INTO current.dmloaicls(maloai,tenloai,kho) VALUES ('HH','Huyết học','XN'),('SA','Siêu âm','CDHA');");
+            Exec("INSERT INTO current.dmcls(macls,tencls,kho,maloai,dvt) VALUES ('XN01','Công thức máu','XN','HH','Lần'),('SA01','Siêu âm bụng','CDHA','SA','Lần');");
+            Exec("INSERT INTO current.thuchi(mabn,makb,soct,loai,xoa,noitru,nhathuoc,thucthu,thucthubh,thucthutp,thucthu_thuong,thucthu_dichvu,thucthu_dichvunt,ngayct,thangkt,namkt,madv,madt,khct,quyen,sobl,lydo) " +
+                 "VALUES ('BN1','KB1','PT001','pt',0,0,0,250000,0,250000,250000,0,0,'2026-12-13 09:00','12','2026','KB','TP','1C26TAA','AA','0000001','Thu tiền xét nghiệm, siêu âm');");
+            Exec("INSERT INTO current.chidinhcls(mabn,makb,macls,madt,madv,xoa,dongia,giabh,chenhlech,thanhtien,soluong,dichvu,bhyt,soctvp,manv,noitru) VALUES " +
+                 "('BN1','KB1','XN01','TP','KB',0,100000,0,0,100000,1,0,0,'PT001','NV1',0)," +
+                 "('BN1','KB1','SA01','TP','KB',0,150000,0,0,150000,1,0,0,'PT001','NV1',0)," +
+                 "('BN1','KB1','XN01','TP','KB',1,90000,0,0,90000,1,0,0,'PT001','NV1',0);");
+        }
+
+        private static List<thuchi> Receipts() => CmdPgSQL.GetDataTable("SELECT tc.*, tc.oid FROM current.thuchi AS tc").ToListEntity<thuchi>();
+
+        [Fact]
+        public void TongHopDV_SumsTheServicesOfAReceipt()
+        {
+            InsertReceipt();
+            var login = new ELogin();
+            login.hosfeesbc.vLoaiTongHop = PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV.v_LoaiTongHop.DV_LOAI;
+            login.hosfeesbc.vTheHien = PELBETOR.Entity.Enum.HosFees.Reports.TongHopDV.v_TheHien.DOC;
+            var report = new ATongHopDV(login);
+            report.loadData(Receipts(), false, false);
+
+            Assert.Equal(2, report.lstData.Count);
+            Assert.Equal(250000m, report.lstData.Sum(x => x.BNTra));
+            var byKind = ((IEnumerable<PELBETOR.Entity.HosFees.Reports.TongHopDV.TongHop>)report.lstTatCa).ToList();
+            Assert.Equal(100000m, byKind.Single(x => x.TenLoai == "Huyết học").ThuPhi);
+            Assert.Equal(150000m, byKind.Single(x => x.TenLoai == "Siêu âm").ThuPhi);
+        }
+    }
+}
