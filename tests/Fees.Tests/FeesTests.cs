@@ -65,5 +65,32 @@ namespace Fees.Tests
             Assert.Equal(100000m, byKind.Single(x => x.TenLoai == "Huyết học").ThuPhi);
             Assert.Equal(150000m, byKind.Single(x => x.TenLoai == "Siêu âm").ThuPhi);
         }
+
+        [Fact]
+        public void CongNoTUTH_DepositsAndRefundsOfTheMonthPerPatient()
+        {
+            // The archive schema (store) is read beside current.
+            Exec("CREATE SCHEMA IF NOT EXISTS store; CREATE TABLE IF NOT EXISTS store.thuchi (LIKE current.thuchi); CREATE TABLE IF NOT EXISTS store.congno (LIKE current.congno); DELETE FROM store.thuchi; DELETE FROM store.congno;");
+            Exec("DELETE FROM current.thuchi; DELETE FROM current.congno; DELETE FROM current.dmdonvi;");
+            Exec("INSERT INTO current.dmdonvi(madv,tendv,loaidv) VALUES ('NOI','Khoa nội',1);");
+            Exec("INSERT INTO current.congno(mabn,makb,maba,madv,thangkt,namkt,xoa,psno,thu,chi,tamung) VALUES ('BN2','KB2','','NOI','12','2026',0,0,0,0,1000000);");
+            Exec("INSERT INTO current.thuchi(mabn,makb,soct,loai,xoa,thucthu,thucthuct,thangkt,namkt,nguoigiao,sobl) VALUES " +
+                 "('BN2','KB2','TU001','tu',0,1000000,0,'12','2026','Trần Văn B','0000011')," +
+                 "('BN2','KB2','TU000','tu',0,300000,0,'11','2026','Trần Văn B','0000010')," +
+                 "('BN2','KB2','PC001','pc',0,200000,0,'12','2026','Trần Văn B','0000012')," +
+                 "('BN2','KB2','TU002','tu',1,500000,0,'12','2026','Trần Văn B','0000013');");
+            var login = new ELogin();
+            login.timeBC.thangbc = "12";
+            login.timeBC.nambc = "2026";
+            var report = new ACongNoTUTH(login);
+            report.loadData();
+
+            var row = Assert.Single(report.lstTamUngTHBN);
+            Assert.Equal("BN2", row.MaBN);
+            Assert.Equal("Khoa nội", row.TenDV);
+            Assert.Equal(300000m, row.TamUngDauKy);
+            Assert.Equal(1000000m, row.TamUngTrongKy);
+            Assert.Equal(200000m, row.PhieuChiTrongKy);
+        }
     }
 }
