@@ -2,6 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using PELBETOR.Adapter.HosFees;
 using PELBETOR.Adapter.HosFees.Reports;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
@@ -91,6 +96,37 @@ namespace Fees.Tests
             Assert.Equal(300000m, row.TamUngDauKy);
             Assert.Equal(1000000m, row.TamUngTrongKy);
             Assert.Equal(200000m, row.PhieuChiTrongKy);
+        }
+
+        /// <summary>
+        /// The receipt's e-invoice data for each provider, chosen under the names CreateInv switches on: the options'
+        /// choice creates that provider's client, and its converter carries the amount and the patient or reason.
+        /// </summary>
+        [Theory]
+        [InlineData("VNPTHddtPortal", "Vnpt", "ConvertToInvoiceVnpt", "Inv[0].Invoice[0].Amount", "Inv[0].Invoice[0].mabn", "BN1")]
+        [InlineData("Viettel", "Viettel", "ConvertToInvoiceViettel", "summarizeInfo.totalAmountWithTax", "buyerInfo.buyerCode", "BN1")]
+        [InlineData("Misa", "Misa", "ConvertToInvoiceMisa", "TotalAmountWithVat", "CustomField2", "BN1")]
+        [InlineData("HddtEasyInvoice", "EasyInvoice", "ConvertToJsonEasyInvoiceCreate", "Invoices.Inv.Invoice.Amount", "Invoices.Inv.Invoice.CusCode", "BN1")]
+        [InlineData("ViettakInvoice", "Viettak", "ConvertToInvoiceViettak", "Inv.Invoice.Total", "Inv.Invoice.Products.Product[0].ProdName", "Thu tiền xét nghiệm, siêu âm")]
+        [InlineData("VatPortal", "Vat", "ConvertInvoiceVat", "totalPaymentAmount", "buyerCode", "BN1")]
+        public void EInvoice_TheReceiptConvertsForTheChosenProvider(string useHddtBy, string client, string converter, string amountPath, string textPath, string text)
+        {
+            InsertReceipt();
+            PELBETOR.Adapter.Common.coderun.setCode(PELBETOR.Adapter.Common.coderun.v_coderun.optionOnModuleFees.ToString(), new PELBETOR.Entity.HosFees.EOptionFees { UseHddtBy = useHddtBy }.ToJsonNewtonSerialize());
+            var api = new ApiHddt(new ELogin());
+            Assert.NotNull(typeof(ApiHddt).GetField(client).GetValue(api));
+
+            var result = typeof(ApiHddt).GetMethod(converter, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(api, new object[] { Receipts().Single(), ApiHddt.v_DateCreateInvoice.ByDateSYS });
+            var json = JObject.Parse(result as string ?? result.ToJsonNewtonSerialize());
+            if (json["XmlData"] != null)
+            {
+                var xml = new XmlDocument();
+                xml.LoadXml(json["XmlData"].Value<string>());
+                json = JObject.Parse(JsonConvert.SerializeXmlNode(xml.DocumentElement));
+            }
+            Assert.Equal(250000m, json.SelectToken(amountPath).Value<decimal>());
+            Assert.Equal(text, json.SelectToken(textPath).Value<string>().Replace("<![CDATA[", "").Replace("]]>", ""));
         }
     }
 }
