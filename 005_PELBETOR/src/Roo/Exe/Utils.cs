@@ -1,11 +1,9 @@
 using PELBETOR.Common.Gas;
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
-using System.Threading.Tasks;
 
 namespace Roo.Exe
 {
@@ -78,13 +76,6 @@ namespace Roo.Exe
             Assembly main = Assembly.GetEntryAssembly();
             return main == null ? V_KindExe.UnKnown : GetV_KindExeBy(main.GetName().Name);
         }
-
-        /// <summary>
-        /// Logs the exception through the common log and returns it (for XControl, dx).
-        /// </summary>
-        public static Exception LogException(Exception ex) => LogException(ex, "", new System.Diagnostics.StackFrame(1).GetMethod());
-
-        public static Exception LogException(Exception ex, string message) => LogException(ex, message, new System.Diagnostics.StackFrame(1).GetMethod());
 
         /// <summary>
         /// MD5 of a file's bytes, as lower-case hex.
