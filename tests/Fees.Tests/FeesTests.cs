@@ -128,5 +128,26 @@ namespace Fees.Tests
             Assert.Equal(250000m, json.SelectToken(amountPath).Value<decimal>());
             Assert.Equal(text, json.SelectToken(textPath).Value<string>().Replace("<![CDATA[", "").Replace("]]>", ""));
         }
+
+        [Fact]
+        public void Lorrinor_OnePatientsArvRecordExportsToXml()
+        {
+            var entity = typeof(dmcls).Assembly;
+            foreach (var name in new[] { "chidinhcls", "chungtu", "dmbenhnhan", "dmbenhvien", "dmcls", "dmdantoc", "dmdiaphuongcv546_2015", "dmdoituong", "dmdonvi", "dmduongdung", "dmhuyen", "dmkho", "dmkhocp", "dmloaicls", "dmmamay", "dmnghe", "dmnhanvien", "dmnhomsp", "dmnntn", "dmquocgia", "dmthuoc", "dmtinh", "dmxa", "psdangky", "pshdxn", "pskhamha", "psmotaxn", "qtdieutri", "tainan" })
+                ClsDBStruc.Check(entity.GetType("PELBETOR.Entity.current." + name, true));
+            foreach (var name in new[] { "lorrinor_dieutriarv", "lorrinor_dmchon", "lorrinor_dmnoikhangdinhhiv", "lorrinor_dmxutri", "lorrinor_gddieutri", "lorrinor_gdxutri", "lorrinor_phacdo", "lorrinor_qtdieutri", "lorrinor_quanhe", "lorrinor_xetnghiem" })
+                ClsDBStruc.Check(entity.GetType("PELBETOR.Entity.lorrinor." + name, true));
+            Exec("DELETE FROM lorrinor.lorrinor_dieutriarv; DELETE FROM lorrinor.lorrinor_qtdieutri; DELETE FROM current.dmbenhnhan;");
+            Exec("INSERT INTO current.dmbenhnhan(mabn,holot,ten,ngaysinh) VALUES ('BN9','Nguyễn Thị','C','1990-05-01');");
+            Exec("INSERT INTO lorrinor.lorrinor_dieutriarv(mabn,mabenhan,ngaydangky,ngaykhangdinhhiv) VALUES ('BN9','ARV009','2026-01-05','2025-12-20');");
+            Exec("INSERT INTO lorrinor.lorrinor_qtdieutri(mabn,mabenhan,madieutri,makb,ngaydt) VALUES ('BN9','ARV009','1','KB9','2026-12-01 08:00');");
+
+            var xml = new PELBETOR.Adapter.Lorrinor.ALorrinorXml().loadXml(new PELBETOR.Entity.Lorrinor.Other.BenhNhan { mabn = "BN9", maba_arv = "ARV009", holot = "Nguyễn Thị", ten = "C" },
+                new DateTime(2026, 12, 1), new DateTime(2026, 12, 31), false);
+            var doc = System.Xml.Linq.XDocument.Parse(xml);
+            Assert.Equal("00000", doc.Descendants("ma_cskcb").First().Value);
+            Assert.Equal("ARV009", doc.Descendants("ma_ba_arv").First().Value);
+            Assert.Equal("KB9", doc.Descendants("lan_kham").Single().Element("ma_lk").Value);
+        }
     }
 }

@@ -1,5 +1,9 @@
 // Pending_Core (HosFees, Lorrinor): PELBETOR.Common members that these folders call and PELBETOR.dll does not hold yet.
 // They belong to 005_PELBETOR (core); the lead moves each one there and deletes it here.
+// Also for core, in ClsExtensionMethods (no pending file can change it): replaceXMLSpecial escapes the whole text,
+// but its one caller, ALorrinorXml.loadXml, passes a whole serialized document, which comes back as "&lt;?xml …";
+// it must leave the markup alone (the serializer has already escaped the values). Fees.Tests' Lorrinor test fails
+// until then.
 using System;
 using System.Collections.Generic;
 using System.IO;

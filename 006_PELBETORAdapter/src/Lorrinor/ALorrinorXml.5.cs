@@ -136,6 +136,7 @@ namespace PELBETOR.Adapter.Lorrinor {
 				r_s += "     qtdieutri.{0} AS {1}, ".toVFormat(PELBETOR.Common.O2.OfName<lorrinor_qtdieutri>(currentObj.lorrinor_qtdieutri, x => x.oid), PELBETOR.Common.O2.OfName<Lan_kham>(lan_kham, x => x.qtdieutri_oid));
 				r_s += "     qtdieutri.{0} AS {1}, ".toVFormat(PELBETOR.Common.O2.OfName<lorrinor_qtdieutri>(currentObj.lorrinor_qtdieutri, x => x.madieutri), PELBETOR.Common.O2.OfName<Lan_kham>(lan_kham, x => x.qtdieutri_madieutri));
 				r_s += "     qtdieutri.oid, ";
+				r_s += "     qtdieutri.{0}, ".toVFormat(PELBETOR.Common.O2.OfName<lorrinor_qtdieutri>(currentObj.lorrinor_qtdieutri, x => x.ghichu));
 				r_s += "     '' AS chuan_sql ";
 				r_s += " FROM {0} AS qtdieutri ".toVFormat(PELBETOR.Common.O.OfTable(currentObj.lorrinor_qtdieutri));
 				// LEFT JOIN keeps visits that have no matching registration. In that case every

@@ -15,5 +15,7 @@ namespace PELBETOR.Entity.current
         public string mahh { get; set; }
         [Display(GroupName = "numeric(1,0)")]
         public decimal bhyt { get; set; }
+        [Display(GroupName = "varchar(50)")]
+        public string visa { get; set; }
     }
 }

@@ -17,5 +17,7 @@ namespace PELBETOR.Entity.current
         public string kho { get; set; }
         [Display(GroupName = "varchar(255)")]
         public string tenphieuchidinh { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string ma_nhom_cv2348 { get; set; }
     }
 }

@@ -13,5 +13,7 @@ namespace PELBETOR.Entity.current
         public string manhom { get; set; }
         [Display(GroupName = "varchar")]
         public string tennhom { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string ma_nhom_cv2348 { get; set; }
     }
 }

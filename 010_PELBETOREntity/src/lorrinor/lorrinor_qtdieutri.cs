@@ -89,5 +89,14 @@ namespace PELBETOR.Entity.lorrinor
         public string viemganghiro { get; set; }
         [Display(GroupName = "varchar")]
         public string diff { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string iddienbien { get; set; }
+        [Display(GroupName = "varchar(10)")]
+        public string madt { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string idtinhtrangkt { get; set; }
+        /// <summary>A note on the visit; "CLCH" is shown as "giữ hồ" in the export.</summary>
+        [Display(GroupName = "varchar(255)")]
+        public string ghichu { get; set; }
     }
 }

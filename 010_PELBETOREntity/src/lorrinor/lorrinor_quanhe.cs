@@ -25,5 +25,7 @@ namespace PELBETOR.Entity.lorrinor
         public decimal? dieutriarv { get; set; }
         [Display(GroupName = "varchar")]
         public string noidieutriarv { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string mabn { get; set; }
     }
 }

@@ -36,5 +36,7 @@ namespace PELBETOR.Entity.lorrinor
         public string tinhtrang { get; set; }
         [Display(GroupName = "varchar(20)")]
         public string madieutri { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string mabacsi { get; set; }
     }
 }
