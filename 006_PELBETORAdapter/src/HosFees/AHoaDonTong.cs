@@ -97,7 +97,6 @@ namespace PELBETOR.Adapter.HosFees
                             fTaiKhoanLoadData = "@.PELBETOR.@.PELBETOR.@";
                         }
                     }
-                    fTaiKhoanLoadData = "";
                 }
                 return fTaiKhoanLoadData;
             }

@@ -88,13 +88,13 @@ namespace PELBETOR.Adapter.HosFees
             try
             {
                 // Checks whether current.chidinhcls exposes an oid column. If the SELECT throws,
-                // the table is switched to WITH OIDS, because xSQLDataCHIDINHCLS reads cd.oid and
+                // the table gets its oid column (CreateOidTable), because xSQLDataCHIDINHCLS reads cd.oid and
                 // loadData groups CLS rows by Oid.
                 ClsPostgres.CmdPgSQL.GetString("SELECT oid FROM current.chidinhcls LIMIT 1;");
             }
             catch
             {
-                ClsPostgres.CmdPgSQL.ExecuteSQL("ALTER TABLE current.chidinhcls SET WITH OIDS;");
+                ClsPostgres.ClsDBStruc.CreateOidTable(new Entity.current.chidinhcls());
             }
         }
 

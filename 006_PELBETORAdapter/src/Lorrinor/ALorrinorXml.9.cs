@@ -240,7 +240,7 @@ namespace PELBETOR.Adapter.Lorrinor
                                                 // none are removed.
                                                 lstDichVu.GroupBy(x => x.stt).Where(x => x.hasItem() && x.Count() > 2).ForEachIfNotNull(x =>
                                                 {
-                                                    "stt-{0} lapping,vui lòng chọn lại".msgBox();
+                                                    "stt-{0} lapping,vui lòng chọn lại".toVFormat(x.Key).msgBox();
                                                     var xlapping = x.FirstOrNew();
                                                     xlapping.ten_dich_vu.copyToClipboard();
                                                 });

@@ -38,7 +38,7 @@ namespace PELBETOR.Adapter.HosFees.Reports
 			catch
 			{
 				XWait.wait("Đang thêm cấu trúc oid trong chidinhcls...", this.login.parentForm);
-				CmdPgSQL.ExecuteSQL("ALTER TABLE current.chidinhcls SET WITH OIDS;");
+				ClsDBStruc.CreateOidTable(new chidinhcls());
 				XWait.nowait();
 			}
 		}
