@@ -15,8 +15,8 @@ namespace PELBETOR.Mitevik.Dental.Class
     /// </summary>
     public static class DentalCatalog
     {
-        private static List<ClsCatalogItem> fDmcls;
-        public static List<ClsCatalogItem> ClinicalServices
+        private static List<dmcls> fDmcls;
+        public static List<dmcls> ClinicalServices
         {
             get
             {
@@ -43,7 +43,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// Returns null only when the service catalog is empty; otherwise the result comes from
         /// FirstOrNew on the matching codes.
         /// </summary>
-        public static ClsCatalogItem GetCLSByMacls(string macls)
+        public static dmcls GetCLSByMacls(string macls)
         {
             if (ClinicalServices.IsNotNullAndAny())
             {
@@ -56,16 +56,16 @@ namespace PELBETOR.Mitevik.Dental.Class
         /// Reads every row of danhmuc.dmcls. Returns an empty list, never null, when the table has
         /// no rows.
         /// </summary>
-        public static List<ClsCatalogItem> GetDMCLs()
+        public static List<dmcls> GetDMCLs()
         {
             try
             {
                 var dtdata = CmdPgSQL.GetDataTable("SELECT * FROM danhmuc.dmcls");
                 if (dtdata.IsRowCountGreater0())
                 {
-                    return dtdata.ToListByNewtonJson<ClsCatalogItem>();
+                    return dtdata.ToListByNewtonJson<dmcls>();
                 }
-                return new List<ClsCatalogItem>();
+                return new List<dmcls>();
             }
             catch (Exception ex)
             {
@@ -102,6 +102,9 @@ namespace PELBETOR.Mitevik.Dental.Class
                     // one oid column. The customer oid goes in dtdata and the order oid goes in
                     // the copy.
                     var dtphatsinh = dtdata.Copy();
+                    // oid is an ordinary column here (PostgreSQL 12+), so ps.* already brought one.
+                    dtdata.Columns.Remove("oid");
+                    dtphatsinh.Columns.Remove("oid");
                     dtdata.Columns["kh_oid"].ColumnName = "oid";
                     dtphatsinh.Columns["ps_oid"].ColumnName = "oid";
                     // The join gives one row per order. Grouping by makh keeps one customer per
@@ -110,7 +113,7 @@ namespace PELBETOR.Mitevik.Dental.Class
                                    .GroupBy(x => x.makh).Select(grp => grp.First()).ToList();
                     if (dmkhs.IsNotNullAndAny())
                     {
-                        var phatsinhs = dtphatsinh.ToListByNewtonJson<ServiceOrder>();
+                        var phatsinhs = dtphatsinh.ToListByNewtonJson<psdichvu>();
                         if (phatsinhs.IsNotNullAndAny())
                         {
                             dmkhs.ForEach(x =>
@@ -118,7 +121,7 @@ namespace PELBETOR.Mitevik.Dental.Class
                                 // Orders are matched back to customers by code. For example, a
                                 // customer with 3 orders in range becomes one entry holding 3
                                 // Psdichvus.
-                                x.Psdichvus = phatsinhs.Where(y => y.CustomerCode == x.makh).ToList();
+                                x.Psdichvus = phatsinhs.Where(y => y.makh == x.makh).ToList();
                             });
 
                         }
@@ -265,7 +268,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         {
             if (Dmvitrilaymaus.IsNotNullAndAny())
             {
-                return Dmvitrilaymaus.Where(x => x.Code == maso).FirstOrNew().diengiai;
+                return Dmvitrilaymaus.Where(x => x.maso == maso).FirstOrNew().diengiai;
             }
             return "";
         }
@@ -304,7 +307,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         {
             if (Dmchandoans.IsNotNullAndAny())
             {
-                return Dmchandoans.Where(x => x.Code == maso).FirstOrNew().diengiai;
+                return Dmchandoans.Where(x => x.maso == maso).FirstOrNew().diengiai;
             }
             return "";
         }
@@ -342,7 +345,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         {
             if (Dmloaimaus.IsNotNullAndAny())
             {
-                return Dmloaimaus.Where(x => x.Code == maso).FirstOrNew().diengiai;
+                return Dmloaimaus.Where(x => x.maso == maso).FirstOrNew().diengiai;
             }
             return "";
         }
@@ -381,7 +384,7 @@ namespace PELBETOR.Mitevik.Dental.Class
         {
             if (Dmnoiguimaus.IsNotNullAndAny())
             {
-                return Dmnoiguimaus.Where(x => x.Code == maso).FirstOrNew().diengiai;
+                return Dmnoiguimaus.Where(x => x.maso == maso).FirstOrNew().diengiai;
             }
             return "";
         }
@@ -404,7 +407,7 @@ namespace PELBETOR.Mitevik.Dental.Class
                 case v_DMDefault.noiguimau:
                     nv_dm = Dmnoiguimaus.CastToList<Object>();
                     nv_fieldBool = nameof(noiguimau.macdinh);
-                    nv_fieldKey = nameof(noiguimau.Code);
+                    nv_fieldKey = nameof(noiguimau.maso);
                     break;
                 case v_DMDefault.dmbacsi_chidinh:
                     nv_dm = Dmbacsis.CastToList<Object>();
@@ -424,17 +427,17 @@ namespace PELBETOR.Mitevik.Dental.Class
                 case v_DMDefault.vitrilaymau:
                     nv_dm = Dmvitrilaymaus.CastToList<Object>();
                     nv_fieldBool = nameof(vitrilaymau.macdinh);
-                    nv_fieldKey = nameof(vitrilaymau.Code);
+                    nv_fieldKey = nameof(vitrilaymau.maso);
                     break;
                 case v_DMDefault.chandoan:
                     nv_dm = Dmchandoans.CastToList<Object>();
                     nv_fieldBool = nameof(chandoan.macdinh);
-                    nv_fieldKey = nameof(chandoan.Code);
+                    nv_fieldKey = nameof(chandoan.maso);
                     break;
                 case v_DMDefault.loaimau:
                     nv_dm = Dmloaimaus.CastToList<Object>();
                     nv_fieldBool = nameof(loaimau.macdinh);
-                    nv_fieldKey = nameof(loaimau.Code);
+                    nv_fieldKey = nameof(loaimau.maso);
                     break;
             }
             if (nv_dm.IsNotNullAndAny() && nv_fieldBool.IsNotEmpty() && nv_fieldKey.IsNotEmpty())

@@ -10,6 +10,7 @@ using System.Dynamic;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Linq;
 
 namespace PELBETOR.Mitevik.Dental.Class
 {
@@ -105,9 +106,9 @@ namespace PELBETOR.Mitevik.Dental.Class
                 {
                     if (onSaveDB) CmdPgSQL.ExecuteSQL("INSERT INTO phatsinh.capso (loaixn,stt) VALUES (" + loaixn.toPgVAR() + ",1)");
                 }
-                // Adds one to the value returned by the query; e.g. stt 41 gives "00000042",
-                // padded to eight digits.
-                maxid = maxid + 1;
+                // A preview adds one to the stored value, e.g. stt 41 gives "00000042"; a save
+                // takes the value the UPDATE already raised (1 for a new counter), padded to eight digits.
+                if (!onSaveDB || maxid == 0) maxid = maxid + 1;
                 return maxid.ToString().PadLeft(8, '0');
             }
             catch (Exception ex)
@@ -116,7 +117,7 @@ namespace PELBETOR.Mitevik.Dental.Class
             }
         }
 
-        public List<ServiceOrder> Psdichvus { get; set; }
+        public List<psdichvu> Psdichvus { get; set; }
 
         public bool IsNew { set; get; }
 
@@ -143,30 +144,30 @@ namespace PELBETOR.Mitevik.Dental.Class
                     // date under the new code.
                     Psdichvus.ForEachIfNotNull(x =>
                     {
-                        x.CustomerCode = this.makh;
-                        x.RegisterDate = dateSys;
+                        x.makh = this.makh;
+                        x.ngaydk = dateSys;
                         sql += x.CreateSQLInsertAllFields();
                     });
                 }
                 else
                 {
-                    sql = this.CreateSQLUpdateAllFieldsByOid();
+                    sql = this.CreateSQLUpdateAllFieldsByOid(v_Datetime.Now_Datetime);
 
                     Psdichvus.ForEachIfNotNull(x =>
                     {
-                        x.CustomerCode = this.makh;
-                        // A positive ObjectId marks a registration already stored, so it is
+                        x.makh = this.makh;
+                        // A positive oid marks a registration already stored, so it is
                         // updated; the rest are inserted with today's date.
-                        if (x.ObjectId > 0)
+                        if (x.oid > 0)
                         {
                             sql += x.CreateSQLUpdateAllFieldsByOid(v_Datetime.SetValue);
                         }
                         else
                         {
-                            x.RegisterDate = dateSys;
+                            x.ngaydk = dateSys;
                             sql += x.CreateSQLInsertAllFields(v_Datetime.SetValue);
                         }
-                        if (x.RegisterDate == null) x.RegisterDate = dateSys;
+                        if (x.ngaydk == null) x.ngaydk = dateSys;
 
                     });
 
@@ -184,6 +185,14 @@ namespace PELBETOR.Mitevik.Dental.Class
 
                 // Nothing is executed when no statement was built.
                 if (sql.IsNotEmpty()) PELBETOR.ClsPostgres.CmdPgSQL.ExecuteSQL(sql);
+                // The rows just inserted take their oids, so that the next save updates them
+                // instead of inserting them again.
+                var prms = new System.Collections.Hashtable { { "@makh", this.makh } };
+                if (this.oid <= 0) this.oid = Convert.ToInt64(CmdOver.Current.GetDataTable("SELECT oid FROM danhmuc.dmkhachhang WHERE makh = @makh", prms).Rows[0][0]);
+                var known = Psdichvus.newListIfNull().Where(x => x.oid > 0).Select(x => x.oid).ToList();
+                var oids = new Queue<long>(CmdOver.Current.GetDataTable("SELECT oid FROM phatsinh.psdichvu WHERE makh = @makh ORDER BY oid", prms).Rows
+                    .Cast<DataRow>().Select(x => Convert.ToInt64(x[0])).Where(x => !known.Contains(x)));
+                Psdichvus.newListIfNull().Where(x => x.oid <= 0).ToList().ForEach(x => x.oid = oids.Dequeue());
             }
             catch (Exception ex)
             {
@@ -200,7 +209,7 @@ namespace PELBETOR.Mitevik.Dental.Class
             {
                 this.matinh = dmdiachi.matinh;
                 this.mahuyen = dmdiachi.mahuyen;
-                this.maxa = dmdiachi.WardCode;
+                this.maxa = dmdiachi.maxa;
                 // Rebuilds the full address as house number followed by the ward description,
                 // trimmed when sonha is empty.
                 this.diachi = (this.sonha + " " + dmdiachi.diengiai).trimStartEndForce(" ");

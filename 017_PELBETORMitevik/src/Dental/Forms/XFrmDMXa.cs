@@ -1,12 +1,8 @@
 using DevExpress.Utils;
 using PELBETOR.Common;
 using PELBETOR.CtrlDev;
-using PELBETOR.Filter;
-using PELBETOR.Filter.DevGridFilterSort.ClsPGsql;
 using PELBETOR.Forms.SelectItem;
 using PELBETOR.Model.Mitevik.Dental.OnForm;
-using PELBETOR.Properties;
-using PELBETOR.Tools;
 using PELBETOR.XControl;
 using System;
 using System.Windows.Forms;
@@ -14,15 +10,10 @@ using PELBETOR.XForms.CtrlForm;
 using System.Data;
 using PELBETOR.ClsPostgres;
 using System.Collections.Generic;
-using PELBETOR.Entity.Mitevik.Dental;
 using PELBETOR.Entity.Smscenter.RooDb;
 using System.Linq;
-using PELBETOR.Filter.DevGridFilterSort.ClsPGsql.BindingFilter;
 using NpgsqlTypes;
 using DevExpress.Data;
-using static PELBETOR.XControl.clsExportGridview;
-using PELBETOR.XControl.Report;
-using PELBETOR.XControl.Report.Utils;
 
 namespace PELBETOR.Mitevik.Dental.Forms
 {
@@ -30,7 +21,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
     public partial class XFrmDMXa : DevExpress.XtraEditors.XtraForm
     {
         #region property
-        Commune EDM = new Commune();
+        DMXa EDM = new DMXa();
         EntityEditV2 objEntity;
         #endregion
 
@@ -52,11 +43,11 @@ namespace PELBETOR.Mitevik.Dental.Forms
             objEntity.CheckPgTable();
             objEntity.SetReadOnlyControl();
             ClsGridView.InitGridControl(gridData, objEntity.Type);
-            // Keys are the Commune property names the grid binds to; this map also picks which
+            // Keys are the DMXa property names the grid binds to; this map also picks which
             // columns stay visible and in what order.
             var dcCaption = new Dictionary<string, string>()
             {
-                {"CommuneCode", "Mã số"},
+                {"maxa", "Mã số"},
                 {"tenxa", "Tên Xã"},
                 {"mahuyen", "Mã huyện"},
                 {"matinh", "Mã tỉnh"}
@@ -68,7 +59,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
             // province and district.
             ClsGridView.AddSort(gridData, "matinh", ColumnSortOrder.Ascending);
             ClsGridView.AddSort(gridData, "mahuyen", ColumnSortOrder.Ascending);
-            ClsGridView.AddSort(gridData, "CommuneCode", ColumnSortOrder.Ascending);
+            ClsGridView.AddSort(gridData, "maxa", ColumnSortOrder.Ascending);
         }
 
         private void InitializeFormEvent()
@@ -83,24 +74,24 @@ namespace PELBETOR.Mitevik.Dental.Forms
                         #region CASE
                         
                         #region BTN THEM
-                        case v_xBtnClicked.BTN_THEM:
+                        case v_xBtnClicked.btnThem:
                             objEntity.SetAddNew();
-                            xButton.XButtonState = XControl.BtnStateEnum.BTN_THEM;
+                            xButton.XButtonState = XControl.BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.gridData);
                             break;
                         #endregion
 
                         #region BTN SUA
-                        case v_xBtnClicked.BTN_SUA:
+                        case v_xBtnClicked.btnSua:
                             // Edit reuses the add button state, but XSaveEnum decides at save time
                             // whether an insert or an update runs.
-                            xButton.XButtonState = XControl.BtnStateEnum.BTN_THEM;
+                            xButton.XButtonState = XControl.BtnStateEnum.Sua;
                             objEntity.FocusControl(v_FocusControl.detailInformation);
                             break;
                         #endregion
 
                         #region BTN LUU
-                        case v_xBtnClicked.BTN_LUU:
+                        case v_xBtnClicked.btnLuu:
                             // Save stops here when a required property is empty, leaving the form
                             // in edit state with the entered values kept.
                             if (objEntity.CheckIsEmptyPropertyClass().IsFasle())
@@ -109,7 +100,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                             }
                             var CurrentData = objEntity.CurrentAs<dmtemplates>().IsNotNull();
 
-                            if (xButton.XSaveEnum == XControl.BtnSaveEnum.BTN_LUU_THEM)
+                            if (xButton.XSaveEnum == XControl.BtnSaveEnum.SaveAsNew)
                             {
                                 // A new record whose primary key already exists stops the save;
                                 // the form stays in add mode so the user can change the code.
@@ -119,28 +110,28 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 }
                                 objEntity.InsertPg();
                             }
-                            else if (xButton.XSaveEnum == XControl.BtnSaveEnum.BTN_LUU_SUA)
+                            else if (xButton.XSaveEnum == XControl.BtnSaveEnum.SaveAsEdit)
                             {
                                 objEntity.UpdatePg();
                             }
-                            xButton.XButtonState = XControl.BtnStateEnum.BTN_LUU;
+                            xButton.XButtonState = XControl.BtnStateEnum.Xem;
                             break;
                         #endregion
 
                         #region BTN BO QUA
-                        case v_xBtnClicked.BTN_BO_QUA:
+                        case v_xBtnClicked.btnBoqua:
                             if (XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this))
                             {
                                 // Cancel moves the binding back to the current row's stored values
                                 // before the reload below.
                                 objEntity.SetOidOfCurrent();
-                                xButton.XButtonState = XControl.BtnStateEnum.BTN_LUU;
+                                xButton.XButtonState = XControl.BtnStateEnum.Xem;
                             }
                             break;
                         #endregion
 
                         #region BTN XOA
-                        case v_xBtnClicked.BTN_XOA:
+                        case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
                             {
                                 // The row is deleted in the database first, then removed from the
@@ -148,23 +139,23 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 // shows the row.
                                 objEntity.DeletePg();
                                 gridDataView.DeleteSelectedRows();
-                                xButton.XButtonState = XControl.BtnStateEnum.BTN_LUU;
+                                xButton.XButtonState = XControl.BtnStateEnum.Xem;
                             }
                             break;
                         #endregion
 
-                        case v_xBtnClicked.BTN_DROP_DOWN_CHON:
+                        case v_xBtnClicked.btnChon:
                             DataTable dtxa = CmdPgSQL.GetDataTable("SELECT * FROM danhmuc.dmhanhchinh");
                             if (dtxa.IsRowCountGreater0())
                             {
-                               var result = dtxa.ToListByNewtonJson<AdministrativeUnit>();
-                                var lstXaHienTai = gridData.DataSource<Commune>();
+                               var result = dtxa.ToListByNewtonJson<dmhanhchinh>();
+                                var lstXaHienTai = ClsGridView.DataSource<DMXa>(gridData);
                                 if (lstXaHienTai.IsNotNullAndAny())
                                 {
                                     // Communes whose code is already in the grid are dropped from
                                     // the catalogue list, so the picker offers only missing
                                     // entries. The match is on commune code alone.
-                                    result = result.Where(x => lstXaHienTai.All(y => y.CommuneCode != x.CommuneCode)).ToList();
+                                    result = result.Where(x => lstXaHienTai.All(y => y.maxa != x.maxa)).ToList();
                                 }    
                                 var rcklstDanhMucHanhChanh = result.ShowDialogByOption(this, new Option()
                                 {
@@ -175,11 +166,11 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 });
 
                                 // Nothing is inserted unless the dialog returns a list of
-                                // AdministrativeUnit; a cancelled or empty pick leaves the tables
+                                // dmhanhchinh; a cancelled or empty pick leaves the tables
                                 // untouched.
-                                if (rcklstDanhMucHanhChanh.IsNotNull() && rcklstDanhMucHanhChanh.IsListTypeOf2<AdministrativeUnit>())
+                                if (rcklstDanhMucHanhChanh.IsNotNull() && rcklstDanhMucHanhChanh.IsListTypeOf2<dmhanhchinh>())
                                 {
-                                    var lst = rcklstDanhMucHanhChanh.As<List<AdministrativeUnit>>();
+                                    var lst = rcklstDanhMucHanhChanh.As<List<dmhanhchinh>>();
                                     if (lst.Any())
                                     {
                                         var strSQLInsert = "";
@@ -212,9 +203,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                             // province together, so the same commune code under
                                             // another district is inserted as a separate row.
                                             strSQLInsert += $" INSERT INTO danhmuc.dmxa (maxa,tenxa,mahuyen,matinh)";
-                                            strSQLInsert += $" SELECT {x.CommuneCode.toPgVAR()}, {x.tenxa.toPgVAR()},{x.mahuyen.toPgVAR()},{x.matinh.toPgVAR()} ";
+                                            strSQLInsert += $" SELECT {x.maxa.toPgVAR()}, {x.tenxa.toPgVAR()},{x.mahuyen.toPgVAR()},{x.matinh.toPgVAR()} ";
                                             strSQLInsert += $" WHERE NOT EXISTS (";
-                                            strSQLInsert += $"      SELECT maxa FROM danhmuc.dmxa WHERE maxa={x.CommuneCode.toPgVAR()} ";
+                                            strSQLInsert += $"      SELECT maxa FROM danhmuc.dmxa WHERE maxa={x.maxa.toPgVAR()} ";
                                             strSQLInsert += $"          AND mahuyen = {x.mahuyen.toPgVAR()} ";
                                             strSQLInsert += $"          AND matinh = {x.matinh.toPgVAR()} ";
                                             strSQLInsert += $" );";
@@ -230,7 +221,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 }
                             }
                             break;
-                        case v_xBtnClicked.BTN_THOAT:
+                        case v_xBtnClicked.btnThoat:
                             Dispose(true);
                             this.Close();
                             break;
@@ -239,11 +230,11 @@ namespace PELBETOR.Mitevik.Dental.Forms
                     }
                     // Closing skips the refresh below because the form is already disposed; every
                     // other button ends with the editors read-only and grid editing locked again.
-                    if (sender.xBtnClicked != v_xBtnClicked.BTN_THOAT)
+                    if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
                         // Only save and cancel reload from the database, so edits are replaced by
                         // stored values and a new row shows with its saved key.
-                        if (sender.xBtnClicked == v_xBtnClicked.BTN_BO_QUA || sender.xBtnClicked == v_xBtnClicked.BTN_LUU)
+                        if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu)
                             objEntity.LoadData();
 
                         objEntity.SetReadOnlyControl();

@@ -5,18 +5,18 @@ using PELBETOR.ClsPostgres;
 using PELBETOR.CtrlDev;
 using PELBETOR.Common;
 using PELBETOR.XControl;
-using PELBETOR.XForms;
+using CtrlForm = PELBETOR.XForms.CtrlForm;
 using PELBETOR.Entity.Smscenter.RooDb;
 using PELBETOR.Model.Mitevik.Dental.OnForm;
 
 namespace PELBETOR.Mitevik.Dental.Forms {
     /// <summary>
     /// Form for administrative units (province, district, commune names and codes). Its editors
-    /// bind through dmhanhchinhBindingSource to AdministrativeUnit.
+    /// bind through dmhanhchinhBindingSource to dmhanhchinh.
     /// </summary>
     public class XFrmdmhanhchinh : DevExpress.XtraEditors.XtraForm {
         CtrlForm.EntityEditV2 objEntity;
-        AdministrativeUnit EDm = new AdministrativeUnit();
+        dmhanhchinh EDm = new dmhanhchinh();
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.PanelControl pnlDown;
         private DevExpress.XtraEditors.PanelControl pnlFill;
@@ -71,8 +71,8 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             objEntity.SetReadOnlyControl();
             //config gridData
             CtrlDev.ClsGridView.InitGridControl(gridData, objEntity.Type);
-            // Keys must match AdministrativeUnit property names exactly, including the mixed-case
-            // CommuneCode. They serve both as caption keys and as the list of visible columns, so
+            // Keys must match dmhanhchinh property names exactly, including the mixed-case
+            // maxa. They serve both as caption keys and as the list of visible columns, so
             // a key added here is also shown.
             var dic = new System.Collections.Generic.Dictionary<string, string>() { 
                 { "tentinh", "Tên Tỉnh/Thành phố" } ,
@@ -80,7 +80,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
                 { "tenhuyen", "Tên Quận/Huyện" } ,
                 { "mahuyen", "Mã Quận/Huyện" } ,
                 { "tenxa", "Tên Xã/Phường" } ,
-                { "CommuneCode", "Mã Xã/Phường" } 
+                { "maxa", "Mã Xã/Phường" } 
             };
             CtrlDev.ClsGridView.changeCaption(gridData, dic);
             #region fields Show
@@ -92,7 +92,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // first.
             CtrlDev.ClsGridView.AddSort(gridData, "matinh", DevExpress.Data.ColumnSortOrder.Ascending);
             CtrlDev.ClsGridView.AddSort(gridData, "mahuyen", DevExpress.Data.ColumnSortOrder.Ascending);
-            CtrlDev.ClsGridView.AddSort(gridData, "CommuneCode", DevExpress.Data.ColumnSortOrder.Ascending);
+            CtrlDev.ClsGridView.AddSort(gridData, "maxa", DevExpress.Data.ColumnSortOrder.Ascending);
             #endregion
         }
         /// <summary> Dùng khai báo và gọi tất cả các event trên Form </summary> 
@@ -102,65 +102,65 @@ namespace PELBETOR.Mitevik.Dental.Forms {
                   new delegateControlButtonEventClick((sender, e) => {
                       try {
                           switch(sender.xBtnClicked) {
-                          case v_xBtnClicked.Them:
+                          case v_xBtnClicked.btnThem:
                               // Prepares a new record before the buttons switch to the add state
                               // and focus moves to the first editable field.
                               objEntity.SetAddNew();
-                              xButton.XButtonState = BtnStateEnum.Add_New;
+                              xButton.XButtonState = BtnStateEnum.Sua;
                               objEntity.FocusControl(CtrlForm.v_FocusControl.FstVisibleEnbledEditText);                      
                             break;
-                          case v_xBtnClicked.Sua:
-                              xButton.XButtonState = BtnStateEnum.Add_New;
+                          case v_xBtnClicked.btnSua:
+                              xButton.XButtonState = BtnStateEnum.Sua;
                               // Focus goes to the last editable field rather than the first.
                               objEntity.FocusControl(CtrlForm.v_FocusControl.LstVisibleEnbledEditText);
                             break;
-                          case v_xBtnClicked.Luu:
+                          case v_xBtnClicked.btnLuu:
                               // Saving stops here when required properties are empty, leaving the
                               // buttons in their edit state.
                               if (objEntity.CheckIsEmptyPropertyClass().IsFasle()) { return; }
                               objEntity.CurrentAs<dmtemplates>().IsNotNull();
                               // Save inserts and Save_Edit updates; any other XSaveEnum value
                               // writes nothing but still returns the buttons to Load.
-                              if (xButton.XSaveEnum == BtnSaveEnum.Save) {
+                              if (xButton.XSaveEnum == BtnSaveEnum.SaveAsNew) {
                                   // A new row is inserted only when no stored row has the same
                                   // primary key.
                                   if (objEntity.IsDuplicateRecordByPrimaryKey()) { return; }
                                   objEntity.InsertPg();
-                              } else if(xButton.XSaveEnum == BtnSaveEnum.Save_Edit) {
+                              } else if(xButton.XSaveEnum == BtnSaveEnum.SaveAsEdit) {
                                   objEntity.UpdatePg();
                               }
-                              xButton.XButtonState = BtnStateEnum.Load;
+                              xButton.XButtonState = BtnStateEnum.Xem;
                             break;
-                          case v_xBtnClicked.BoQua:
+                          case v_xBtnClicked.btnBoqua:
                               if(XMsgBox.Ques("Chắc chắn bỏ qua các giá trị thay đổi.?", this)) {
                                   // Puts the current record back to its stored state.
                                   objEntity.SetOidOfCurrent();
-                                  xButton.XButtonState = BtnStateEnum.Load;
+                                  xButton.XButtonState = BtnStateEnum.Xem;
                               } 
                             break;
-                          case v_xBtnClicked.Xoa:
+                          case v_xBtnClicked.btnXoa:
                               if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this)
                                   ) {
                                   // The stored row is deleted before the grid row; if DeletePg
                                   // throws, the catch below runs and the grid row stays.
                                   objEntity.DeletePg();
                                   gridDataView.DeleteSelectedRows();
-                                  xButton.XButtonState = BtnStateEnum.Load;
+                                  xButton.XButtonState = BtnStateEnum.Xem;
                               }
                               break;
-                          case v_xBtnClicked.Thoat:
+                          case v_xBtnClicked.btnThoat:
                               // The form is disposed before Close is called.
                               Dispose(true);
                               Close();
                             break;
-                          case v_xBtnClicked.Lap:
+                          case v_xBtnClicked.btnLap:
                               break;
                           }
                           // Exit is skipped here because the form has just been disposed; every
                           // other button ends by reloading where needed, then setting read-only
                           // controls and locking grid editing.
-                          if (sender.xBtnClicked != v_xBtnClicked.Thoat) {
-                              if (sender.xBtnClicked == v_xBtnClicked.BoQua || sender.xBtnClicked == v_xBtnClicked.Luu) {
+                          if (sender.xBtnClicked != v_xBtnClicked.btnThoat) {
+                              if (sender.xBtnClicked == v_xBtnClicked.btnBoqua || sender.xBtnClicked == v_xBtnClicked.btnLuu) {
                                   // Only Cancel and Save reload the data, so the grid shows what
                                   // is stored after a write or an abandoned edit.
                                   objEntity.LoadData(-1);
@@ -180,7 +180,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             base.Dispose(disposing);
         }
         /// <summary>
-        /// The commune code editor binds to CommuneCode, while the other editors bind to lowercase
+        /// The commune code editor binds to maxa, while the other editors bind to lowercase
         /// property names.
         /// </summary>
         private void InitializeComponent() {
@@ -279,7 +279,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // xButton
             // 
-            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButton.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xButton.Location = new System.Drawing.Point(2, 2);
             this.xButton.Margin = new System.Windows.Forms.Padding(0);
@@ -340,7 +340,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             this.xButton.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButton.xBtnXoaImage")));
             this.xButton.xBtnXoaText = "Xóa";
             this.xButton.xBtnXoaVisible = true;
-            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Load;
+            this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButton.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButton.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -419,7 +419,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // maxaTextEdit
             // 
-            this.maxaTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dmhanhchinhBindingSource, "CommuneCode", true));
+            this.maxaTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.dmhanhchinhBindingSource, "maxa", true));
             this.maxaTextEdit.Location = new System.Drawing.Point(652, 61);
             this.maxaTextEdit.Name = "maxaTextEdit";
             this.maxaTextEdit.Size = new System.Drawing.Size(293, 20);
@@ -428,7 +428,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // dmhanhchinhBindingSource
             // 
-            this.dmhanhchinhBindingSource.DataSource = typeof(AdministrativeUnit);
+            this.dmhanhchinhBindingSource.DataSource = typeof(dmhanhchinh);
             // 
             // tenxaTextEdit
             // 
@@ -477,7 +477,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             // 
             // xButtonImports
             // 
-            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.None;
+            this.xButtonImports.CurrentBtnClicked = PELBETOR.XControl.v_xBtnClicked.btnWord;
             this.xButtonImports.Location = new System.Drawing.Point(112, 61);
             this.xButtonImports.Margin = new System.Windows.Forms.Padding(0);
             this.xButtonImports.Name = "xButtonImports";
@@ -537,7 +537,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             this.xButtonImports.xBtnXoaImage = ((System.Drawing.Image)(resources.GetObject("xButtonImports.xBtnXoaImage")));
             this.xButtonImports.xBtnXoaText = "Cập nhật nhật vào hệ thống";
             this.xButtonImports.xBtnXoaVisible = true;
-            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Load;
+            this.xButtonImports.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
             this.xButtonImports.XCancelEnum = PELBETOR.XControl.BtnCancelEnum.None;
             this.xButtonImports.XSaveEnum = PELBETOR.XControl.BtnSaveEnum.None;
             // 
@@ -548,7 +548,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             this.xChooseFile.Name = "xChooseFile";
             this.xChooseFile.Size = new System.Drawing.Size(833, 20);
             this.xChooseFile.TabIndex = 11;
-            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.File;
+            this.xChooseFile.xChoosen = PELBETOR.XControl.v_Choosen.FILE;
             this.xChooseFile.xDeleteDirVisible = false;
             this.xChooseFile.XLines = null;
             this.xChooseFile.xOpenDirVisible = false;
