@@ -149,5 +149,20 @@ namespace Fees.Tests
             Assert.Equal("ARV009", doc.Descendants("ma_ba_arv").First().Value);
             Assert.Equal("KB9", doc.Descendants("lan_kham").Single().Element("ma_lk").Value);
         }
+
+        /// <summary>With the end-of-day consolidated invoice by account on, a cashier who is no admin sees only the receipts he took.</summary>
+        [Fact]
+        public void HoaDonTong_ACashierSeesOnlyHisReceipts()
+        {
+            Exec("DELETE FROM current.thuchi;");
+            Exec("INSERT INTO current.thuchi(mabn,makb,soct,loai,xoa,synchddt,taikhoan,thucthu,sobl) VALUES " +
+                 "('BN3','KB3','PT031','pt',0,0,'THUNGAN1',50000,'0000031'),('BN3','KB3','PT032','pt',0,0,'THUNGAN2',70000,'0000032');");
+            PELBETOR.Adapter.Common.coderun.setCode(PELBETOR.Adapter.Common.coderun.v_coderun.option_roleuser_hddt.ToString(),
+                new PELBETOR.Entity.HosFees.Hddt.ERoleUser.RootRole { VQTongHopHoaDonCuoiNgay = PELBETOR.Entity.HosFees.Hddt.v_QTongHopHoaDonCuoiNgay.Bat, Users = new List<string> { "THUNGAN1" } }.ToJsonNewtonSerialize());
+
+            var receipts = new AHoaDonTong(new ELogin { taikhoanlv = "THUNGAN1" }).LoadThuchi("", "BN3", "");
+
+            Assert.Equal("PT031", Assert.Single(receipts).soct);
+        }
     }
 }
