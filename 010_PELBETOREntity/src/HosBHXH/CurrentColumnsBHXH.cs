@@ -50,18 +50,9 @@ namespace PELBETOR.Entity.current
         public string ma_lienthong { get; set; }
     }
 
-    /// <summary>Columns of current.dmkho that the insurance dossier (AGiamDinh) reads.</summary>
-    public partial class dmkho
-    {
-        [Display(GroupName = "varchar(50)")]
-        public string visa { get; set; }
-    }
-
     /// <summary>Columns of current.dmloaicls that the insurance dossier (AGiamDinh) reads.</summary>
     public partial class dmloaicls
     {
-        [Display(GroupName = "varchar(10)")]
-        public string ma_nhom_cv2348 { get; set; }
         [Display(GroupName = "numeric(10,0)")]
         public decimal sophutthuchienylenh { get; set; }
     }
@@ -71,13 +62,6 @@ namespace PELBETOR.Entity.current
     {
         [Display(GroupName = "varchar(10)")]
         public string ma4750 { get; set; }
-    }
-
-    /// <summary>Columns of current.dmnhomsp that the insurance dossier (AGiamDinh) reads.</summary>
-    public partial class dmnhomsp
-    {
-        [Display(GroupName = "varchar(10)")]
-        public string ma_nhom_cv2348 { get; set; }
     }
 
     /// <summary>Columns of current.dmnntn that the insurance dossier (AGiamDinh) reads.</summary>

@@ -230,6 +230,7 @@ namespace PELBETOR.Entity.current
         [Display(GroupName = "varchar(20)")] public String maicdxml { get; set; }
         [Display(GroupName = "numeric(1,0)")] public Nullable<Decimal> thetam { get; set; }
         #endregion
+        [Display(GroupName = "numeric(2,0)")] public decimal loaigoi { get; set; }
     }
     #endregion
 }

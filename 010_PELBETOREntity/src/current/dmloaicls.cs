@@ -15,5 +15,9 @@ namespace PELBETOR.Entity.current
         public string tenloai { get; set; }
         [Display(GroupName = "varchar(20)")]
         public string kho { get; set; }
+        [Display(GroupName = "varchar(255)")]
+        public string tenphieuchidinh { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string ma_nhom_cv2348 { get; set; }
     }
 }

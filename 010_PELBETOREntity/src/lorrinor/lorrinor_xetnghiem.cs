@@ -34,5 +34,9 @@ namespace PELBETOR.Entity.lorrinor
         public DateTime? ngayxn { get; set; }
         [Display(GroupName = "varchar(20)")]
         public string tinhtrang { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string madieutri { get; set; }
+        [Display(GroupName = "varchar(20)")]
+        public string mabacsi { get; set; }
     }
 }
