@@ -82,7 +82,7 @@ namespace PayAdmin.Tests
         /// <summary>Clicks a header button of the tab (the stand-in puts them beside the tab, in its parent).</summary>
         static void Header(Control tab, string caption) => tab.Parent.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().First(b => b.Text == caption).PerformClick();
 
-        [Fact(Skip = "needs core's InitGridControl to add visible columns (015 Pending_Core.cs); passes with it")]
+        [Fact]
         public void Servers_StructureUpdateAndRefresh_RoundTripTheStoreInfo()
         {
             ADriveStore.lstDriveStore.RemoveAll(x => x.Name != "appstore0063_18");

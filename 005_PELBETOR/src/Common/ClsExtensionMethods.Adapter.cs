@@ -20,7 +20,7 @@ namespace PELBETOR.Common
         /// <summary>"col = value AND …" for the members named in x => new { x.a, x.b }.</summary>
         public static string ofSQLInWhere<T>(this T entityObject, Expression<Func<T, object>> expression)
         {
-            return GenerateCommon.CreateSQLCompareInWhere(entityObject, v_Compare.isEQ, v_Datetime.isDate, v_Coalesce.isOff, O2.OfParaName(entityObject, expression));
+            return GenerateCommon.CreateSQLCompareInWhere(entityObject, v_Compare.isEQ, v_Datetime.isDate, v_Coalesce.isOff, PELBETOR.Common.O2.OfParaName(entityObject, expression));
         }
 
         /// <summary>SELECT of all columns where the named fields equal the entity's values, compared as vCompare says.</summary>

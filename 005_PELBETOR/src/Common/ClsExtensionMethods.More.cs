@@ -259,8 +259,8 @@ namespace PELBETOR.Common
         #endregion
 
         #region reflection
-        public static string OfName<T>(this T obj, System.Linq.Expressions.Expression<Func<T, object>> expression) => O2.OfName(obj, expression);
-        public static string[] OfParaName<T>(this T obj, System.Linq.Expressions.Expression<Func<T, object>> expression) => O2.OfParaName(obj, expression);
+        public static string OfName<T>(this T obj, System.Linq.Expressions.Expression<Func<T, object>> expression) => PELBETOR.Common.O2.OfName(obj, expression);
+        public static string[] OfParaName<T>(this T obj, System.Linq.Expressions.Expression<Func<T, object>> expression) => PELBETOR.Common.O2.OfParaName(obj, expression);
 
         public static List<string> ListProperty(this object obj, bool lowerCase = false)
         {

@@ -56,7 +56,11 @@ namespace PELBETOR.Common
                 return BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(s ?? ""))).Replace("-", "").ToLowerInvariant();
         }
         public static string RemoveSpecialCharactersOnlyAz09(this string s) => Regex.Replace(s ?? "", "[^A-Za-z0-9]", "");
-        public static string replaceXMLSpecial(this string s) => System.Security.SecurityElement.Escape(s ?? "");
+        /// <summary>
+        /// The text without the characters that XML does not allow (control characters from the data);
+        /// markup stays as it is, since callers pass a whole serialized document.
+        /// </summary>
+        public static string replaceXMLSpecial(this string s) => new string((s ?? "").Where(System.Xml.XmlConvert.IsXmlChar).ToArray());
         /// <summary>Giá trị chuỗi, null thành "".</summary>
         public static string Val(this string s) => s ?? "";
         public static void msgBox(this string msg) => XMsgBox.Info(msg);

@@ -42,7 +42,7 @@ namespace PELBETOR.CtrlDev
                 var view = grid.MainGridView();
                 view.Columns.Clear();
                 foreach (PropertyInfo p in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
-                    view.Columns.Add(new GridColumn { FieldName = p.Name, Name = "col" + p.Name, Caption = p.Name, Visible = false });
+                    view.Columns.Add(new GridColumn { FieldName = p.Name, Name = "col" + p.Name, Caption = p.Name, Visible = true });
                 grid.DataSource = Activator.CreateInstance(typeof(List<>).MakeGenericType(type));
             }
             catch (Exception ex) { throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), grid, type); }

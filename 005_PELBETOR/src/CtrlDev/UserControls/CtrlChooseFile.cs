@@ -30,6 +30,8 @@ namespace PELBETOR.CtrlDev.UserControls
 
         public new event EventHandler EditValueChanged;
         public object EditValue { get => pathEdit.EditValue; set => pathEdit.EditValue = value; }
+        /// <summary>The chosen path, so that a validator reading Text sees it.</summary>
+        public override string Text { get => EditValue + ""; set => EditValue = value; }
         public v_Choosen xChoosen { get => choosen; set { choosen = value; folderButton.Visible = value == v_Choosen.FileAndFolder; } }
 
         void Choose(bool folder)

@@ -1,9 +1,3 @@
-// Pending_Core (HosFees, Lorrinor): PELBETOR.Common members that these folders call and PELBETOR.dll does not hold yet.
-// They belong to 005_PELBETOR (core); the lead moves each one there and deletes it here.
-// Also for core, in ClsExtensionMethods (no pending file can change it): replaceXMLSpecial escapes the whole text,
-// but its one caller, ALorrinorXml.loadXml, passes a whole serialized document, which comes back as "&lt;?xml …";
-// it must leave the markup alone (the serializer has already escaped the values). Fees.Tests' Lorrinor test fails
-// until then.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,8 +16,20 @@ namespace PELBETOR.Common
         store
     }
 
-    public static class PendingCoreFees
+    public static partial class ClsExtensionMethods
     {
+        /// <summary>Bằng nhau, không phân biệt hoa thường (forceEqual).</summary>
+        public static bool forceEqualIsTrue(this string a, string b) => a.forceEqual(b);
+
+        /// <summary>Cỡ tệp dễ đọc: 512 B, 1.5 KB, 2.25 MB, 1.1 GB.</summary>
+        public static string toStringByte(this long size)
+        {
+            string[] units = { "B", "KB", "MB", "GB", "TB" };
+            double value = size;
+            int unit = 0;
+            while (value >= 1024 && unit < units.Length - 1) { value /= 1024; unit++; }
+            return value.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + " " + units[unit];
+        }
         /// <summary>The object itself, so that x.O2().OfName(…) names a member as O2.OfName(x, …) does.</summary>
         public static T O2<T>(this T obj) => obj;
 
