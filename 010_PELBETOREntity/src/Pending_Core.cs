@@ -4,44 +4,11 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using PELBETOR.Common;
-using RestSharp;
 using Roo.Exe.InGdrive;
-
-namespace PELBETOR.Common.RSharp
-{
-    /// <summary>
-    /// for core: a RestSharp 106 client on one base address.
-    /// </summary>
-    public class RClient
-    {
-        private readonly RestClient client;
-
-        public RClient(string baseUrl)
-        {
-            client = new RestClient(baseUrl);
-        }
-
-        public IRestResponse Execute(IRestRequest request)
-        {
-            return client.Execute(request);
-        }
-    }
-}
 
 namespace LibraryApp
 {
-    /// <summary>
-    /// for core: hospital parameters (current.thamso: ten, giatri) and the server's clock.
-    /// </summary>
-    public static class ClsThamSo
-    {
-        public static string GetThamSo(string ten)
-        {
-            // core reads giatri of current.thamso where ten = @ten once ClsPostgres is there.
-            return "";
-        }
-    }
-
+    /// <summary>for core: the server's clock.</summary>
     public static class ClsOtherMethods
     {
         public static DateTime GetDateTimeSystem()
@@ -64,32 +31,9 @@ namespace Roo.Exe.InGdrive
 
 namespace Roo.Exe
 {
-    /// <summary>
-    /// for core: the kind of program (the updater keeps versions per kind).
-    /// </summary>
-    public enum V_KindExe
-    {
-        UnKnown
-    }
-
     /// <summary>for core: a progress step of the updater.</summary>
     public class EventSteps : EventArgs
     {
-    }
-
-    /// <summary>for core.</summary>
-    public static class Utils
-    {
-        public static V_KindExe GetV_KindExeBy(string tenFile)
-        {
-            V_KindExe kind;
-            return Enum.TryParse(System.IO.Path.GetFileNameWithoutExtension(tenFile ?? ""), true, out kind) ? kind : V_KindExe.UnKnown;
-        }
-
-        public static Exception LogException(Exception ex, string message, MethodBase method, params object[] args)
-        {
-            return PELBETOR.Common.Gas.CommonMethod.LogException(message.IsEmpty() ? ex : new Exception(message, ex), method, args);
-        }
     }
 
     /// <summary>for core: a version of a program kept in the database.</summary>
