@@ -189,7 +189,7 @@ namespace PELBETOR.Adapter.Pay
             {
                 dmbenhnhan dmbenhnhan = new dmbenhnhan() { pay_pan = pan, mabn = mabn };
                 string sql = GenerateUpdate.CreateSQLUpdateOfFieldsByFields(dmbenhnhan, v_Compare.EqualTo, v_Datetime.ChuyentatCatphay, v_Coalesce.Nochange
-                    , paraName_inWhere: new[] { "pay_pan" }, paraName_inBody: new[] { "mabn" });
+                    , paraName_inWhere: new[] { "mabn" }, paraName_inBody: new[] { "pay_pan" });
                 CmdPgSQL.ExecuteSQL(sql);
             }
             catch (Exception ex)
