@@ -1,10 +1,9 @@
-using PELBETOR.Gas;
+using PELBETOR.Common.Gas;
 using PELBETOR.XForms.HosAdmin.Reports;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using PELBETOR.UpdaterNet;
 
 namespace PELBETOR.HosQuality
 {

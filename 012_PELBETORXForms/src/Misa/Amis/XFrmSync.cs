@@ -118,14 +118,14 @@ namespace PELBETOR.XForms.Misa.Amis {
                         this.CustomerInfo.Thangkt = strThangkt;
                         this.CustomerInfo.Namkt = strNamkt;
 
-                        if ((row["soctvp"]?.ToString() ?? "") != "") {
+                        if ((row["soct"]?.ToString() ?? "") != "") {
                             dtPhieuthu = new DataTable();
                             // Visits without a maba are looked up by makb. Visits with a maba use
                             // it in place of makb.
                             if (string.IsNullOrEmpty(this.CustomerInfo.Maba)) {
-                                dtPhieuthu = adapMisa.GetPhieuthu(this.CustomerInfo.Mabn, this.CustomerInfo.Makb);
+                                dtPhieuthu = adapMisa.GetPhieuthu(this.CustomerInfo.Mabn, this.CustomerInfo.Makb, "");
                             } else {
-                                dtPhieuthu = adapMisa.GetPhieuthu(this.CustomerInfo.Mabn, this.CustomerInfo.Maba);
+                                dtPhieuthu = adapMisa.GetPhieuthu(this.CustomerInfo.Mabn, this.CustomerInfo.Maba, "");
                             }
                             if (dtPhieuthu.Rows.Count > 0) {
                                 for (int j = 0; j < dtPhieuthu.Rows.Count; j++) {
@@ -225,9 +225,9 @@ namespace PELBETOR.XForms.Misa.Amis {
             } catch (Exception ex) {
                 XMsgBox.Error(ex.Message);
                 return;
+            } finally {
+                XWait.nowait();
             }
-
-            XWait.nowait();
         }
         /// <summary>
         /// Sends one insurance voucher for the whole visit, using the full psbh and the discharge
