@@ -37,7 +37,7 @@ namespace XForms.Tests
 
                 Visit("TV1C", 45);
                 frm.LoadData();
-                
+                Assert.Equal("3 Lượt", frm.GetRow(0)[1]);
                 Assert.Equal("25 Phút", frm.GetRow(1)[1]);
             }
         }
