@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using PELBETOR;
-using PELBETOR.Gas;
-using PELBETOR.Data;
-using PELBETOR.Forms;
+using PELBETOR.Common.Gas;
 using PELBETOR.XForms;
 using PELBETOR.XForms.Saleman;
 
