@@ -1,5 +1,9 @@
 // Pending_Core: PELBETOR.Common members that the Adapter calls and PELBETOR.dll does not hold yet.
 // They belong to 005_PELBETOR (core); the lead moves each one there and deletes it here.
+// Also needed from core, which no pending file can add (members of its static classes):
+//   ClsExtensionMethodsv2.CheckConnectHost(ip, port, double seconds) (HostApi passes a double);
+//   O.OfTableByInitialCase(object) (AGiolamviec); ClsExtensionMethods.IsLess(DateTime?, DateTime) must be true
+//   for no date, so that a missing feature token means "expired" (ExpiresToken.IsExpires; the SMS Center gate).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -40,5 +44,19 @@ namespace PELBETOR.Common
 
         /// <summary>An enum member's name as an SQL string literal.</summary>
         public static string toPgVAR(this Enum value) => value.ToString().toPgVAR();
+
+        /// <summary>A band of one column ({caption, field}) (the stock reports).</summary>
+        public static DevExpress.XtraGrid.Views.BandedGrid.GridBand AddGridBand(this PELBETOR.CtrlDev.PELBETORBandedGridView view, string caption, List<string> column)
+        {
+            return view.AddGridBand(caption, new[] { column });
+        }
+
+        /// <summary>A band that stays in the grid, hidden, for grouping and filtering (the stock reports).</summary>
+        public static DevExpress.XtraGrid.Views.BandedGrid.GridBand AddGridBandHide(this PELBETOR.CtrlDev.PELBETORBandedGridView view, string caption, params List<string>[] columns)
+        {
+            var band = view.AddGridBand(caption, columns);
+            band.Visible = false;
+            return band;
+        }
     }
 }

@@ -18,6 +18,10 @@ namespace PELBETOR.Common
     public static partial class ClsExtensionMethods
     {
         #region string
+        /// <summary>Đánh dấu chữ đậm / nghiêng cho hộp thông báo.</summary>
+        public static string ToHTMLBold(this string s) => "<b>" + s + "</b>";
+        public static string ToHTMLItalic(this string s) => "<i>" + s + "</i>";
+        public static string ToHTMLBoldItalic(this string s) => "<b><i>" + s + "</i></b>";
         public static bool IsEmptyOnGas(this string s) => string.IsNullOrWhiteSpace(s);
         public static bool forceEqualIsFalse(this string a, string b) => !a.forceEqual(b);
         public static bool endsWith(this string s, string value) => (s ?? "").EndsWith(value ?? "", StringComparison.OrdinalIgnoreCase);
@@ -139,6 +143,9 @@ namespace PELBETOR.Common
         public static bool IsNotDefault<T>(this T value) => !EqualityComparer<T>.Default.Equals(value, default(T));
         /// <summary>Giá trị số của enum bằng n.</summary>
         public static bool eqInt(this Enum value, int n) => Convert.ToInt64(value) == n;
+
+        /// <summary>The enum value is not its type's default (0).</summary>
+        public static bool IsNotDefault(this Enum value) => Convert.ToInt64(value) != 0;
         public static T As<T>(this object obj) => obj is T t ? t : default(T);
         public static bool IsTypeOf<T>(this object obj) => obj is T;
         public static bool IsList(this object obj) => obj is IList;

@@ -243,8 +243,10 @@ namespace DevExpress.XtraEditors
     public enum SplitFixedPanel { None, Panel1, Panel2 }
 
     /// <summary>A horizontal rule.</summary>
-    public class SeparatorControl : Control
+    public class SeparatorControl : Control, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public SeparatorControl() { Height = 10; }
         public Color LineColor { get; set; } = SystemColors.ControlDark;
         public int LineThickness { get; set; } = 1;
@@ -275,7 +277,7 @@ namespace DevExpress.XtraEditors
             content.OwnerEdit = this;
             dropDown = dropDown ?? new ToolStripDropDown { Padding = Padding.Empty };
             dropDown.Items.Clear();
-            dropDown.Items.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty });
+            dropDown.Items.Add(HostItem.Of(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty }));
             RaisePopup();
             dropDown.Show(this, new Point(0, Height));
         }

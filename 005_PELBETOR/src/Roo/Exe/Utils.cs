@@ -22,6 +22,31 @@ namespace Roo.Exe
 
     public static class Utils
     {
+        /// <summary>Tên chương trình (exe không đuôi) của mỗi loại.</summary>
+        public static System.Collections.Generic.Dictionary<V_KindExe, string> DicKindExeRunnings =>
+            Enum.GetValues(typeof(V_KindExe)).Cast<V_KindExe>().Where(x => x != V_KindExe.UnKnown).Distinct().ToDictionary(x => x, x => x.ToString());
+
+        /// <summary>Tên assembly của chương trình đang chạy.</summary>
+        public static string NamespaceMainExe => (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Name;
+
+        /// <summary>Thư mục đệm của Roo cho một loại dữ liệu (tạo nếu chưa có), cạnh chương trình.</summary>
+        public static string CreatePathDirOnBuffer(string kind)
+        {
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RooBuffer", kind ?? "");
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>Chờ số giây rồi chạy việc ở luồng nền; lỗi được ghi log.</summary>
+        public static void WaitSecondsForAction(Action action, int seconds)
+        {
+            System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(Math.Max(seconds, 0))).ContinueWith(_ =>
+            {
+                try { action?.Invoke(); }
+                catch (Exception ex) { LogException(ex, "", action?.Method); }
+            });
+        }
+
         /// <summary>
         /// Logs the exception through the common log, with the message in front when one is given,
         /// and returns the exception to throw.
@@ -60,44 +85,6 @@ namespace Roo.Exe
         public static Exception LogException(Exception ex) => LogException(ex, "", new System.Diagnostics.StackFrame(1).GetMethod());
 
         public static Exception LogException(Exception ex, string message) => LogException(ex, message, new System.Diagnostics.StackFrame(1).GetMethod());
-
-        /// <summary>
-        /// The folder of a kind of per-user buffer under the local application data (Roo\Buffer\name),
-        /// created when missing (for XControl, dx).
-        /// </summary>
-        public static string CreatePathDirOnBuffer(string nameBuffer)
-        {
-            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Roo", "Buffer", nameBuffer ?? "");
-            Directory.CreateDirectory(path);
-            return path;
-        }
-
-        /// <summary>
-        /// Runs the action once on a worker thread after the given number of seconds (for XControl, dx).
-        /// </summary>
-        public static Task WaitSecondsForAction(Action action, int seconds)
-        {
-            return Task.Delay(TimeSpan.FromSeconds(Math.Max(0, seconds))).ContinueWith(t => action());
-        }
-
-        /// <summary>
-        /// The name of each kind of program, as the feedback form lists its recipients (for XControl, dx).
-        /// </summary>
-        public static Dictionary<V_KindExe, string> DicKindExeRunnings
-        {
-            get
-            {
-                var dic = new Dictionary<V_KindExe, string>();
-                foreach (V_KindExe kind in Enum.GetValues(typeof(V_KindExe)))
-                    if (!dic.ContainsKey(kind)) dic.Add(kind, Enum.GetName(typeof(V_KindExe), kind));
-                return dic;
-            }
-        }
-
-        /// <summary>
-        /// The name of the running program's kind (for XControl, dx).
-        /// </summary>
-        public static string NamespaceMainExe => DicKindExeRunnings[GetV_KindExeByNamespaceMainExe()];
 
         /// <summary>
         /// MD5 of a file's bytes, as lower-case hex.
