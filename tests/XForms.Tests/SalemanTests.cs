@@ -147,7 +147,7 @@ namespace XForms.Tests
             Get<DevExpress.XtraGrid.Views.Grid.GridView>("gvHoadon").FocusedRowHandle = hoadons.FindIndex(x => x.sohd == sohd);
             Click("tabHoadon", "btnIn");
             var preview = Application.OpenForms.OfType<XFrmShowXReports>().Last();
-            Assert.Equal("XRptPhieuthu", preview.XtraReport.Name);
+            Assert.Equal("PELBETOR.XReports.Saleman.XRptPhieuthu", preview.XtraReport.Name);
             Assert.Equal(2, ((List<hoadonct>)preview.XtraReport.DataSource).Count);
             preview.Close();
         }

@@ -117,6 +117,7 @@ namespace PELBETOR.XForms.Saleman
         {
             var vt = Vitri;
             fDsHoadon = vt.IsNull() ? new List<hoadon>() : fSaleman.GetDsHoadon(new hoadon { idvitri = vt.id }, "idvitri");
+            gcHoadon.DataSource = null;
             gcHoadon.DataSource = fDsHoadon;
             LoadHoadonct();
         }
@@ -124,6 +125,7 @@ namespace PELBETOR.XForms.Saleman
         private void LoadHoadonct()
         {
             fDsHoadonct = fSaleman.GetDsHoadonct(Hoadon);
+            gcHoadonct.DataSource = null;
             gcHoadonct.DataSource = fDsHoadonct;
         }
 
