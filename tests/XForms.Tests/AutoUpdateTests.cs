@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using PELBETOR.Adapter.HosAdmin;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Entity.HosAdmin;
 using PELBETOR.MainWS;
@@ -19,11 +20,10 @@ namespace XForms.Tests
         [Fact]
         public void The_store_is_listed_and_updating_brings_a_changed_file_into_this_programs_folder()
         {
-            // The store as installToDB leaves it (its archives need Windows' Shell32): one module file, a version the build (0.0.0.0) lacks.
+            // The store's table from its own check; one module file as installToDB leaves it (its archives need Windows' Shell32), in a version the build (0.0.0.0) lacks.
+            AInstallModule.checkStruc();
             var app = CmdOver.App;
-            if (!app.existDatabase) app.createForceDatabase();
-            app.ExecuteSQL("CREATE TABLE IF NOT EXISTS public.module (module VARCHAR(255) DEFAULT '', name VARCHAR(255) DEFAULT '', folder VARCHAR(255) DEFAULT '', version VARCHAR(255) DEFAULT '', version_file VARCHAR(255) DEFAULT '', noid NUMERIC(20,6) DEFAULT 0, run VARCHAR(255) DEFAULT '', md5 VARCHAR(100) DEFAULT '');"
-                + "DELETE FROM public.module WHERE module='PELBETOR_AutoUpdate';");
+            app.ExecuteSQL("DELETE FROM public.module WHERE module='PELBETOR_AutoUpdate';");
             int noid = app.SaveLargeObject(Encoding.UTF8.GetBytes("phiên bản mới"));
             app.ExecuteSQL("INSERT INTO public.module(module,name,folder,version,version_file,noid,run) VALUES ('PELBETOR_AutoUpdate','PELBETOR.StoreTest.txt','','9.9.9.9',''," + noid + ",'PELBETOR.AutoUpdate.exe');");
             var target = Path.Combine(Path.GetDirectoryName(CommonLocal.PathExeRuning), "PELBETOR.StoreTest.txt");
