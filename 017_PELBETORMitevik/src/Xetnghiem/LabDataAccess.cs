@@ -23,7 +23,7 @@ namespace PELBETOR.Mitevik.Xetnghiem {
             // The counter key is "pshanghoa.<type>", so receipts and issues are numbered in
             // separate sequences. The prefix is "NK." for Import and "XK." for any other type,
             // padded to 5 digits.
-            return PGCapso.GenerateNextSttString(string.Format("{0}.{1}", "pshanghoa", v_HanghoaLoaiXN), onSaveDB, ngay: ngayxn.toDateTime(), prefix: (v_HanghoaLoaiXN == v_HanghoaLoaiXN.Import) ? "NK." : "XK.", soChuSo: 5);
+            return PGCapso.GenerateNextSttString(string.Format("{0}.{1}", "pshanghoa", v_HanghoaLoaiXN), onSaveDB, ngay: ngayxn.toDateTime(), prefix: (v_HanghoaLoaiXN == v_HanghoaLoaiXN.Import) ? "NK." : "XK.", leftZeroNumber: 5);
         }
         //==============================================================================================
         public static cthanghoa LoadCthanghoaByOid(long oid) {
@@ -83,17 +83,16 @@ namespace PELBETOR.Mitevik.Xetnghiem {
                 }
                 if (chungtu.Oid <= 0) {
                     chungtu.Pshanghoas.ForEach(x => sql += x.CreateSQLInsertAllFields());
-                    // The header insert goes last and its first ";" becomes "RETURNING oid;", so
-                    // the scalar result of the whole batch is the new header oid. This assumes the
-                    // header insert holds no other semicolon.
-                    sql += chungtu.CreateSQLInsertAllFields().ReplaceCaseInsensitive(";", " RETURNING oid; ");
+                    // The header insert goes last and its closing ";" becomes "RETURNING oid;", so
+                    // the scalar result of the whole batch is the new header oid.
+                    sql += chungtu.CreateSQLInsertAllFields().TrimEnd().TrimEnd(';') + " RETURNING oid; ";
                     chungtu.Oid = CmdPgSQL.ExecuteScalarSQL(sql).toInt64();
                 } else {
-                    sql += chungtu.CreateSQLUpdateAllFieldsByOid();
+                    sql += chungtu.CreateSQLUpdateAllFieldsByOid(v_Datetime.Now_Datetime);
                     chungtu.Pshanghoas.ForEach(x => {
                         // Lines with a positive Oid already exist and are updated; new lines added
                         // while editing a saved voucher are inserted.
-                        if (x.Oid > 0) { sql += x.CreateSQLUpdateAllFieldsByOid(); }
+                        if (x.Oid > 0) { sql += x.CreateSQLUpdateAllFieldsByOid(v_Datetime.Now_Datetime); }
                         else { sql += x.CreateSQLInsertAllFields(); }
                     });
                     CmdPgSQL.ExecuteScalarSQL(sql);
@@ -123,14 +122,14 @@ namespace PELBETOR.Mitevik.Xetnghiem {
             }
         }
         /// <summary>
-        /// Returns the driver exception only when the inner NpgsqlException names the
+        /// Returns the driver exception only when the inner PostgresException names the
         /// tonkhohanghoa_tonkho_LonHon0_chk constraint, so callers can rethrow it and show the
         /// stock check message; any other failure gives null and the original exception is
         /// rethrown.
         /// </summary>
-        private static NpgsqlException checkErrorTonkhohanghoa(Exception ex) {
-            if (ex.IsNotNull() && ex.InnerException.IsNotNull() && ex.InnerException.IsTypeOf2<NpgsqlException>()) {
-                var sqlEx = ex.InnerException.As<NpgsqlException>();
+        private static PostgresException checkErrorTonkhohanghoa(Exception ex) {
+            if (ex.IsNotNull() && ex.InnerException.IsNotNull() && ex.InnerException.IsTypeOf2<PostgresException>()) {
+                var sqlEx = ex.InnerException.As<PostgresException>();
                 if (sqlEx.ConstraintName == "tonkhohanghoa_tonkho_LonHon0_chk") {
                     return sqlEx;
                 }
@@ -210,7 +209,7 @@ namespace PELBETOR.Mitevik.Xetnghiem {
         public static string GerateSoctxetnghiem(DateTime? ngayxn, bool onSaveDB = false) {
             // Test vouchers use their own "psxetnghiem" counter with the "XN." prefix and 5
             // digits.
-            return PGCapso.GenerateNextSttString(nameOnTable: "psxetnghiem", onSaveDB: onSaveDB, ngay: ngayxn.toDateTime(), prefix: "XN.", soChuSo: 5);
+            return PGCapso.GenerateNextSttString(loaixn: "psxetnghiem", onSaveDB: onSaveDB, ngay: ngayxn.toDateTime(), prefix: "XN.", leftZeroNumber: 5);
         }
         //==============================================================================================
         public static ctxetnghiem SavePsxetnghiem(ctxetnghiem chungtu) {
@@ -230,14 +229,17 @@ namespace PELBETOR.Mitevik.Xetnghiem {
                         // been given the new soct.
                         if (x.soluong > 0) { x.ngayxn = chungtu.ngayxn; sql += x.CreateSQLInsertAllFields(); }
                     });
-                    sql += chungtu.CreateSQLInsertAllFields().ReplaceCaseInsensitive(";", " RETURNING oid; ");
+                    sql += chungtu.CreateSQLInsertAllFields().TrimEnd().TrimEnd(';') + " RETURNING oid; ";
                     chungtu.Oid = CmdPgSQL.ExecuteScalarSQL(sql).toInt64();
                 } else {
-                    sql += chungtu.CreateSQLUpdateAllFieldsByOid();
-                    // On update only ngayxn and soluong of each line are written, and lines are
-                    // not inserted or deleted here, so lines added after the first save are not
-                    // stored.
-                    chungtu.Psxetnghiems.ForEach(x => { sql += x.CreateSQLUpdateOfFieldsByOid("ngayxn", "soluong"); });
+                    sql += chungtu.CreateSQLUpdateAllFieldsByOid(v_Datetime.Now_Datetime);
+                    // On update only ngayxn and soluong of a stored line are written; a line added
+                    // after the first save is inserted like the lines of a new voucher.
+                    chungtu.Psxetnghiems.ForEach(x => {
+                        x.soct = chungtu.soct; x.ngayxn = chungtu.ngayxn;
+                        if (x.Oid > 0) sql += x.CreateSQLUpdateOfFieldsByOid("ngayxn", "soluong");
+                        else if (x.soluong > 0) sql += x.CreateSQLInsertAllFields();
+                    });
                     CmdPgSQL.ExecuteScalarSQL(sql);
                 }
                 return chungtu;
