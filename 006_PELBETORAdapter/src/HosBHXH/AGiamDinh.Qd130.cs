@@ -1,12 +1,10 @@
 using PELBETOR.Entity.Enum.BHXH;
 using System;
 using System.Linq;
-using PELBETOR.Mapper;
 using PELBETOR.Entity;
 using System.Xml.Serialization;
 using PELBETOR.Common;
 using PELBETOR.ClsPostgres;
-using static PELBETOR.Common.CommonMemory;
 using PELBETOR.Common.Gas;
 using System.Data;
 using PELBETOR.SQLPg;
@@ -214,6 +212,7 @@ namespace PELBETOR.Adapter.HosBHXH
                 {
                     XML124750.makb = makb;
                     XML124750.mabn = mabn;
+                    XML124750.ma_lk = XML014750.MA_LK;
                     CmdPgSQL.ExecuteSQLOnTrans(SQLPg.GenerateInsert.CreateSQLInsertAllFields(XML124750), tran);
                 }
                 #endregion
