@@ -108,6 +108,9 @@ namespace PELBETOR.Common
         public static string toStringChuan(this object obj, string format = "")
         {
             if (obj == null || obj is DBNull) return "";
+            // A number is written as a number (e.g. a count), anything else as a date.
+            if (obj is sbyte || obj is byte || obj is short || obj is ushort || obj is int || obj is uint || obj is long || obj is ulong || obj is float || obj is double || obj is decimal)
+                return Convert.ToDecimal(obj).ToString(format.IsEmpty() ? "0.##########" : format, Invariant);
             if (format.IsEmpty()) format = "dd/MM/yyyy";
             return obj.toDateTime().ToString(format, Invariant);
         }

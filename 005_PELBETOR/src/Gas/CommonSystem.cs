@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -12,6 +13,15 @@ namespace PELBETOR.Common.Gas
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+        }
+
+        /// <summary>
+        /// true khi chương trình được gọi với tham số "ActiveUser": khi đó chỉ chạy thủ tục kích hoạt
+        /// người dùng (ClsCustom.StartActiveUser), không mở form của chương trình.
+        /// </summary>
+        public static bool RunCheckActiveUser()
+        {
+            return Environment.GetCommandLineArgs().Skip(1).Any(x => string.Equals(x, "ActiveUser", StringComparison.OrdinalIgnoreCase));
         }
 
         private static string fmabvbh = "";
