@@ -106,7 +106,9 @@ INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khoc
             Assert.Equal(new[] { "XML1", "XML2", "XML3" }, files.Keys.Where(k => k != "XML5" && k != "XML7").OrderBy(k => k));
             var xml1 = files["XML1"];
             Assert.Equal("92001_2026_12_BN01_KB01", Value(xml1, "MA_LK"));
-            Assert.Contains("Nguyễn Văn An", Value(xml1, "HO_TEN"));
+            // The name, wrapped by its query, is written in one CDATA.
+            Assert.Contains("<HO_TEN><![CDATA[Nguyễn Văn An]]></HO_TEN>", xml1.ToString(SaveOptions.DisableFormatting));
+            Assert.All(files.Values, f => Assert.DoesNotContain("&lt;![CDATA[", f.ToString()));
             Assert.Equal("DN4929212345678", Value(xml1, "MA_THE_BHYT"));
             Assert.Equal("J02", Value(xml1, "MA_BENH_CHINH"));
             Assert.Equal("01", Value(xml1, "MA_LOAI_KCB"));
@@ -150,6 +152,8 @@ INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khoc
             var files = Files(LoadVisit(v_QuyetDinh.QD4210).XML917);
 
             var xml1 = files["XML1"];
+            Assert.Contains("<HO_TEN><![CDATA[Nguyễn Văn An]]></HO_TEN>", xml1.ToString(SaveOptions.DisableFormatting));
+            Assert.All(files.Values, f => Assert.DoesNotContain("&lt;![CDATA[", f.ToString()));
             Assert.Equal(61200m, decimal.Parse(Value(xml1, "T_TONGCHI"), CultureInfo.InvariantCulture));
             Assert.Equal(48960m, decimal.Parse(Value(xml1, "T_BHTT"), CultureInfo.InvariantCulture));
             Assert.Equal(12240m, decimal.Parse(Value(xml1, "T_BNCCT"), CultureInfo.InvariantCulture));

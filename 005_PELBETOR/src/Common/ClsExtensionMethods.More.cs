@@ -368,7 +368,8 @@ namespace PELBETOR.Common
         /// <summary>
         /// XML gửi cổng BHXH / hóa đơn: không namespace, UTF-8. genEmpty=false bỏ các thẻ rỗng;
         /// omitXmlDeclaration bỏ dòng &lt;?xml …?&gt; (để ghép vào XML khác); fields (nếu có) chỉ giữ
-        /// các thẻ con của gốc có tên trong danh sách, theo thứ tự danh sách.
+        /// các thẻ con của gốc có tên trong danh sách, theo thứ tự danh sách. Giá trị đã bọc
+        /// &lt;![CDATA[x]]&gt; (AddCDDATA) được ghi là CDATA của x.
         /// </summary>
         public static string toSerializeXmlBHXH(this object obj, bool genEmpty = true, bool omitXmlDeclaration = false, List<string> fields = null)
         {
@@ -401,9 +402,8 @@ namespace PELBETOR.Common
             }
             if (!genEmpty)
                 root.Descendants().Where(x => !x.HasElements && x.Value.IsEmpty()).ToList().ForEach(x => x.Remove());
-            if (cdata)
-                foreach (var leaf in root.Descendants().Where(x => !x.HasElements && x.Value.IndexOfAny(new[] { '<', '>', '&' }) >= 0).ToList())
-                    leaf.ReplaceNodes(new System.Xml.Linq.XCData(leaf.Value));
+            foreach (var leaf in root.Descendants().Where(x => !x.HasElements && (x.Value.RemoveCDDATA() != x.Value || cdata && x.Value.IndexOfAny(new[] { '<', '>', '&' }) >= 0)).ToList())
+                leaf.ReplaceNodes(new System.Xml.Linq.XCData(leaf.Value.RemoveCDDATA()));
             var settings = new XmlWriterSettings { OmitXmlDeclaration = omitXmlDeclaration, Encoding = new UTF8Encoding(false), Indent = true };
             using (var sw = new Utf8StringWriter())
             {
