@@ -106,6 +106,7 @@ namespace DevExpress.XtraGrid
         {
             if (initCount > 0) return;
             var view = mainView as ColumnView;
+            Grid.DataSource = null; // else Mono's DataGridView moves to the old row index, past the end of a shorter list
             if (dataSource is BindingSource)
             {
                 ownSource.DataSource = null;
@@ -606,7 +607,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         bool Valid(int rowHandle) => Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count;
-        public int RowCount => Grid?.Rows.Count ?? 0;
+        public int RowCount => Grid == null ? 0 : Grid.ColumnCount > 0 ? Grid.Rows.Count : Source.Count; // a DataGridView with no column holds no row
         public int DataRowCount => Source?.Count ?? 0;
         public int SelectedRowsCount => GetSelectedRows().Length;
         public int FocusedRowHandle
