@@ -7,6 +7,7 @@ using PELBETOR.PAY.EvsaVio.Hos;
 using PELBETOR.XControl;
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -68,6 +69,30 @@ namespace PayAdmin.Tests
             Assert.Equal("HOSPITAL_TEST_PRIVATE.p12", read.OptionUseNet.SIGN_Use.PrivateKey.NameFile);
             Assert.Equal("VTB_ADMIN", Assert.Single(read.UserIds).UserId);
             Assert.False(string.IsNullOrEmpty(read.EditTime));
+        }
+
+        /// <summary>The shown header button of the form's layout whose caption is text.</summary>
+        static Button HeaderButton(Form frm, string text) => Dialogs.Field<Control>(frm, "layoutControl1").Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).Single(b => b.Text == text);
+
+        [Fact]
+        public void UserIds_AddedThroughTheGroupHeaderButtons_AreSavedWithTheOption()
+        {
+            StoreOption();
+            using (var frm = new XFrmOption())
+            {
+                Shown(frm);
+                var xButton = Dialogs.Field<XButton>(frm, "xButton");
+                Click(xButton, "btnSua");
+                Dialogs.Field<DevExpress.XtraLayout.TabbedControlGroup>(frm, "tabbedControlGroup").SelectedTabPage = Dialogs.Field<DevExpress.XtraLayout.LayoutControlGroup>(frm, "pageUserIds");
+                HeaderButton(frm, "Thêm").PerformClick();
+                Dialogs.Field<TextEdit>(frm, "hosUserTextEdit").EditValue = "thungan";
+                Dialogs.Field<TextEdit>(frm, "userIdTextEdit").EditValue = "VTB_THUNGAN";
+                HeaderButton(frm, "Lưu").PerformClick();
+                Assert.Equal("", Dialogs.Answer(() => Click(xButton, "btnLuu")));
+            }
+
+            HisObj.ReloadOptionViettinPayTheKB();
+            Assert.Equal(new[] { "VTB_ADMIN", "VTB_THUNGAN" }, new evsavio().ApisHos.Option.UserIds.Select(u => u.UserId));
         }
 
         [Fact]

@@ -207,6 +207,7 @@ namespace DevExpress.XtraLayout
         readonly Dictionary<Control, bool> shownByLayout = new Dictionary<Control, bool>();
         readonly Dictionary<TabbedGroup, TabControl> tabHeaders = new Dictionary<TabbedGroup, TabControl>();
         readonly List<Tuple<Rectangle, LayoutGroup>> groupFrames = new List<Tuple<Rectangle, LayoutGroup>>();
+        readonly Dictionary<LayoutGroup, FlowLayoutPanel> headerButtons = new Dictionary<LayoutGroup, FlowLayoutPanel>();
 
         public LayoutControl() { AutoScroll = true; }
         public LayoutControlGroup Root
@@ -308,17 +309,53 @@ namespace DevExpress.XtraLayout
                 case LayoutGroup g:
                 {
                     foreach (var child in g.Items) Add(Place(child, shown));
+                    var frame = Rectangle.Empty;
                     if (shown && g != root && g.GroupBordersVisible && g.TextVisible && !area.IsEmpty && !(g.ParentGroup == null && IsTabPage(g)))
                     {
-                        var frame = Rectangle.Inflate(area, 4, 4);
+                        frame = Rectangle.Inflate(area, 4, 4);
                         frame = new Rectangle(frame.X, frame.Y - 18, frame.Width, frame.Height + 18);
                         groupFrames.Add(Tuple.Create(frame, g));
                         area = frame;
                     }
+                    PlaceHeaderButtons(g, frame);
                     break;
                 }
             }
             return area;
+        }
+
+        /// <summary>Shows the group's CustomHeaderButtons in its caption strip; a click raises the group's CustomButtonClick.</summary>
+        void PlaceHeaderButtons(LayoutGroup g, Rectangle frame)
+        {
+            if (g.CustomHeaderButtons.Count == 0) return;
+            if (!headerButtons.TryGetValue(g, out var panel))
+            {
+                panel = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = System.Windows.Forms.Padding.Empty, Padding = System.Windows.Forms.Padding.Empty };
+                headerButtons[g] = panel;
+                Controls.Add(panel);
+                g.CustomHeaderButtons.Changed += Arrange;
+            }
+            if (panel.Controls.Count != g.CustomHeaderButtons.Count)
+            {
+                panel.Controls.Clear();
+                foreach (var b in g.CustomHeaderButtons)
+                {
+                    var btn = new Button { Image = (b as DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton)?.ImageOptions.Image, AutoSize = true, Height = 16, Margin = new System.Windows.Forms.Padding(1, 0, 1, 0), FlatStyle = FlatStyle.System, TextImageRelation = TextImageRelation.ImageBeforeText };
+                    btn.Click += (s, e) => g.RaiseCustomButtonClick(b);
+                    panel.Controls.Add(btn);
+                }
+            }
+            for (int i = 0; i < g.CustomHeaderButtons.Count; i++)
+            {
+                var p = g.CustomHeaderButtons[i].Properties;
+                var btn = panel.Controls[i];
+                btn.Text = p.Caption; btn.Enabled = p.Enabled; btn.Visible = p.Visible;
+            }
+            panel.Visible = !frame.IsEmpty;
+            if (frame.IsEmpty) return;
+            int x = g.HeaderButtonsLocation == GroupElementLocation.AfterText ? frame.X + 12 + TextRenderer.MeasureText(g.Text, g.AppearanceGroup.Font ?? Font).Width : frame.Right - panel.Width - 3;
+            panel.Location = new Point(x, frame.Y + 1);
+            panel.BringToFront();
         }
 
         bool IsTabPage(LayoutGroup g) => AllItems(root).OfType<TabbedGroup>().Any(t => t.TabPages.Contains(g));
