@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraLayout (LayoutControl and its items): the commercial suite is served by no registry here.
 // Controls keep the bounds the designer gave them; the layout adds each item's caption label beside its control,
-// hides items that are not visible or sit on an unselected tab page, and draws group captions and tab headers.
+// hides items that are not visible or sit on an unselected tab page, and draws group captions (with their header buttons) and tab headers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -340,7 +340,7 @@ namespace DevExpress.XtraLayout
                 panel.Controls.Clear();
                 foreach (var b in g.CustomHeaderButtons)
                 {
-                    var btn = new Button { Image = (b as DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton)?.ImageOptions.Image, AutoSize = true, Height = 16, Margin = new System.Windows.Forms.Padding(1, 0, 1, 0), FlatStyle = FlatStyle.System, TextImageRelation = TextImageRelation.ImageBeforeText };
+                    var btn = new Button { Image = (b as DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton)?.ImageOptions.Image, AutoSize = true, Margin = new System.Windows.Forms.Padding(1, 0, 1, 0), FlatStyle = FlatStyle.System, TextImageRelation = TextImageRelation.ImageBeforeText };
                     btn.Click += (s, e) => g.RaiseCustomButtonClick(b);
                     panel.Controls.Add(btn);
                 }
