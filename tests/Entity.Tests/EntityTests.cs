@@ -139,6 +139,8 @@ namespace Entity.Tests
             Assert.Equal(PELBETOR.Entity.WiseEyeOn39.v_LoaiChamcong.ChamcongSang,
                 new PELBETOR.Entity.WiseEyeOn39.Chamcong.lichtrucchitiet { v_LoaiChamcong = "?" }.GetLoaiChamcong());
             Assert.Equal(Loai_KCB.enNgoaiTru, "NGOAI_TRU".ToEnum<Loai_KCB>());
+            // psxml.loaihosokcb stores the name of the dossier kind; sendData's get_psxml joins visits on 'NGOAI_TRU'.
+            Assert.Equal("NGOAI_TRU", PELBETOR.Entity.Enum.BHXH.v_LoaiHoSoKCB.NgoaiTru.toVString());
 
             var table = new DataTable();
             table.Columns.Add("tt_giupviec_ttI", typeof(decimal));

@@ -17,8 +17,6 @@ namespace XForms.Tests
         {
             foreach (var t in new[] { typeof(psdangky), typeof(dmbenhnhan), typeof(chidinhcls), typeof(dmdoituong), typeof(pshdxn), typeof(bnnoitru), typeof(thuchi), typeof(thangkt) })
                 ClsDBStruc.Check(t);
-            // The entity's property is thangkt_ (C# forbids a member named as its class); the column the code reads is thangkt.
-            CmdPgSQL.ExecuteSQL("ALTER TABLE current.thangkt ADD COLUMN IF NOT EXISTS thangkt varchar(2);");
             string thang = DateTime.Today.ToString("MM"), nam = DateTime.Today.ToString("yyyy"), ngay = DateTime.Today.ToString("yyyy-MM-dd");
             CmdPgSQL.ExecuteSQL("DELETE FROM current.psdangky WHERE mabn LIKE 'MS%'; DELETE FROM current.thuchi WHERE mabn LIKE 'MS%'; DELETE FROM current.dmbenhnhan WHERE mabn LIKE 'MS%';"
                 + "DELETE FROM current.thangkt WHERE thangkt='" + thang + "' AND namkt='" + nam + "';"

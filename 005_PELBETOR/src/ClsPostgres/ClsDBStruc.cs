@@ -19,7 +19,8 @@ namespace PELBETOR.ClsPostgres
 
     /// <summary>
     /// Tables of old-style entities: [Category("schema")] on the class names the schema, the class
-    /// name in lower case the table, and [Display(GroupName = "pg type")] each column.
+    /// name in lower case the table, and [Display(GroupName = "pg type")] each column, named as its
+    /// property less a trailing "_" (a member can't share its class's name: thangkt.thangkt_ is thangkt).
     /// </summary>
     public static class ClsDBStruc
     {
@@ -57,7 +58,7 @@ namespace PELBETOR.ClsPostgres
                 }
 
                 var lstColumn = type.GetProperties()
-                    .Select(p => new { name = p.Name.ToLower(), pgType = GroupNameToPgType(p) })
+                    .Select(p => new { name = p.Name.ToLower().TrimEnd('_'), pgType = GroupNameToPgType(p) })
                     .Where(x => x.pgType != "" && (cols == null || cols.Any(c => c.ToLower() == x.name)))
                     .GroupBy(x => x.name).Select(g => g.First()).ToList();
 

@@ -95,8 +95,10 @@ namespace PELBETOR.Entity.Enum.BHXH
         Noitru = NoiTru,
         DIEU_TRI_NGOAI_TRU = BenhAnNgoaiTru,
         DIEU_TRI_NOI_TRU = NoiTru,
-        NGOAI_TRU = NgoaiTru,
+        // psxml.loaihosokcb keeps this value's name and its readers compare it with 'NGOAI_TRU'; Mono's
+        // ToString() of a value with several names gives the one declared on this line (NGOAITRU stood here).
         NGOAITRU = NgoaiTru,
+        NGOAI_TRU = NgoaiTru,
         NOITRU = NoiTru,
         // The names the pieces give the same record kind: an outpatient visit (psdangky) and an inpatient stay.
         KhamBenh = NgoaiTru,
