@@ -64,7 +64,7 @@ namespace PELBETOR.ReplaceFile
                         // same base name does not block the wait.
                         lstProcess = lstProcess.Where(x => !(x.ProcessName??"").ToUpper().Contains(".vshost".ToUpper())).ToList();
 
-                        bProcessIsRunning = lstProcess.Where(x => x.ProcessName.ToUpper().StartsWith(nameProcess.ToUpper())).Any();
+                        bProcessIsRunning = lstProcess.Where(x => x.ProcessName.ToUpper().StartsWith(nameProcess.ToUpper()) || monoExeName(x).ToUpper().StartsWith(nameProcess.ToUpper())).Any();
 
                         WriteLog(string.Format("[bProcessIsRunning]{0}", bProcessIsRunning));
                     }
@@ -99,6 +99,21 @@ namespace PELBETOR.ReplaceFile
             
 
             WriteLogEnd();
+        }
+        /// <summary>
+        /// Dưới Mono tiến trình của một exe .NET mang tên của mono: tên exe mà mono chạy, lấy từ dòng lệnh của tiến trình
+        /// </summary>
+        private static string monoExeName(Process process)
+        {
+            try
+            {
+                string[] args = File.ReadAllText("/proc/" + process.Id + "/cmdline").Split('\0');
+                return Path.GetFileName(args[0]).StartsWith("mono") ? Path.GetFileNameWithoutExtension(args.Skip(1).FirstOrDefault(x => !x.StartsWith("-")) ?? "") : "";
+            }
+            catch
+            {
+                return "";
+            }
         }
         /// <summary>
         /// Opens, appends and closes the log on every call, naming it after the helper's file plus

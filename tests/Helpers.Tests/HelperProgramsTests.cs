@@ -86,6 +86,27 @@ namespace PELBETOR.Tests.Helpers
         }
 
         [Fact]
+        public void ReplaceFile_WaitsForARunningManagedProgramBeforeCopying()
+        {
+            var dir = NewFolder();
+            var oldFile = Path.Combine(dir, "PelSleeper.exe");
+            var built = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
+                new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = oldFile },
+                "class P { static void Main() { System.Threading.Thread.Sleep(3000); } }");
+            Assert.False(built.Errors.HasErrors);
+            Directory.CreateDirectory(Path.Combine(dir, "new"));
+            var newFile = CopyProbeExe(Path.Combine(dir, "new", "PelSleeper.exe"));
+            var running = System.Diagnostics.Process.Start("mono", "\"" + oldFile + "\"");
+            Thread.Sleep(500);
+
+            RunMain("PELBETOR.ReplaceFile", $"{oldFile}&{newFile}&1");
+
+            Assert.True(running.HasExited, "copied while the old program still ran");
+            Assert.Equal(File.ReadAllBytes(newFile), File.ReadAllBytes(oldFile));
+            Assert.True(WaitFor(() => Directory.GetFiles(dir, "PelSleeper.exe_*.txt").Any()), "the replaced program was not started");
+        }
+
+        [Fact]
         public void ReplaceFileRR_CopiesEachEntryStartsTheFlaggedOneAndDeletesTheList()
         {
             var dir = NewFolder();
