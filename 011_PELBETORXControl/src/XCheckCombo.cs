@@ -47,9 +47,8 @@ namespace PELBETOR.XControl
             get
             {
                 if ($"{checkedCombo.EditValue}".IsEmpty()) return "";
-                // The separator is trimmed so a ", " style separator still splits on its visible
-                // character.
-                return $"'{checkedCombo.EditValue.ToString().Replace("'", "''").Replace(xSeparatorChar.ToString().TrimEnd(), "','")}'";
+                // The checked values are joined by the separator and a space: each is trimmed.
+                return $"'{string.Join("','", checkedCombo.EditValue.ToString().Replace("'", "''").Split(xSeparatorChar).Select(x => x.Trim()))}'";
             }
         }
 

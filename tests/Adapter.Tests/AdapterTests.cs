@@ -83,6 +83,7 @@ namespace Adapter.Tests
         public void SmsCenter_MessagesCreatedListedDeleted_SendingStaysBehindTheToken()
         {
             var center = new InCenter();
+            Assert.NotNull(center.GetDmtemplates()); // a new centre has its templates table
             CmdOver.SmsCenter.ExecuteSQL("DELETE FROM smscenter.content WHERE mabn='BN01';", null);
             var created = center.CreateSms(new content { idtemplate = "TK01", mabn = "BN01", makb = "KB01", phone = "0912345678", rawcontent = "Hen tai kham", kindhissmsstr = "TaiKham", kindsendstr = "Timer" },
                 new Dictionary<string, object> { { "hotenbenhnhan", "Nguyen Van A" } });

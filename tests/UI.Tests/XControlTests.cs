@@ -163,6 +163,18 @@ namespace UI.Tests
         }
 
         [Fact]
+        public void Ribbon_is_made_with_its_feedback_control_and_tells_of_a_new_release_once_per_user()
+        {
+            using (var ribbon = new PELBETOR.XControl.Ribbon.RibbonFormAdv()) { }
+            var inMain = new Roo.Exe.InMain(Roo.Exe.Utils.GetV_KindExeByNamespaceMainExe());
+            string user = Guid.NewGuid().ToString("N");
+            Assert.True(inMain.InSyncUpdater.SyncToPgBy(new Roo.Exe.InGdrive.VersionInfo { id = user, version = "1.0.0.2", datecreated = DateTime.Now.AddYears(1) }));
+
+            Assert.True(new PELBETOR.XControl.Ribbon.ModifiedGFileEntity("").CheckIsModified(user));
+            Assert.False(new PELBETOR.XControl.Ribbon.ModifiedGFileEntity("").CheckIsModified(user));
+        }
+
+        [Fact]
         public void Grid_filter_keeps_the_rows_whose_value_is_checked()
         {
             var filter = Show(new XGridFilter());

@@ -76,7 +76,7 @@ namespace PELBETOR.Adapter.Sms
         {
             OptionApi = PELBETOR.Adapter.Common.HisObj.GetOptionSmscenter();
             PgConn = ClsPostgres.CmdOver.SmsCenter;
-            // The database, and the activity, content and dmfields tables, are created or checked
+            // The database, and the activity, content, dmfields and dmtemplates tables, are created or checked
             // only when the SmsCenter connection exists. Other members still use PgConn without
             // checking for null.
             if (PgConn.IsNotNull())
@@ -85,6 +85,7 @@ namespace PELBETOR.Adapter.Sms
                 new PELBETOR.Adapter.Common.PgCheckType(PgConn, typeof(Entity.Smscenter.RooDb.activity)).CheckPgTable();
                 new PELBETOR.Adapter.Common.PgCheckType(PgConn, typeof(Entity.Smscenter.RooDb.content)).CheckPgTable();
                 new PELBETOR.Adapter.Common.PgCheckType(PgConn, typeof(Entity.Smscenter.RooDb.dmfields)).CheckPgTable();
+                new PELBETOR.Adapter.Common.PgCheckType(PgConn, typeof(Entity.Smscenter.RooDb.dmtemplates)).CheckPgTable();
             }
         }
 

@@ -30,12 +30,13 @@ namespace Roo.Exe
         {
             VKindExe = kindExe;
             InSyncUpdater = new InSyncUpdater(kindExe);
+            RestGdrive = new RestGdrive(InSyncUpdater.InPgSvrApp, kindExe);
         }
 
         public V_KindExe VKindExe { get; }
         public InSyncUpdater InSyncUpdater { get; }
         public GConfig GConfig { get; } = new GConfig();
-        public RestGdrive RestGdrive { get; } = new RestGdrive();
+        public RestGdrive RestGdrive { get; }
     }
 
     /// <summary>Cấu hình kho phát hành trên Drive: ở đây không có (Id rỗng).</summary>
@@ -54,10 +55,26 @@ namespace Roo.Exe
         public string Id { get; set; } = "";
     }
 
-    /// <summary>Truy vấn Drive: không có dịch vụ nên không có thời điểm sửa đổi nào ("").</summary>
+    /// <summary>
+    /// Thời điểm sửa đổi của kho phát hành: không có Drive, các phiên bản nằm trong kho module, nên đó
+    /// là khóa và ngày tạo của phiên bản mới nhất của loại chương trình ("" khi chưa có phiên bản nào).
+    /// </summary>
     public class RestGdrive
     {
-        public string GetModifiedTimeFilesAsResponseContent(string idFile) => "";
+        private readonly InPgSvrApp inPgSvrApp;
+        private readonly V_KindExe kindExe;
+
+        public RestGdrive(InPgSvrApp inPgSvrApp, V_KindExe kindExe)
+        {
+            this.inPgSvrApp = inPgSvrApp;
+            this.kindExe = kindExe;
+        }
+
+        public string GetModifiedTimeFilesAsResponseContent(string idFile)
+        {
+            var last = inPgSvrApp.GetAllPgExesForceBy(kindExe).FirstOrDefault();
+            return last == null ? "" : last.key + " " + last.datecreated.toVString();
+        }
     }
 
     public class InSyncUpdater

@@ -22,7 +22,7 @@ namespace Roo.Exe
     {
         /// <summary>Tên chương trình (exe không đuôi) của mỗi loại.</summary>
         public static System.Collections.Generic.Dictionary<V_KindExe, string> DicKindExeRunnings =>
-            Enum.GetValues(typeof(V_KindExe)).Cast<V_KindExe>().Where(x => x != V_KindExe.UnKnown).Distinct().ToDictionary(x => x, x => x.ToString());
+            Enum.GetValues(typeof(V_KindExe)).Cast<V_KindExe>().Distinct().ToDictionary(x => x, x => x.ToString());
 
         /// <summary>Tên assembly của chương trình đang chạy.</summary>
         public static string NamespaceMainExe => (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Name;

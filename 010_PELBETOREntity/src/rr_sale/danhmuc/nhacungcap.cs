@@ -3,9 +3,10 @@ using System.ComponentModel.DataAnnotations;
 namespace PELBETOR.Entity.rr_sale.danhmuc
 {
     /// <summary>
-    /// Supplier. Unlike the other catalogues it has no Category attribute, no Oid and no
-    /// empty-string defaults, so its strings start null.
+    /// Supplier. Unlike the other catalogues it has no Oid and no empty-string defaults, so its
+    /// strings start null.
     /// </summary>
+    [System.ComponentModel.Category("danhmuc")]
     public class nhacungcap
     {
         public nhacungcap() { }
