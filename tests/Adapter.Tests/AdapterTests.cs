@@ -105,6 +105,17 @@ namespace Adapter.Tests
         }
 
         [Fact]
+        public void RecordDuplicate_GivesTheExtraCopiesOfIdenticalRows()
+        {
+            ClsDBStruc.Check(typeof(PELBETOR.Entity.current.dmdoituong));
+            CmdPgSQL.ExecuteSQL("DELETE FROM current.dmdoituong; INSERT INTO current.dmdoituong(madt,tendt) VALUES ('X','Thu phí'),('X','Thu phí'),('X','Thu phí'),('Y','BHYT');");
+
+            var copies = new PELBETOR.Adapter.HosAdmin.ARecordDuplicate(new ELogin("test", "2026", "12", new DateTime(2026, 12, 13))).LoadData("current.dmdoituong");
+
+            Assert.Equal(new[] { "X", "X" }, copies.Rows.Cast<System.Data.DataRow>().Select(r => r["madt"]));
+        }
+
+        [Fact]
         public void Stock_RecomputedFromIssuedAndReceivedRows()
         {
             foreach (var t in new[] { typeof(PELBETOR.Entity.current.pstonkho), typeof(PELBETOR.Entity.current.pshdxn), typeof(PELBETOR.Entity.current.chungtu), typeof(PELBETOR.Entity.current.dmkhocp), typeof(PELBETOR.Entity.current.dmthuoc) })

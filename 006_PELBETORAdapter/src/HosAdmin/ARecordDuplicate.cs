@@ -60,6 +60,8 @@ namespace PELBETOR.Adapter.HosAdmin
                 sql += " FROM information_schema.columns ";
                 sql += " WHERE   table_schema||'.'||table_name={0} ".toVFormat(schematable.toPgVAR());
                 sql += "     AND columns.table_schema NOT IN('pg_catalog', 'information_schema') ";
+                // oid is an ordinary column on this server (no table OIDs); as the system column it never stood here.
+                sql += "     AND column_name <> 'oid' ";
                 return CmdPgSQL.GetString(sql);
             }
             catch (Exception ex)
