@@ -100,6 +100,14 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void PgLsn_IsReadAsTheServerWritesIt()
+        {
+            var row = CmdPgSQL.getFirstRow("SELECT '16/B374D848'::pg_lsn AS sent_lsn, pg_current_wal_lsn()::text AS astext, pg_current_wal_lsn() AS lsn");
+            Assert.Equal("16/B374D848", row["sent_lsn"]);
+            Assert.Equal(row["astext"], row["lsn"]);
+        }
+
+        [Fact]
         public void SideDatabase_IsCreatedOnFirstUse()
         {
             var side = CmdOver.hosquality;

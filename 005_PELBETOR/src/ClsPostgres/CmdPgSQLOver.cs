@@ -19,6 +19,11 @@ namespace PELBETOR.ClsPostgres
     {
         public string ConnectionString { get; private set; }
 
+        static CmdPgSQLOver()
+        {
+            PgLsnHandler.Register();
+        }
+
         public CmdPgSQLOver(string connectionString)
         {
             ConnectionString = connectionString;
