@@ -148,5 +148,7 @@ namespace PELBETOR.Entity.current
         public decimal? loainguonkhac { get; set; }
         [Display(GroupName = "numeric(1,0)")]
         public decimal tienich { get; set; }
+        [Display(GroupName = "numeric(5,0)")]
+        public decimal? songaytoithieu { get; set; }
     }
 }
