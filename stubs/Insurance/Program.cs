@@ -20,6 +20,7 @@ public static class Insurance
     /// <summary>Starts every service on its port; what they are sent is kept under folder.</summary>
     public static void Run(string folder)
     {
+        Hiv.Start(folder, "http://localhost:8745/hiv");
     }
 
     /// <summary>Answers each request to prefix with handle, on a thread of its own.</summary>

@@ -11,8 +11,18 @@ using System.Xml;
 namespace PELBETOR.Adapter.DataTransferLib
 {
     /// <summary>
-    /// Builds a WCF MTOM binding with username-over-SSL message security for a receiving service;
-    /// the send methods return an empty string.
+    /// The receiving service's one operation: a gzipped package and its kind in, the service's reply (its ket_qua as XML) out.
+    /// </summary>
+    [ServiceContract]
+    public interface IDataReceiver
+    {
+        [OperationContract]
+        string SendData(byte[] compressed, Int16 packageType);
+    }
+
+    /// <summary>
+    /// Builds a WCF MTOM binding with username-over-SSL message security for a receiving service
+    /// and sends the packages through it.
     /// </summary>
     public class DataSender
     {
@@ -109,7 +119,20 @@ namespace PELBETOR.Adapter.DataTransferLib
 
         public string SendData(byte[] compressed, Int16 packageType)
         {
-            return "";
+            binding.SendTimeout = TimeSpan.FromMinutes(_minuteTimeOut);
+            var factory = new ChannelFactory<IDataReceiver>(binding, endpoint);
+            factory.Credentials.UserName.UserName = _username;
+            factory.Credentials.UserName.Password = _password;
+            factory.Credentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.None;
+            factory.Credentials.ServiceCertificate.Authentication.RevocationMode = X509RevocationMode.NoCheck;
+            try
+            {
+                return factory.CreateChannel().SendData(compressed, packageType);
+            }
+            finally
+            {
+                factory.Abort();
+            }
         }
 
         /// <summary>

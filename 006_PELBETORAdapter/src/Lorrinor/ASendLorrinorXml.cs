@@ -40,7 +40,7 @@ namespace PELBETOR.Adapter.Lorrinor
             try
             {
                 var sender = new DataSender(Url, Username, HisSystemObj.FindGiaTriSYSSring("lorrinor.matkhau"));
-                string reply = sender.SendData(Encoding.UTF8.GetBytes(xml), (short)v_PackageType.KBDSync);
+                string reply = sender.SendData(new MemoryStream(Encoding.UTF8.GetBytes(xml)), (short)v_PackageType.KBDSync);
                 if (reply.IsEmpty()) return null;
                 using (var reader = new StringReader(reply))
                     return (ket_qua)new XmlSerializer(typeof(ket_qua)).Deserialize(reader);
