@@ -105,6 +105,18 @@ namespace Adapter.Tests
         }
 
         [Fact]
+        public void OldStyleEntity_PropertyEndingInUnderscore_IsInsertedAndReadBackAsItsColumn()
+        {
+            ClsDBStruc.Check(typeof(PELBETOR.Entity.current.thangkt));
+            CmdPgSQL.ExecuteSQL("DELETE FROM current.thangkt WHERE namkt='2031';");
+            CmdPgSQL.ExecuteSQL(new PELBETOR.Entity.current.thangkt { thangkt_ = "07", namkt = "2031", ngaybd = new DateTime(2031, 7, 1), ngaykt = new DateTime(2031, 7, 31) }.CreateSQLInsertAllFields());
+
+            Assert.Equal("07", CmdPgSQL.GetString("SELECT thangkt FROM current.thangkt WHERE namkt='2031'"));
+            var read = new PELBETOR.Entity.current.thangkt { namkt = "2031" }.findListBy(v_Compare.isEQ, v_Datetime.isDate, "namkt");
+            Assert.Equal("07", Assert.Single(read).thangkt_);
+        }
+
+        [Fact]
         public void RecordDuplicate_GivesTheExtraCopiesOfIdenticalRows()
         {
             ClsDBStruc.Check(typeof(PELBETOR.Entity.current.dmdoituong));

@@ -58,7 +58,7 @@ namespace PELBETOR.ClsPostgres
                 }
 
                 var lstColumn = type.GetProperties()
-                    .Select(p => new { name = p.Name.ToLower().TrimEnd('_'), pgType = GroupNameToPgType(p) })
+                    .Select(p => new { name = p.Name.ToLower().ToColumnName(), pgType = GroupNameToPgType(p) })
                     .Where(x => x.pgType != "" && (cols == null || cols.Any(c => c.ToLower() == x.name)))
                     .GroupBy(x => x.name).Select(g => g.First()).ToList();
 

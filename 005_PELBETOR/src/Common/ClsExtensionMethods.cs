@@ -260,8 +260,15 @@ namespace PELBETOR.Common
             if (obj == null || propertyName.IsEmpty()) return null;
             var type = obj as Type ?? obj.GetType();
             return type.GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase)
-                ?? type.GetProperties().FirstOrDefault(x => x.Name.Equals(propertyName, StringComparison.OrdinalIgnoreCase));
+                ?? type.GetProperties().FirstOrDefault(x => x.Name.Equals(propertyName, StringComparison.OrdinalIgnoreCase))
+                ?? type.GetProperties().FirstOrDefault(x => x.Name.ToColumnName().Equals(propertyName, StringComparison.OrdinalIgnoreCase));
         }
+
+        /// <summary>
+        /// The column of a property: its name less a trailing "_" (a member can't share its class's name:
+        /// thangkt.thangkt_ is the column thangkt). The table checks and the SQL builders name columns so.
+        /// </summary>
+        public static string ToColumnName(this string propertyName) => (propertyName ?? "").TrimEnd('_');
 
         public static object GetValueProperty(this object obj, string propertyName)
         {

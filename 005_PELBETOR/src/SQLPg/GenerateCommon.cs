@@ -40,6 +40,7 @@ namespace PELBETOR.SQLPg
         {
             try
             {
+                propertyName = propertyName.ToColumnName();
                 if (inputType.IsNull()) return "";
                 if (inputType.IsDateTimeType())
                 {
@@ -110,6 +111,7 @@ namespace PELBETOR.SQLPg
         {
             try
             {
+                propertyName = propertyName.ToColumnName();
                 if (inputType.IsNull()) return "";
                 if (inputType.IsDateTimeType())
                 {
@@ -251,7 +253,7 @@ namespace PELBETOR.SQLPg
 
         public static List<string> GetListPropertyIsCreateSQL(this object entityObject)
         {
-            List<string> lstColInsert = entityObject.GetType().GetProperties().Where(x => x.IsGenerateCreateSQL()).Select(x => x.Name.ToLower()).ToList();
+            List<string> lstColInsert = entityObject.GetType().GetProperties().Where(x => x.IsGenerateCreateSQL()).Select(x => x.Name.ToLower().ToColumnName()).ToList();
             if (lstColInsert.IsNull()) lstColInsert = new List<string>();
             return lstColInsert;
         }

@@ -21,7 +21,7 @@ namespace PELBETOR.SQLPg
                 {
                     if (item.IsGenerateCreateSQL())
                     {
-                        lstFieldInserts.Add(item.Name.ToLower());
+                        lstFieldInserts.Add(item.Name.ToLower().ToColumnName());
                         lstValueInserts.Add(GenerateCommon.CreateSQLInsert(vDatetime, item.PropertyType, entityObject.GetValueProperty(item.Name.ToLower())));
                     }
                 }
@@ -67,7 +67,7 @@ namespace PELBETOR.SQLPg
                     PropertyInfo pro = entityObject.GetProperty(item);
                     if (pro.IsNotNull() && pro.IsGenerateCreateSQL())
                     {
-                        lstFieldInserts.Add(pro.Name.ToLower());
+                        lstFieldInserts.Add(pro.Name.ToLower().ToColumnName());
                         lstValueInserts.Add(GenerateCommon.CreateSQLInsert(vDatetime, pro.PropertyType, entityObject.GetValueProperty(pro.Name.ToLower())));
                     }
                 }

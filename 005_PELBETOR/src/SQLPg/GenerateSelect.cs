@@ -21,8 +21,8 @@ namespace PELBETOR.SQLPg
                 if (argsFieldsSelect.IsNotNull() && argsFieldsSelect.Length > 0) lstArgs = argsFieldsSelect.Select(x => x.ToLower()).ToList();
                 List<string> lstFieldSelect = new List<string>();
                 entityObject.GetType().GetProperties().Where(x => x.IsGenerateCreateSQL() &&  (lstArgs.IsNull() || lstArgs.Count==0 || lstArgs.Contains(x.Name.ToLower()).IsTrue())).ForEachIfNotNull(x =>
-                { if (allowCoalesceString.IsTrue() && x.PropertyType.IsStringTypes())lstFieldSelect.Add("COALESCE({0},'') AS {0} ".toVFormat(x.Name.ToLower()));
-                else lstFieldSelect.Add(x.Name.ToLower()); } );
+                { if (allowCoalesceString.IsTrue() && x.PropertyType.IsStringTypes())lstFieldSelect.Add("COALESCE({0},'') AS {0} ".toVFormat(x.Name.ToLower().ToColumnName()));
+                else lstFieldSelect.Add(x.Name.ToLower().ToColumnName()); } );
                 if (lstFieldSelect.IsNotNull() && lstFieldSelect.Count > 0)
                 {
                     return (@" SELECT {0} FROM {1} WHERE oid={2};").toVFormat(lstFieldSelect.toJoinSQLSelect(""),entityObject.OfTable(),entityObject.GetValueProperty("oid").toDecimal());
@@ -59,8 +59,8 @@ namespace PELBETOR.SQLPg
                                 
                 List<string> lstFieldSelect = new List<string>();
                 entityObject.GetType().GetProperties().Where(x => x.IsGenerateCreateSQL() && (lstArgs.IsNull() || lstArgs.Count == 0 || lstArgs.Contains(x.Name.ToLower()).IsTrue())).ForEachIfNotNull(x =>
-                { if (vCoalesce == v_Coalesce.AllowCoalesceString && x.PropertyType.IsStringTypes()) lstFieldSelect.Add("COALESCE({0},'') AS {0} ".toVFormat(x.Name.ToLower()));
-                else lstFieldSelect.Add(x.Name.ToLower());
+                { if (vCoalesce == v_Coalesce.AllowCoalesceString && x.PropertyType.IsStringTypes()) lstFieldSelect.Add("COALESCE({0},'') AS {0} ".toVFormat(x.Name.ToLower().ToColumnName()));
+                else lstFieldSelect.Add(x.Name.ToLower().ToColumnName());
                 });
                 List<string> lstFieldInWhere = new List<string>();
                 foreach (var item in whereFields)
@@ -136,8 +136,8 @@ namespace PELBETOR.SQLPg
                 if (lsts.IsNotNullAndAny())
                 {
                     lsts.Where(x => x.IsGenerateCreateSQL()).ForEachIfNotNull(x =>
-                    { if (allowCoalesceString.IsTrue() && x.PropertyType.IsStringTypes()) lstFieldSelect.Add("COALESCE({0},'') AS {0} ".toVFormat(x.Name.ToLower()));
-                    else lstFieldSelect.Add(x.Name.ToLower());
+                    { if (allowCoalesceString.IsTrue() && x.PropertyType.IsStringTypes()) lstFieldSelect.Add("COALESCE({0},'') AS {0} ".toVFormat(x.Name.ToLower().ToColumnName()));
+                    else lstFieldSelect.Add(x.Name.ToLower().ToColumnName());
                     });
                     if (lstFieldSelect.IsNotNullAndAny())
                     {
@@ -171,8 +171,8 @@ namespace PELBETOR.SQLPg
                 if (qsts.IsNotNullAndAny())
                 {
                     qsts.ForEachIfNotNull(x =>
-                    { if (allowCoalesceString.IsTrue() && x.PropertyType.IsStringTypes()) lstFieldSelect.Add("COALESCE({0},'') AS {0} ".toVFormat(x.Name.ToLower()));
-                    else lstFieldSelect.Add(x.Name.ToLower()); });
+                    { if (allowCoalesceString.IsTrue() && x.PropertyType.IsStringTypes()) lstFieldSelect.Add("COALESCE({0},'') AS {0} ".toVFormat(x.Name.ToLower().ToColumnName()));
+                    else lstFieldSelect.Add(x.Name.ToLower().ToColumnName()); });
                 }
                 if (lstFieldSelect.IsNotNull() && lstFieldSelect.Count > 0)
                 {

@@ -557,7 +557,7 @@ namespace PELBETOR.Adapter.Common
 
             /* Điều kiện so sánh này cũng có thể áp dụng cho LINQ to SQL */
 
-            return lstStruc.Where(x => lstAllPro.Where(y => y.forceEqual(x.ColumnName)).Any())
+            return lstStruc.Where(x => lstAllPro.Where(y => y.ToColumnName().forceEqual(x.ColumnName)).Any())
                 .Select(x => x.ColumnName).ToList();
         }
         public static List<string> findAllPropertyInDb(this object obj, CmdPgSQLOver cmdOver)
@@ -580,7 +580,7 @@ namespace PELBETOR.Adapter.Common
 
             /* Điều kiện so sánh này cũng có thể áp dụng cho LINQ to SQL */
 
-            return lstStruc.Where(x => lstAllPro.Where(y => y.forceEqual(x.ColumnName)).Any())
+            return lstStruc.Where(x => lstAllPro.Where(y => y.ToColumnName().forceEqual(x.ColumnName)).Any())
                 .Select(x => x.ColumnName).ToList();
         }
     }
