@@ -165,5 +165,6 @@ namespace PELBETOR.PAY.EvsaVio.Hos
         }
         public OptionKindUse OptionUseNet { get; set; }
         public OptionKindUse OptionUseLeasedline { get; set; }
+        public OptionSHB OptionSHB { get; set; } = new OptionSHB();
     }
 }

@@ -70,3 +70,18 @@ namespace PELBETOR.PAY.EvsaVio.Hos
         }
     }
 }
+
+namespace PELBETOR.PAY.EvsaVio.Hos
+{
+    /// <summary>
+    /// Cấu hình thẻ SHB (014 DoFetch, OCall.BANK_KEY): địa chỉ trạm chuyển tiếp của bệnh viện (UrlBV), đường dẫn
+    /// API thẻ của SHB mà trạm gọi (UrlShb), mã đối tác và khóa checksum.
+    /// </summary>
+    public class OptionSHB
+    {
+        public string UrlBV { get; set; } = "http://203.0.113.10:18081/DoFetchSingleConfigAsync";
+        public string UrlShb { get; set; } = "http://203.0.113.20:7235/shb/ccard/v1/";
+        public string PartnerCode { get; set; } = "LANSAREL";
+        public string BANK_KEY { get; set; } = "YOUR_BANK_KEY";
+    }
+}

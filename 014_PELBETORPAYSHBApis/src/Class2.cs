@@ -104,7 +104,7 @@ namespace PELBETOR.PAY.SHB.Apis
             }
         }
         private static DoFetch fDoFetch = null;
-        public static string BANK_KEY = "YOUR_BANK_KEY";
+        public static string BANK_KEY => PELBETOR.Adapter.Common.HisObj.OptionViettinPayTheKB.OptionSHB.BANK_KEY;
         public static string SendData(string resourcePath, string jsonData)
         {
             try
@@ -146,9 +146,10 @@ namespace PELBETOR.PAY.SHB.Apis
         public DoFetch()
         {
             this.method = "post";
-            this.urlShb = "http://203.0.113.20:7235/shb/ccard/v1/";
-            PartnerCode = "LANSAREL";
-            this.urlBv = "http://203.0.113.10:18081/DoFetchSingleConfigAsync";
+            var optionSHB = PELBETOR.Adapter.Common.HisObj.OptionViettinPayTheKB.OptionSHB;
+            this.urlShb = optionSHB.UrlShb;
+            PartnerCode = optionSHB.PartnerCode;
+            this.urlBv = optionSHB.UrlBV;
         }
         public string createJsonData(string resourcePath, string jsonData)
         {

@@ -383,7 +383,7 @@ namespace PELBETOR.PAY.EvsaVio.QRCode
 { "autoCapture" , "true"},
 { "orderInfo" , "Thanh toán Momo"},
 { "requestId" , "4MM154044564752009"},
-{ "URL" , "https://test-payment.momo.vn"},
+{ "URL" , Fetch.GetValueJSONByPathForce(qrCodeUrl, "Momo.URL")},
 { "resourceCreate" , "v2/gateway/api/create"},
 { "secretKey" , "SECRET_KEY_PLACEHOLDER"},
 { "accessKey" , "ACCESS_KEY_PLACEHOLDER"},

@@ -44,6 +44,7 @@ namespace Pay.Tests
         [Fact]
         public void RequestChecksums_CoverTheFieldsInOrderWithBankKey()
         {
+            EvsavioTests.EnsureHospital(); // BANK_KEY is a setting of the stored option
             var m = new Shb.requestMapping("9704150000000001", "0123456789", "NGUYEN VAN A", "12/30", "", "", "0900000000", "001200000001", "BN0001", "Nguyen Van A", "01/01/1990");
             Assert.Matches(@"^\d{12}$", m.requestID);
             Assert.Matches(@"^\d{2}/\d{2}/\d{4} \d{2}:\d{2}:\d{2}$", m.tranDate);
@@ -143,6 +144,8 @@ namespace Pay.Tests
             ClsDBStruc.Check(typeof(PELBETOR.Entity.current.system));
             foreach (string tents in new[] { "mabvbh", "tenbv", "diachi" })
                 if (!HisSystemObj.ExistSYS(tents)) CmdPgSQL.ExecuteSQL("INSERT INTO current.system(tents, giatri) VALUES ('" + tents + "', '00000');");
+            // A hospital that takes bank QR payments (HisPrivateCode.MabvIsUseQRCode), read once a run.
+            CmdPgSQL.ExecuteSQL("UPDATE current.system SET giatri='95006' WHERE tents='mabvbh';");
         }
 
         /// <summary>The adapter over a saved option that points the gateway at a closed port of this machine.</summary>
