@@ -21,6 +21,8 @@ namespace PELBETOR.ClsPostgres
         {
             if (value == null || value == DBNull.Value) return "NULL";
             if (value is string && lstSQLKeyword.Contains(((string)value).Trim().ToUpper())) return (string)value;
+            // "[{expression}]" stands for the SQL expression itself, e.g. "[{COALESCE(daguibhxh,0)+1}]".
+            if (value is string s && s.StartsWith("[{") && s.EndsWith("}]")) return s.Substring(2, s.Length - 4);
             return GenerateCommon.CreateSQLInsert(v_Datetime.isTimestamp, value.GetType(), value).Trim();
         }
 

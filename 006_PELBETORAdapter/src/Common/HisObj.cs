@@ -1182,6 +1182,8 @@ namespace PELBETOR.Adapter.Common
                 }
 
                 string sep = HOSSytem.GetThamSo("pcchandoan");
+                // Unset (a new database), the parts are joined by ";": an empty one would run them together.
+                if (sep.IsEmpty()) sep = ";";
                 List<string> dsSep = new List<string>() { sep, ";", "/" };
                 dsSep = dsSep.Distinct().ToList();
                 // The split uses the configured separator, ";" and "/". Distinct() removes any

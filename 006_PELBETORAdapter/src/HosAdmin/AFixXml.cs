@@ -153,6 +153,7 @@ namespace PELBETOR.Adapter.HosAdmin
             try
             {
                 #region Kiểm tra hàm chuanhoa_icd_4210
+                ClsDBStruc.Check(typeof(current.upstruc));
                 string sqlTest = "SELECT id FROM current.upstruc WHERE id = '1eYhcViTtWSOFybMJ-0CHpPzXUz_LYVuK'";
                 string idUpstruc = sqlTest.GetString();
                 if (idUpstruc == "")

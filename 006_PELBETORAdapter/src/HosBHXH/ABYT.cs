@@ -122,11 +122,10 @@ namespace PELBETOR.Adapter.HosBHXH
                     }
                 }
 
-                response = req.GetResponse();
-                System.IO.Stream data = response.GetResponseStream();
-                System.IO.StreamReader reader = new System.IO.StreamReader(data);
-
-                responseXML = reader.ReadToEnd();
+                // The response is closed, or the next POST to the same host waits for a free connection.
+                using (response = req.GetResponse())
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream()))
+                    responseXML = reader.ReadToEnd();
 
                 // The reply is HTML-decoded before parsing so the escaped return text becomes real
                 // markup for stripResponse.

@@ -506,13 +506,14 @@ namespace PELBETOR.Adapter.HosBHXH
 		public string exportQD130HosoWithKySoXML(bool isDemo = true)
 		{
 			var tmp = exportQD130Hoso();
+			// The signer answers in base64; the dossier goes on as XML, as exportQD130Hoso gives it.
 			if(isDemo)
 			{
-				return KySoXML.KySoXmlBHXH_Demo(tmp.toBase64());
+				return KySoXML.KySoXmlBHXH_Demo(tmp.toBase64()).fromBase64();
 			} 
 			else
 			{
-				return KySoXML.KySoXmlBHXH(tmp.toBase64());
+				return KySoXML.KySoXmlBHXH(tmp.toBase64()).fromBase64();
 			}
 		}
 

@@ -284,7 +284,7 @@ namespace PELBETOR.Adapter.HosBHXH
                     // A four-digit NGAY_SINH is a birth year only. It becomes 1 January of that
                     // year, and namsinh is set to 1 on the visit.
                     if (xml.tong_hop.NGAY_SINH.Length == 4)
-                        xdmbenhnhan.ngaysinh = "01/01/{0}".toVFormat(xml.tong_hop.NGAY_SINH).toDateTime(dateFormat_ngay);
+                        xdmbenhnhan.ngaysinh = "01/01/{0}".toVFormat(xml.tong_hop.NGAY_SINH).toDateTime("dd/MM/yyyy");
                     else xdmbenhnhan.ngaysinh = xml.tong_hop.NGAY_SINH.toDateTime(dateFormat_mathe);
                 }
 

@@ -48,6 +48,8 @@ namespace PELBETOR.Adapter.HosBHXH
                 cccdCb_theobenhvien = "";
                 hoTenCb_theobenhvien = "";
                 madv = "";
+                // The gateway account columns come from the entity, as the other tables' do.
+                ClsDBStruc.Check(typeof(PELBETOR.Entity.current.dmnhanvien));
                 string qr = "";
                 qr += " SELECT holot, ten, holot_thuan, cmnd, madv, api_bhxh_username, api_bhxh_password, COALESCE(api_bhxh_donvi,0) AS api_bhxh_donvi,COALESCE(api_bhxh_benhvien,0) AS api_bhxh_benhvien FROM current.dmnhanvien ";
                 qr += " WHERE COALESCE(api_bhxh_username,'')<>'' ";

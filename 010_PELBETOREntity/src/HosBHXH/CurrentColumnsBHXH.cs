@@ -172,6 +172,8 @@ namespace PELBETOR.Entity.current
     {
         [Display(GroupName = "numeric(1,0)")]
         public decimal capchuyenmon { get; set; }
+        [Display(GroupName = "numeric(1,0)")]
+        public decimal xoa { get; set; }
     }
 
     /// <summary>Columns of current.ttcon that the insurance dossier (AGiamDinh) reads.</summary>

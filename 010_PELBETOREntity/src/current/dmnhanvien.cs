@@ -138,6 +138,14 @@ namespace PELBETOR.Entity.current
         /// numeric(6,0) limits the number to six digits.
         /// </summary>
         [Display(GroupName = "numeric(6,0)")] public decimal? userenrollnumber { get; set; }
+        /// <summary>
+        /// The staff member's account at the insurance gateway, and whether the card check may use it
+        /// for the whole unit (api_bhxh_donvi) or the whole hospital (api_bhxh_benhvien).
+        /// </summary>
+        [Display(GroupName = "varchar(255)")] public string api_bhxh_username { get; set; }
+        [Display(GroupName = "varchar(255)")] public string api_bhxh_password { get; set; }
+        [Display(GroupName = "numeric(1,0)")] public decimal? api_bhxh_donvi { get; set; }
+        [Display(GroupName = "numeric(1,0)")] public decimal? api_bhxh_benhvien { get; set; }
 
         /// <summary>
         /// A null holot or ten becomes empty text, so a missing part leaves a leading or trailing

@@ -154,10 +154,11 @@ namespace PELBETOR.Entity.Enum.BHXH
     }
 
     /// <summary>
-    /// Thông điệp gửi Bộ Y tế.
+    /// Thông điệp gửi Bộ Y tế: XML1 the check-in (XMLM0001), XML2 the check-out (XMLM0002).
     /// </summary>
     public enum v_ThongDiepBYT
     {
+        XML1,
         XML2
     }
 }

@@ -188,6 +188,19 @@ namespace PELBETOR.Entity.HosBHXH.QD130
 
         [PELBETORAttribute(vdata_type = v_Data_type.Varchar)]
         public string mahh_vtyt { get; set; } = string.Empty;
+
+        /// <summary>Refused sends of the dossier and of the check-in, with the gateway's last answer.</summary>
+        [PELBETORAttribute(vdata_type = v_Data_type.Integer)]
+        public int hoso_error { get; set; } = 0;
+
+        [PELBETORAttribute(vdata_type = v_Data_type.Text)]
+        public string hoso_error_message { get; set; } = string.Empty;
+
+        [PELBETORAttribute(vdata_type = v_Data_type.Integer)]
+        public int checkin_error { get; set; } = 0;
+
+        [PELBETORAttribute(vdata_type = v_Data_type.Text)]
+        public string checkin_error_message { get; set; } = string.Empty;
     }
 
 }
