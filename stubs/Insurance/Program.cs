@@ -20,6 +20,9 @@ public static class Insurance
     /// <summary>Starts every service on its port; what they are sent is kept under folder.</summary>
     public static void Run(string folder)
     {
+        Serve("http://localhost:8741/", new Gateway(folder, "Gateway").Handle);
+        Serve("http://localhost:8742/", new Gateway(folder, "GatewayDaotao").Handle);
+        Serve("http://localhost:8743/", new Portal(folder).Handle);
     }
 
     /// <summary>Answers each request to prefix with handle, on a thread of its own.</summary>

@@ -19,14 +19,14 @@ namespace Bhxh.Tests
     /// <summary>
     /// The insurance dossier of one outpatient visit, built from its rows on the main database (PELBETOR.Postgres.config).
     /// </summary>
-    public class BhxhTests
+    public partial class BhxhTests
     {
         static readonly string[] Tables =
         {
             "system", "coderun", "dmbenhnhan", "psdangky", "khambenh", "chidinhcls", "dmcls", "dmloaicls", "pshdxn", "dmthuoc", "dmtoathuoc",
             "dmnhanvien", "dmdonvi", "dmxa", "dmhuyen", "dmtinh", "dmxa4750", "tainan", "dmnntn", "dmnghe", "dmquocgia", "dmdantoc", "chuyenvien",
             "dmbenhvien", "dmdoituong", "dmbvcunghuyen", "ttcon", "bnnoitru", "qtdieutri", "dmxutri", "dmicd", "phauthuat", "ekippt", "hoichan",
-            "tongketba", "psxml", "dmkho", "dmkhocp", "dmnhomsp", "dmduongdung", "dmppvc", "dmppdt", "dmmamay", "dmketqua", "chungtu", "pskhamha", "monitor", "dinhsuat", "nhatky", "nghiduongthai", "psnguoinuoiduong", "psgiamdinhykhoa", "nghiom", "psmotaxn", "pssinhthiet", "pstebaotucung", "psdom", "cauhinhmay"
+            "tongketba", "psxml", "dmkho", "dmkhocp", "dmnhomsp", "dmduongdung", "dmppvc", "dmppdt", "dmmamay", "dmketqua", "chungtu", "pskhamha", "monitor", "dinhsuat", "nhatky", "nghiduongthai", "dmphong", "dmchucai", "dmdoituongkhocp", "psnguoinuoiduong", "psgiamdinhykhoa", "nghiom", "psmotaxn", "pssinhthiet", "pstebaotucung", "psdom", "cauhinhmay"
         };
 
         static BhxhTests()
@@ -54,16 +54,20 @@ namespace Bhxh.Tests
                 "(5,'congdulieuBHXH.autoThangQT','0'),(6,'congdulieuBHXH.NAM_QT','2026'),(7,'congdulieuBHXH.THANG_QT','12'),(8,'diachi','Cần Thơ');");
             // The other settings these jobs read, at their plain value (an unknown one shows a dialog).
             var id = 10;
-            foreach (var tents in "XML.vocamgayte XML.vocamgayte.cauhinh baohiem.tinhvuotmuc cap cap_diemso congdulieuBHXH.guitudong4210 congdulieuBHXH.guitudongxml45 congdulieuBHXH.matkhau congdulieuBHXH.taikhoan congdulieuBHXH.url congdulieuyte.matkhau congdulieuyte.taikhoan congdulieuyte.url gioketthuc_ngayinphieu01 hosadmin.mabv_giayhentaikham ma_benh_kt.soluong ma_doituong_kcb_apdung_theo_ngayrv ma_loai_kcb.ba_ngoai_ngay ma_ttdv ma_xang_dau maubhyt.tenhh ngaytt15 pcchandoan qd3176.ngayapdung thetrongtinh xml.manoichuyen xml130.bang3.nguoi_thuc_hien xml4210.yhct".Split(' '))
+            foreach (var tents in "XML.vocamgayte XML.vocamgayte.cauhinh baohiem.tinhvuotmuc cap cap_diemso congdulieuBHXH.guitudong4210 congdulieuBHXH.guitudongxml45 gioketthuc_ngayinphieu01 hosadmin.mabv_giayhentaikham ma_benh_kt.soluong ma_doituong_kcb_apdung_theo_ngayrv ma_loai_kcb.ba_ngoai_ngay ma_ttdv ma_xang_dau maubhyt.tenhh ngaytt15 pcchandoan qd3176.ngayapdung thetrongtinh xml.manoichuyen xml130.bang3.nguoi_thuc_hien xml4210.yhct".Split(' '))
                 CmdPgSQL.ExecuteSQL("INSERT INTO current.system(id,tents,giatri) VALUES (" + id++ + ",'" + tents + "','');");
+            // The gateway, its training twin and the ministry portal: the replacement (stubs/Insurance) with its accounts.
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.system(id,tents,giatri) VALUES (90,'congdulieuBHXH.url','http://localhost:8741/'),(91,'congdulieuBHXH.taikhoan','92001_BV')," +
+                "(92,'congdulieuBHXH.matkhau','matkhau92001'),(93,'congdulieuBHXH_daotao.url','http://localhost:8742/'),(94,'congdulieuBHXH_daotao.taikhoan','92001_BV')," +
+                "(95,'congdulieuBHXH_daotao.matkhau','matkhau92001'),(96,'congdulieuyte.url','http://localhost:8743/hPortal/services/WSPortal'),(97,'congdulieuyte.taikhoan','92001_BYT'),(98,'congdulieuyte.matkhau','matkhauBYT');");
 
             // One outpatient visit: the patient, the registration with the insurance card, one examination,
             // one laboratory order and one drug dispensed on the card.
             CmdPgSQL.ExecuteSQL(@"
 INSERT INTO current.dmbenhnhan(mabn,holot,ten,ngaysinh,gioitinh,diachi,maxa) VALUES ('BN01','Nguyễn Văn','An','1980-05-02',1,'12 Lê Lợi','X01');
 INSERT INTO current.dmxa4750(id,maxa,mahuyen,matinh) VALUES ('X01','31120','916','92');
-INSERT INTO current.psdangky(mabn,makb,madt,ngaydk,mathe,mabvdk,ngaybd,ngaykt,kqcdoan,maicd,tuyen,madv,namkt,thangkt,ptthu,ngayrv,ravien)
-    VALUES ('BN01','KB01','BH','2026-12-10 08:00','DN4929212345678','92001','2026-01-01','2026-12-31','Viêm họng cấp','J02',0,'K01','2026','12',20,'2026-12-10 10:00',1);
+INSERT INTO current.psdangky(mabn,makb,madt,ngaydk,mathe,mabvdk,ngaybd,ngaykt,kqcdoan,maicd,tuyen,madv,namkt,thangkt,ptthu,ngayrv,ravien,ngayinphieu)
+    VALUES ('BN01','KB01','BH','2026-12-10 08:00','DN4929212345678','92001','2026-01-01','2026-12-31','Viêm họng cấp','J02',0,'K01','2026','12',20,'2026-12-10 10:00',1,'2026-12-10 10:00');
 INSERT INTO current.dmdoituong(madt,tendt,bhyt) VALUES ('BH','Bảo hiểm y tế',1);
 INSERT INTO current.khambenh(mabn,makb,maicd,kqcdoan,ngaykcb,manv,madv,maphong) VALUES ('BN01','KB01','J02','Viêm họng cấp','2026-12-10 08:30','NV01','K01','P01');
 INSERT INTO current.dmnhanvien(manv,holot,ten,macc_hanhnghe_cv2348) VALUES ('NV01','Trần Bác','Sĩ','000123/CT-CCHN');
@@ -144,6 +148,9 @@ INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khoc
             Assert.Equal("40.1", CmdPgSQL.GetString("SELECT ma_thuoc FROM xml130.bang2 WHERE ma_lk='92001_2026_12_BN01_KB01'"));
             Assert.Equal("22.0120.1370", CmdPgSQL.GetString("SELECT ma_dich_vu FROM xml130.bang3 WHERE ma_lk='92001_2026_12_BN01_KB01'"));
             Assert.Equal("1", CmdPgSQL.GetString("SELECT COUNT(*) FROM current.psxml WHERE ma_lk='92001_2026_12_BN01_KB01'"));
+            // Loading the dossier again leaves the diagnosis it writes back as it was.
+            LoadVisit();
+            Assert.Equal("Viêm họng cấp", CmdPgSQL.GetString("SELECT kqcdoan FROM current.psdangky WHERE mabn='BN01'"));
         }
 
         [Fact]
