@@ -152,7 +152,7 @@ public class Gateway
                 tenBenh = Value(x, "CHAN_DOAN_RV", "TEN_BENH"), tinhTrang = Value(x, "MA_LOAI_RV", "TINH_TRANG_RV"), kqDieuTri = Value(x, "KET_QUA_DTRI"),
                 lyDoVV = Value(x, "MA_LYDO_VVIEN"), T_TONGCHI = Number(x, "T_TONGCHI") + Number(x, "T_TONGCHI_BV"),
                 T_BHTT = Number(x, "T_BHTT"), T_BNCCT = Number(x, "T_BNCCT"), T_BNTT = Number(x, "T_BNTT")
-            }).OrderByDescending(x => x.ngayVao).ToList();
+            }).GroupBy(x => x.maHoSo).Select(g => g.First()).OrderByDescending(x => x.ngayVao).ToList();
         return new
         {
             maKetQua, ghichu = "Thẻ còn giá trị sử dụng", card.maThe, card.hoTen, card.ngaySinh, card.gioiTinh, card.diaChi, card.maDKBD, card.cqBHXH,
