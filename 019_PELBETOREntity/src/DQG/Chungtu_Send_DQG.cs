@@ -6,14 +6,17 @@ namespace PELBETOR.Entity.DQG
         HoadonGPP,
         Phieunhap,
         Phieuxuat,
+        // The lists of DSChungtuOnHis: the loaixn filter of each name and the sent table of its kind.
+        // A value prints as the name the runtime's binary search meets first; this order keeps
+        // it one that lowers to the table name (senddonthuoc …).
+        CHECKDATA = Donthuoc,
+        CHANHDAI = HoadonGPP,
+        CHANH = Phieunhap,
         DonThuoc = Donthuoc,
         HoaDonGPP = HoadonGPP,
         PhieuNhap = Phieunhap,
         PhieuXuat = Phieuxuat,
-        CHECKDATA = 4,
-        CHANHDAI = 5,
-        CHANH = 6,
-        HUY = 7,
+        HUY = Phieuxuat,
     }
     /// <summary>
     /// Loại chứng từ gửi

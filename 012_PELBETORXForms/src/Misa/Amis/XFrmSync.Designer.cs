@@ -364,7 +364,7 @@ namespace PELBETOR.XForms.Misa.Amis {
             // colSoct
             // 
             this.colSoct.Caption = "Số chứng từ";
-            this.colSoct.FieldName = "soctvp";
+            this.colSoct.FieldName = "soct";
             this.colSoct.Name = "colSoct";
             this.colSoct.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
             this.colSoct.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.False;
