@@ -1415,6 +1415,7 @@ namespace PELBETOR.Adapter.Common
                 new PgCheckType(ClsPostgres.CmdOver.Duocquocgia, typeof(PELBETOR.Entity.DQG.sendhoadongpp)).CheckPgTable();
                 new PgCheckType(ClsPostgres.CmdOver.Duocquocgia, typeof(PELBETOR.Entity.DQG.sendphieunhap)).CheckPgTable();
                 new PgCheckType(ClsPostgres.CmdOver.Duocquocgia, typeof(PELBETOR.Entity.DQG.sendphieuxuat)).CheckPgTable();
+                new PgCheckType(ClsPostgres.CmdOver.Duocquocgia, typeof(PELBETOR.Entity.DQG.dmthuocquocgia)).CheckPgTable();
             }
             fIsCheckPgDQG = true;
         }

@@ -224,6 +224,7 @@ namespace PELBETOR.Adapter.DQG
         {
             try
             {
+                HisObj.CheckPgDQG();
                 using (var lData = CmdOver.Duocquocgia.GetDataTable(xSQLSended(vLienthong)))
                 {
                     if (lData.IsRowCountGreater0())

@@ -1,0 +1,76 @@
+// Replacements of the accounting and drug-portal servers that PELBETOR syncs with (stubs/Sync), not
+// their code: each other file of this folder stands for one service, listens on its own port of this
+// machine, reads the accounts it holds from Sync.<service>.json beside the exe and keeps what it is
+// sent under <data folder>/<service>.
+// Start: mono bin/Sync.exe [<data folder>]   (MISA AMIS on localhost:8771, DQG on localhost:8772)
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+
+public static class Sync
+{
+    static void Main(string[] args)
+    {
+        Run(Path.GetFullPath(args.Length > 0 ? args[0] : "SyncData"));
+        Thread.Sleep(Timeout.Infinite);
+    }
+
+    /// <summary>Starts both services on their ports; what they are sent is kept under folder.</summary>
+    public static void Run(string folder, string misaPrefix = "http://localhost:8771/", string dqgPrefix = "http://localhost:8772/")
+    {
+        Serve(misaPrefix, new MisaAmis(Path.Combine(folder, "Misa"), Held("Misa")).Handle);
+        Serve(dqgPrefix, new Dqg(Path.Combine(folder, "Dqg"), Held("Dqg")).Handle);
+    }
+
+    /// <summary>What a service holds: Sync.&lt;service&gt;.json beside this program.</summary>
+    static JObject Held(string service) => JObject.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Sync).Assembly.Location), "Sync." + service + ".json")));
+
+    /// <summary>Answers each request to prefix with handle, one at a time, on a thread of its own.</summary>
+    public static void Serve(string prefix, Action<HttpListenerContext> handle)
+    {
+        var listener = new HttpListener();
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        Console.WriteLine("Sync: {0}", prefix);
+        new Thread(() =>
+        {
+            while (true)
+            {
+                var context = listener.GetContext();
+                try
+                {
+                    handle(context);
+                }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine(ex.Message);
+                    Answer(context, 500, new JObject { ["message"] = ex.Message });
+                }
+                context.Response.Close();
+            }
+        }) { IsBackground = true }.Start();
+    }
+
+    public static JObject Body(HttpListenerContext context)
+    {
+        using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+        {
+            var text = reader.ReadToEnd();
+            return text.Trim().Length == 0 ? new JObject() : JObject.Parse(text);
+        }
+    }
+
+    public static void Answer(HttpListenerContext context, int status, JObject body)
+    {
+        var data = Encoding.UTF8.GetBytes(body.ToString(Newtonsoft.Json.Formatting.None));
+        context.Response.StatusCode = status;
+        context.Response.ContentType = "application/json; charset=utf-8";
+        context.Response.OutputStream.Write(data, 0, data.Length);
+    }
+
+    /// <summary>A file name for a code that may hold any character.</summary>
+    public static string FileName(string code) => Uri.EscapeDataString(code ?? "").Replace("*", "%2A") + ".json";
+}
