@@ -632,6 +632,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt
                     jsonData += "&invoiceNo={0}".toVFormat((thuchi.quyen_hddt + thuchi.sobl_hddt).Replace("/", "%2F"));// 1C15MAA0000023
                     // exchangeUser is the employee's full name when the account is found,
                     // otherwise the raw account name.
+                    ClsPostgres.ClsDBStruc.Check(typeof(dmnhanvien));
                     var dmnhanvien = Common.findEntity.findBy<dmnhanvien>("taikhoan", thuchi.taikhoan);
                     jsonData += "&exchangeUser={0}".toVFormat((dmnhanvien.IsNotNull() ? dmnhanvien.holot + " " + dmnhanvien.ten : thuchi.taikhoan));
                     // The issue date is sent with its time part, in yyyyMMddHHmmss form.

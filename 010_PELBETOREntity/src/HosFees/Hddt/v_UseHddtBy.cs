@@ -48,9 +48,9 @@ namespace PELBETOR.Entity.HosFees.Hddt
         UseByPortal = 17,
         UseGroupHddt = 18,
         UseHddt = 19,
-        VnptEfy = 20,
+        VnptEfy = Vnpt,
         ViettelApi = Viettel,
-        VnptPortal = Vnpt,
+        VnptPortal = Vat,
         ViettakPos = Viettak,
     }
 }
