@@ -20,7 +20,18 @@ public static class EInvoice
     /// <summary>Starts every provider on its port; what they are sent is kept under folder.</summary>
     public static void Run(string folder)
     {
+        lock (typeof(EInvoice))
+        {
+            // A second Run in the same process (tests) keeps the servers already started.
+            if (started) return;
+            started = true;
+        }
+        Serve("http://localhost:8751/", new VnptServer(folder).Handle);
+        Serve("http://localhost:8752/", new ViettelServer(folder).Handle);
+        Serve("http://localhost:8753/", new EasyInvoiceServer(folder).Handle);
     }
+
+    static bool started;
 
     /// <summary>Answers each request to prefix with handle, on a thread of its own.</summary>
     public static void Serve(string prefix, Action<HttpListenerContext> handle)

@@ -343,7 +343,7 @@ namespace PELBETOR.Adapter.HosFees
                             additionalReferenceDate = DateTime.Now.AddMinutes(-5).toStringChuan("yyyyMMddHHmmss"),
                             additionalReferenceDesc = deleteReason,
                             invoiceNo = thuchi.quyen_hddt + thuchi.sobl_hddt,
-                            strIssueDate = thuchi.ngaysynchddt.toDateTime().AddMinutes(-5).toStringChuan("yyyyMMddHHmmss"),
+                            strIssueDate = thuchi.ngaysynchddt?.AddMinutes(-5).toStringChuan("yyyyMMddHHmmss"),
                             supplierTaxCode = OptionAllHis.OptionApiViettel.msthue,
                             namkt = thuchi.namkt,
                             buyerIdNo = thuchi.hddtprefixfkey,
@@ -356,12 +356,12 @@ namespace PELBETOR.Adapter.HosFees
                             // issue date from the stored portal result overwrites it a few lines
                             // below.
                             deleInv.additionalReferenceDate = ((long)DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds).ToString();
-                            deleInv.strIssueDate = viettelResInv.result.invoiceIssuedDate;
+                            deleInv.strIssueDate = viettelResInv?.result?.invoiceIssuedDate;
                             // Viettel Lv3 issue dates are in milliseconds: the last three digits
                             // are replaced with "000" so the date falls on a whole second, and the
                             // reference date is then set to the same value. Remove throws if the
                             // stored date is shorter than three characters.
-                            deleInv.strIssueDate = deleInv.strIssueDate.Remove(deleInv.strIssueDate.Length - 3) + "000";
+                            deleInv.strIssueDate = deleInv.strIssueDate?.Remove(deleInv.strIssueDate.Length - 3) + "000";
                             deleInv.additionalReferenceDate = deleInv.strIssueDate;
                             deleInv.transactionUuid = thuchi.hddtprefixfkey;
                         }

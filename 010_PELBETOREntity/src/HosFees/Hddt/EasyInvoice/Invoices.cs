@@ -43,6 +43,7 @@ namespace PELBETOR.Entity.HosFees.Hddt.EasyInvoice
 
     public class Products
     {
+        [System.Xml.Serialization.XmlElement("Product")]
         public List<Product> Product { get; set; }
     }
 
