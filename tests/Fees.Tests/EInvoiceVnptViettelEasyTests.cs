@@ -28,7 +28,8 @@ namespace Fees.Tests
             CmdPgSQL.ExecuteSQL(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "current.sql")));
             foreach (var t in new[] { typeof(system), typeof(thuchi), typeof(dmdoituong), typeof(dmbenhnhan), typeof(chungtu) })
                 ClsDBStruc.Check(t);
-            CmdPgSQL.ExecuteSQL("DELETE FROM current.system; INSERT INTO current.system(id,tents,giatri) VALUES (1,'mabvbh','00000'),(4,'tenbv','Bệnh viện thử'),(5,'diachi','Cần Thơ'),(7,'hinhthucthanhtoan_macdinh','TM');");
+            // The same settings as FeesTests, whichever class runs first.
+            CmdPgSQL.ExecuteSQL("DELETE FROM current.system; INSERT INTO current.system(id,tents,giatri) VALUES (1,'mabvbh','00000'),(2,'chenhlechgiathuoc','0'),(3,'ngaylv','13/12/2026'),(4,'tenbv','Bệnh viện thử'),(5,'diachi','Cần Thơ'),(6,'bctonghop','0'),(7,'hinhthucthanhtoan_macdinh','TM');");
             EInvoice.Run(Path.Combine(Path.GetTempPath(), "EInvoiceData-" + Guid.NewGuid().ToString("N")));
         }
 
@@ -87,7 +88,7 @@ namespace Fees.Tests
             wrongPassword(spoilt);
             Use(useHddtBy, spoilt);
             var refused = Assert.ThrowsAny<Exception>(() => Issue(new ApiHddt(new ELogin { taikhoanlv = "THUNGAN1" })));
-            Assert.Contains("LỖI", refused.ToString());
+            Assert.Contains("LỖI NGHIỆP VỤ", refused.ToString());
         }
 
         static string PdfText(byte[] pdf)
