@@ -34,7 +34,7 @@ namespace Fees.Tests
         private static void Exec(string sql) => CmdPgSQL.ExecuteSQL(sql);
 
         /// <summary>One fee-paying patient's receipt PT001 for a blood count (100 000) and an ultrasound (150 000); a deleted third line.</summary>
-        private static void InsertReceipt()
+        internal static void InsertReceipt()
         {
             ClsDBStruc.CreateOidTable(new thuchi());
             ClsDBStruc.CreateOidTable(new chidinhcls());

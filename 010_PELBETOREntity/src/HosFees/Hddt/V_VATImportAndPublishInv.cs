@@ -18,7 +18,7 @@ namespace PELBETOR.Entity.HosFees.Hddt
         ImportInv = 2,
         Portal = ImportAndPublishInv,
         MTT = ImportAndPublishInvMTT32,
-        No0 = 3,
-        TachDinhKhoanCHITIET = 4,
+        No0 = Portal,
+        TachDinhKhoanCHITIET = MTT,
     }
 }

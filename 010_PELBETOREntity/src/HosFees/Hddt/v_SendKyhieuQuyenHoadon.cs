@@ -17,12 +17,12 @@ namespace PELBETOR.Entity.HosFees.Hddt
         Default = 2,
         theo_serialInv = 3,
         Make_INV = 4,
-        Hddt = 5,
-        His = 6,
-        BySerialInv = 7,
+        Hddt = UseByOption,
+        His = UseByPhieuthuInThuchi,
+        BySerialInv = UseByOption,
         taptrungquaphancong = 8,
         lyvanghiepvu = 9,
-        TemplateNo_SerialNo = 10,
-        khct_quyen = 11,
+        TemplateNo_SerialNo = UseByOption,
+        khct_quyen = UseByPhieuthuInThuchi,
     }
 }

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using PELBETOR.Adapter.Common;
+using PELBETOR.Adapter.HosFees;
+using PELBETOR.ClsPostgres;
+using PELBETOR.Common;
+using PELBETOR.Entity.Common;
+using thuchi = PELBETOR.Entity.current.thuchi;
+using PELBETOR.Entity.HosFees;
+using PELBETOR.Entity.HosFees.Hddt;
+using PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis;
+using Xunit;
+
+namespace Fees.Tests
+{
+    /// <summary>
+    /// Issue, cancel and download of e-invoices through ApiHddt with the provider's option saved as the option
+    /// screen saves it, against the replacements of stubs/EInvoice (Viettak, VAT/NorviRa, MISA).
+    /// </summary>
+    public class HddtViettakVatMisaTests
+    {
+        static HddtViettakVatMisaTests()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "pelbetor-einvoice-tests");
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            EInvoice.Run(folder);
+        }
+
+        /// <summary>
+        /// Receipts PT001 and PT002 of patient BN1 of Ninh Kiều (250 000 each: a blood count and an ultrasound), the provider
+        /// chosen in the fees option and its own option saved with series 1C26TBV/BV.
+        /// </summary>
+        private static List<thuchi> Receipts(string useHddtBy, Option option)
+        {
+            FeesTests.InsertReceipt();
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.thuchi(mabn,makb,soct,loai,xoa,noitru,nhathuoc,thucthu,ngayct,thangkt,namkt,madv,madt,khct,quyen,sobl,lydo,nguoigiao) " +
+                "SELECT mabn,makb,'PT002',loai,xoa,noitru,nhathuoc,thucthu,ngayct,thangkt,namkt,madv,madt,khct,quyen,'0000002',lydo,'Nguyễn Văn A' FROM current.thuchi WHERE soct='PT001'; UPDATE current.thuchi SET nguoigiao='Nguyễn Văn A';" +
+                "DELETE FROM current.dmbenhnhan; INSERT INTO current.dmbenhnhan(mabn,holot,ten,diachi,gioitinh,ngaysinh) VALUES ('BN1','Nguyễn Văn','A','Ninh Kiều, Cần Thơ',1,'1980-01-01');");
+            Save(coderun.v_coderun.optionOnModuleFees, new EOptionFees { UseHddtBy = useHddtBy });
+            option.sudung = true;
+            option.v_InCode = v_InCode.SaveByXFrmHisOption;
+            option.SerialInvVienphi = new SerialInv { TemplateNo = "1C26TBV", SerialNo = "BV", InvoiceTypeCode = "01GTKT", VSendHddt = v_SendInv.WhenSaveThuchi, MinValueSendWhenSaveOrPrint = 0 };
+            Save(coderun.v_coderun.hddt_allhisoption, option);
+            return Read();
+        }
+
+        /// <summary>Saves a setting as its screen does: read (made with its default when missing), then written.</summary>
+        internal static void Save(coderun.v_coderun code, object value)
+        {
+            coderun.getCode(code);
+            coderun.setCode(code, value.ToJsonNewtonSerialize());
+        }
+
+        private static List<thuchi> Read() => CmdPgSQL.GetDataTable("SELECT tc.*, tc.oid FROM current.thuchi AS tc ORDER BY soct").ToListEntity<thuchi>();
+
+        /// <summary>
+        /// A wrong password is refused with refusal; then both receipts are issued as numbers 1 and 2 of the series,
+        /// the first is cancelled and the second downloaded: its PDF shows the lines sent and the total.
+        /// </summary>
+        private static void IssueCancelDownload(List<thuchi> receipts, Action<string> setPassword, string refusal, Func<ApiHddt, thuchi, byte[]> download, params string[] lines)
+        {
+            setPassword("wrong");
+            var ex = Assert.ThrowsAny<Exception>(() => new ApiHddt(new ELogin()).CreateInv(receipts[0], ApiHddt.v_DateCreateInvoice.ByDateSYS));
+            Assert.Contains(refusal, ex.ToString());
+            Assert.Equal(0m, Read()[0].synchddt);
+            setPassword("");
+
+            var api = new ApiHddt(new ELogin());
+            foreach (var receipt in receipts)
+            {
+                api.SetDetailInvoiceInfo(new List<InvoiceItemCLS>
+                {
+                    new InvoiceItemCLS { macls = "XN01", tencls = "Công thức máu", dvt = "Lần", soluong = 1, dongia = 100000, thanhtien = 100000 },
+                    new InvoiceItemCLS { macls = "SA01", tencls = "Siêu âm bụng", dvt = "Lần", soluong = 1, dongia = 150000, thanhtien = 150000 }
+                }, null);
+                api.CreateInv(receipt, ApiHddt.v_DateCreateInvoice.ByDateSYS);
+            }
+            var issued = Read();
+            Assert.Equal(new[] { "0000001", "0000002" }, issued.Select(x => x.sobl_hddt));
+            Assert.All(issued, x => Assert.Equal(("1C26TBV", "BV", 1m), (x.khct_hddt, x.quyen_hddt, x.synchddt)));
+
+            api.DeleteInv(issued[0]);
+            var text = string.Concat(UglyToad.PdfPig.PdfDocument.Open(download(api, issued[1])).GetPages().Select(x => x.Text));
+            Assert.Equal(new[] { 0m, 1m }, Read().Select(x => x.synchddt));
+            foreach (var line in lines.Concat(new[] { "số 0000002", "250000" }))
+                Assert.Contains(line, text);
+        }
+
+        [Fact]
+        public void Viettak_IssuesCancelsAndDownloads()
+        {
+            var option = new Option();
+            option.SerialInvVienphi.VSendKyhieuQuyenHoadon = v_SendKyhieuQuyenHoadon.UseByOption;
+            var receipts = Receipts("Viettak", option);
+            IssueCancelDownload(receipts, password =>
+            {
+                option.OptionApiViettak = new OptionApiViettak { urlPortal = "http://localhost:8754/", userName = "viettak", password = password.IsEmpty() ? "viettak123" : password };
+                Save(coderun.v_coderun.hddt_allhisoption, option);
+            }, "ERR:-1", (api, receipt) => api.DownloadInv(receipt), "Thu tiền xét nghiệm, siêu âm");
+        }
+    }
+}
