@@ -44,6 +44,8 @@ namespace Fees.Tests
             option.v_InCode = v_InCode.SaveByXFrmHisOption;
             option.SerialInvVienphi = new SerialInv { TemplateNo = "1C26TBV", SerialNo = "BV", InvoiceTypeCode = "01GTKT", VSendHddt = v_SendInv.WhenSaveThuchi, MinValueSendWhenSaveOrPrint = 0 };
             Save(coderun.v_coderun.hddt_allhisoption, option);
+            // The copies (and PDFs) that another provider's run kept of the same receipts.
+            new ApiHddt(new ELogin()).OverDataHddt.ExecuteSQL("DELETE FROM current.thuchi;");
             return Read();
         }
 
@@ -100,6 +102,41 @@ namespace Fees.Tests
                 option.OptionApiViettak = new OptionApiViettak { urlPortal = "http://localhost:8754/", userName = "viettak", password = password.IsEmpty() ? "viettak123" : password };
                 Save(coderun.v_coderun.hddt_allhisoption, option);
             }, "ERR:-1", (api, receipt) => api.DownloadInv(receipt), "Thu tiền xét nghiệm, siêu âm");
+        }
+    
+        [Fact]
+        public void Vat_IssuesCancelsAndDownloads()
+        {
+            var option = new Option();
+            var receipts = Receipts("Vat", option);
+            IssueCancelDownload(receipts, password =>
+            {
+                option.OptionApiVat = new OptionApiVat { urlPortal = "http://localhost:8755", userName = "vat", password = password.IsEmpty() ? "vat123" : password, msthue = "0101243150" };
+                Save(coderun.v_coderun.hddt_allhisoption, option);
+                // The client keeps its token in hddtTokens/ of the working folder: one the portal doesn't know
+                // makes the first create refused (401), and the create is sent again after a new sign-in.
+                var stale = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.Data { accessToken = "stale", expireOn = DateTime.Now.AddDays(1) };
+                LocalStorage.SaveJsonNewtonSerialize("hddtTokens/vat/vat.json", new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.TokenResult { accessToken = "stale", data = stale });
+            }, "Không thể lấy phiên làm việc với Cổng HĐĐT (VAT).", (api, receipt) => api.DownloadInv(receipt), "Công thức máu", "Siêu âm bụng");
+            Directory.Delete("hddtTokens", true);
+        }
+    
+        [Fact]
+        public void Misa_IssuesCancelsAndDownloads()
+        {
+            var option = new Option();
+            var receipts = Receipts("Misa", option);
+            IssueCancelDownload(receipts, password =>
+            {
+                option.OptionApiMisa = new OptionApiMisa
+                {
+                    appid = "pelbetor", taxcode = "0101243150", username = "misa", password = password.IsEmpty() ? "misa123" : password,
+                    urlPortal = "http://localhost:8756", MEAPIV3URL = "http://localhost:8756/",
+                    // A certificate made for this test (keys/misa-test.pfx), given as the option screen takes one.
+                    OptionApiMisaESign = new OptionApiMisaESign { certBase64 = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "keys", "misa-test.pfx"))), certPass = "pelbetor" }
+                };
+                Save(coderun.v_coderun.hddt_allhisoption, option);
+            }, "Lỗi lấy Token", (api, receipt) => api.DownloadInv(receipt), "Công thức máu", "Siêu âm bụng");
         }
     }
 }
