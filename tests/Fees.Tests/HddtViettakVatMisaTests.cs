@@ -50,7 +50,7 @@ namespace Fees.Tests
         }
 
         /// <summary>Saves a setting as its screen does: read (made with its default when missing), then written.</summary>
-        internal static void Save(coderun.v_coderun code, object value)
+        private static void Save(coderun.v_coderun code, object value)
         {
             coderun.getCode(code);
             coderun.setCode(code, value.ToJsonNewtonSerialize());
@@ -62,7 +62,7 @@ namespace Fees.Tests
         /// A wrong password is refused with refusal; then both receipts are issued as numbers 1 and 2 of the series,
         /// the first is cancelled and the second downloaded: its PDF shows the lines sent and the total.
         /// </summary>
-        private static void IssueCancelDownload(List<thuchi> receipts, Action<string> setPassword, string refusal, Func<ApiHddt, thuchi, byte[]> download, params string[] lines)
+        private static void IssueCancelDownload(List<thuchi> receipts, Action<string> setPassword, string refusal, params string[] lines)
         {
             setPassword("wrong");
             var ex = Assert.ThrowsAny<Exception>(() => new ApiHddt(new ELogin()).CreateInv(receipts[0], ApiHddt.v_DateCreateInvoice.ByDateSYS));
@@ -85,7 +85,7 @@ namespace Fees.Tests
             Assert.All(issued, x => Assert.Equal(("1C26TBV", "BV", 1m), (x.khct_hddt, x.quyen_hddt, x.synchddt)));
 
             api.DeleteInv(issued[0]);
-            var text = string.Concat(UglyToad.PdfPig.PdfDocument.Open(download(api, issued[1])).GetPages().Select(x => x.Text));
+            var text = string.Concat(UglyToad.PdfPig.PdfDocument.Open(api.DownloadInv(issued[1])).GetPages().Select(x => x.Text));
             Assert.Equal(new[] { 0m, 1m }, Read().Select(x => x.synchddt));
             foreach (var line in lines.Concat(new[] { "số 0000002", "250000" }))
                 Assert.Contains(line, text);
@@ -95,13 +95,12 @@ namespace Fees.Tests
         public void Viettak_IssuesCancelsAndDownloads()
         {
             var option = new Option();
-            option.SerialInvVienphi.VSendKyhieuQuyenHoadon = v_SendKyhieuQuyenHoadon.UseByOption;
             var receipts = Receipts("Viettak", option);
             IssueCancelDownload(receipts, password =>
             {
                 option.OptionApiViettak = new OptionApiViettak { urlPortal = "http://localhost:8754/", userName = "viettak", password = password.IsEmpty() ? "viettak123" : password };
                 Save(coderun.v_coderun.hddt_allhisoption, option);
-            }, "ERR:-1", (api, receipt) => api.DownloadInv(receipt), "Thu tiền xét nghiệm, siêu âm");
+            }, "ERR:-1", "Thu tiền xét nghiệm, siêu âm");
         }
     
         [Fact]
@@ -117,7 +116,7 @@ namespace Fees.Tests
                 // makes the first create refused (401), and the create is sent again after a new sign-in.
                 var stale = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.Data { accessToken = "stale", expireOn = DateTime.Now.AddDays(1) };
                 LocalStorage.SaveJsonNewtonSerialize("hddtTokens/vat/vat.json", new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.TokenResult { accessToken = "stale", data = stale });
-            }, "Không thể lấy phiên làm việc với Cổng HĐĐT (VAT).", (api, receipt) => api.DownloadInv(receipt), "Công thức máu", "Siêu âm bụng");
+            }, "Không thể lấy phiên làm việc với Cổng HĐĐT (VAT).", "Công thức máu", "Siêu âm bụng");
             Directory.Delete("hddtTokens", true);
         }
     
@@ -136,7 +135,7 @@ namespace Fees.Tests
                     OptionApiMisaESign = new OptionApiMisaESign { certBase64 = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "keys", "misa-test.pfx"))), certPass = "pelbetor" }
                 };
                 Save(coderun.v_coderun.hddt_allhisoption, option);
-            }, "Lỗi lấy Token", (api, receipt) => api.DownloadInv(receipt), "Công thức máu", "Siêu âm bụng");
+            }, "Lỗi lấy Token", "Công thức máu", "Siêu âm bụng");
         }
     }
 }
