@@ -12,9 +12,6 @@ using System.Security;
 using System.Text;
 using System.Xml;
 using Newtonsoft.Json;
-using UglyToad.PdfPig.Content;
-using UglyToad.PdfPig.Core;
-using UglyToad.PdfPig.Writer;
 
 public class KeptLine
 {
@@ -85,19 +82,7 @@ public class KeptInvoice
         return text;
     }
 
-    public byte[] Pdf(string title)
-    {
-        var builder = new PdfDocumentBuilder();
-        var font = builder.AddTrueTypeFont(File.ReadAllBytes("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf"));
-        var page = builder.AddPage(PageSize.A4);
-        double y = 800;
-        foreach (var line in Text(title))
-        {
-            page.AddText(line, 10, new PdfPoint(40, y), font);
-            y -= 16;
-        }
-        return builder.Build();
-    }
+    public byte[] Pdf(string title) => EInvoice.Pdf(Text(title));
 
     public string Html(string title)
     {
@@ -142,19 +127,5 @@ public class InvoiceStore
     {
         var name = string.Concat($"{invoice.Company}-{invoice.Pattern}-{invoice.Serial}-{invoice.Number}".Select(c => char.IsLetterOrDigit(c) || c == '-' ? c : '_'));
         File.WriteAllText(Path.Combine(folder, name + ".json"), JsonConvert.SerializeObject(invoice, Newtonsoft.Json.Formatting.Indented));
-    }
-
-    public static void Answer(HttpListenerContext context, int status, string contentType, string body)
-    {
-        var data = Encoding.UTF8.GetBytes(body);
-        context.Response.StatusCode = status;
-        context.Response.ContentType = contentType;
-        context.Response.OutputStream.Write(data, 0, data.Length);
-    }
-
-    public static string Read(HttpListenerContext context)
-    {
-        using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-            return reader.ReadToEnd();
     }
 }
