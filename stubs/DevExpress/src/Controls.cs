@@ -62,7 +62,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A button with a drop-down part: a click on the arrow (or anywhere, when the arrow is hidden and a menu is set) opens DropDownControl.</summary>
+    /// <summary>A button with a drop-down part: a click on the arrow (or anywhere, with ActAsDropDown) opens DropDownControl.</summary>
     public class DropDownButton : SimpleButton
     {
         const int ArrowWidth = 16;
@@ -71,7 +71,7 @@ namespace DevExpress.XtraEditors
         public object DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
         public event EventHandler ArrowButtonClick;
-        bool HasArrow => DropDownControl != null && DropDownArrowStyle != DropDownArrowStyle.Hide;
+        bool HasArrow => DropDownControl != null; // shown whatever the style, so that the drop-down can be found
         protected override void OnMouseUp(MouseEventArgs e) { lastMouse = e.Location; base.OnMouseUp(e); }
         protected override void OnClick(EventArgs e)
         {
@@ -483,8 +483,9 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     /// <summary>Error icons beside controls (ErrorProvider).</summary>
     public class DXErrorProvider : ErrorProvider
     {
-        public DXErrorProvider() { }
-        public DXErrorProvider(IContainer container) : base(container) { }
+        // Mono's ErrorProvider shows no icon while it blinks, for the first seconds; DevExpress's does not blink.
+        public DXErrorProvider() { BlinkStyle = ErrorBlinkStyle.NeverBlink; }
+        public DXErrorProvider(IContainer container) : base(container) { BlinkStyle = ErrorBlinkStyle.NeverBlink; }
         public void SetError(Control control, string text, ErrorType type) => SetError(control, text);
         public new bool HasErrors => false;
     }

@@ -34,6 +34,12 @@ namespace DevExpress.XtraEditors
         public BaseEdit()
         {
             Size = new Size(100, 20);
+            // Mono hands an empty editor's null to an object's property as DBNull, which the property refuses, and the binding then keeps the focus in the editor.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add && e.Element is Binding b)
+                    b.Parse += (bs, be) => { if (be.Value == DBNull.Value && !(b.BindingManagerBase?.Current is DataRowView)) be.Value = null; };
+            };
         }
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         public RepositoryItem Properties
@@ -299,16 +305,23 @@ namespace DevExpress.XtraEditors
         protected void RaiseClosed() => Closed?.Invoke(this, EventArgs.Empty);
     }
 
-    /// <summary>Date editor on a DateTimePicker; an empty value shows a blank picker.</summary>
+    /// <summary>Date editor: a text box that takes a date typed in the editor's format, and a drop-down MonthCalendar; an empty value shows a blank box.</summary>
     public class DateEdit : PopupBaseEdit
     {
-        DateTimePicker Picker => (DateTimePicker)Editor;
-        public DateEdit() : base(new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "dd/MM/yyyy" })
+        // Mono's MonthCalendar draws no day numbers at the default font size.
+        readonly MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1, Font = new Font(SystemFonts.DefaultFont.FontFamily, 11f) };
+        readonly ToolStripDropDown dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+        readonly SmallButton arrow = new SmallButton { Caption = "▼", Dock = DockStyle.Right, Width = 20 };
+        public DateEdit() : base(new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle })
         {
-            Picker.ValueChanged += (s, e) => SetValueFromEditor(Picker.Value);
-            Picker.DropDown += (s, e) => { RaiseBeforePopup(); RaisePopup(); };
-            // An empty editor takes the day the calendar closes on, even when it is the day the picker already held.
-            Picker.CloseUp += (s, e) => { if (EditValue == null) SetValueFromEditor(Picker.Value); RaiseClosed(); };
+            Controls.Add(arrow);
+            arrow.SendToBack();
+            arrow.Click += (s, e) => ShowPopup();
+            MaskBox.TextChanged += (s, e) => { if (MaskBox.Text.Trim().Length == 0) SetValueFromEditor(null); else if (TryParse(MaskBox.Text, out var d)) SetValueFromEditor(d); };
+            MaskBox.Leave += (s, e) => UpdateEditor(); // text that is no date gives way to the value
+            dropDown.Items.Add(HostItem.Of(new ToolStripControlHost(calendar) { Margin = Padding.Empty }));
+            dropDown.Closed += (s, e) => RaiseClosed();
+            calendar.DateSelected += (s, e) => { dropDown.Close(); SetValueFromEditor(e.Start.Date + (EditValue is DateTime d ? d.TimeOfDay : TimeSpan.Zero)); };
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
@@ -317,8 +330,10 @@ namespace DevExpress.XtraEditors
             get => EditValue is DateTime d ? d : EditValue is string s && DateTime.TryParse(s, out var p) ? p : DateTime.MinValue;
             set => EditValue = value;
         }
-        static readonly DateTime PickerMin = new DateTime(1753, 1, 1), PickerMax = new DateTime(9998, 12, 31);
+        static readonly DateTime CalendarMin = new DateTime(1753, 1, 1), CalendarMax = new DateTime(9998, 12, 31);
         static DateTime Clamp(DateTime d, DateTime lo, DateTime hi) => d < lo ? lo : d > hi ? hi : d;
+        DateTime Min => Properties.MinValue > CalendarMin ? Properties.MinValue : CalendarMin;
+        DateTime Max => Properties.MaxValue > Min && Properties.MaxValue < CalendarMax ? Properties.MaxValue : CalendarMax;
         string Format()
         {
             var f = !string.IsNullOrEmpty(Properties.Mask.EditMask) ? Properties.Mask.EditMask : Properties.DisplayFormat.FormatString;
@@ -326,31 +341,34 @@ namespace DevExpress.XtraEditors
             if (f.Length == 1) return f == "g" || f == "G" ? "dd/MM/yyyy HH:mm" : "dd/MM/yyyy";
             return f.Replace("{0:", "").Replace("}", "");
         }
+        /// <summary>A date typed in the format, with or without its separators (15/03/1990 or 15031990), within MinValue and MaxValue.</summary>
+        bool TryParse(string text, out DateTime d) =>
+            DateTime.TryParseExact(text.Trim(), new[] { Format().Replace("dd", "d").Replace("MM", "M"), Format().Replace("/", "") }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AllowWhiteSpaces, out d) && d >= Min && d <= Max;
         protected override void UpdateEditor()
         {
+            var text = EditValue is DateTime d ? d.ToString(Format(), System.Globalization.CultureInfo.InvariantCulture) : "";
+            if (MaskBox.Text == text) return;
             bool was = updatingEditor;
             updatingEditor = true;
-            try
-            {
-                var lo = Properties.MinValue > PickerMin ? Properties.MinValue : PickerMin;
-                var hi = Properties.MaxValue > lo && Properties.MaxValue < PickerMax ? Properties.MaxValue : PickerMax;
-                Picker.MinDate = PickerMin; Picker.MaxDate = PickerMax;
-                if (EditValue is DateTime d)
-                {
-                    Picker.CustomFormat = Format();
-                    Picker.Value = Clamp(d, PickerMin, PickerMax);
-                }
-                else Picker.CustomFormat = " ";
-                Picker.MinDate = Clamp(lo, PickerMin, Picker.Value);
-                Picker.MaxDate = Clamp(hi, Picker.Value, PickerMax);
-            }
-            finally { updatingEditor = was; }
+            try { MaskBox.Text = text; MaskBox.SelectionStart = text.Length; } finally { updatingEditor = was; }
         }
         public override object EditValue
         {
             get => base.EditValue;
             set => base.EditValue = value is string s && DateTime.TryParse(s, out var d) ? d : value == DBNull.Value ? null : value;
         }
+        public override void ShowPopup()
+        {
+            if (Properties.ReadOnly) return;
+            RaiseBeforePopup();
+            calendar.MinDate = CalendarMin; calendar.MaxDate = CalendarMax;
+            calendar.SetDate(Clamp(EditValue is DateTime d ? d : DateTime.Today, Min, Max));
+            calendar.MinDate = Min; calendar.MaxDate = Max;
+            RaisePopup();
+            dropDown.Show(this, new Point(0, Height));
+        }
+        public override void ClosePopup() => dropDown.Close();
+        protected internal override void ApplyReadOnly() { base.ApplyReadOnly(); arrow.Enabled = !Properties.ReadOnly; }
     }
 
     /// <summary>Drop-down list of Properties.Items (ComboBox).</summary>
@@ -448,7 +466,7 @@ namespace DevExpress.XtraEditors
             public object Row; public string Text;
             public override string ToString() => Text;
         }
-        object RowOfItem(object item) => (item as ListItem)?.Row;
+        private protected object RowOfItem(object item) => (item as ListItem)?.Row;
         object ValueOf(object item) => Properties.GetValue(RowOfItem(item), Properties.ValueMember);
         protected override void UpdateEditor()
         {
@@ -482,8 +500,33 @@ namespace DevExpress.XtraEditors
         public override void ClosePopup() { if (Combo.IsHandleCreated) Combo.DroppedDown = false; }
     }
 
+    /// <summary>A LookUpEditBase whose pop-up lists the columns the form declares (Properties.Columns); the box shows the display member.</summary>
     public class LookUpEdit : LookUpEditBase
     {
+        int[] widths = new int[0];
+        public LookUpEdit()
+        {
+            Properties.Columns.CollectionChanged += (s, e) => Combo.DrawMode = Properties.Columns.Count > 0 ? DrawMode.OwnerDrawFixed : DrawMode.Normal;
+            Combo.DropDown += (s, e) =>
+            {
+                widths = PopupColumns.Select(c => Combo.Items.Cast<object>().Select(i => TextRenderer.MeasureText(Cell(i, c), Combo.Font).Width + 10).DefaultIfEmpty(c.Width).Max()).ToArray();
+                Combo.DropDownWidth = Math.Max(Width, widths.Sum());
+            };
+            Combo.DrawItem += (s, e) =>
+            {
+                e.DrawBackground();
+                if (e.Index < 0) return;
+                int x = e.Bounds.X, n = 0;
+                foreach (var c in PopupColumns)
+                {
+                    int w = n < widths.Length ? widths[n++] : e.Bounds.Width;
+                    TextRenderer.DrawText(e.Graphics, Cell(Combo.Items[e.Index], c), e.Font, new Rectangle(x, e.Bounds.Y, w, e.Bounds.Height), e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    x += w;
+                }
+            };
+        }
+        List<LookUpColumnInfo> PopupColumns => Properties.Columns.Where(c => c.Visible).ToList();
+        string Cell(object item, LookUpColumnInfo column) => Convert.ToString(Properties.GetValue(RowOfItem(item), column.FieldName));
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
     }
@@ -505,7 +548,7 @@ namespace DevExpress.XtraEditors
     {
         readonly CheckedListBox list = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None };
         readonly ToolStripDropDown dropDown = new ToolStripDropDown { Padding = Padding.Empty };
-        readonly Button arrow = new Button { Text = "▼", Dock = DockStyle.Right, Width = 20, FlatStyle = FlatStyle.System };
+        readonly SmallButton arrow = new SmallButton { Caption = "▼", Dock = DockStyle.Right, Width = 20 };
         object boundSource;
         bool filling;
         public CheckedComboBoxEdit()
@@ -515,7 +558,7 @@ namespace DevExpress.XtraEditors
             arrow.SendToBack();
             arrow.Click += (s, e) => ShowPopup();
             MaskBox.Click += (s, e) => ShowPopup();
-            dropDown.Items.Add(HostItem.Of(new ToolStripControlHost(list) { Margin = Padding.Empty, AutoSize = false }));
+            dropDown.Items.Add(HostItem.Of(new ToolStripControlHost(list) { Margin = Padding.Empty }));
             dropDown.Closed += (s, e) => RaiseClosed();
             list.ItemCheck += (s, e) =>
             {
@@ -537,8 +580,7 @@ namespace DevExpress.XtraEditors
             list.Items.Clear();
             foreach (CheckedListBoxItem it in Properties.Items) list.Items.Add(it, it.CheckState);
             filling = false;
-            var host = (ToolStripControlHost)dropDown.Items[0];
-            host.Size = new Size(Math.Max(Width, Properties.PopupFormMinSize.Width), Math.Max(Math.Min(300, list.ItemHeight * (list.Items.Count + 1) + 6), Properties.PopupFormMinSize.Height));
+            list.Size = new Size(Math.Max(Width, Properties.PopupFormMinSize.Width), Math.Max(Math.Min(300, list.ItemHeight * (list.Items.Count + 1) + 6), Properties.PopupFormMinSize.Height));
             RaisePopup();
             dropDown.Show(this, new Point(0, Height));
         }
@@ -610,7 +652,7 @@ namespace DevExpress.XtraEditors
         NumericUpDown Box => (NumericUpDown)Editor;
         public SpinEdit()
         {
-            Editor = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 0 };
+            Editor = new SpinBox { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 0 };
             Box.ValueChanged += (s, e) => SetValueFromEditor(Box.Value);
             base.EditValue = 0m;
         }
@@ -624,6 +666,13 @@ namespace DevExpress.XtraEditors
             try { Box.Value = Value; } finally { updatingEditor = was; }
         }
         protected internal override void ApplyReadOnly() => Box.ReadOnly = Properties.ReadOnly;
+    }
+
+    /// <summary>Mono's NumericUpDown leaves its changing-text flag set when the text it writes is the text the box already shows,
+    /// and then takes the next number typed for its own writing: the number is lost on leaving the box. The flag is cleared here.</summary>
+    class SpinBox : NumericUpDown
+    {
+        protected override void UpdateEditText() { base.UpdateEditText(); ChangingText = false; }
     }
 
     /// <summary>Row of radio buttons from Properties.Items; EditValue is the chosen item's value.</summary>

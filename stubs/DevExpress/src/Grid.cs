@@ -68,6 +68,8 @@ namespace DevExpress.XtraGrid
             Controls.Add(Grid);
             Grid.DataSource = ownSource;
             Grid.DataError += (s, e) => e.ThrowException = false;
+            // Once a dialog has closed, Mono's DataGridView no longer takes the focus on a click, and the keys typed into its cell go elsewhere.
+            Grid.MouseDown += (s, e) => { if (!Grid.ContainsFocus) Grid.Focus(); };
         }
         public BaseView MainView
         {
@@ -405,6 +407,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject BandPanel { get; } = new AppearanceObject();
     }
 
+    /// <summary>A cell of the check-box column: Mono paints a check-box cell from its value, so the value is whether the row is ticked.</summary>
+    class SelectorCell : DataGridViewCheckBoxCell
+    {
+        internal ColumnView View;
+        public override object Clone() { var c = (SelectorCell)base.Clone(); c.View = View; return c; }
+        protected override object GetValue(int rowIndex) => View.IsRowSelected(rowIndex);
+    }
+
     /// <summary>A view with columns over the grid's DataGridView: row handles are its visible row indexes.</summary>
     public class ColumnView : BaseView
     {
@@ -477,7 +487,6 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             g.CellFormatting += (s, e) =>
             {
-                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && g.Columns[e.ColumnIndex].Name == CheckColumnName) { e.Value = checkedRows.Contains(Key(g.Rows[e.RowIndex].DataBoundItem)); return; }
                 if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(g.Columns[e.ColumnIndex].Tag is GridColumn col)) return;
                 if (col.UnboundType != UnboundColumnType.Bound && CustomUnboundColumnData != null)
                 {
@@ -551,7 +560,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (c.AppearanceHeader.Font != null) dc.HeaderCell.Style.Font = c.AppearanceHeader.Font;
                     g.Columns.Add(dc);
                 }
-                if (CheckBoxSelect) g.Columns.Insert(0, new DataGridViewCheckBoxColumn { Name = CheckColumnName, HeaderText = "", Width = 24, ReadOnly = true });
+                if (CheckBoxSelect) g.Columns.Insert(0, new DataGridViewCheckBoxColumn { Name = CheckColumnName, HeaderText = "", Width = 24, ReadOnly = true, CellTemplate = new SelectorCell { View = this } });
                 g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth && !g.Columns.Cast<DataGridViewColumn>().Any(c => c.Frozen) ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 g.MultiSelect = OptionsSelection.MultiSelect;
                 g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;

@@ -156,6 +156,7 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) base.Add(i); }
         public bool Contains(object value) => this.Any(i => Equals(i.Value, value) || ReferenceEquals(i, value));
         public List<object> GetCheckedValues() => this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
+        public new CheckedListBoxItem this[int index] => base[index];
         public CheckedListBoxItem this[object value] => this.FirstOrDefault(i => Equals(i.Value, value));
     }
 
@@ -180,7 +181,7 @@ namespace DevExpress.XtraEditors.Controls
         public void AddEnum<T>(Converter<T, string> displayText)
         {
             BeginUpdate();
-            foreach (T v in Enum.GetValues(typeof(T))) Add(new RadioGroupItem(v, displayText(v)));
+            foreach (T v in Enum.GetValues(typeof(T)).Cast<T>().Distinct()) Add(new RadioGroupItem(v, displayText(v))); // one item a value, however many names it has
             EndUpdate();
         }
         public void AddEnum(Type enumType) { BeginUpdate(); foreach (var v in Enum.GetValues(enumType)) Add(new RadioGroupItem(v, v.ToString())); EndUpdate(); }

@@ -89,6 +89,8 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
             {
                 if (xButton.XButtonState == BtnStateEnum.Xem) Run(() => Show(gridCT.CurrentRow?.DataBoundItem as cthanghoa));
             };
+            // Once the pick dialog has closed, Mono's DataGridView no longer takes the focus on a click, and the quantity typed goes elsewhere.
+            gridPS.MouseDown += (sender, e) => { if (!gridPS.ContainsFocus) gridPS.Focus(); };
             gridPS.CellFormatting += (sender, e) =>
             {
                 if (!(gridPS.Rows[e.RowIndex].DataBoundItem is pshanghoa ps)) return;
