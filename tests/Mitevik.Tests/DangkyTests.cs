@@ -24,7 +24,7 @@ namespace Mitevik.Tests
             Ui.Click(xButton, "btnThem");
             Ui.Set(Ui.Field<TextEdit>(form, "hotenTextEdit"), hoten);
             Ui.Set(Ui.Field<LookUpEdit>(form, "gioitinhLookUpEdit"), 1m);
-            Ui.Set(Ui.Field<DateEdit>(form, "ngaysinhDateEdit"), new DateTime(1990, 5, 17));
+            Ui.Type(Ui.Field<DateEdit>(form, "ngaysinhDateEdit"), "17/05/1990");
             Ui.Set(Ui.Field<TextEdit>(form, "dienthoaiTextEdit"), "0909123456");
             Ui.Set(Ui.Field<LookUpEdit>(form, "diachiLookUpEdit"), diachi.Dmdiachis.First(x => x.maxa == "26734").viettat);
             Ui.WhenDialog("XFrmSelectItem", f =>
@@ -64,6 +64,7 @@ namespace Mitevik.Tests
                 Assert.Equal(new[] { "PCR01", "TN01" }, orders.Cast<System.Data.DataRow>().Select(x => x["macls"].ToString()));
                 Assert.All(orders.Cast<System.Data.DataRow>(), x => Assert.NotEqual(DBNull.Value, x["ngaydk"]));
                 Assert.Equal("26734", Db.Value($"SELECT maxa FROM danhmuc.dmkhachhang WHERE makh = '{makh}'"));
+                Assert.Equal(new DateTime(1990, 5, 17), Db.Value($"SELECT ngaysinh FROM danhmuc.dmkhachhang WHERE makh = '{makh}'"));
             });
         }
     

@@ -107,6 +107,13 @@ namespace Mitevik.Tests
             foreach (Binding b in edit.DataBindings) b.WriteValue();
         }
 
+        /// <summary>Types text into an editor's box, as the keyboard does, and leaves it.</summary>
+        public static void Type(BaseEdit edit, string text)
+        {
+            edit.Controls.OfType<TextBox>().First().Text = text;
+            edit.DoValidate();
+        }
+
         public static void Click(XButton xButton, string button)
         {
             ((Button)xButton.GetType().GetField(button).GetValue(xButton)).PerformClick();

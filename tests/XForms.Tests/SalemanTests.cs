@@ -50,23 +50,27 @@ namespace XForms.Tests
 
         T Get<T>(string name) => (T)typeof(XFrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fx.Form);
         void Set(string editor, object value) { Get<DevExpress.XtraEditors.BaseEdit>(editor).EditValue = value; Application.DoEvents(); }
+        /// <summary>Types text into an editor's box, which has the focus, as the keyboard does.</summary>
+        void Type(string editor, string text) { var box = Get<Control>(editor).Controls[0]; box.Focus(); box.Text = text; Application.DoEvents(); }
+        /// <summary>Clicks a button: it takes the focus from the editor, then acts.</summary>
         void Click(string tab, string button)
         {
             Get<TabControl>("tabMain").SelectedTab = Get<TabPage>(tab);
             Application.DoEvents();
+            Get<Button>(button).Focus();
             Get<Button>(button).PerformClick();
             Application.DoEvents();
         }
         int Rows(string grid) => ((IList)Get<DevExpress.XtraGrid.GridControl>(grid).DataSource)?.Count ?? 0;
         string Thongbao => Get<Label>("lblThongBao").Text;
 
-        /// <summary>Sells 2 coffees and 1 tea at table B1 by NV1; returns the invoice number.</summary>
+        /// <summary>Sells 2 coffees and 1 tea (quantities typed) at table B1 by NV1; returns the invoice number.</summary>
         string Sell()
         {
             Set("cboVitri", "B1");
             Set("cboNhanvien", "NV1");
-            Set("cboHanghoa", "H1"); Set("spnSoluong", 2m); Click("tabBanhang", "btnThemDong");
-            Set("cboHanghoa", "H2"); Set("spnSoluong", 1m); Click("tabBanhang", "btnThemDong");
+            Set("cboHanghoa", "H1"); Type("spnSoluong", "2"); Click("tabBanhang", "btnThemDong");
+            Set("cboHanghoa", "H2"); Type("spnSoluong", "1"); Click("tabBanhang", "btnThemDong");
             Click("tabBanhang", "btnLuuHoadon");
             return CmdPgSQL.GetString("SELECT sohd FROM phatsinh.hoadon ORDER BY oid DESC LIMIT 1;");
         }
