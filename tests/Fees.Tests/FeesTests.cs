@@ -21,7 +21,7 @@ namespace Fees.Tests
         static FeesTests()
         {
             CmdPgSQL.ExecuteSQL(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "current.sql")));
-            foreach (var t in new[] { typeof(system), typeof(thuchi), typeof(chidinhcls), typeof(dmcls), typeof(dmloaicls), typeof(dmdoituong), typeof(dmdonvi), typeof(ttcon), typeof(pshdxn), typeof(dmthuoc), typeof(benhnhanno), typeof(dmbenhnhan), typeof(dmloaikhoql), typeof(dmkhoql), typeof(dmphong), typeof(congno), typeof(bnnoitru) })
+            foreach (var t in new[] { typeof(system), typeof(thuchi), typeof(chidinhcls), typeof(dmcls), typeof(dmloaicls), typeof(dmdoituong), typeof(dmdonvi), typeof(ttcon), typeof(pshdxn), typeof(dmthuoc), typeof(benhnhanno), typeof(dmbenhnhan), typeof(dmloaikhoql), typeof(dmkhoql), typeof(dmphong), typeof(congno), typeof(bnnoitru), typeof(dmkhocp), typeof(psdangky) })
             {
                 ClsDBStruc.Check(t);
             }

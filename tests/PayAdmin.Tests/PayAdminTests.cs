@@ -121,6 +121,7 @@ namespace PayAdmin.Tests
         public void CardFlow_Deposit_GoesThroughEvsavioToTheBankCall()
         {
             StoreOption();
+            new PELBETOR.Adapter.Pay.evsavio().InitializePgTables(); // "Cập nhật cấu trúc HIS" of a new installation
             string pan = "97041570" + DateTime.Now.ToString("HHmmssff");
             using (var frm = new XFrmBussinessActions())
             {
