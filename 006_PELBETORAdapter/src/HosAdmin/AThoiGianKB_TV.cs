@@ -37,6 +37,25 @@ namespace PELBETOR.Adapter.HosAdmin
         }
         cauhinhmay fCauhinhmay = null;
         DateTime? fNgaykcb = null;
+        /// <summary>Set once checkStruc has made the tables, so each process checks them at most one time.</summary>
+        static bool m_checkStruc = false;
+        /// <summary>
+        /// Makes the tables that the board reads from their entities, and current.system, which its
+        /// program reads first (CommonSystem.mabvbh).
+        /// </summary>
+        public static void checkStruc()
+        {
+            try
+            {
+                if (m_checkStruc.IsFasle())
+                {
+                    foreach (var t in new[] { typeof(system), typeof(ngaylv), typeof(cauhinhmay), typeof(khambenh), typeof(psdangky), typeof(pskhamxn), typeof(pskhamha), typeof(dmcls), typeof(chungtu) })
+                        ClsDBStruc.Check(t);
+                    m_checkStruc = true;
+                }
+            }
+            catch (Exception ex) { throw ex.newException(new StackFrame().GetMethod()); }
+        }
         public AThoiGianKB_TV()
         {
             // With no day given, the latest day in current.ngaylv is used.

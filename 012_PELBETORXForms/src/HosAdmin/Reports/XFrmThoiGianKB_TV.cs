@@ -20,6 +20,8 @@ namespace PELBETOR.XForms.HosAdmin.Reports
 
         public XFrmThoiGianKB_TV()
         {
+            // Trên CSDL mới: tạo các bảng mà bảng TV đọc, và current.system (chương trình đọc mabvbh ngay sau).
+            AThoiGianKB_TV.checkStruc();
             InitializeComponent();
             this.Load += (object sender, EventArgs e) => LoadData();
             timerRefesh.Tick += (object sender, EventArgs e) => LoadData();
