@@ -398,6 +398,25 @@ namespace PELBETOR.Adapter
         #region Hệ thống
 
         /// <summary>
+        /// Đăng nhập: tìm nhân viên có tài khoản (không phân biệt hoa thường) và mật khẩu (MD5) này.
+        /// Userlogin là người đó, hoặc null.
+        /// </summary>
+        public nhanvien DangNhap(String taikhoan, String matkhau)
+        {
+            try
+            {
+                var dt = CmdOver.GetDataTable("SELECT * FROM danhmuc.nhanvien WHERE LOWER(taikhoan) = LOWER(@taikhoan) AND matkhau = md5(@matkhau) LIMIT 1;",
+                    new System.Collections.Hashtable { { "@taikhoan", taikhoan.toVString() }, { "@matkhau", matkhau.toVString() } });
+                Userlogin = dt.IsRowCountGreater0() ? dt.ToListByNewtonJson<nhanvien>().First() : null;
+                return Userlogin;
+            }
+            catch (Exception ex)
+            {
+                throw CommonMethod.LogException(ex, new StackFrame().GetMethod(), taikhoan);
+            }
+        }
+
+        /// <summary>
         /// Lấy danh sách phân quyền
         /// </summary>
         /// <returns></returns>
@@ -503,6 +522,8 @@ namespace PELBETOR.Adapter
                 var hoadonCT = new hoadonct { sohd = hoadon.sohd };
 
                 dsHoadonCT = findEntity.FindListOf(hoadonCT, CmdOver, v_Compare.Equals, v_Datetime.Null, O2.OfParaName(hoadonCT, x => x.sohd));
+                // diengiai has no column: each line takes its goods name from the catalogue, for the grid and the print.
+                dsHoadonCT?.ForEach(x => x.diengiai = DsHanghoa.Where(h => h.id == x.idhanghoa).FirstOrNew().diengiai);
                 return dsHoadonCT;
             }
             catch (Exception ex)

@@ -10,10 +10,11 @@ using PELBETOR.Entity.Saleman.Phatsinh;
 using PELBETOR.XForms.Common;
 using PELBETOR.XForms.Saleman;
 using Xunit;
+using ASaleman = PELBETOR.Adapter.Saleman;
 
 namespace XForms.Tests
 {
-    /// <summary>Drops the Saleman tables, opens the window once (its start creates them), then fills a few catalogue rows.</summary>
+    /// <summary>Drops the Saleman tables, makes them as the program does before its sign-in, fills a few catalogue rows, then opens the window signed in as admin.</summary>
     public class SalemanFixture : IDisposable
     {
         public static readonly string[] Tables = { "phatsinh.hoadonct", "phatsinh.hoadon", "danhmuc.trangin", "danhmuc.vitri", "danhmuc.khuvuc", "danhmuc.hanghoa", "danhmuc.nhomhang", "danhmuc.nganhhang", "danhmuc.donvitinh", "danhmuc.phanquyen", "danhmuc.nhanvien", "danhmuc.loainhanvien" };
@@ -23,10 +24,11 @@ namespace XForms.Tests
         public SalemanFixture()
         {
             CmdPgSQL.ExecuteSQL(string.Concat(Tables.Select(t => "DROP TABLE IF EXISTS " + t + " CASCADE;")));
-            using (var first = new XFrmMain()) { first.Show(); }
+            var admin = new ASaleman(null);
+            if (admin.IsRunCheckALlTypesAtLogin) admin.CheckPgTable(admin.DsTypes.ToArray());
             TablesAfterStart = Tables.Where(t => CmdPgSQL.GetString("SELECT to_regclass('" + t + "')::text;") == t).ToList();
             CmdPgSQL.ExecuteSQL(@"INSERT INTO danhmuc.loainhanvien(id,diengiai) VALUES ('BH','Bán hàng');
-                INSERT INTO danhmuc.nhanvien(manv,hoten,vgioitinh,taikhoan,idloai,vnhanvien) VALUES ('NV1','Nguyễn An','Nam','an','BH','Lamviec');
+                INSERT INTO danhmuc.nhanvien(manv,hoten,vgioitinh,taikhoan,idloai,vnhanvien,matkhau) VALUES ('NV1','Nguyễn An','Nam','an','BH','Lamviec',md5('an1')),('QT1','Quản trị','Nam','admin','BH','Lamviec',md5('1'));
                 INSERT INTO danhmuc.donvitinh(id,diengiai) VALUES ('CAI','Cái');
                 INSERT INTO danhmuc.nganhhang(id,diengiai) VALUES ('NG1','Đồ uống');
                 INSERT INTO danhmuc.nhomhang(id,diengiai,idnganh) VALUES ('NH1','Nước','NG1');
@@ -34,7 +36,8 @@ namespace XForms.Tests
                 INSERT INTO danhmuc.khuvuc(id,diengiai) VALUES ('KV1','Tầng 1');
                 INSERT INTO danhmuc.vitri(id,diengiai,idkhuvuc) VALUES ('B1','Bàn 1','KV1');
                 INSERT INTO danhmuc.trangin(id,diengiai,xml) VALUES ('PELBETOR.XReports.Saleman.XRptPhieuthu','Phiếu thu','<XtraReport Name=""XRptPhieuthu"" />');");
-            Form = new XFrmMain();
+            admin.DangNhap("admin", "1");
+            Form = new XFrmMain(admin);
             Form.Show();
             Application.DoEvents();
         }
@@ -48,7 +51,7 @@ namespace XForms.Tests
         readonly SalemanFixture fx;
         public SalemanTests(SalemanFixture fx) { this.fx = fx; }
 
-        T Get<T>(string name) => (T)typeof(XFrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fx.Form);
+        T Get<T>(string name, XFrmMain form = null) => (T)typeof(XFrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form ?? fx.Form);
         void Set(string editor, object value) { Get<DevExpress.XtraEditors.BaseEdit>(editor).EditValue = value; Application.DoEvents(); }
         void Click(string tab, string button)
         {
@@ -80,7 +83,7 @@ namespace XForms.Tests
         [Fact]
         public void Each_catalogue_is_shown()
         {
-            var expected = new Dictionary<string, int> { { "Đơn vị tính", 1 }, { "Nhân viên", 1 }, { "Loại nhân viên", 1 }, { "Ngành hàng", 1 }, { "Nhóm hàng", 1 }, { "Hàng hóa", 2 }, { "Khu vực", 1 }, { "Vị trí", 1 } };
+            var expected = new Dictionary<string, int> { { "Đơn vị tính", 1 }, { "Nhân viên", 2 }, { "Loại nhân viên", 1 }, { "Ngành hàng", 1 }, { "Nhóm hàng", 1 }, { "Hàng hóa", 2 }, { "Khu vực", 1 }, { "Vị trí", 1 } };
             foreach (var x in expected)
             {
                 Set("cboDanhmuc", x.Key);
@@ -139,6 +142,20 @@ namespace XForms.Tests
         }
 
         [Fact]
+        public void A_signed_in_account_sees_only_the_tabs_granted_to_it()
+        {
+            CmdPgSQL.ExecuteSQL("DELETE FROM danhmuc.phanquyen WHERE taikhoan='an'; INSERT INTO danhmuc.phanquyen(manv,taikhoan,key,keygroup,diengiai,xem) VALUES ('NV1','an','tabBanhang','XFrmMain','Bán hàng',true),('NV1','an','tabHoadon','XFrmMain','Hóa đơn',false);");
+            var saleman = new ASaleman(null);
+            Assert.Null(saleman.DangNhap("an", "1"));
+            Assert.Equal("NV1", saleman.DangNhap("AN", "an1").manv);
+            using (var form = new XFrmMain(saleman))
+            {
+                form.Show();
+                Assert.Equal(new[] { "tabBanhang" }, Get<TabControl>("tabMain", form).TabPages.Cast<TabPage>().Select(x => x.Name));
+            }
+        }
+
+        [Fact]
         public void The_invoice_is_printed_through_its_template()
         {
             var sohd = Sell();
@@ -148,7 +165,7 @@ namespace XForms.Tests
             Click("tabHoadon", "btnIn");
             var preview = Application.OpenForms.OfType<XFrmShowXReports>().Last();
             Assert.Equal("PELBETOR.XReports.Saleman.XRptPhieuthu", preview.XtraReport.Name);
-            Assert.Equal(2, ((List<hoadonct>)preview.XtraReport.DataSource).Count);
+            Assert.Equal(new[] { "Cà phê", "Trà" }, ((List<hoadonct>)preview.XtraReport.DataSource).Select(x => x.diengiai).OrderBy(x => x));
             preview.Close();
         }
     }

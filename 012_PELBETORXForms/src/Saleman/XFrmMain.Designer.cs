@@ -100,6 +100,7 @@ namespace PELBETOR.XForms.Saleman
             this.btnThemDong.Text = "Thêm hàng";
             this.btnLuuHoadon.Name = "btnLuuHoadon";
             this.btnLuuHoadon.Text = "Lưu hóa đơn";
+            this.btnLuuHoadon.Width = 100;
             this.pnlBanhang.Controls.AddRange(new System.Windows.Forms.Control[] { this.cboHanghoa, this.spnSoluong, this.btnThemDong, this.btnLuuHoadon });
             this.gcDongBan.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gcDongBan.MainView = this.gvDongBan;

@@ -21,15 +21,21 @@ namespace PELBETOR.XForms.Saleman
     /// </summary>
     public partial class XFrmMain : DevExpress.XtraEditors.XtraForm
     {
-        private readonly ASaleman fSaleman = new ASaleman(null);
+        private readonly ASaleman fSaleman;
+        /// <summary>Mọi trang của form (kể cả trang bị ẩn): mỗi trang là một quyền.</summary>
+        private readonly List<TabPage> fDsTrang;
         private readonly BindingList<hoadonct> fDsDongBan = new BindingList<hoadonct>();
         private List<hoadon> fDsHoadon = new List<hoadon>();
         private List<hoadonct> fDsHoadonct = new List<hoadonct>();
         private List<phanquyen> fDsPhanquyen = new List<phanquyen>();
 
-        public XFrmMain()
+        /// <summary>saleman: Adapter đã đăng nhập (Userlogin); form chỉ hiện các trang người đó được xem.</summary>
+        public XFrmMain(ASaleman saleman)
         {
             InitializeComponent();
+            fSaleman = saleman;
+            fDsTrang = tabMain.TabPages.Cast<TabPage>().ToList();
+            Run(PhanQuyen);
             this.Load += XFrmMain_Load;
             cboDanhmuc.EditValueChanged += (s, e) => Run(ShowDanhmuc);
             cboNhanvien.EditValueChanged += (s, e) => Run(LoadPhanquyen);
@@ -47,8 +53,6 @@ namespace PELBETOR.XForms.Saleman
         {
             Run(() =>
             {
-                // Lần đầu (chưa có bảng nhân viên) tạo mọi bảng của Saleman theo thứ tự phụ thuộc.
-                if (fSaleman.IsRunCheckALlTypesAtLogin) fSaleman.CheckPgTable(fSaleman.DsTypes.ToArray());
                 cboVitri.Properties.DataSource = fSaleman.GetDsVitri();
                 cboNhanvien.Properties.DataSource = fSaleman.GetDsNhanvien();
                 cboHanghoa.Properties.DataSource = fSaleman.GetDsHanghoa();
@@ -177,13 +181,22 @@ namespace PELBETOR.XForms.Saleman
             {
                 fDsPhanquyen = fSaleman.GetDSPhanquyenBy(nv.taikhoan, nv.manv);
                 // Mỗi trang của form là một quyền; trang chưa có dòng phân quyền được thêm (chưa cho xem).
-                foreach (TabPage page in tabMain.TabPages)
+                foreach (TabPage page in fDsTrang)
                 {
                     if (!fDsPhanquyen.Any(x => x.key == page.Name))
                         fDsPhanquyen.Add(new phanquyen { taikhoan = nv.taikhoan, manv = nv.manv, key = page.Name, keygroup = this.Name, diengiai = page.Text, xem = false });
                 }
             }
             gcPhanquyen.DataSource = fDsPhanquyen;
+        }
+
+        /// <summary>Ẩn các trang mà tài khoản đăng nhập không được xem (xem = false); tài khoản admin thấy hết.</summary>
+        private void PhanQuyen()
+        {
+            var user = fSaleman.Userlogin ?? new nhanvien();
+            if (user.taikhoan.EqualsIgnoreCase("admin")) return;
+            var dsXem = fSaleman.GetDSPhanquyenBy(user.taikhoan, user.manv).Where(x => x.xem && x.keygroup == this.Name).Select(x => x.key).ToList();
+            foreach (var page in fDsTrang.Where(x => !dsXem.Contains(x.Name))) tabMain.TabPages.Remove(page);
         }
 
         private void LuuPhanquyen()
