@@ -25,7 +25,19 @@ namespace PELBETOR.ClsPostgres
             Load();
         }
 
-        public static string PathConfig => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName);
+        /// <summary>
+        /// Beside the program; a host whose folder holds none (Mono's csharp run in bin/) takes the one
+        /// beside PELBETOR.dll. An assembly loaded from bytes (the launcher) has no location.
+        /// </summary>
+        public static string PathConfig
+        {
+            get
+            {
+                string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName), dll = typeof(ConnPgSQL).Assembly.Location;
+                string besideDll = dll.IsEmpty() ? path : Path.Combine(Path.GetDirectoryName(dll), FileName);
+                return File.Exists(path) || !File.Exists(besideDll) ? path : besideDll;
+            }
+        }
 
         public static void Load()
         {
