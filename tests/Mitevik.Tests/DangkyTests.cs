@@ -18,7 +18,7 @@ namespace Mitevik.Tests
         /// <summary>Registers a patient with the default rapid test and an RT PCR picked from the list.</summary>
         public static XFrmDangky Register(XFrmMain main, string hoten)
         {
-            Db.SeedDangky();
+            Db.SeedDangky(main);
             var form = Ui.Ribbon<XFrmDangky>(main, "cmdTiepNhanBenhNhan");
             var xButton = Ui.Field<XButton>(form, "xButton");
             Ui.Click(xButton, "btnThem");
@@ -57,7 +57,8 @@ namespace Mitevik.Tests
             Ui.Run(() =>
             {
                 var main = MainTests.SignIn();
-                Register(main, "Trần Thị Đăng Ký");
+                var form = Register(main, "Trần Thị Đăng Ký");
+                Assert.Equal("Phường Bến Nghé, Quận 1, TP Hồ Chí Minh", Ui.Field<MemoEdit>(form, "diachiMemoEdit").EditValue);
                 var makh = Db.Value("SELECT makh FROM danhmuc.dmkhachhang WHERE hoten = 'Trần Thị Đăng Ký'").ToString();
                 Assert.Equal(8, makh.Length);
                 var orders = Db.Table($"SELECT macls, dongia, ngaydk FROM phatsinh.psdichvu WHERE makh = '{makh}' ORDER BY macls").Rows;
@@ -146,7 +147,7 @@ namespace Mitevik.Tests
             Ui.Run(() =>
             {
                 var main = MainTests.SignIn();
-                Db.SeedDangky();
+                Db.SeedDangky(main);
                 var form = Ui.Ribbon<XFrmDangky>(main, "cmdTiepNhanBenhNhan");
                 Ui.Click(Ui.Field<XButton>(form, "xButton"), "btnThem");
                 var shown = Ui.Field<TextEdit>(form, "makhTextEdit").Text;

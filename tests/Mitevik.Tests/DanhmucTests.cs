@@ -66,7 +66,7 @@ namespace Mitevik.Tests
             Ui.Run(() =>
             {
                 var main = MainTests.SignIn();
-                Db.SeedDangky();
+                Db.SeedDangky(main);
                 if (item == "cmdDMLoaiCLS") // in no group of the ribbon: opened as its case there would open it
                     ClsShowForm.Show(typeof(PELBETOR.Mitevik.Dental.Forms.XFrmDMLoaiCLS), main, new PELBETOR.Model.Mitevik.Dental.OnForm.Login());
                 else
@@ -120,6 +120,32 @@ namespace Mitevik.Tests
             });
         }
     
+
+        /// <summary>"Thiết đặt hệ thống": Lưu writes nothing for the grid's new row left empty, and a row taken away by Xóa leaves the table.</summary>
+        [Fact]
+        public void SystemSettings_SaveSkipsTheEmptyNewRowAndDeletes()
+        {
+            Ui.Run(() =>
+            {
+                var main = MainTests.SignIn();
+                var form = Ui.Ribbon<PELBETOR.Model.Mitevik.Dental.Forms.XFrmThamSoHT>(main, "cmdThamSoHT");
+                var prms = new Hashtable { { "@tents", "TS" + DateTime.Now.Ticks % 100000 } };
+                PELBETOR.ClsPostgres.CmdPgSQL.ExecuteSQL("INSERT INTO current.system (tents, giatri) VALUES (@tents, 'x')", prms);
+                var empty = Db.Value("SELECT COUNT(*) FROM current.system WHERE tents IS NULL");
+                form.LoadData();
+                var grid = Ui.Find<DataGridView>(form, "grid");
+                // The empty row that a click on the grid's new row puts into the table under Mono.
+                var rows = grid.BindingContext[grid.DataSource, grid.DataMember];
+                rows.AddNew();
+                rows.EndCurrentEdit();
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(x => prms["@tents"].Equals(x.Cells["tents"].Value)).Cells["tents"];
+                Ui.Answer(DialogResult.Yes);
+                Ui.Click(form, "btnXoa");
+                Ui.Click(form, "btnLuu");
+                Assert.Equal(0L, Db.Value("SELECT COUNT(*) FROM current.system WHERE tents = @tents", prms));
+                Assert.Equal(empty, Db.Value("SELECT COUNT(*) FROM current.system WHERE tents IS NULL"));
+            });
+        }
 
         /// <summary>A row with no code, or with a code already there, is refused and nothing is written.</summary>
         [Fact]

@@ -26,19 +26,14 @@ namespace Mitevik.Tests
                 new Hashtable { { "@tk", TaiKhoan }, { "@nv", NhanVien }, { "@mk", MatKhau } });
         }
 
-        /// <summary>The catalogues a registration needs, made as the program makes its tables.</summary>
-        public static void SeedDangky()
+        /// <summary>The catalogues a registration needs: as on a fresh database, the registration screen makes their tables.</summary>
+        public static void SeedDangky(System.Windows.Forms.Form main)
         {
             Reset();
             if (seeded) return;
             seeded = true;
-            foreach (var type in new[] { typeof(PELBETOR.Mitevik.Dental.Forms.DMTinh), typeof(PELBETOR.Mitevik.Dental.Forms.DMHuyen), typeof(PELBETOR.Mitevik.Dental.Forms.DMXa),
-                typeof(PELBETOR.Mitevik.Dental.Class.dmcls), typeof(PELBETOR.Mitevik.Dental.Class.dmbacsi), typeof(PELBETOR.Mitevik.Dental.Class.vitrilaymau),
-                typeof(PELBETOR.Mitevik.Dental.Class.chandoan), typeof(PELBETOR.Mitevik.Dental.Class.loaimau), typeof(PELBETOR.Mitevik.Dental.Class.noiguimau) })
-            {
-                new PELBETOR.Adapter.Common.PgCheckType(CmdOver.Current, type).CheckPgTable();
-                CmdOver.Current.check(type);
-            }
+            CmdPgSQL.ExecuteSQL("DROP TABLE IF EXISTS danhmuc.dmcls, danhmuc.dmtinh, danhmuc.dmhuyen, danhmuc.dmxa, danhmuc.dmbacsi, danhmuc.vitrilaymau, danhmuc.chandoan, danhmuc.loaimau, danhmuc.noiguimau;");
+            Ui.Ribbon<PELBETOR.Mitevik.Dental.Forms.XFrmDangky>(main, "cmdTiepNhanBenhNhan").Dispose();
             CmdPgSQL.ExecuteSQL("INSERT INTO danhmuc.dmtinh (matinh, tentinh) VALUES ('79', 'TP Hồ Chí Minh');"
                 + "INSERT INTO danhmuc.dmhuyen (mahuyen, tenhuyen, matinh) VALUES ('760', 'Quận 1', '79');"
                 + "INSERT INTO danhmuc.dmxa (maxa, tenxa, matinh, mahuyen) VALUES ('26734', 'Phường Bến Nghé', '79', '760');"

@@ -109,6 +109,31 @@ namespace Mitevik.Tests
         }
     
 
+        /// <summary>Each sign-in applies its own account's rights: the staff member after the administrator, then the administrator again.</summary>
+        [Fact]
+        public void SignIn_AfterSignOut_AppliesTheNewAccountsRights()
+        {
+            Ui.Run(() =>
+            {
+                var main = SignIn();
+                var ribbon = Ui.Field<RibbonControl>(main, "ribMain");
+                var item = ribbon.Items.Cast<BarItem>().First(x => x.Name == "cmdDMTinh");
+                foreach (var taikhoan in new[] { Db.NhanVien, Db.TaiKhoan })
+                {
+                    Ui.Answer(DialogResult.Yes);
+                    Ui.WhenDialog("XFrmLogin", f =>
+                    {
+                        Ui.Find<TextBox>(f, "txtTaiKhoan").Text = taikhoan;
+                        Ui.Find<TextBox>(f, "txtMatKhau").Text = Db.MatKhau;
+                        Ui.Click(f, "btnDangNhap");
+                    });
+                    ribbon.Items.Cast<BarItem>().First(x => x.Name == "cmdDangXuat").PerformClick();
+                    Ui.Pump();
+                    Assert.Equal(taikhoan == Db.NhanVien ? BarItemVisibility.Never : BarItemVisibility.Always, item.Visibility);
+                }
+            });
+        }
+
         /// <summary>Sign-out, clicked on the ribbon's application menu, reaches the ribbon's ItemClick.</summary>
         [Fact]
         public void SignOut_FromTheApplicationMenu_SignsInAgain()
@@ -138,7 +163,7 @@ namespace Mitevik.Tests
             Ui.Run(() =>
             {
                 var main = SignIn();
-                Db.SeedDangky();
+                Db.SeedDangky(main);
                 Db.SeedXetnghiem();
                 var skip = new[] { "cmdDangXuat", "cmdKetThuc", "cmdCauHinhDB", "cmdBackupDB" };
                 var items = Ui.Field<RibbonControl>(main, "ribMain").Pages.Cast<RibbonPage>().SelectMany(x => x.Groups.Cast<RibbonPageGroup>())

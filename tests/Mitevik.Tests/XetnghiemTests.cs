@@ -36,6 +36,10 @@ namespace Mitevik.Tests
             {
                 var main = MainTests.SignIn();
                 Db.SeedXetnghiem();
+                // As on a fresh database, the receipts report comes before any entry screen made the tables.
+                PELBETOR.ClsPostgres.CmdPgSQL.ExecuteSQL("DROP TABLE IF EXISTS xetnghiem.pshanghoa, xetnghiem.cthanghoa, xetnghiem.tonkhohanghoa CASCADE;");
+                var bcNhap = Ui.Ribbon<XFrmBCHanghoa>(main, "cmdBCPshanghoaNhapkho");
+                Ui.Click(Ui.Field<XButton>(bcNhap, "xButton"), "btnThem");
                 var nhap = Ui.Ribbon<XFrmPshanghoa>(main, "cmdNhapHH");
                 var before = Tonkho();
                 Ui.Click(nhap.xButton, "btnThem");
@@ -79,8 +83,15 @@ namespace Mitevik.Tests
             {
                 var main = MainTests.SignIn();
                 Db.SeedXetnghiem();
+                // As on a fresh database, the report comes before the entry screen made the tables.
+                PELBETOR.ClsPostgres.CmdPgSQL.ExecuteSQL("DROP TABLE IF EXISTS xetnghiem.psxetnghiem, xetnghiem.ctxetnghiem;");
+                var bc = Ui.Ribbon<XFrmBCPsxetnghiem>(main, "cmdBCPsxetnghiem");
+                Ui.Set(Ui.Field<DateEdit>(bc, "tungayDateEdit"), DateTime.Today);
+                Ui.Set(Ui.Field<DateEdit>(bc, "denngayDateEdit"), DateTime.Today);
+                Ui.Click(Ui.Field<XButton>(bc, "xButton"), "btnThem");
                 var form = Ui.Ribbon<XFrmPsxetnghiem>(main, "cmdPsxetnghiem");
                 Ui.Click(form.xButton, "btnThem");
+                Ui.Find<TextBox>(form, "ghichu").Text = "Ca sáng";
                 var lines = Ui.Find<DataGridView>(form, "gridPS");
                 lines.Rows.Cast<DataGridViewRow>().First(x => ((psxetnghiem)x.DataBoundItem).maxn == "XN01").Cells["soluong"].Value = 12m;
                 Ui.Click(form.xButton, "btnLuu");
@@ -94,12 +105,12 @@ namespace Mitevik.Tests
                 Ui.Click(form.xButton, "btnLuu");
                 Assert.Equal(15m, Db.Value($"SELECT SUM(soluong) FROM xetnghiem.psxetnghiem WHERE soct = '{soct}'"));
 
-                var bc = Ui.Ribbon<XFrmBCPsxetnghiem>(main, "cmdBCPsxetnghiem");
-                Ui.Set(Ui.Field<DateEdit>(bc, "tungayDateEdit"), DateTime.Today);
-                Ui.Set(Ui.Field<DateEdit>(bc, "denngayDateEdit"), DateTime.Today);
                 Ui.Click(Ui.Field<XButton>(bc, "xButton"), "btnThem");
                 var totals = (List<psxetnghiem>)Ui.Field<GridControl>(bc, "gridTH").DataSource;
-                Assert.True(totals.Single(x => x.maxn == "XN02").soluong >= 3);
+                Assert.Equal(3m, totals.Single(x => x.maxn == "XN02").soluong);
+                // The edited line keeps the day's time, so the day's note stays with both tests.
+                var day = ((System.Data.DataTable)Ui.Field<GridControl>(bc, "gridTHNgay").DataSource).Rows.Cast<System.Data.DataRow>().Single();
+                Assert.EndsWith(";Ca sáng", day[0].ToString());
             });
         }
     }

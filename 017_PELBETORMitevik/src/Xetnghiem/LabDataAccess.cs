@@ -18,6 +18,19 @@ namespace PELBETOR.Mitevik.Xetnghiem {
         private static AdDanhmuc<dmdonvitinh> fDmdonvitinh;
         private static AdDanhmuc<dmxetnghiem> fDmxetnghiem;
         private static AdDanhmuc<dmhanghoa> fDmhanghoa;
+        /// <summary>The supplies tables and their SQL, made by the entry screens and the reports that read them.</summary>
+        public static void CheckPshanghoa() {
+            foreach (var type in new[] { typeof(cthanghoa), typeof(pshanghoa), typeof(tonkhohanghoa), typeof(dmhanghoa), typeof(dmdonvitinh) })
+                new Adapter.Common.PgCheckType(CmdOver.Current, type).CheckPgTable();
+            MitevikSql.Apply("capso.sql");
+            MitevikSql.Apply("tonkhohanghoa.sql");
+        }
+        /// <summary>The test-count tables and their numbering, made by the entry screen and the report that read them.</summary>
+        public static void CheckPsxetnghiem() {
+            foreach (var type in new[] { typeof(ctxetnghiem), typeof(psxetnghiem), typeof(dmxetnghiem) })
+                new Adapter.Common.PgCheckType(CmdOver.Current, type).CheckPgTable();
+            MitevikSql.Apply("capso.sql");
+        }
         //==============================================================================================
         public static string GerateSoctHanghoa(v_HanghoaLoaiXN v_HanghoaLoaiXN, DateTime? ngayxn, bool onSaveDB = false) {
             // The counter key is "pshanghoa.<type>", so receipts and issues are numbered in
@@ -185,6 +198,7 @@ namespace PELBETOR.Mitevik.Xetnghiem {
         //==============================================================================================
         public static bcpshanghoa LoadBCPshanghoas(DateTime tuNgay, DateTime denNgay, v_HanghoaLoaiXN v_HanghoaLoaiXN) {
             try {
+                CheckPshanghoa();
                 string sql = " SELECT ps.oid,ps.*,ct.ghichu FROM xetnghiem.pshanghoa AS ps "
                     + "   LEFT JOIN xetnghiem.cthanghoa AS ct ON ct.soct = ps.soct AND ct.ngayxn = ps.ngayxn "
                     + " WHERE " + GenerateCommon.CreateSQLCompareOnFieldDate(tuNgay, "ps.ngayxn", v_Compare.LonHonVaBang) + " "
@@ -195,6 +209,7 @@ namespace PELBETOR.Mitevik.Xetnghiem {
         }
         public static List<bctonkhohanghoa> LoadBCTonkhohanghoa(DateTime tuNgay, DateTime denNgay) {
             try {
+                CheckPshanghoa();
                 // There is no lower date bound here: all movements up to denNgay are loaded, so
                 // the report can work out opening stock before tuNgay.
                 string sql = " SELECT ps.oid,ps.*,ct.ghichu FROM xetnghiem.pshanghoa AS ps "
@@ -233,11 +248,11 @@ namespace PELBETOR.Mitevik.Xetnghiem {
                     chungtu.Oid = CmdPgSQL.ExecuteScalarSQL(sql).toInt64();
                 } else {
                     sql += chungtu.CreateSQLUpdateAllFieldsByOid(v_Datetime.Now_Datetime);
-                    // On update only ngayxn and soluong of a stored line are written; a line added
-                    // after the first save is inserted like the lines of a new voucher.
+                    // On update only ngayxn (with its time, as the header's) and soluong of a stored
+                    // line are written; a line added after the first save is inserted like the lines of a new voucher.
                     chungtu.Psxetnghiems.ForEach(x => {
                         x.soct = chungtu.soct; x.ngayxn = chungtu.ngayxn;
-                        if (x.Oid > 0) sql += x.CreateSQLUpdateOfFieldsByOid("ngayxn", "soluong");
+                        if (x.Oid > 0) sql += x.CreateSQLUpdateOfFieldsByOid(v_Datetime.Now_Datetime, "ngayxn", "soluong");
                         else if (x.soluong > 0) sql += x.CreateSQLInsertAllFields();
                     });
                     CmdPgSQL.ExecuteScalarSQL(sql);
@@ -280,6 +295,7 @@ namespace PELBETOR.Mitevik.Xetnghiem {
         }
         public static List<psxetnghiem> LoadBCPsxetnghiems(DateTime tuNgay, DateTime denNgay) {
             try {
+                CheckPsxetnghiem();
                 string sql = " SELECT ps.oid,ps.*,ct.ghichu FROM xetnghiem.psxetnghiem AS ps "
                     + "   LEFT JOIN xetnghiem.ctxetnghiem AS ct ON ct.soct = ps.soct AND ct.ngayxn = ps.ngayxn "
                     + " WHERE " + GenerateCommon.CreateSQLCompareOnFieldDate(tuNgay, "ps.ngayxn", v_Compare.LonHonVaBang) + " "

@@ -115,6 +115,9 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 				Text += " - Mẫu gộp";
 				fieldBool = "maugop";
 			}
+			// On a fresh database the catalogues read below are made here as their own screens make them.
+			foreach (var type in new[] { typeof(dmcls), typeof(DMTinh), typeof(DMHuyen), typeof(DMXa), typeof(dmbacsi), typeof(noiguimau), typeof(loaimau), typeof(vitrilaymau), typeof(chandoan) })
+				new Adapter.Common.PgCheckType(CmdOver.Current, type).CheckPgTable();
 			// When both flags are set, "maugop" wins because it is assigned last. The first
 			// catalog item whose flag property is true becomes the default test.
 			if (fieldBool!="" && Dmcls.IsNotNullAndAny()) {
@@ -340,10 +343,10 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 			
 			diachiLookUpEdit.EditValueChanged += (sender, e) => {
 				// Picking an address copies its parts onto the customer, then refreshes the bound
-				// editors.
+				// editors (under Mono ResetCurrentItem leaves them as they were).
 				if (CurKhachhang.IsNotNull()) {
 					CurKhachhang.SetDiachi(diachiLookUpEdit.GetSelectedDataRow().As<dmdiachi>());
-					dmkhachhangBindingSource.ResetCurrentItem();
+					dmkhachhangBindingSource.ResetBindings(false);
 				}
 			};
 			

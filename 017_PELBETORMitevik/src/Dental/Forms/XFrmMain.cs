@@ -60,6 +60,15 @@ namespace PELBETOR.Mitevik.Dental.Forms
             if (objLogin.LoginSuccess)
             {
                 ribStatusTaiKhoanLV.Caption = ClsExtensionMethods.toVFormat("Tài khoản làm việc: {0} - {1}", objLogin.NhanVienLV.TaiKhoan, objLogin.NhanVienLV.HoTen);
+                // Each sign-in starts from the whole ribbon (the items a former account lost shown again), then the account's rights trim it.
+                foreach (BarItem item in ribMain.Items) if (item.Visibility == BarItemVisibility.Never) item.Visibility = BarItemVisibility.Always;
+                // Anyone whose account name lowercases to "admin" keeps every ribbon item; all other
+                // users get the ribbon trimmed by their menu permissions.
+                if (objLogin.NhanVienLV.TaiKhoan.ToLower() != "admin")
+                {
+                    // The ribbon is passed by ref, so PhanQuyen may change which items this form sees.
+                    objPhanQuyen.PhanQuyen(ref ribMain, objLogin.NhanVienLV);
+                }
             }
             else
             {
@@ -92,15 +101,8 @@ namespace PELBETOR.Mitevik.Dental.Forms
 
         private void XFrmMain_Load(object sender, EventArgs e)
         {
+            // DangNhap applies the account's rights to the ribbon, as on every later sign-in.
             DangNhap();
-            // Anyone whose account name lowercases to "admin" keeps every ribbon item; all other
-            // users get the ribbon trimmed by their menu permissions. DangNhap must run first so
-            // NhanVienLV is filled from the login.
-            if (objLogin.NhanVienLV.TaiKhoan.ToLower() != "admin")
-            {
-                // The ribbon is passed by ref, so PhanQuyen may change which items this form sees.
-                objPhanQuyen.PhanQuyen(ref ribMain, objLogin.NhanVienLV);
-            }
         }
         #region Event Control
         /// <summary>

@@ -23,6 +23,8 @@ namespace PELBETOR.Model.Mitevik.Dental.Forms
         protected readonly Login login;
         private readonly string table;
         private DataTable dtData;
+        /// <summary>One source for the grid's life: Mono's grid shows every row again only when the source stays and its list changes.</summary>
+        private readonly BindingSource bsData = new BindingSource();
 
         public XFrmDanhMuc(string caption, object objDanhMuc, Login login)
         {
@@ -44,7 +46,7 @@ namespace PELBETOR.Model.Mitevik.Dental.Forms
             btnXoa.Click += (sender, e) => Run(() =>
             {
                 if (grid.CurrentRow != null && !grid.CurrentRow.IsNewRow && XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
-                    grid.Rows.Remove(grid.CurrentRow);
+                    ((DataRowView)grid.CurrentRow.DataBoundItem).Delete(); // Rows.Remove leaves the row in the table under Mono
             });
             btnThoat.Click += (sender, e) => Close();
             Load += (sender, e) => Run(LoadData);
@@ -60,7 +62,8 @@ namespace PELBETOR.Model.Mitevik.Dental.Forms
         {
             dtData = CmdOver.Current.GetDataTable("SELECT * FROM " + table + " ORDER BY oid");
             dtData.AcceptChanges();
-            grid.DataSource = dtData;
+            bsData.DataSource = dtData;
+            grid.DataSource = bsData;
             if (grid.Columns.Contains("oid")) grid.Columns["oid"].Visible = false;
         }
 
@@ -68,9 +71,13 @@ namespace PELBETOR.Model.Mitevik.Dental.Forms
         public void Luu()
         {
             grid.EndEdit();
+            // The row being typed into the grid's new row goes into the table too.
+            bsData.EndEdit();
             var cols = dtData.Columns.Cast<DataColumn>().Where(x => x.ColumnName != "oid").ToList();
             foreach (DataRow row in dtData.Rows)
             {
+                // The grid's new row left empty is no row of the table.
+                if (row.RowState == DataRowState.Added && cols.All(x => row.IsNull(x))) continue;
                 var prms = new Hashtable();
                 cols.ForEach(x => prms.Add("@" + x.ColumnName, row.RowState == DataRowState.Deleted ? null : row[x]));
                 switch (row.RowState)

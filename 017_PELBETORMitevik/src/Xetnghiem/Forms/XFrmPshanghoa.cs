@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
 using PELBETOR.Forms.SelectItem;
-using PELBETOR.Mitevik.Global;
 using PELBETOR.Mitevik.Xetnghiem.Entities;
 using PELBETOR.Model.Mitevik.Dental.OnForm;
 using PELBETOR.XControl;
@@ -76,10 +75,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
         {
             Load += (sender, e) =>
             {
-                foreach (var type in new[] { typeof(cthanghoa), typeof(pshanghoa), typeof(tonkhohanghoa), typeof(dmhanghoa), typeof(dmdonvitinh) })
-                    new Adapter.Common.PgCheckType(CmdOver.Current, type).CheckPgTable();
-                MitevikSql.Apply("capso.sql");
-                MitevikSql.Apply("tonkhohanghoa.sql");
+                LabDataAccess.CheckPshanghoa();
                 tungay.Value = denngay.Value = CmdPgSQL.DATESYS.Date;
                 SetState(BtnStateEnum.Xem);
                 LoadList();

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using PELBETOR.ClsPostgres;
 using PELBETOR.Common;
-using PELBETOR.Mitevik.Global;
 using PELBETOR.Mitevik.Xetnghiem.Entities;
 using PELBETOR.Model.Mitevik.Dental.OnForm;
 using PELBETOR.XControl;
@@ -66,10 +65,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
         {
             Load += (sender, e) =>
             {
-                new Adapter.Common.PgCheckType(CmdOver.Current, typeof(ctxetnghiem)).CheckPgTable();
-                new Adapter.Common.PgCheckType(CmdOver.Current, typeof(psxetnghiem)).CheckPgTable();
-                new Adapter.Common.PgCheckType(CmdOver.Current, typeof(dmxetnghiem)).CheckPgTable();
-                MitevikSql.Apply("capso.sql");
+                LabDataAccess.CheckPsxetnghiem();
                 tungay.Value = denngay.Value = CmdPgSQL.DATESYS.Date;
                 SetState(BtnStateEnum.Xem);
                 LoadList();
