@@ -342,11 +342,11 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 			};
 			
 			diachiLookUpEdit.EditValueChanged += (sender, e) => {
-				// Picking an address copies its parts onto the customer, then refreshes the bound
-				// editors (under Mono ResetCurrentItem leaves them as they were).
+				// Picking an address copies its parts onto the customer, then refreshes the composed
+				// address (under Mono ResetCurrentItem leaves the bound editors as they were).
 				if (CurKhachhang.IsNotNull()) {
 					CurKhachhang.SetDiachi(diachiLookUpEdit.GetSelectedDataRow().As<dmdiachi>());
-					dmkhachhangBindingSource.ResetBindings(false);
+					diachiMemoEdit.DataBindings[0].ReadValue();
 				}
 			};
 			
