@@ -23,7 +23,6 @@ namespace Mitevik.Tests
             var xButton = Ui.Field<XButton>(form, "xButton");
             Ui.Click(xButton, "btnThem");
             Ui.Set(Ui.Field<TextEdit>(form, "hotenTextEdit"), hoten);
-            Ui.Set(Ui.Field<LookUpEdit>(form, "gioitinhLookUpEdit"), 1m);
             Ui.Type(Ui.Field<DateEdit>(form, "ngaysinhDateEdit"), "17/05/1990");
             Ui.Set(Ui.Field<TextEdit>(form, "dienthoaiTextEdit"), "0909123456");
             Ui.Set(Ui.Field<LookUpEdit>(form, "diachiLookUpEdit"), diachi.Dmdiachis.First(x => x.maxa == "26734").viettat);
@@ -36,6 +35,12 @@ namespace Mitevik.Tests
             var group = Ui.Field<GroupControl>(form, "xGrpCLSDV");
             group.Controls.Cast<Control>().SelectMany(x => x.Controls.OfType<Button>()).First().PerformClick();
             Ui.Pump();
+            // Lưu with the sex left empty: the form says so, then saves once it is chosen.
+            var said = new List<string>();
+            Ui.Answer(DialogResult.OK, said);
+            Ui.Click(xButton, "btnLuu");
+            Assert.Contains("Chưa chọn giới tính.", Assert.Single(said));
+            Ui.Set(Ui.Field<LookUpEdit>(form, "gioitinhLookUpEdit"), 1m);
             Ui.Click(xButton, "btnLuu");
             return form;
         }
@@ -77,7 +82,10 @@ namespace Mitevik.Tests
             var xButton = Ui.Field<XButton>(form, "xButton");
             Ui.Click(xButton, "btnSua");
             Ui.Set(Ui.Field<ComboBoxEdit>(form, "ketquaComboBoxEdit"), "Dương tính");
-            Ui.Set(Ui.Field<SpinEdit>(form, "ketqua_chisoSpinEdit"), 23.5m);
+            var chiso = Ui.Field<SpinEdit>(form, "ketqua_chisoSpinEdit").Controls[0];
+            chiso.Focus();
+            chiso.Controls.OfType<TextBox>().First().Text = "23.5"; // typed, then left by clicking Lưu
+            xButton.btnLuu.Focus();
             Ui.Click(xButton, "btnLuu");
             return ps;
         }

@@ -35,9 +35,10 @@ namespace Mitevik.Tests
                 {
                     unexpected.Clear();
                     var watchdog = new Timer { Interval = 1500 };
+                    var seen = new HashSet<Form>(); // a box is closed at the second tick that sees it, so that a step's answer comes first
                     watchdog.Tick += (s, e) =>
                     {
-                        foreach (var box in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.GetType().Name == "MessageBoxForm").ToList())
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.GetType().Name == "MessageBoxForm").ToList().Where(x => !seen.Add(x)))
                         {
                             unexpected.Add(Texts(box));
                             box.DialogResult = DialogResult.Cancel;

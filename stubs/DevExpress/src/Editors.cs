@@ -669,10 +669,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Mono's NumericUpDown leaves its changing-text flag set when the text it writes is the text the box already shows,
-    /// and then takes the next number typed for its own writing: the number is lost on leaving the box. The flag is cleared here.</summary>
+    /// and then takes the next number typed for its own writing: the number is lost on leaving the box. The flag is cleared here.
+    /// It also takes the typed number only at its LostFocus, after the editor's binding has read the value: it is taken on Validating.</summary>
     class SpinBox : NumericUpDown
     {
         protected override void UpdateEditText() { base.UpdateEditText(); ChangingText = false; }
+        protected override void OnValidating(CancelEventArgs e) { ValidateEditText(); base.OnValidating(e); }
     }
 
     /// <summary>Row of radio buttons from Properties.Items; EditValue is the chosen item's value.</summary>
