@@ -24,37 +24,11 @@ public static class Bank
     {
         Directory.CreateDirectory(folder);
         var vietinBank = new VietinBank(folder);
-        Serve("http://localhost:8761/", vietinBank.Handle);
+        Listener.Serve("http://localhost:8761/", vietinBank.Handle);
         LeasedLineRelay.Run(8762, "http://localhost:8761/");
-        Serve("http://localhost:8763/", new ShbRelay(folder).Handle);
-        Serve("http://localhost:8764/", new Momo(folder).Handle);
-        Serve("http://localhost:8765/", new QrMiddleman(folder).Handle);
-    }
-
-    /// <summary>Answers each request to prefix with handle, on a thread of its own.</summary>
-    public static void Serve(string prefix, Action<HttpListenerContext> handle)
-    {
-        var listener = new HttpListener();
-        listener.Prefixes.Add(prefix);
-        listener.Start();
-        Console.WriteLine("Bank: {0}", prefix);
-        new Thread(() =>
-        {
-            while (true)
-            {
-                var context = listener.GetContext();
-                try
-                {
-                    handle(context);
-                }
-                catch (Exception ex)
-                {
-                    Console.Error.WriteLine(ex.Message);
-                    Reply(context, ex.Message, "text/plain", 500);
-                }
-                context.Response.Close();
-            }
-        }) { IsBackground = true }.Start();
+        Listener.Serve("http://localhost:8763/", new ShbRelay(folder).Handle);
+        Listener.Serve("http://localhost:8764/", new Momo(folder).Handle);
+        Listener.Serve("http://localhost:8765/", new QrMiddleman(folder).Handle);
     }
 
     /// <summary>What the service holds: &lt;folder&gt;/&lt;name&gt;.json as last kept, else Bank.&lt;name&gt;.json beside the exe.</summary>

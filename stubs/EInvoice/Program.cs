@@ -32,43 +32,15 @@ public static class EInvoice
             if (started) return;
             started = true;
         }
-        Serve("http://localhost:8751/", new VnptServer(folder).Handle);
-        Serve("http://localhost:8752/", new ViettelServer(folder).Handle);
-        Serve("http://localhost:8753/", new EasyInvoiceServer(folder).Handle);
-        Serve("http://localhost:8754/", Viettak.Handle(folder));
-        Serve("http://localhost:8755/", NorviRa.Handle(folder));
-        Serve("http://localhost:8756/", Misa.Handle(folder));
+        Listener.Serve("http://localhost:8751/", new VnptServer(folder).Handle);
+        Listener.Serve("http://localhost:8752/", new ViettelServer(folder).Handle);
+        Listener.Serve("http://localhost:8753/", new EasyInvoiceServer(folder).Handle);
+        Listener.Serve("http://localhost:8754/", Viettak.Handle(folder));
+        Listener.Serve("http://localhost:8755/", NorviRa.Handle(folder));
+        Listener.Serve("http://localhost:8756/", Misa.Handle(folder));
     }
 
     static bool started;
-
-    /// <summary>Answers each request to prefix with handle, on a thread of its own.</summary>
-    public static void Serve(string prefix, Action<HttpListenerContext> handle)
-    {
-        var listener = new HttpListener();
-        listener.Prefixes.Add(prefix);
-        listener.Start();
-        Console.WriteLine("EInvoice: {0}", prefix);
-        new Thread(() =>
-        {
-            while (true)
-            {
-                var context = listener.GetContext();
-                try
-                {
-                    handle(context);
-                }
-                catch (Exception ex)
-                {
-                    Console.Error.WriteLine(ex.Message);
-                    context.Response.StatusCode = 500;
-                    var data = Encoding.UTF8.GetBytes(ex.Message);
-                    context.Response.OutputStream.Write(data, 0, data.Length);
-                }
-                context.Response.Close();
-            }
-        }) { IsBackground = true }.Start();
-    }
 
     /// <summary>The accounts a provider holds: the list "accounts" of EInvoice.&lt;provider&gt;.json beside the exe.</summary>
     public static JArray Accounts(string provider)

@@ -21,38 +21,12 @@ public static class Sync
     /// <summary>Starts both services on their ports; what they are sent is kept under folder.</summary>
     public static void Run(string folder, string misaPrefix = "http://localhost:8771/", string dqgPrefix = "http://localhost:8772/")
     {
-        Serve(misaPrefix, new MisaAmis(Path.Combine(folder, "Misa"), Held("Misa")).Handle);
-        Serve(dqgPrefix, new Dqg(Path.Combine(folder, "Dqg"), Held("Dqg")).Handle);
+        Listener.Serve(misaPrefix, new MisaAmis(Path.Combine(folder, "Misa"), Held("Misa")).Handle);
+        Listener.Serve(dqgPrefix, new Dqg(Path.Combine(folder, "Dqg"), Held("Dqg")).Handle);
     }
 
     /// <summary>What a service holds: Sync.&lt;service&gt;.json beside this program.</summary>
     static JObject Held(string service) => JObject.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Sync).Assembly.Location), "Sync." + service + ".json")));
-
-    /// <summary>Answers each request to prefix with handle, one at a time, on a thread of its own.</summary>
-    public static void Serve(string prefix, Action<HttpListenerContext> handle)
-    {
-        var listener = new HttpListener();
-        listener.Prefixes.Add(prefix);
-        listener.Start();
-        Console.WriteLine("Sync: {0}", prefix);
-        new Thread(() =>
-        {
-            while (true)
-            {
-                var context = listener.GetContext();
-                try
-                {
-                    handle(context);
-                }
-                catch (Exception ex)
-                {
-                    Console.Error.WriteLine(ex.Message);
-                    Answer(context, 500, new JObject { ["message"] = ex.Message });
-                }
-                context.Response.Close();
-            }
-        }) { IsBackground = true }.Start();
-    }
 
     public static JObject Body(HttpListenerContext context)
     {

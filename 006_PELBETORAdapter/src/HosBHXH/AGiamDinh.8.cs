@@ -249,10 +249,8 @@ namespace PELBETOR.Adapter.HosBHXH
                 // The update command is built here but only runs after both inserts. This way the
                 // counter is raised only once the submission log rows have been written.
                 var cmdUpdate = PELBETOR.ClsPostgres.CmdSQL.getCMDUpdate("current.psxml", hashValue, hashWhere);
-                // The send logs live on the overdata database, made with its tables as ANkGuiGD/APsGuiGD do.
-                PELBETOR.ClsPostgres.CmdOver.OverData.createForceDatabase();
-                PELBETOR.ClsPostgres.CmdOver.OverData.check(typeof(PELBETOR.Entity.current.nkguigiamdinh));
-                PELBETOR.ClsPostgres.CmdOver.OverData.check(typeof(PELBETOR.Entity.current.psguigiamdinh));
+                // The send logs live on the overdata database, which APsGuiGD makes with their tables.
+                new PELBETOR.Adapter.HosAdmin.APsGuiGD(null);
 
                 // Earlier submissions come back newest first, so Rows[0] is the most recent XML
                 // sent. The row count also sets this submission's number.

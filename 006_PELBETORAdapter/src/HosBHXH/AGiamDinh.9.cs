@@ -345,9 +345,8 @@ namespace PELBETOR.Adapter.HosBHXH
                         xmlReceiveBYT = aBYT.SendData(xmlGuiDataInsert);
                     }
 
-                    // The log lives on the overdata database, made with its table as APsGuiBYT does.
-                    ClsPostgres.CmdOver.OverData.createForceDatabase();
-                    ClsPostgres.CmdOver.OverData.check(typeof(psguibyt));
+                    // The log lives on the overdata database, which APsGuiBYT makes with its table.
+                    new PELBETOR.Adapter.HosAdmin.APsGuiBYT(null);
                     // The totals and settlement fields are copied from TONG_HOP so the log row
                     // records the exact values sent.
                     psguibyt psguibyt = new psguibyt()
