@@ -1,6 +1,8 @@
 // Shared by the replacement programs of stubs/ (Bank, EInvoice, Insurance, Sync), not a vendor's code:
-// the HTTP listener that hands each request of a prefix to one service of the program.
+// the HTTP listener that hands each request of a prefix to one service of the program, the reader of a
+// request's body and the reply.
 using System;
+using System.IO;
 using System.Net;
 using System.Reflection;
 using System.Text;
@@ -34,5 +36,21 @@ public static class Listener
                 context.Response.Close();
             }
         }) { IsBackground = true }.Start();
+    }
+
+    /// <summary>The body of the request, as UTF-8 text.</summary>
+    public static string Body(HttpListenerContext context)
+    {
+        using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+            return reader.ReadToEnd();
+    }
+
+    /// <summary>Answers text (UTF-8) with status and content type.</summary>
+    public static void Reply(HttpListenerContext context, string text, int status = 200, string type = "application/json")
+    {
+        var data = Encoding.UTF8.GetBytes(text);
+        context.Response.StatusCode = status;
+        context.Response.ContentType = type + "; charset=utf-8";
+        context.Response.OutputStream.Write(data, 0, data.Length);
     }
 }

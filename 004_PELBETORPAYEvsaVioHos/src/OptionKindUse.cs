@@ -69,10 +69,6 @@ namespace PELBETOR.PAY.EvsaVio.Hos
             Passpharse = passpharse;
         }
     }
-}
-
-namespace PELBETOR.PAY.EvsaVio.Hos
-{
     /// <summary>
     /// Cấu hình thẻ SHB (014 DoFetch, OCall.BANK_KEY): địa chỉ trạm chuyển tiếp của bệnh viện (UrlBV), đường dẫn
     /// API thẻ của SHB mà trạm gọi (UrlShb), mã đối tác và khóa checksum.

@@ -22,7 +22,7 @@ public class Momo
 
     public void Handle(HttpListenerContext context)
     {
-        JObject request = JObject.Parse(Bank.Body(context));
+        JObject request = JObject.Parse(Listener.Body(context));
         string Field(string name) => (string)request[name] ?? "";
         var partner = data["Partners"].FirstOrDefault(p => (string)p["partnerCode"] == Field("partnerCode") && (string)p["accessKey"] == Field("accessKey"));
         string raw = "accessKey=" + Field("accessKey") + "&amount=" + Field("amount") + "&extraData=" + Field("extraData") + "&ipnUrl=" + Field("ipnUrl")
@@ -47,7 +47,7 @@ public class Momo
                 Bank.Keep(folder, "Momo", data);
             }
         }
-        Bank.Reply(context, answer.ToString(), "application/json");
+        Listener.Reply(context, answer.ToString());
     }
 
     static void Refuse(JObject answer, int resultCode, string message)

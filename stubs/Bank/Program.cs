@@ -40,19 +40,6 @@ public static class Bank
 
     public static void Keep(string folder, string name, JObject data) => File.WriteAllText(Path.Combine(folder, name + ".json"), data.ToString());
 
-    public static string Body(HttpListenerContext context)
-    {
-        using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8)) return reader.ReadToEnd();
-    }
-
-    public static void Reply(HttpListenerContext context, string text, string contentType, int status = 200)
-    {
-        var data = Encoding.UTF8.GetBytes(text);
-        context.Response.StatusCode = status;
-        context.Response.ContentType = contentType + "; charset=utf-8";
-        context.Response.OutputStream.Write(data, 0, data.Length);
-    }
-
     /// <summary>Uppercase hex MD5 of the ASCII text, as the banks' checksums are made.</summary>
     public static string Md5(string text)
     {

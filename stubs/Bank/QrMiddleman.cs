@@ -20,10 +20,10 @@ public class QrMiddleman
 
     public void Handle(HttpListenerContext context)
     {
-        JObject bill = JObject.Parse(Bank.Body(context));
+        JObject bill = JObject.Parse(Listener.Body(context));
         if (((string)bill["mabn"] ?? "") == "" || ((decimal?)bill["settlementAmount"] ?? 0) <= 0)
         {
-            Bank.Reply(context, new JObject { ["error"] = "A bill needs mabn and a settlementAmount above 0" }.ToString(), "application/json", 400);
+            Listener.Reply(context, new JObject { ["error"] = "A bill needs mabn and a settlementAmount above 0" }.ToString(), 400);
             return;
         }
         lock (data)
@@ -35,7 +35,7 @@ public class QrMiddleman
             bill["received"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             orders.Add(bill);
             Bank.Keep(folder, "QrMiddleman", data);
-            Bank.Reply(context, new JObject { ["xrandomorderid"] = id }.ToString(), "application/json");
+            Listener.Reply(context, new JObject { ["xrandomorderid"] = id }.ToString());
         }
     }
 }

@@ -32,11 +32,11 @@ public class ShbRelay
 
     public void Handle(HttpListenerContext context)
     {
-        JObject fetch = JObject.Parse(Bank.Body(context));
+        JObject fetch = JObject.Parse(Listener.Body(context));
         string path = (string)fetch["resourcePath"] ?? "", basePath = (string)data["BasePath"];
         if (!path.StartsWith(basePath))
         {
-            Bank.Reply(context, "The relay has no route to " + path, "text/plain", 502);
+            Listener.Reply(context, "The relay has no route to " + path, 502, "text/plain");
             return;
         }
         var partner = data["Partners"].FirstOrDefault(p => (string)p["partnerCode"] == (string)fetch["headers"]?["partnerCode"]);
@@ -46,7 +46,7 @@ public class ShbRelay
             answer = partner == null ? Error(98, "Unknown partner") : Answer(path.Substring(basePath.Length).Trim('/'), (JObject)fetch["jsonData"], (string)partner["BankKey"]);
             Bank.Keep(folder, "SHB", data);
         }
-        Bank.Reply(context, answer.ToString(), "application/json");
+        Listener.Reply(context, answer.ToString());
     }
 
     static JObject Error(int code, string desc) => new JObject { ["errorCode"] = code, ["errorDesc"] = desc };

@@ -50,7 +50,7 @@ public class VietinBank
     public void Handle(HttpListenerContext context)
     {
         var envelope = new XmlDocument { XmlResolver = null };
-        envelope.LoadXml(Bank.Body(context));
+        envelope.LoadXml(Listener.Body(context));
         var call = (XmlElement)envelope.GetElementsByTagName("Body", "http://schemas.xmlsoap.org/soap/envelope/")[0].FirstChild;
         string sent = call["data", Soap].InnerText;
 
@@ -81,9 +81,9 @@ public class VietinBank
 
         string reply = Encrypt(new XElement("MESSAGE", response).ToString(SaveOptions.DisableFormatting), (string)hospital["SessionKey"], certificate);
         string method = call.LocalName;
-        Bank.Reply(context, "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+        Listener.Reply(context, "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
             + "<" + method + "Response xmlns=\"" + Soap + "\"><" + method + "Result>" + SecurityElement.Escape(reply) + "</" + method + "Result></"
-            + method + "Response></soap:Body></soap:Envelope>", "text/xml");
+            + method + "Response></soap:Body></soap:Envelope>", 200, "text/xml");
     }
 
     /// <summary>The response code of a checked request; mappings, balances and transactions change here.</summary>

@@ -40,12 +40,12 @@ public class EasyInvoiceServer
     }
 
     static void Reply(HttpListenerContext context, int httpStatus, int status, string message, object data = null)
-        => EInvoice.Reply(context, JsonConvert.SerializeObject(new { Status = status, Message = message, Data = data }), httpStatus);
+        => Listener.Reply(context, JsonConvert.SerializeObject(new { Status = status, Message = message, Data = data }), httpStatus);
 
     public void Handle(HttpListenerContext context)
     {
         var path = context.Request.Url.AbsolutePath.TrimEnd('/');
-        var body = EInvoice.Body(context);
+        var body = Listener.Body(context);
         Console.WriteLine("EasyInvoice {0}", path);
         var account = Authorized(context.Request.Headers["Authentication"], context.Request.HttpMethod);
         if (account == null)

@@ -1,7 +1,8 @@
 // What the e-invoice replacements of stubs/EInvoice keep of an invoice, and how they show it: not a provider's
 // code. A provider file turns what it is sent into a KeptInvoice, gives it the next number of its series,
-// keeps it as <data folder>/<provider>/<series>-<number>.json and shows it as a PDF or an HTML page built
-// from those lines (the PDF through PdfPig, with the DejaVu font of this machine).
+// keeps it as <data folder>/<provider>/<company>-<pattern>-<serial>-<number>.json (a character other than a
+// letter, a digit or '-' written as '_') and shows it as a PDF or an HTML page built from its lines of text
+// (the PDF through PdfPig, with the DejaVu font of this machine). The accounts a provider holds are read here too.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -12,6 +13,9 @@ using System.Security;
 using System.Text;
 using System.Xml;
 using Newtonsoft.Json;
+using UglyToad.PdfPig.Content;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Writer;
 
 public class KeptLine
 {
@@ -28,6 +32,8 @@ public class KeptInvoice
     public string Pattern { get; set; }
     public string Serial { get; set; }
     public int No { get; set; }
+    /// <summary>The provider's own id of the invoice: its place among all the invoices it keeps.</summary>
+    public int Id { get; set; }
     /// <summary>The key the caller finds it by (fkey, Ikey, transaction id).</summary>
     public string Key { get; set; }
     public string LookupCode { get; set; }
@@ -42,10 +48,10 @@ public class KeptInvoice
 
     public string Number => No.ToString("0000000");
 
-    /// <summary>Buyer, lines (Products/Product) and amount of an invoice XML as VNPT and EasyInvoice take it.</summary>
-    public static KeptInvoice FromXml(XmlNode invoice)
+    /// <summary>Buyer, lines (Products/Product) and amount (the element total) of an invoice XML as VNPT, EasyInvoice and Viettak take it.</summary>
+    public static KeptInvoice FromXml(XmlNode invoice, string total = "Amount")
     {
-        string Text(XmlNode node, string name) => node.SelectSingleNode($"*[local-name()='{name}']")?.InnerText.Trim() ?? "";
+        string Text(XmlNode node, string name) => node.SelectSingleNode($"*[local-name()='{name}']")?.InnerText.Replace("<![CDATA[", "").Replace("]]>", "").Trim() ?? "";
         decimal Number(XmlNode node, string name) => decimal.TryParse(Text(node, name), NumberStyles.Number, CultureInfo.InvariantCulture, out var v) ? v : 0;
         return new KeptInvoice
         {
@@ -60,7 +66,7 @@ public class KeptInvoice
                 Price = Number(x, "ProdPrice"),
                 Amount = Number(x, "Amount"),
             }).ToList(),
-            Total = Number(invoice, "Amount"),
+            Total = Number(invoice, total),
         };
     }
 
@@ -82,7 +88,20 @@ public class KeptInvoice
         return text;
     }
 
-    public byte[] Pdf(string title) => EInvoice.Pdf(Text(title));
+    /// <summary>A one-page PDF of the lines of text, in DejaVu Sans (fonts-dejavu-core), which has the Vietnamese letters.</summary>
+    public byte[] Pdf(string title)
+    {
+        var builder = new PdfDocumentBuilder();
+        var font = builder.AddTrueTypeFont(File.ReadAllBytes("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf"));
+        var page = builder.AddPage(PageSize.A4);
+        var y = 800.0;
+        foreach (var line in Text(title))
+        {
+            page.AddText(line, 10, new PdfPoint(40, y), font);
+            y -= 16;
+        }
+        return builder.Build();
+    }
 
     public string Html(string title)
     {
@@ -113,12 +132,13 @@ public class InvoiceStore
     public KeptInvoice Find(string company, Func<KeptInvoice, bool> match)
         => All.FirstOrDefault(x => x.Company == company && match(x));
 
-    /// <summary>Keeps a new invoice under the next number of its company's series, with a lookup code.</summary>
+    /// <summary>Keeps a new invoice under the next number of its company's series and the next id, with a lookup code (a new one where the caller gave none).</summary>
     public KeptInvoice Issue(KeptInvoice invoice)
     {
         invoice.No = All.Where(x => x.Company == invoice.Company && x.Pattern == invoice.Pattern && x.Serial == invoice.Serial)
             .Select(x => x.No).DefaultIfEmpty(0).Max() + 1;
-        invoice.LookupCode = Guid.NewGuid().ToString("N").Substring(0, 10).ToUpperInvariant();
+        invoice.Id = All.Count() + 1;
+        invoice.LookupCode = invoice.LookupCode ?? Guid.NewGuid().ToString("N").Substring(0, 10).ToUpperInvariant();
         Save(invoice);
         return invoice;
     }

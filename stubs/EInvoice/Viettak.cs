@@ -2,72 +2,66 @@
 // HosFees/Hddt/ApiViettak and Viettak/OnPortal to eInvoicing/API/*.jsp. Every post carries the account
 // (username, pass), checked against EInvoice.Viettak.json; the reply is a JSON {"result": ...}: "OK:..._<number>"
 // when an invoice is issued, "OK" when cancelled, "PDF:<base64>" for a download, "ERR:<code>" for a refusal.
+using System;
 using System.Linq;
 using System.Net;
-using System.Xml.Linq;
+using System.Xml;
 using Newtonsoft.Json.Linq;
 
 public static class Viettak
 {
-    public static System.Action<HttpListenerContext> Handle(string folder)
+    public static Action<HttpListenerContext> Handle(string folder)
     {
-        var accounts = EInvoice.Accounts("Viettak");
-        var kept = new EInvoice.Kept(folder, "Viettak");
+        var accounts = InvoiceStore.Accounts<JObject>("Viettak");
+        var store = new InvoiceStore(folder, "Viettak");
         return context =>
         {
-            var form = EInvoice.Form(EInvoice.Body(context));
+            var form = EInvoice.Form(Listener.Body(context));
             string Field(string name) => form.TryGetValue(name, out var value) ? value : "";
             string result;
             if (!accounts.Any(x => (string)x["username"] == Field("username") && (string)x["password"] == Field("pass")))
                 result = "ERR:-1";
             else if (context.Request.Url.AbsolutePath.EndsWith("/ImportAndPublishInv.jsp"))
-                result = Issue(kept, Field("pattern"), Field("serial"), Field("xmlInvData"));
+                result = Issue(store, Field("username"), Field("pattern"), Field("serial"), Field("xmlInvData"));
             else
             {
-                var invoice = kept.Find(x => (string)x["series"] == Field("pattern") + ";" + Field("serial") && (string)x["number"] == Field("invno"));
+                var invoice = store.Find(Field("username"), x => x.Pattern == Field("pattern") && x.Serial == Field("serial") && x.No.ToString() == Field("invno"));
                 if (context.Request.Url.AbsolutePath.EndsWith("/CancelInvoiceAction.jsp"))
                 {
-                    result = invoice == null || (bool)invoice["cancelled"] ? "ERR:-5" : "OK";
+                    result = invoice == null || invoice.Cancelled != null ? "ERR:-5" : "OK";
                     if (result == "OK")
                     {
-                        invoice["cancelled"] = true;
-                        kept.Save(invoice);
+                        invoice.Cancelled = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
+                        store.Save(invoice);
                     }
                 }
                 else
-                    result = invoice == null ? "ERR:-4" : "PDF:" + System.Convert.ToBase64String(Pdf(invoice));
+                    result = invoice == null ? "ERR:-4" : "PDF:" + Convert.ToBase64String(invoice.Pdf("HÓA ĐƠN ĐIỆN TỬ"));
             }
-            EInvoice.Reply(context, new JObject(new JProperty("result", result)).ToString());
+            Listener.Reply(context, new JObject(new JProperty("result", result)).ToString());
         };
     }
 
-    private static string Issue(EInvoice.Kept kept, string pattern, string serial, string xml)
+    /// <summary>The Invoice of the XML sent, with its products and its Total (with VAT), under the next number of the series.</summary>
+    private static string Issue(InvoiceStore store, string company, string pattern, string serial, string xml)
     {
+        var doc = new XmlDocument();
         try
         {
-            XDocument.Parse(xml);
+            doc.LoadXml(xml);
         }
-        catch (System.Xml.XmlException)
+        catch (XmlException)
         {
             return "ERR:-2";
         }
-        var number = kept.Add(new JObject(new JProperty("series", pattern + ";" + serial), new JProperty("xml", xml)));
+        var sent = doc.SelectSingleNode("//Invoice");
+        if (sent == null) return "ERR:-2";
+        var invoice = KeptInvoice.FromXml(sent, "Total");
+        invoice.Company = company;
+        invoice.Pattern = pattern;
+        invoice.Serial = serial;
+        invoice.Sent = xml;
+        var number = store.Issue(invoice).No;
         return "OK:" + pattern + ";" + serial + "-" + number + "_" + number;
-    }
-
-    /// <summary>The invoice as sent: its buyer, each product with quantity, price and amount, and the total.</summary>
-    private static byte[] Pdf(JObject invoice)
-    {
-        var inv = XDocument.Parse((string)invoice["xml"]).Descendants("Invoice").First();
-        string Text(XElement element, string name) => ((string)element.Element(name) ?? "").Replace("<![CDATA[", "").Replace("]]>", "");
-        var lines = new[]
-        {
-            "HÓA ĐƠN " + ((string)invoice["series"]).Replace(";", " ") + " số " + ((int)invoice["number"]).ToString("D7") + ((bool)invoice["cancelled"] ? " (ĐÃ HỦY)" : ""),
-            "Ngày: " + Text(inv, "ArisingDate"),
-            "Người mua: " + Text(inv, "CusName") + " " + Text(inv, "Buyer"),
-            "Địa chỉ: " + Text(inv, "CusAddress")
-        }.Concat(inv.Descendants("Product").Select(x => Text(x, "ProdName") + "  " + Text(x, "ProdQuantity") + " " + Text(x, "ProdUnit") + " x " + Text(x, "ProdPrice") + " = " + Text(x, "Amount")))
-         .Concat(new[] { "Tổng cộng: " + Text(inv, "Total"), "Bằng chữ: " + Text(inv, "AmountInWords") });
-        return EInvoice.Pdf(lines);
     }
 }

@@ -40,7 +40,7 @@ public class ViettelServer
     }
 
     static void Json(HttpListenerContext context, int status, object body)
-        => EInvoice.Reply(context, JsonConvert.SerializeObject(body), status);
+        => Listener.Reply(context, JsonConvert.SerializeObject(body), status);
 
     static void Error(HttpListenerContext context, int status, string code, string description)
         => Json(context, status, new { errorCode = code, description, result = (object)null });
@@ -48,7 +48,7 @@ public class ViettelServer
     public void Handle(HttpListenerContext context)
     {
         var path = context.Request.Url.AbsolutePath.TrimEnd('/');
-        var body = EInvoice.Body(context);
+        var body = Listener.Body(context);
         var accounts = InvoiceStore.Accounts<Account>("Viettel");
         Console.WriteLine("Viettel {0}", path);
         if (path == "/auth/login")

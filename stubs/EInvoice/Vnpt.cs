@@ -41,7 +41,7 @@ public class VnptServer
     public void Handle(HttpListenerContext context)
     {
         var request = new XmlDocument();
-        request.LoadXml(EInvoice.Body(context));
+        request.LoadXml(Listener.Body(context));
         var call = request.SelectSingleNode("//*[local-name()='Body']/*");
         var args = call.ChildNodes.OfType<XmlElement>().ToDictionary(x => x.LocalName.ToLowerInvariant(), x => x.InnerText);
         string Arg(params string[] names) => names.Select(x => args.TryGetValue(x.ToLowerInvariant(), out var v) ? v : null).FirstOrDefault(x => x != null);
@@ -84,7 +84,7 @@ public class VnptServer
                     throw new NotSupportedException(call.LocalName);
             }
         Console.WriteLine("VNPT {0} -> {1}", call.LocalName, result.Length > 80 ? result.Substring(0, 80) : result);
-        EInvoice.Reply(context, "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
+        Listener.Reply(context, "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
             $"<{call.LocalName}Response xmlns=\"http://tempuri.org/\"><{call.LocalName}Result>{SecurityElement.Escape(result)}</{call.LocalName}Result>" +
             $"</{call.LocalName}Response></soap:Body></soap:Envelope>", 200, "text/xml");
     }

@@ -35,7 +35,7 @@ public class Gateway
     public void Handle(HttpListenerContext context)
     {
         var request = context.Request;
-        var body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
+        var body = Listener.Body(context);
         var call = request.Url.AbsolutePath.Split('/').Last();
         object answer;
         if (call == "take") answer = Take(HttpUtility.ParseQueryString(body));
@@ -47,9 +47,7 @@ public class Gateway
         else if (call.StartsWith("nhanChiTietLoiHS")) answer = Errors(request.QueryString["maGiaoDich"]);
         else if (call == "KQNhanLichSuKCB2024") answer = History(Json.Deserialize<Dictionary<string, string>>(body));
         else { context.Response.StatusCode = 404; answer = new { maKetQua = "404" }; }
-        var bytes = Encoding.UTF8.GetBytes(Json.Serialize(answer));
-        context.Response.ContentType = "application/json; charset=utf-8";
-        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+        Listener.Reply(context, Json.Serialize(answer), context.Response.StatusCode);
     }
 
     /// <summary>api/token/take: the account and the MD5 of its password give a token for an hour.</summary>

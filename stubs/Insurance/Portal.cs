@@ -35,10 +35,8 @@ public class Portal
             answer = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
                 + call.Name.LocalName + "Response><" + call.Name.LocalName + "Return>" + SecurityElement.Escape(result) + "</" + call.Name.LocalName + "Return></"
                 + call.Name.LocalName + "Response></soap:Body></soap:Envelope>";
-            context.Response.ContentType = "text/xml; charset=utf-8";
         }
-        var bytes = Encoding.UTF8.GetBytes(answer);
-        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+        Listener.Reply(context, answer, 200, "text/xml");
     }
 
     /// <summary>One message (base64 of its XML): Action_Type 0 keeps it, 2 replaces one already kept.</summary>

@@ -39,10 +39,10 @@ public class Dqg
         {
             var body = Sync.Body(context);
             var account = accounts.FirstOrDefault(a => (string)a["usr"] == (string)body["usr"] && (string)a["pwd"] == (string)body["pwd"]);
-            if (account == null) { Sync.Answer(context, 401, new JObject { ["code"] = 401, ["message"] = "Sai tên đăng nhập hoặc mật khẩu" }); return; }
+            if (account == null) { Listener.Reply(context, new JObject { ["code"] = 401, ["message"] = "Sai tên đăng nhập hoặc mật khẩu" }.ToString(), 401); return; }
             var token = Guid.NewGuid().ToString("N");
             File.WriteAllText(Path.Combine(folder, "token." + token), (string)account["usr"]);
-            Sync.Answer(context, 200, new JObject { ["code"] = 200, ["message"] = "Đăng nhập thành công", ["data"] = new JObject { ["token"] = token, ["token_type"] = "Bearer" } });
+            Listener.Reply(context, new JObject { ["code"] = 200, ["message"] = "Đăng nhập thành công", ["data"] = new JObject { ["token"] = token, ["token_type"] = "Bearer" } }.ToString());
             return;
         }
         var kind = parts.Length >= 3 && parts[0] == "api" && parts[1] == "lien_thong" ? kinds.FirstOrDefault(k => k[0] == parts[2]) : null;
@@ -59,7 +59,7 @@ public class Dqg
             if (!File.Exists(kept)) { Answer(context, 404, "Không tìm thấy " + parts[4]); return; }
             var national = (string)JObject.Parse(File.ReadAllText(kept))["ma_quoc_gia"];
             File.Delete(kept);
-            Sync.Answer(context, 200, new JObject { ["Code"] = 200, ["mess"] = "Đã xóa " + parts[4], [codeField] = national });
+            Listener.Reply(context, new JObject { ["Code"] = 200, ["mess"] = "Đã xóa " + parts[4], [codeField] = national }.ToString());
             return;
         }
         var document = Sync.Body(context);
@@ -71,7 +71,7 @@ public class Dqg
         var code = File.Exists(file) ? (string)JObject.Parse(File.ReadAllText(file))["ma_quoc_gia"]
             : facility + "-" + kind[0].ToUpperInvariant().Replace("_", "") + "-" + NextNumber(kind[0]).ToString("000000");
         File.WriteAllText(file, new JObject { ["ma_quoc_gia"] = code, ["document"] = document }.ToString());
-        Sync.Answer(context, 200, new JObject { ["Code"] = 200, ["mess"] = "Thành công", [codeField] = code });
+        Listener.Reply(context, new JObject { ["Code"] = 200, ["mess"] = "Thành công", [codeField] = code }.ToString());
     }
 
     /// <summary>The facility of the account whose Bearer token the request carries, or null.</summary>
@@ -94,5 +94,5 @@ public class Dqg
         return next;
     }
 
-    static void Answer(HttpListenerContext context, int status, string message) => Sync.Answer(context, status, new JObject { ["Code"] = status, ["mess"] = message });
+    static void Answer(HttpListenerContext context, int status, string message) => Listener.Reply(context, new JObject { ["Code"] = status, ["mess"] = message }.ToString(), status);
 }

@@ -33,10 +33,10 @@ public class MisaAmis
             if (app == null) { Refuse(context, "Sai app_id, access_code hoặc org_company_code", 401); return; }
             var token = Guid.NewGuid().ToString("N");
             companyOfToken[token] = (string)app["org_company_code"];
-            Sync.Answer(context, 200, new JObject { ["Success"] = true, ["ErrorMessage"] = "", ["Data"] = new JObject { ["access_token"] = token } });
+            Listener.Reply(context, new JObject { ["Success"] = true, ["ErrorMessage"] = "", ["Data"] = new JObject { ["access_token"] = token } }.ToString());
             return;
         }
-        if (path != "apir/sync/actopen/save_dictionary" && path != "apir/sync/actopen/save") { Sync.Answer(context, 404, new JObject { ["Success"] = false, ["ErrorMessage"] = "Không có " + path }); return; }
+        if (path != "apir/sync/actopen/save_dictionary" && path != "apir/sync/actopen/save") { Listener.Reply(context, new JObject { ["Success"] = false, ["ErrorMessage"] = "Không có " + path }.ToString(), 404); return; }
         string company;
         if (!companyOfToken.TryGetValue(context.Request.Headers["X-MISA-AccessToken"] ?? "", out company) || company != (string)body["org_company_code"])
         {
@@ -66,7 +66,7 @@ public class MisaAmis
         }
         if (errors.Count > 0) { Refuse(context, string.Join("; ", errors)); return; }
         foreach (var voucher in vouchers) File.WriteAllText(Path.Combine(voucherFolder, Sync.FileName((string)voucher["org_refid"])), voucher.ToString());
-        Sync.Answer(context, 200, new JObject { ["Success"] = true, ["ErrorMessage"] = "" });
+        Listener.Reply(context, new JObject { ["Success"] = true, ["ErrorMessage"] = "" }.ToString());
     }
 
     /// <summary>"type:code" of a dictionary entry: 1 account objects, 3 items, 5 stocks, 6 units.</summary>
@@ -82,5 +82,5 @@ public class MisaAmis
 
     static bool Same(JToken held, JObject sent, string key) => (string)held[key] == (string)sent[key];
 
-    static void Refuse(HttpListenerContext context, string message, int status = 200) => Sync.Answer(context, status, new JObject { ["Success"] = false, ["ErrorMessage"] = message });
+    static void Refuse(HttpListenerContext context, string message, int status = 200) => Listener.Reply(context, new JObject { ["Success"] = false, ["ErrorMessage"] = message }.ToString(), status);
 }

@@ -6,7 +6,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Text;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 
@@ -28,21 +27,11 @@ public static class Sync
     /// <summary>What a service holds: Sync.&lt;service&gt;.json beside this program.</summary>
     static JObject Held(string service) => JObject.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Sync).Assembly.Location), "Sync." + service + ".json")));
 
+    /// <summary>The JSON body of a request (an empty one when none is sent).</summary>
     public static JObject Body(HttpListenerContext context)
     {
-        using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-        {
-            var text = reader.ReadToEnd();
-            return text.Trim().Length == 0 ? new JObject() : JObject.Parse(text);
-        }
-    }
-
-    public static void Answer(HttpListenerContext context, int status, JObject body)
-    {
-        var data = Encoding.UTF8.GetBytes(body.ToString(Newtonsoft.Json.Formatting.None));
-        context.Response.StatusCode = status;
-        context.Response.ContentType = "application/json; charset=utf-8";
-        context.Response.OutputStream.Write(data, 0, data.Length);
+        var text = Listener.Body(context);
+        return text.Trim().Length == 0 ? new JObject() : JObject.Parse(text);
     }
 
     /// <summary>A file name for a code that may hold any character.</summary>

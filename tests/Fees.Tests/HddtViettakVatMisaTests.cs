@@ -87,7 +87,25 @@ namespace Fees.Tests
             api.DeleteInv(issued[0]);
             var text = string.Concat(UglyToad.PdfPig.PdfDocument.Open(api.DownloadInv(issued[1])).GetPages().Select(x => x.Text));
             Assert.Equal(new[] { 0m, 1m }, Read().Select(x => x.synchddt));
-            foreach (var line in lines.Concat(new[] { "số 0000002", "250000" }))
+            foreach (var line in lines.Concat(new[] { "Số 0000002", "250000" }))
+                Assert.Contains(line, text);
+        }
+
+        /// <summary>
+        /// The representation PDF of the issued receipt (the second) is built from the invoice the provider keeps (its lines
+        /// and total) and shows lines; a copy of the receipt that forget points at an invoice the provider doesn't hold gets refusal.
+        /// </summary>
+        private static void DownloadRepresentation(Action<thuchi> forget, string refusal, params string[] lines)
+        {
+            var unheld = Read()[1];
+            forget(unheld);
+            var ex = Assert.ThrowsAny<Exception>(() => new ApiHddt(new ELogin { taikhoanlv = "THUNGAN1" }).DownloadInvRepresentation(unheld));
+            Assert.Contains(refusal, ex.ToString());
+            // The operator whose name a conversion carries.
+            CmdPgSQL.ExecuteSQL("DELETE FROM current.dmnhanvien WHERE taikhoan='THUNGAN1'; INSERT INTO current.dmnhanvien(taikhoan,holot,ten) VALUES ('THUNGAN1','Trần Thị','Thu');");
+            var pdf = new ApiHddt(new ELogin { taikhoanlv = "THUNGAN1" }).DownloadInvRepresentation(Read()[1]);
+            var text = string.Concat(UglyToad.PdfPig.PdfDocument.Open(pdf).GetPages().Select(x => x.Text));
+            foreach (var line in lines.Concat(new[] { "Số 0000002", "Công thức máu", "Siêu âm bụng", "Tổng cộng: 250000" }))
                 Assert.Contains(line, text);
         }
 
@@ -110,13 +128,15 @@ namespace Fees.Tests
             var receipts = Receipts("Vat", option);
             IssueCancelDownload(receipts, password =>
             {
-                option.OptionApiVat = new OptionApiVat { urlPortal = "http://localhost:8755", userName = "vat", password = password.IsEmpty() ? "vat123" : password, msthue = "0101243150" };
+                option.OptionApiVat = new OptionApiVat { urlPortal = "http://localhost:8755", userName = "vat", password = password.IsEmpty() ? "vat123" : password, msthue = "0101243150",
+                    urlInvoiceRepresentationPdf = "http://localhost:8755/api/invoices/representation-pdf" };
                 Save(coderun.v_coderun.hddt_allhisoption, option);
                 // The client keeps its token in hddtTokens/ of the working folder: one the portal doesn't know
                 // makes the first create refused (401), and the create is sent again after a new sign-in.
                 var stale = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.Data { accessToken = "stale", expireOn = DateTime.Now.AddDays(1) };
                 LocalStorage.SaveJsonNewtonSerialize("hddtTokens/vat/vat.json", new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.TokenResult { accessToken = "stale", data = stale });
             }, "Không thể lấy phiên làm việc với Cổng HĐĐT (VAT).", "Công thức máu", "Siêu âm bụng");
+            DownloadRepresentation(x => x.resulthddt = x.resulthddt.Replace("\"id\":2.0", "\"id\":999.0"), "Không tìm thấy hóa đơn 999.0", "BẢN THỂ HIỆN");
             Directory.Delete("hddtTokens", true);
         }
     
@@ -136,6 +156,7 @@ namespace Fees.Tests
                 };
                 Save(coderun.v_coderun.hddt_allhisoption, option);
             }, "Lỗi lấy Token", "Công thức máu", "Siêu âm bụng");
+            DownloadRepresentation(x => x.matracuu_hddt = "khong-co", "InvoiceNotFound", "Người chuyển đổi: Trần Thị Thu", "Ngày chuyển đổi: " + DateTime.Today.ToString("dd/MM/yyyy"));
         }
     }
 }

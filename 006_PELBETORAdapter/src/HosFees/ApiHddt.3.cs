@@ -271,6 +271,7 @@ namespace PELBETOR.Adapter.HosFees
                         // literal.
                         if (Login.hotenlv.toVString().IsEmpty())
                         {
+                            ClsDBStruc.Check(typeof(dmnhanvien));
                             Login.hotenlv = CmdPgSQL.GetString("SELECT holot||' '||ten FROM current.dmnhanvien WHERE UPPER(taikhoan)=UPPER('" + (Login.taikhoanlv + "").Replace("'", "''") + "')");
                         }
                         var hotenlv = Login.hotenlv;
