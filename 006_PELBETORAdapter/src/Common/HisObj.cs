@@ -479,6 +479,7 @@ namespace PELBETOR.Adapter.Common
         {
             try
             {
+                ClsPostgres.ClsDBStruc.Check(typeof(thangkt));
                 return ClsPostgres.CmdPgSQL.GetDataTable("SELECT * FROM current.thangkt");
             }
             catch (Exception ex)

@@ -1,6 +1,7 @@
 using LibraryApp;
 using Npgsql;
 using PELBETOR.ClsPostgres;
+using PELBETOR.Entity.current;
 using System;
 using System.Data;
 using System.IO;
@@ -277,6 +278,9 @@ namespace PELBETOR.Adapter.Misa
 			};
             try
             {
+                // On a fresh database the tables read here (and by Get* below) are made from their entities.
+                foreach (var t in new[] { typeof(psdangky), typeof(dmbenhnhan), typeof(chidinhcls), typeof(dmdoituong), typeof(pshdxn), typeof(bnnoitru), typeof(thuchi) })
+                    ClsDBStruc.Check(t);
                 dt = NpgsqlHelper.ExecuteDataTable(conn, CommandType.Text, sql, CreateParameters.ParamArray(param));
             }
             catch (Exception ex)
@@ -319,6 +323,7 @@ namespace PELBETOR.Adapter.Misa
             };
             try
             {
+                ClsDBStruc.Check(typeof(dmthuoc));
                 dt = new DataTable();
                 dt = NpgsqlHelper.ExecuteDataTable(conn, CommandType.Text, sql, CreateParameters.ParamArray(param));
             }
@@ -357,6 +362,7 @@ namespace PELBETOR.Adapter.Misa
             };
             try
             {
+                ClsDBStruc.Check(typeof(dmcls));
                 dt = new DataTable();
                 dt = NpgsqlHelper.ExecuteDataTable(conn, CommandType.Text, sql, CreateParameters.ParamArray(param));
             }
@@ -389,6 +395,7 @@ namespace PELBETOR.Adapter.Misa
             };
             try
             {
+                ClsDBStruc.Check(typeof(dmnhanvien));
                 dt = new DataTable();
                 dt = NpgsqlHelper.ExecuteDataTable(conn, CommandType.Text, sql, CreateParameters.ParamArray(param));
             }
