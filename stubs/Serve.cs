@@ -29,9 +29,7 @@ public static class Listener
                 catch (Exception ex)
                 {
                     Console.Error.WriteLine(ex.Message);
-                    context.Response.StatusCode = 500;
-                    var data = Encoding.UTF8.GetBytes(ex.Message);
-                    context.Response.OutputStream.Write(data, 0, data.Length);
+                    Reply(context, ex.Message, 500, "text/plain");
                 }
                 context.Response.Close();
             }

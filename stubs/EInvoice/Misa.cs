@@ -43,6 +43,7 @@ public static class Misa
                 return;
             }
             KeptInvoice Held(JToken transactionId) => store.Find(taxCode, x => x.LookupCode == (string)transactionId);
+            JObject Found(List<KeptInvoice> found) => Result(!found.Contains(null), found.Contains(null) ? "InvoiceNotFound" : null);
             if (path.EndsWith("/invoice/publishing"))
             {
                 var published = JArray.Parse(body).Select(x => Publish(store, taxCode, (JObject)x)).ToList();
@@ -65,7 +66,7 @@ public static class Misa
             else if (path.EndsWith("/invoice/download"))
             {
                 var found = JArray.Parse(body).Select(Held).ToList();
-                var result = Result(found.All(x => x != null), found.All(x => x != null) ? null : "InvoiceNotFound");
+                var result = Found(found);
                 result["DownloadInvoices"] = new JArray(found.Where(x => x != null).Select(x => new JObject(new JProperty("TransactionID", x.LookupCode),
                     new JProperty("Data", query["downloadDataType"] == "pdf" ? Convert.ToBase64String(x.Pdf("HÓA ĐƠN ĐIỆN TỬ")) : x.Sent))));
                 Listener.Reply(context, result.ToString());
@@ -74,8 +75,8 @@ public static class Misa
             {
                 var convert = JObject.Parse(body);
                 var found = convert["TransactionIDList"].Select(Held).ToList();
-                var result = Result(found.All(x => x != null), found.All(x => x != null) ? null : "InvoiceNotFound");
-                if (found.All(x => x != null))
+                var result = Found(found);
+                if (!found.Contains(null))
                     result["Data"] = new JArray(found.Select(x => new JObject(new JProperty("TransactionID", x.LookupCode), new JProperty("Data", Convert.ToBase64String(
                         x.Pdf("HÓA ĐƠN CHUYỂN ĐỔI TỪ HÓA ĐƠN ĐIỆN TỬ - Người chuyển đổi: " + convert["Converter"] + " - Ngày chuyển đổi: " + convert["ConvertDate"])))))).ToString(Newtonsoft.Json.Formatting.None);
                 Listener.Reply(context, result.ToString());

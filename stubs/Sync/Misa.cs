@@ -36,7 +36,7 @@ public class MisaAmis
             Listener.Reply(context, new JObject { ["Success"] = true, ["ErrorMessage"] = "", ["Data"] = new JObject { ["access_token"] = token } }.ToString());
             return;
         }
-        if (path != "apir/sync/actopen/save_dictionary" && path != "apir/sync/actopen/save") { Listener.Reply(context, new JObject { ["Success"] = false, ["ErrorMessage"] = "Không có " + path }.ToString(), 404); return; }
+        if (path != "apir/sync/actopen/save_dictionary" && path != "apir/sync/actopen/save") { Refuse(context, "Không có " + path, 404); return; }
         string company;
         if (!companyOfToken.TryGetValue(context.Request.Headers["X-MISA-AccessToken"] ?? "", out company) || company != (string)body["org_company_code"])
         {
