@@ -56,6 +56,7 @@ namespace PELBETOR.MainWS
                         string nameFileCopy = Path.GetFileName(pathFileCopy);
                         string versionFileCopy = CommonLocal.GetVersionStringFile(pathFileCopy);
                         string pathFileCreate = CommonLocal.CreatePath(nameFileCopy, versionFileCopy);
+                        bool isBackup = true;
                         if (!File.Exists(pathFileCreate))
                         {
                             try
@@ -72,6 +73,7 @@ namespace PELBETOR.MainWS
                             }
                             catch (Exception ex)
                             {
+                                isBackup = false;
                                 ELog eLog = new ELog(new StackFrame().GetMethod(), ex);
                             }
                         }
@@ -87,7 +89,7 @@ namespace PELBETOR.MainWS
                                     processStart = processStart.Where(x => !(x.ProcessName ?? "").ToUpper().Contains(".vshost".ToUpper())).ToList();
                                     isProcessExe = processStart.Where(x => x.ProcessName.ToUpper().StartsWith(nameFile.ToUpper())).Any();
                                 }
-                                if (!isProcessExe) File.Delete(pathFileCopy);
+                                if (!isProcessExe && isBackup) File.Delete(pathFileCopy);
                             }
                         }
                         catch (Exception ex)
