@@ -184,7 +184,7 @@ namespace PELBETOR.MainWS
             if (eByte != null && File.Exists(eByte.Path))
             {
                 ProcessStartInfo processStartInfo = new ProcessStartInfo(eByte.Path);
-                processStartInfo.Arguments = PathExeRuning.Replace(".vshost.exe", ".exe") + @"&" + pathNewFile + @"&restart";
+                processStartInfo.Arguments = PathExeRuning.Replace(".vshost.exe", ".exe") + @"&" + pathNewFile + (restartExe ? @"&restart" : "");
                 processStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 processStartInfo.UseShellExecute = false;
                 processStartInfo.CreateNoWindow = true;
