@@ -47,6 +47,7 @@ namespace PELBETOR.MainWS
                     ResolvePublicKeyToken = "";
                 }
             }
+            else ResolveName = resolveName;
         }
         #endregion Constructor
     }
