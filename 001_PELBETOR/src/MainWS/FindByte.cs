@@ -284,19 +284,23 @@ namespace PELBETOR.MainWS
                             }
                             catch { }
 
-                            if (value == null)
+                            if (value != null && CommonLocal.CreateFile(path, value) != "")
+                            {
+                                output = new EByte(path);
+                            }
+                            else if (value == null)
                             {
                                 try
                                 {
                                     value = (byte[])OnWS.GetValueForce(OnWS.v_Method.GetAssemblyByZip, name);
                                 }
                                 catch { }
-                            }
 
-                            if (value != null)
-                            {
-                                ZipHelper.UnzipFromByteArray(value, Path.GetDirectoryName(path));
-                                output = new EByte(path);
+                                if (value != null)
+                                {
+                                    ZipHelper.UnzipFromByteArray(value, Path.GetDirectoryName(path));
+                                    output = new EByte(path);
+                                }
                             }
                         }
                     }
@@ -400,14 +404,14 @@ namespace PELBETOR.MainWS
                         {
                             if (Directory.Exists(CommonLocal.PathBinPELBETOROld))
                             {
-                                var lstPELBETOR = Directory.GetFiles(CommonLocal.PathBinPELBETOROld, name, SearchOption.AllDirectories).ToList();
+                                var lstPELBETOR = Directory.GetFiles(CommonLocal.PathBinPELBETOROld, name, SearchOption.AllDirectories).Where(x => (version ?? "") == "" || CommonLocal.GetVersionStringFile(x) == version).ToList();
                                 if (lstPELBETOR.Any())
                                 {
                                     lstPELBETOR = lstPELBETOR.OrderByDescending(x => new FileInfo(x).LastWriteTime).ToList();
-                                    version = CommonLocal.GetVersionStringFile(lstPELBETOR.First());
+                                    var fileVersion = CommonLocal.GetVersionStringFile(lstPELBETOR.First());
                                     try
                                     {
-                                        File.Copy(lstPELBETOR.First(), CommonLocal.CreatePath(name, version));
+                                        File.Copy(lstPELBETOR.First(), CommonLocal.CreatePath(name, fileVersion));
                                     }
                                     catch { }
                                     output = new EByte(lstPELBETOR.First());
@@ -439,7 +443,7 @@ namespace PELBETOR.MainWS
                 /// Tìm theo WebServices
                 try
                 {
-                    output = GetEByteWS("");
+                    output = GetEByteWS(version);
                 }
                 catch { }
 
@@ -448,7 +452,7 @@ namespace PELBETOR.MainWS
                 {
                     try
                     {
-                        output = GetEByteDB("");
+                        output = GetEByteDB(version);
                     }
                     catch { }
 
@@ -457,7 +461,7 @@ namespace PELBETOR.MainWS
                     {
                         try
                         {
-                            output = GetEByteLocal("");
+                            output = GetEByteLocal(version);
                         }
                         catch { }
                     }
