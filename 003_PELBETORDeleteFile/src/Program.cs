@@ -71,8 +71,17 @@ namespace PELBETOR.DeleteFile
             if (Directory.Exists(path))
             {
                 // Files are deleted one by one first, so locked files get the process kill and
-                // reboot fallback before the folder is removed.
-                string[] files = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories);
+                // reboot fallback before the folder is removed. A listing that fails (a subfolder
+                // that cannot be read) goes straight to the folder delete.
+                string[] files;
+                try
+                {
+                    files = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories);
+                }
+                catch
+                {
+                    files = new string[0];
+                }
                 if (files != null && files.Length > 0)
                 {
                     foreach (var item in files)
