@@ -85,7 +85,7 @@ namespace PELBETOR.PAY.EvsaVio.Hos
             string resultXml = "";
             try
             {
-                var requestMes = createMESSAGE(request, v_MTI.execute);
+                var requestMes = createMESSAGE(request, v_MTI);
 
                 var requestMessStr = requestMes.SerializeToXml();
                 resultXml = callApis(requestMessStr, v_MTI);
@@ -137,9 +137,9 @@ namespace PELBETOR.PAY.EvsaVio.Hos
                 string jsonText = JsonConvert.SerializeXmlNode(doc);
                 var json2 = JObject.Parse(jsonText);
 
-                // This looks for RESPONSE at the top level of the converted JSON. If it is absent,
-                // jsonRp is null, the following call throws, and the catch returns null.
-                var jsonRp = json2["RESPONSE"];
+                // This looks for RESPONSE under the MESSAGE root of the converted JSON. If either is
+                // absent, jsonRp is null, the following call throws, and the catch returns null.
+                var jsonRp = json2["MESSAGE"]?["RESPONSE"];
                 var rsp = jsonRp.ToObject<RESPONSE>();
 
                 return rsp;
