@@ -426,6 +426,7 @@ namespace PELBETOR.PAY.EvsaVio.Hos.Entities
 
     public static class Utils
     {
+        private static readonly Dictionary<string, XmlSerializer> fSerializerCache = new Dictionary<string, XmlSerializer>();
         /// <summary>
         /// Marks every public property of T ignored unless its name is in serializeFields; names
         /// are matched case-sensitively against property names, not XML element names.
@@ -476,11 +477,21 @@ namespace PELBETOR.PAY.EvsaVio.Hos.Entities
                 xmlOverride = createXmlAttributeOverrides(entity, serializeFields);
             }
             XmlSerializer xsSubmit = null;
-            // A new XmlSerializer built with overrides is not cached by the framework, so each
-            // call with a field list generates a fresh serializer.
+            // A new XmlSerializer built with overrides is not cached by the framework, so
+            // serializers with a field list are kept here per type and field list.
             if (xmlOverride == null) xsSubmit = new XmlSerializer(typeof(T));
             else
-                xsSubmit = new XmlSerializer(typeof(T), xmlOverride);
+            {
+                var cacheKey = typeof(T).AssemblyQualifiedName + "|" + string.Join(",", serializeFields);
+                lock (fSerializerCache)
+                {
+                    if (!fSerializerCache.TryGetValue(cacheKey, out xsSubmit))
+                    {
+                        xsSubmit = new XmlSerializer(typeof(T), xmlOverride);
+                        fSerializerCache[cacheKey] = xsSubmit;
+                    }
+                }
+            }
             using (var sww = new StringWriter())
             {
                 using (XmlWriter writer = XmlWriter.Create(sww, settings))
