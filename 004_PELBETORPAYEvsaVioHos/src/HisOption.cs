@@ -33,7 +33,7 @@ namespace PELBETOR.PAY.EvsaVio.Hos
         }
 
         /// <summary>
-        /// User lists are matched as "account|" substrings, so each entry must end with "|"; e.g.
+        /// User lists are "|"-separated and matched by whole account name; e.g.
         /// "nv01|nv02|" admits "nv02" but not "nv0".
         /// </summary>
         public bool IsCanUseByTaikhoan(string taikhoanlv,v_Chucnang v_Chucnang)
@@ -41,14 +41,19 @@ namespace PELBETOR.PAY.EvsaVio.Hos
 
             // Reconciliation is checked before IsUse, so it is restricted even when role checks
             // are switched off.
-            if (v_Chucnang == v_Chucnang.Doisoat) return UserDoisoats.Contains(taikhoanlv + "|");
+            if (v_Chucnang == v_Chucnang.Doisoat) return IsInUserList(UserDoisoats, taikhoanlv);
             // With IsUse off, top-up, payment and Unknow are open to every account.
             if (!this.IsUse) return true;
 
-            if (v_Chucnang == v_Chucnang.NapTien) return UserNapTiens.Contains(taikhoanlv + "|");
-            if (v_Chucnang == v_Chucnang.Thanhtoan) return UserThanhToans.Contains(taikhoanlv + "|");
+            if (v_Chucnang == v_Chucnang.NapTien) return IsInUserList(UserNapTiens, taikhoanlv);
+            if (v_Chucnang == v_Chucnang.Thanhtoan) return IsInUserList(UserThanhToans, taikhoanlv);
             // Unknow and any other function are always allowed once IsUse is on.
             return true;
+        }
+
+        private static bool IsInUserList(string list, string taikhoanlv)
+        {
+            return !string.IsNullOrEmpty(taikhoanlv) && (list ?? "").Split('|').Contains(taikhoanlv);
         }
 
     }
