@@ -45,7 +45,7 @@ namespace PELBETOR.SQLPg
                 {
                     var where = lstFieldInWhere
                         .Where(x => (x ?? "") != "")
-                        .Select((x) => lstFieldInWhere.IndexOf(x) == 0 ? x : " AND " + x)
+                        .Select((x, i) => i == 0 ? x : " AND " + x)
                         .ToArray();
                     return " DELETE FROM {0} WHERE {1};".toVFormat(entityObject.OfTable(),  where.toJoin(" "));
                 }
