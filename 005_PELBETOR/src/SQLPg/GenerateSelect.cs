@@ -73,7 +73,7 @@ namespace PELBETOR.SQLPg
                 }
                 if (lstFieldSelect.IsNotNull() && lstFieldSelect.Count > 0 && lstFieldInWhere.IsNotNull() && lstFieldInWhere.Count > 0)
                 {
-                    return (@" SELECT {0} FROM {1} WHERE {2};").toVFormat(lstFieldSelect.toJoinSQLSelect(""), entityObject.OfTable(), lstFieldInWhere.Where(x => (x ?? "") != "").Select(x => lstFieldInWhere.IndexOf(x)==0?x:" AND "+x).ToArray().toJoin(" "));
+                    return (@" SELECT {0} FROM {1} WHERE {2};").toVFormat(lstFieldSelect.toJoinSQLSelect(""), entityObject.OfTable(), lstFieldInWhere.Where(x => (x ?? "") != "").Select((x, i) => i==0?x:" AND "+x).ToArray().toJoin(" "));
                 }
                 else
                 {
