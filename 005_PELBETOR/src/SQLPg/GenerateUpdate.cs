@@ -120,7 +120,7 @@ namespace PELBETOR.SQLPg
                 {
                     var where = lstFieldInWhere
                         .Where(x => (x ?? "") != "")
-                        .Select((x) => lstFieldInWhere.IndexOf(x) == 0 ? x : " AND " + x)
+                        .Select((x, i) => i == 0 ? x : " AND " + x)
                         .ToArray();
                     return " UPDATE {0} SET {1} WHERE {2};".toVFormat(entityObject.OfTable(), lstFieldUpdate.toJoinSQLSelect(""),where.toJoin(" "));
                 }
