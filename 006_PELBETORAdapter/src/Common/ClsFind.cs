@@ -404,7 +404,7 @@ namespace PELBETOR.Adapter.Common
                 {
                     v_cmdSQL += " WHERE 1 = 1 ";
                     v_cmdSQL += " AND " + objOfType
-                        .CreateSQLCompareInWhere(v_Compare.FALSEBOOL, vDatetime, v_Coalesce.NO, byProperties);
+                        .CreateSQLCompareInWhere(vCompare, vDatetime, v_Coalesce.NO, byProperties);
                 }
 
                 DataTable dt = cmdOver.GetDataTable(v_cmdSQL);
@@ -493,7 +493,7 @@ namespace PELBETOR.Adapter.Common
                 {
                     v_cmdSQL += " WHERE 1 = 1 ";
                     v_cmdSQL += " AND " + objOfType
-                        .CreateSQLCompareInWhere(v_Compare.FALSEBOOL, vDatetime, v_Coalesce.NO, byProperties);
+                        .CreateSQLCompareInWhere(vCompare, vDatetime, v_Coalesce.NO, byProperties);
                 }
 
                 DataTable dt = cmdOver.GetDataTable(v_cmdSQL);
