@@ -47,9 +47,9 @@ namespace PELBETOR.Adapter.Common
                         sqlInsertDefault += " INSERT INTO ";
                         sqlInsertDefault += " current.system(id,tents,diengiai,giatri,loai,module) ";
                         // Takes MAX(id) + 1 in the same statement as the insert, so it adds no
-                        // separate round trip. When the table is empty, MAX(id) is NULL and the
-                        // new id is NULL too.
-                        sqlInsertDefault += "                 SELECT (SELECT CAST(MAX(id) AS DECIMAL)+ 1 FROM current.system),";
+                        // separate round trip. When the table is empty, MAX(id) is NULL and is
+                        // taken as 0, so the new id is 1.
+                        sqlInsertDefault += "                 SELECT (SELECT CAST(COALESCE(MAX(id), 0) AS DECIMAL)+ 1 FROM current.system),";
                         sqlInsertDefault += "                 " + x.tents.toPgVAR() + ", ";
                         sqlInsertDefault += "                 " + x.diengiai.toPgVAR() + ", ";
                         sqlInsertDefault += "                 " + x.giatri.toPgVAR() + ", ";
