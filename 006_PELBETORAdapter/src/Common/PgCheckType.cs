@@ -299,10 +299,9 @@ namespace PELBETOR.Adapter.Common
             /// is primary key
             if (DicDicPropertyIsPrimaryKey.IsNotNullAndAny())
             {
-                // Property names are used as given, but column names are created in lower case.
-                // Comparing them with the key columns from the database relies on the entity names
-                // already being lower case.
-                List<string> primaryKeyList_classType = DicDicPropertyIsPrimaryKey.Select(x => x.Key.Name).ToList();
+                // Property names are lower-cased, because column names are created in lower case.
+                // This lets them compare equal to the key columns from the database.
+                List<string> primaryKeyList_classType = DicDicPropertyIsPrimaryKey.Select(x => x.Key.Name.ToLower()).ToList();
                 string PRIMARY_KEY_CONSTRAINT_NAME = "";
                 var dsColumnNameInPrimaryKeyPg = CmdPgSQLOver.GetDsColumnNameInPrimaryKey(SchemaName, TableName);
                 bool DoSetPrimaryKey = false;//// default false
