@@ -294,9 +294,14 @@ namespace PELBETOR.Adapter.DQG
                     // blank and the name comes from tenkhbl.
                     if (Loaixn.EqualsIgnoreCase("xbl"))
                     {
-                        // Only mabn and loaixn filter this row. With several retail vouchers for
-                        // the same mabn, the first row returned is used.
-                        sql += "SELECT '' as holot, tenkhbl as ten, ngaysinhbl as ngaysinh, gioitinhbl as gioitinh, diachibl as diachi FROM current.chungtu WHERE mabn={0} AND loaixn='xbl' AND xoa=0;".toVFormat(Mabn.toPgVAR());
+                        // The row is matched on the same voucher keys as the voucher row, so the
+                        // buyer belongs to this invoice.
+                        sql += "SELECT '' as holot, tenkhbl as ten, ngaysinhbl as ngaysinh, gioitinhbl as gioitinh, diachibl as diachi FROM current.chungtu WHERE mabn={0} AND loaixn='xbl' AND xoa=0 ".toVFormat(Mabn.toPgVAR());
+                        sql += "    AND COALESCE(namkt,'')=" + this.Namkt.toPgVAR() + " ";
+                        sql += "    AND COALESCE(thangkt,'')=" + this.Thangkt.toPgVAR() + " ";
+                        sql += "    AND TO_CHAR(ngayhd,'DD/MM/YYYY')=" + this.Ngayhd.toStringChuan().toPgVAR() + " ";
+                        sql += "    AND COALESCE(makh,'')=" + this.Makb.toPgVAR() + " ";
+                        sql += "    AND COALESCE(sohd,'')=" + this.Sohd.toPgVAR() + " ";
                     }
                     else
                     {
