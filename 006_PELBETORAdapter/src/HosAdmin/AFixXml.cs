@@ -224,7 +224,7 @@ namespace PELBETOR.Adapter.HosAdmin
                 if (splitIcdP.Where(x => x.Where(y => Char.IsLetter(y)).Count() > 1).Any())
                     bNeedFix = true;
 
-                var icdIsDmicd = splitIcdP.Where(x => x.IsNotEmpty() && splitIcdP.Where(y => dmicd.Where(z => z.Equals(y)).Any()).Any());
+                var icdIsDmicd = splitIcdP.Where(x => x.IsNotEmpty() && splitIcdP.Where(y => dmicd.Where(z => z.maicd == y).Any()).Any());
                 if (icdIsDmicd.IsNotNullAndAny())
                     bNeedFix = true;
                 if (bNeedFix)
