@@ -173,7 +173,7 @@ namespace PELBETOR.Adapter.HosAdmin
             {
                 File.WriteAllBytes(filePathToWrite, CmdOver.App.GetLargeObject(Convert.ToInt32(noidString.toDecimal())));
 
-                while (File.Exists(pathToWriteFile))
+                if (File.Exists(pathToWriteFile))
                 {
                     try
                     {
