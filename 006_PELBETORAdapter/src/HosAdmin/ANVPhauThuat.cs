@@ -23,6 +23,10 @@ namespace PELBETOR.Adapter.HosAdmin
         }
         public string xSQLEkippt()
         {
+            return xSQLEkippt(login.timeBC);
+        }
+        private string xSQLEkippt(ETimeBC eTimeBC)
+        {
             try
             {
                 var s = $" SELECT  ek.manv, ek.loai, " +
@@ -33,7 +37,7 @@ namespace PELBETOR.Adapter.HosAdmin
                     $"         '' AS chuan_sql " +
                     $" FROM current.ekippt AS ek " +
                     $" INNER JOIN current.phauthuat AS pt ON pt.id = ek.id " +
-                    $"     AND {login.timeBC.xCreateConditionLoaiBC("pt.ngaygiobd", "pt.thangkt", "pt.namkt")} " +
+                    $"     AND {eTimeBC.xCreateConditionLoaiBC("pt.ngaygiobd", "pt.thangkt", "pt.namkt")} " +
                     $" LEFT JOIN current.dmnhanvien AS nv ON nv.manv = ek.manv " +
                     $" LEFT JOIN current.dmcls AS dmcls ON dmcls.macls = pt.macls " +
                     $" LEFT JOIN current.dmbenhnhan AS bn ON bn.mabn = pt.mabn " +
@@ -66,7 +70,7 @@ namespace PELBETOR.Adapter.HosAdmin
                 // Sorting by staff code, then start time, puts each person's cases in time order,
                 // so the row just before a row is that person's previous case; the pairing below
                 // depends on this order.
-                lstEkippt = CmdPgSQL.GetDataTable(xSQLEkippt()).ToList<Ekippt>().OrderBy(x => x.manv).ThenBy(x => x.ngaygiobd).ToList();
+                lstEkippt = CmdPgSQL.GetDataTable(xSQLEkippt(eTimeBC)).ToList<Ekippt>().OrderBy(x => x.manv).ThenBy(x => x.ngaygiobd).ToList();
                 if (lstEkippt.IsNotNull() && lstEkippt.Count > 0)
                 {
                     for (int i = 0; i < lstEkippt.Count; i++)
