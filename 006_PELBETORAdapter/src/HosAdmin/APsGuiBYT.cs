@@ -45,8 +45,7 @@ namespace PELBETOR.Adapter.HosAdmin
         public List<PELBETOR.Entity.current.psguibyt> lstData { get; set; }
 
         /// <summary>
-        /// The wait indicator is only closed on success; when an exception is thrown it is not
-        /// closed here.
+        /// The wait indicator is closed both on success and when an exception is thrown.
         /// </summary>
         public void loadData(Form parentControl = null)
         {
@@ -56,11 +55,14 @@ namespace PELBETOR.Adapter.HosAdmin
                 XWait.wait("Đang lấy dữ liệu đã gửi BYT.", parentControl);
                 var dt = PELBETOR.ClsPostgres.CmdOver.OverData.GetDataTable(this.xSQLPsGuiBYT());
                 this.lstData = dt.ToList<PELBETOR.Entity.current.psguibyt>();
-                XWait.nowait(parentControl);
             }
             catch (Exception ex)
             {
                 throw ex.newException(new System.Diagnostics.StackFrame().GetMethod());
+            }
+            finally
+            {
+                XWait.nowait(parentControl);
             }
         }
     }
