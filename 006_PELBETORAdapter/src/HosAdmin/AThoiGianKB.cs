@@ -59,7 +59,7 @@ namespace PELBETOR.Adapter.HosAdmin
                 o.ThoiGianCN = o.NgayCN - o.NgayCDCN;
                 o.ThoiGianChoHA = o.NgayHA - o.NgayCDHA;
                 o.ThoiGianChoXN = o.NgayXN - o.NgayCDXN;
-                o.ThoiGianChoXN = o.NgayCN - o.NgayCDCN;
+                o.ThoiGianChoCN = o.NgayCN - o.NgayCDCN;
                 o.ThoiGianKham = new List<DateTime?>() { o.NgayKB, o.NgayXN, o.NgayHA, o.NgayCN, o.NgayKT }.Max() - o.NgayDK;
                 o.NgayKT = new List<DateTime?>() { o.NgayKB, o.NgayXN, o.NgayHA, o.NgayCN, o.NgayKT }.Max();
             });
