@@ -30,7 +30,7 @@ namespace PELBETOR.Adapter.HosAdmin.Inputs
                 s += @" SELECT  dk.mabn, dk.makb, dk.madv, dk.maphong, dk.maicd , dk.maicdp, ";
                 // The main and secondary codes are wrapped in ';' delimiters and joined before
                 // normalisation, so an empty secondary code still yields a delimited list.
-                s += @" 		current.chuanhoa_icd_4210(current.sumtext(';'||kb.maicd||';' || kb.maicdp || ';')) AS maicd_dung ";
+                s += @" 		current.chuanhoa_icd_4210(current.sumtext(';'||kb.maicd||';' || COALESCE(kb.maicdp,'') || ';')) AS maicd_dung ";
                 s += @" FROM current.psdangky AS dk ";
                 s += @" INNER JOIN current.khambenh AS kb ON kb.mabn = dk.mabn AND kb.makb = dk.makb ";
                 s += @" INNER JOIN current.dmdoituong AS dt ON dt.madt=dk.madt AND dt.bhyt IN (1,2) ";
