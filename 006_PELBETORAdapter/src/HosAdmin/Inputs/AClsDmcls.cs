@@ -301,8 +301,8 @@ namespace PELBETOR.Adapter.HosAdmin.Inputs
                             break;
 
 
-                        string letters = Regex.Match(nNumAuto, @"^\D+").Value; //tách chữ
-                        string numbers = Regex.Replace(nNumAuto, @"^\D+", ""); //tách số
+                        string letters = Regex.Replace(nNumAuto, @"\d+$", ""); //tách chữ
+                        string numbers = Regex.Match(nNumAuto, @"\d+$").Value; //tách số
                         int num = int.Parse(numbers) + 1; //tăng số
                         // The format string of zeros keeps leading zeros. For example, "09" + 1
                         // becomes "10", and "007" + 1 becomes "008".
@@ -341,8 +341,8 @@ namespace PELBETOR.Adapter.HosAdmin.Inputs
                             break;
 
 
-                        string letters = Regex.Match(nNumAuto, @"^\D+").Value; //tách chữ
-                        string numbers = Regex.Replace(nNumAuto, @"^\D+", ""); //tách số
+                        string letters = Regex.Replace(nNumAuto, @"\d+$", ""); //tách chữ
+                        string numbers = Regex.Match(nNumAuto, @"\d+$").Value; //tách số
                         int num = int.Parse(numbers) + 1; //tăng số
                         nNumAuto = letters + num.ToString(new string('0', numbers.Length));
                     }
@@ -372,9 +372,9 @@ namespace PELBETOR.Adapter.HosAdmin.Inputs
                 List<string> lstColumns = dtImport.ListColumns();
                 System.Collections.Generic.List<string> lstFieldImports = new List<string>();
                 lstFieldImports.AddRange(arrColImport);
-                // Fails when a fallback column is missing from the column set that arrColImport
-                // returns. Note that it does not compare against the columns of dtImport.
-                List<string> lstDif = this._arrColImport.Where(x => !lstFieldImports.Contains(x)).ToList();
+                // Fails when a fallback column is missing from the columns of dtImport (names
+                // compared without regard to case, as the rows are read into ClsDmcls).
+                List<string> lstDif = this._arrColImport.Where(x => !lstColumns.Contains(x, StringComparer.OrdinalIgnoreCase)).ToList();
                 if (lstDif.Any())
                 {
                     XMsgBox.Warn(("Không đúng cấu trúc." + "\n" + "Không tìm thấy trường: [{0}]").toVFormat(string.Join(",", lstDif.ToArray()).ToHTMLBold()));
