@@ -31,7 +31,7 @@ namespace PELBETOR.Adapter.HosAdmin.Inputs
                 zSQL += " SELECT  dk.mabn, dk.makb, dk.madv, dk.maphong, dk.maicd , dk.maicdp, ";
                 // Wraps the primary and secondary codes in ';' so the joined list keeps its
                 // separators at both ends before the database normalises it.
-                zSQL += " 		current.chuanhoa_icd_4210(current.sumtext(';'||kb.maicd||';' || kb.maicdp || ';')) AS maicd_dung ";
+                zSQL += " 		current.chuanhoa_icd_4210(current.sumtext(';'||kb.maicd||';' || COALESCE(kb.maicdp,'') || ';')) AS maicd_dung ";
                 zSQL += " FROM current.psdangky AS dk ";
                 zSQL += " INNER JOIN current.khambenh AS kb ON kb.mabn = dk.mabn AND kb.makb = dk.makb ";
                 // Only visits whose patient category has bhyt set to 1 or 2 are included.
