@@ -490,11 +490,13 @@ namespace PELBETOR.Adapter.HosBHXH
             if (ACheckTheBHYT.Password.IsEmpty()) throw new Exception("Chưa cấu hình tham số tài khoản BHXH [congdulieuBHXH.matkhau].");
             if (ACheckTheBHYT.Url.IsEmpty()) throw new Exception("Chưa cấu hình tham số tài khoản BHXH [congdulieuBHXH.url].");
             // The wait dialog is optional so the batch can run without UI. When it is shown, it is
-            // closed on the success path and on a non-200 session code.
+            // closed on every exit path, including failures and exceptions.
             if (showWaitting)
             {
                 XWait.waitSet("Đang thực hiện kết nối với BHXH....", parentForm);
             }
+            try
+            {
             using (var client = new HttpClient())
             {
                 client.BaseAddress = new Uri(ACheckTheBHYT.Url);
@@ -568,6 +570,13 @@ namespace PELBETOR.Adapter.HosBHXH
                         XMsgBox.Warn($"Không thể lấy phiên làm việc với hệ thống giám định. [maKetQua:{KQPhienLamViec.maKetQua}]");
                     }
                 }
+                else if (showWaitting) XWait.nowait();
+            }
+            }
+            catch
+            {
+                if (showWaitting) XWait.nowait();
+                throw;
             }
             return null;
         }
