@@ -237,7 +237,7 @@ namespace PELBETOR.Adapter.HosBHXH
                     // This literal closes THONGTINCHITIET and CHECKOUT and adds empty
                     // progress-note and lab lists. The order of these appends has to match the
                     // tags opened above, or the message will not be well-formed.
-                    xml += s3.toSerializeXmlBHXH().Replace(s3.getStringBetweenFristWithStartEndString("<?xml", "?>"), "") + "<DSACH_CHI_TIET_DIEN_BIEN_BENH/><DSACH_CHI_TIET_CLS/></THONGTINCHITIET></CHECKOUT>";
+                    xml += s3.Replace(s3.getStringBetweenFristWithStartEndString("<?xml", "?>"), "") + "<DSACH_CHI_TIET_DIEN_BIEN_BENH/><DSACH_CHI_TIET_CLS/></THONGTINCHITIET></CHECKOUT>";
                     xml += " </Body> ";
                     xml += "     <Security>";
                     xml += "     <Signature></Signature> ";
