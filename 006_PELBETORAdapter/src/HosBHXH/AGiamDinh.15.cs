@@ -257,8 +257,8 @@ namespace PELBETOR.Adapter.HosBHXH
                 }
                 // HoSoNoiTruBanNgay matches neither branch, so it emits no MA_LOAI_KCB column.
                 // Readers must accept that column being absent for day-stay records.
-                if (loaiHSKCB == v_LoaiHoSoKCB.NgoaiTru) q += "       CAST(3 as decimal) AS MA_LOAI_KCB,";
-                else if (loaiHSKCB == v_LoaiHoSoKCB.HoSoNoiTru) q += "       CAST(2 as decimal) AS MA_LOAI_KCB,";
+                if (loaiHSKCB == v_LoaiHoSoKCB.NgoaiTru) q += "       CAST(2 as decimal) AS MA_LOAI_KCB,";
+                else if (loaiHSKCB == v_LoaiHoSoKCB.HoSoNoiTru) q += "       CAST(3 as decimal) AS MA_LOAI_KCB,";
                 // The stay ends at the card-split time when one is set and at the discharge time
                 // otherwise. Under the rule from 01/07/2017 with card splitting off, it always
                 // ends at discharge. This must agree with the NGAY_RA choice above so that the day
@@ -421,10 +421,9 @@ namespace PELBETOR.Adapter.HosBHXH
                 else
                     q += "       " + addCDDATA("ttcon.hoten") + " AS HO_TEN,";
 
-                // The year-only case reads the child's date from ttcon, but the full-date case
-                // under the 2017 rule reads bn.ngaysinh, the mother's record.
+                // Both the year-only and the full-date cases read the child's date from ttcon.
                 if (quyet_dinh == v_QuyetDinh.HIEU_LUC_TU_01072017)
-                    q += "       CASE WHEN ttcon.namsinh = 1 THEN TO_CHAR(ttcon.ngaysinh,'YYYY0101') ELSE TO_CHAR(bn.ngaysinh,'YYYYMMDD') END AS NGAY_SINH,";
+                    q += "       CASE WHEN ttcon.namsinh = 1 THEN TO_CHAR(ttcon.ngaysinh,'YYYY0101') ELSE TO_CHAR(ttcon.ngaysinh,'YYYYMMDD') END AS NGAY_SINH,";
                 else
                     q += "       CASE WHEN ttcon.namsinh = 1 THEN TO_CHAR(ttcon.ngaysinh,'YYYY') ELSE TO_CHAR(ttcon.ngaysinh,'YYYYMMDD') END AS NGAY_SINH,";
                 q += @"       " + xCreateSQLGIOITINH();
