@@ -26,9 +26,10 @@ namespace PELBETOR.Adapter.HosBHXH
             sql += " FROM current.chuyenvien ";
             sql += " WHERE mabn='" + SqlText(mabn) + "' AND makb='" + SqlText(makb) + "' ";
             sql += "   AND COALESCE(xoa,0)=0 ";
-            // The code below indexes this row without a null check, so it needs an active transfer
-            // row for the visit.
+            // The code below indexes this row, so no transfer record is built when the visit has
+            // no active transfer row.
             DataRow rowChuyenVien = CmdPgSQL.getFirstRow(sql);
+            if (rowChuyenVien.IsNull()) return null;
 
             XML13 xml13 = new XML13()
             {
@@ -353,12 +354,14 @@ namespace PELBETOR.Adapter.HosBHXH
                     xml9.MA_BHXH_NND = rowNND["ma_bhxh_nnd"].toVString();
                     xml9.MA_THE_NND = rowNND["ma_the_nnd"].toVString();
                     xml9.HO_TEN_NND = rowNND["ho_ten_nnd"].toVString();
-                    // A missing date is not cleared to empty here, unlike the earlier check on
-                    // NGAYCAP_CCCD_NND, because that check has already run.
+                    // A missing date is cleared to empty here as well, because the earlier check on
+                    // NGAYCAP_CCCD_NND has already run.
                     xml9.NGAYSINH_NND = rowNND["ngaysinh_nnd"].toDateTime().toStringChuan("yyyyMMdd");
+                    if (xml9.NGAYSINH_NND == PELBETOR.Common.ClsExtensionMethods.toStringChuan(DateTime.MinValue, "yyyyMMdd")) xml9.NGAYSINH_NND = "";
                     xml9.MA_DANTOC_NND = rowNND["ma_dantoc_nnd"].toVString();
                     xml9.SO_CCCD_NND = rowNND["so_cccd_nnd"].toVString();
                     xml9.NGAYCAP_CCCD_NND = rowNND["ngaycap_cccd_nnd"].toDateTime().toStringChuan("yyyyMMdd");
+                    if (xml9.NGAYCAP_CCCD_NND == PELBETOR.Common.ClsExtensionMethods.toStringChuan(DateTime.MinValue, "yyyyMMdd")) xml9.NGAYCAP_CCCD_NND = "";
                     xml9.NOICAP_CCCD_NND = rowNND["noicap_cccd_nnd"].toVString();
                     xml9.NOI_CU_TRU_NND = rowNND["noi_cu_tru_nnd"].toVString();
                     xml9.MA_QUOCTICH = rowNND["ma_quoctich"].toVString();
