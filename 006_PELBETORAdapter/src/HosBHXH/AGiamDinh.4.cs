@@ -283,6 +283,9 @@ namespace PELBETOR.Adapter.HosBHXH
                     xml4750.TYLE_TT_BH = 100.toVString();
                     xml4750.T_TRANTT = 18000000.toVString();
                 }
+                if (xml4210.PHAM_VI == 2)
+                    xml4750.THANH_TIEN_BH = 0;
+                else
                 xml4750.THANH_TIEN_BH =
                     (xml4750.SO_LUONG * xml4750.DON_GIA_BH * xml4750.TYLE_TT_DV.toDecimal()/100 * xml4750.TYLE_TT_BH.toDecimal() / 100)
                     .toRound(2);
@@ -314,6 +317,9 @@ namespace PELBETOR.Adapter.HosBHXH
                 xml4750.THANH_TIEN_BV =
                     (xml4750.SO_LUONG * xml4750.DON_GIA_BV *
                      xml4750.TYLE_TT_DV.toDecimal() / 100).toRound(2);
+                if (xml4210.PHAM_VI == 2)
+                    xml4750.THANH_TIEN_BH = 0;
+                else
                 xml4750.THANH_TIEN_BH =
                     (xml4750.SO_LUONG * xml4750.DON_GIA_BH *
                      xml4750.TYLE_TT_DV.toDecimal() / 100 * xml4750.TYLE_TT_BH.toDecimal() / 100).toRound(2);
