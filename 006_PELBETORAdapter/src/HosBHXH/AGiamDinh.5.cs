@@ -154,10 +154,10 @@ namespace PELBETOR.Adapter.HosBHXH
             {
                 xml4750.NGUOI_THUC_HIEN = NGUOI_THUC_HIEN_CLS + ";" + phausNTH + ";" + ekipNTH;
             }
-            // Joining with ";" can leave empty or repeated entries, for example "A;;A"; Distinct
-            // drops repeats but keeps one empty entry, so a stray separator can remain.
+            // Joining with ";" can leave empty or repeated entries, for example "A;;A"; empty
+            // entries are dropped and repeats removed, so no stray separator remains.
             if (xml4750.NGUOI_THUC_HIEN.Contains(";"))
-                xml4750.NGUOI_THUC_HIEN = xml4750.NGUOI_THUC_HIEN.Split(';').Distinct().toJoin(";");
+                xml4750.NGUOI_THUC_HIEN = xml4750.NGUOI_THUC_HIEN.Split(';').Where(x => x.IsNotEmpty()).Distinct().toJoin(";");
         }
 
         /// <summary>
