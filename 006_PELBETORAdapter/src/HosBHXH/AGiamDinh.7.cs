@@ -575,7 +575,7 @@ namespace PELBETOR.Adapter.HosBHXH
                                     {
                                         foreach (var item in qryConLai)
                                         {
-                                            if (itemAm.SO_LUONG <= item.SO_LUONG)
+                                            if (itemAm.SO_LUONG * -1 <= item.SO_LUONG)
                                             {
                                                 item.SO_LUONG = item.SO_LUONG + itemAm.SO_LUONG;
                                                 itemAm.SO_LUONG = 0;
@@ -1504,6 +1504,7 @@ namespace PELBETOR.Adapter.HosBHXH
                         if (tonghop.TINH_TRANG_RV == 2 && loaiHSKCB == v_LoaiHoSoKCB.KhamBenh)
                             tonghop.KET_QUA_DTRI = 3;
 
+                        bool isTheTamCungTuyen = false;
                         if ("|3|4|".ContainsIgnoreCase(tonghop.MA_LYDO_VVIEN))
                         {
                             var opt = HisObj.OptionBHXH;
@@ -1513,6 +1514,7 @@ namespace PELBETOR.Adapter.HosBHXH
                             if (opt.V_TheTamIsCungTuyen == V_TheTamIsCungTuyen.NgoaiTru && tonghop.MA_THE.IsNotEmpty() && tonghop.MA_THE.Substring(3, 8).ContainsIgnoreCase("KT") && opt.MabvdkUseTheTamIsCungTuyen.ContainsIgnoreCase(tonghop.MA_DKBD))
                             {
                                 tonghop.MA_LYDO_VVIEN = "1";
+                                isTheTamCungTuyen = true;
                             }
                         }
 
@@ -1804,8 +1806,10 @@ namespace PELBETOR.Adapter.HosBHXH
                             if (strsoChuyenVienSo.IsEmpty()) strsoChuyenVienSo += "3";
                         }
 
-                        // This overwrites the reason values assigned earlier in this method.
-                        tonghop.MA_LYDO_VVIEN = strsoChuyenVienSo;
+                        // This overwrites the reason values assigned earlier in this method, except
+                        // the tuberculosis and same-line temporary card reasons.
+                        if (tonghop.psdangky_benhnhan_lao.toDecimalForce0() != 1 && !isTheTamCungTuyen)
+                            tonghop.MA_LYDO_VVIEN = strsoChuyenVienSo;
                         #endregion
 
                         #region maicdpxml
