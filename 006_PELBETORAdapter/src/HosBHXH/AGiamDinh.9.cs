@@ -497,8 +497,9 @@ namespace PELBETOR.Adapter.HosBHXH
                 xSQL += $"         AND nt.maba = {pMaBA.toPgVAR()} ";
 
                 // Outpatient records need maba to start with N, bant = 0, namvien = 0 and a
-                // discharge. Inpatient records need maba not starting with N and namvien = 1. Any
-                // other type gets 1 = 0 and matches nothing.
+                // discharge. Inpatient records need maba not starting with N and namvien = 1.
+                // Birth-certificate records need a discharge. Any other type gets 1 = 0 and
+                // matches nothing.
                 if (pLoaiHSKCB == v_LoaiHoSoKCB.DIEU_TRI_NGOAI_TRU)
                 {
                     xSQL += "     AND substring(COALESCE(nt.maba,'') from 1 for 1) = 'N' AND nt.bant = 0 ";
@@ -511,6 +512,9 @@ namespace PELBETOR.Adapter.HosBHXH
                     xSQL += "     AND nt.namvien = 1 ";
                     xSQL += "     AND nt.ravien <> 0 ";
                 }
+                else if (pLoaiHSKCB == v_LoaiHoSoKCB.GIAY_CHUNG_SINH_THUONG
+                    || pLoaiHSKCB == v_LoaiHoSoKCB.GIAY_CHUNG_SINH_PHAU_THUAT)
+                    xSQL += "     AND nt.ravien <> 0 ";
                 else xSQL += "     AND 1 = 0 ";
                 xSQL += " ; ";
 
