@@ -534,8 +534,8 @@ namespace PELBETOR.Adapter.HosBHXH
             try
             {
                 string xmlBase64 = exportQD130CheckInBy(macls, mahh, mavtyt);
-                if (TONG_HOP.MA_LK.IsEmpty()) return false;
                 if (xmlBase64.IsEmpty()) return false;
+                if (TONG_HOP.MA_LK.IsEmpty()) return false;
 
                 AGiamDinhAPI api = new AGiamDinhAPI(isPrivate: true);
                 string result = "";
