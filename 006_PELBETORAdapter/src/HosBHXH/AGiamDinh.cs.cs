@@ -106,6 +106,7 @@ namespace PELBETOR.Adapter.HosBHXH
             }
 
             dmdonvi dmdonvi_print = null;
+            string taikhoanLapToa = null, taikhoanNhapBenh = null;
             // For a patient with no insurance card, the printing department is taken from the last
             // examination. If there is none, it comes from this machine's configuration.
             // Outpatient records use the department set on the slip. Patients with a card always
@@ -142,6 +143,7 @@ namespace PELBETOR.Adapter.HosBHXH
                     dmnhanvien_luulai = Adapter.Common.HisObj.Dmnhanvien.Where(x => x.manv == chitietthuocFirst.chungtu_manv).FirstOrNew();
 
                     bkChiphi.Footer.TaiKhoanLapToa = chitietthuocFirst.chungtu_taikhoan + ".(TK BS: " + dmnhanvien_luulai.holot + " " + dmnhanvien_luulai.ten + ")";
+                    taikhoanLapToa = chitietthuocFirst.chungtu_taikhoan;
                 }
 
                 if (bkChiphi.Footer.TaikhoanInPhieu01.IsEmpty() && taikhoanlv.IsNotEmpty())
@@ -156,10 +158,12 @@ namespace PELBETOR.Adapter.HosBHXH
                 dmdonvi_print = Adapter.Common.HisObj.Dmdonvi.Where(x => x.madv.EqualsIgnoreCase(TONG_HOP.madv_inphieu)).FirstOrNew();
             }
 
-            // Replacing the Header drops the two Header values set earlier, the BANT daily-payment
-            // setting and the examination type, because the new object does not copy them.
+            // Replacing the Header carries over the two Header values set earlier, the BANT
+            // daily-payment setting and the examination type.
             bkChiphi.Header = new ReportHeader(loaibangke)
             {
+                vBangKeBANTHangNgayThanhToan = bkChiphi.Header.vBangKeBANTHangNgayThanhToan,
+                vLoaiBangKeKhambenh = bkChiphi.Header.vLoaiBangKeKhambenh,
                 MaKhoa = dmdonvi_print.ma_khoa_cv2348,
 
                 MA_BN = mabn,
@@ -424,9 +428,9 @@ namespace PELBETOR.Adapter.HosBHXH
                 replaceTenBenhs.ForEach(tenbenh =>
                 {
                     var valueOri = O.GetValueProperty(bkChiphi.PhanHanhChanh, field).toVString();
-                    if (tenbenh.IsNotEmpty() && (valueOri + ";").ContainsIgnoreCase(tenbenh + ";"))
+                    if (tenbenh.IsNotEmpty() && (";" + valueOri + ";").ContainsIgnoreCase(";" + tenbenh + ";"))
                     {
-                        O.ForceSetValueProperty(bkChiphi.PhanHanhChanh, field, valueOri.Replace(tenbenh, "").trimStartEndForce(";"));
+                        O.ForceSetValueProperty(bkChiphi.PhanHanhChanh, field, (";" + valueOri + ";").ReplaceCaseInsensitive(";" + tenbenh + ";", ";").trimStartEndForce(";"));
                     }
 
                 });
@@ -484,6 +488,7 @@ namespace PELBETOR.Adapter.HosBHXH
                     {
                         bkChiphi.Footer.TaiKhoanNhapBenh = dmnhanviens_nhapbenh.First().holot + " " + dmnhanviens_nhapbenh.First().ten;
                         bkChiphi.Footer.TaiKhoanNhapBenh_Manv = dmnhanviens_nhapbenh.First().manv;
+                        taikhoanNhapBenh = dmnhanviens_nhapbenh.First().taikhoan;
                     }
                 }
 
@@ -516,6 +521,7 @@ namespace PELBETOR.Adapter.HosBHXH
                                                              "(TK BS:" + dmnhanviens.First().taikhoan + ")";
                             bkChiphi.Footer.TaiKhoanLapToa_Manv = dtChandoanFooter.Rows[0]["manv"].toVString() + " (TK BS:" + dmnhanviens.First().taikhoan + ")";
                             bkChiphi.Footer.TenBacSiLapToa = dmnhanviens.First().holot + " " + dmnhanviens.First().ten;
+                            taikhoanLapToa = dmnhanviens.First().taikhoan;
                         }
 
                         var dmphongs = Adapter.Common.HisObj.Dmphong.Where(x => x.maphong.EqualsIgnoreCase(dtChandoanFooter.Rows[0]["maphong"].toVString()));
@@ -573,17 +579,17 @@ namespace PELBETOR.Adapter.HosBHXH
             #region ChuKy
 
             // Signatures are cleared first, so an option that is off always leaves its signature
-            // empty. Note that the prescribing and admitting fields passed to the lookup are
-            // display strings built above, not bare account names.
+            // empty. The prescribing and admitting lookups use the bare account names kept
+            // above, not the display strings.
             bkChiphi.Footer.TaikhoanInPhieu01_Chuky = null;
             bkChiphi.Footer.TaiKhoanLapToa_Chuky = null;
             bkChiphi.Footer.TaiKhoanNhapBenh_Chuky = null;
             if (optionsHis.IsGetChuky_TaikhoanInPhieu01 == true)
                 bkChiphi.Footer.TaikhoanInPhieu01_Chuky = GetChuKyByTaikhoan(bkChiphi.Footer.TaikhoanInPhieu01);
             if (optionsHis.IsGetChuky_TaiKhoanLapToa == true)
-                bkChiphi.Footer.TaiKhoanLapToa_Chuky = GetChuKyByTaikhoan(bkChiphi.Footer.TaiKhoanLapToa);
+                bkChiphi.Footer.TaiKhoanLapToa_Chuky = GetChuKyByTaikhoan(taikhoanLapToa);
             if (optionsHis.IsGetChuky_TaiKhoanNhapBenh == true)
-                bkChiphi.Footer.TaiKhoanNhapBenh_Chuky = GetChuKyByTaikhoan(bkChiphi.Footer.TaiKhoanNhapBenh);
+                bkChiphi.Footer.TaiKhoanNhapBenh_Chuky = GetChuKyByTaikhoan(taikhoanNhapBenh);
             #endregion
 
 
