@@ -53,8 +53,8 @@ namespace PELBETOR.Adapter.HosBHXH
                 SQL += @"     ROUND(hd.giaban, {0}) AS DON_GIA, "._Format(RoundDonGia);
                 // The rate is the insured price as a percent of the sale price, rounded to a whole
                 // number. For example, giabhyt 45 and giaban 60 give 75. When there is no positive
-                // insured price the rate is 100.
-                SQL += @"     CAST((CASE WHEN hd.giabhyt > 0 THEN (ROUND(hd.giabhyt/hd.giaban*100)) ELSE 100 END) AS decimal) AS TYLE_TT, ";
+                // insured price, or the sale price is zero, the rate is 100.
+                SQL += @"     CAST((CASE WHEN hd.giabhyt > 0 AND hd.giaban <> 0 THEN (ROUND(hd.giabhyt/hd.giaban*100)) ELSE 100 END) AS decimal) AS TYLE_TT, ";
             }
             SQL += @"         COALESCE(hd.{0},0) AS {0}, "._Format(O2.OfName(EChi_tiet_thuoc, o => o.giabhyt));
             SQL += @"         COALESCE(hd.{0},0) AS {0}, "._Format(O2.OfName(EChi_tiet_thuoc, o => o.thanhtienbhyt));
@@ -145,7 +145,7 @@ namespace PELBETOR.Adapter.HosBHXH
             SQL += @" LEFT JOIN current.dmduongdung AS duongdung ON duongdung.madd = dmthuoc.madd ";
             // Stock rows of warehouse '13' are excluded from this join. The join only supplies the
             // fallback registration number when the drug catalogue has none.
-            SQL += @" LEFT JOIN current.dmkho AS dmkho ON dmkho.mahh = hd.mahh AND dmkho.makho <> '13' ";
+            SQL += @" LEFT JOIN LATERAL (SELECT k.visa FROM current.dmkho AS k WHERE k.mahh = hd.mahh AND k.makho <> '13' AND COALESCE(k.visa,'') <> '' ORDER BY k.makho LIMIT 1) AS dmkho ON TRUE ";
             SQL += @" LEFT JOIN current.dmdonvi AS dvthuoc ON dvthuoc.loaidv = 1 AND dvthuoc.madv = hd.madv ";
             // The voucher is matched on number, type, patient, visit, inpatient flag, calendar day
             // and accounting month and year, and deleted vouchers are skipped. Any key left out
