@@ -76,10 +76,10 @@ namespace PELBETOR.Adapter.HosBHXH
             SQL += "     AND COALESCE(hc.mabn,'')={0} ".toVFormat(mabn.toPgVAR());
             SQL += "     AND COALESCE(hc.makb,'')={0} ".toVFormat(makb.toPgVAR());
             SQL += "     AND COALESCE(hc.maba,'')={0} ".toVFormat(maba.toPgVAR());
-            SQL += " LEFT JOIN current.phauthuat AS pt ON COALESCE(hc.id,'') = COALESCE(qtdt.iddienbien,'') ";
-            SQL += "     AND COALESCE(hc.mabn,'')={0} ".toVFormat(mabn.toPgVAR());
-            SQL += "     AND COALESCE(hc.makb,'')={0} ".toVFormat(makb.toPgVAR());
-            SQL += "     AND COALESCE(hc.maba,'')={0} ".toVFormat(maba.toPgVAR());
+            SQL += " LEFT JOIN current.phauthuat AS pt ON COALESCE(pt.id,'') = COALESCE(qtdt.iddienbien,'') ";
+            SQL += "     AND COALESCE(pt.mabn,'')={0} ".toVFormat(mabn.toPgVAR());
+            SQL += "     AND COALESCE(pt.makb,'')={0} ".toVFormat(makb.toPgVAR());
+            SQL += "     AND COALESCE(pt.maba,'')={0} ".toVFormat(maba.toPgVAR());
             SQL += " LEFT JOIN current.dmnhanvien AS dmnhanvien ON COALESCE(dmnhanvien.manv,'') = COALESCE(qtdt.manv,'') ";
             SQL += " WHERE   COALESCE(qtdt.mabn,'')={0} ".toVFormat(mabn.toPgVAR());
             SQL += "     AND COALESCE(qtdt.makb,'')={0} ".toVFormat(makb.toPgVAR());
