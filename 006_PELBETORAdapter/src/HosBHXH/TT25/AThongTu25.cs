@@ -397,7 +397,7 @@ namespace PELBETOR.Adapter.HosBHXH.TT25
                                               WHEN hh.kho = '02' THEN '5. Máu và phế phẩm của máu'
                                             END as phan
                                      FROM (
-                                            SELECT DISTINCT ct.mahh,
+                                            SELECT ct.mahh,
                                                    giaban as dongia,
                                                    giabhyt, ct.soluong, ct.cachuong, ct.ngayhd::date AS ngayhd
                                             FROM current.pshdxn ct
@@ -442,7 +442,7 @@ namespace PELBETOR.Adapter.HosBHXH.TT25
                                               WHEN dmls.kho = 'MU' THEN '5. Máu và phế phẩm của máu'
                                             END as phan
                                      FROM (
-                                            SELECT DISTINCT cd.macls,
+                                            SELECT cd.macls,
                                                    cd.dongia,
                                                    cd.giabh as giabhyt, cd.soluong, cd.ngaykcb::date AS ngayhd
                                             FROM current.chidinhcls cd
