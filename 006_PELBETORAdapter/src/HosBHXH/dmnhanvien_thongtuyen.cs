@@ -114,14 +114,14 @@ namespace PELBETOR.Adapter.HosBHXH
             else return "";
         }
         /// <summary>
-        /// Follows the same priority as the identity number, but each tier's name is checked on its
-        /// own.
+        /// Follows the same priority as the identity number, so the name returned belongs to the
+        /// same tier as the identity number returned.
         /// </summary>
         public string hoTenCbCheckThongTuyen()
         {
-            if (hoTenCb.IsNotEmpty()) return hoTenCb;
-            else if (hoTenCb_theodonvi.IsNotEmpty()) return hoTenCb_theodonvi;
-            else if (hoTenCb_theobenhvien.IsNotEmpty()) return hoTenCb_theobenhvien;
+            if (cccdCb.IsNotEmpty()) return hoTenCb;
+            else if (cccdCb_theodonvi.IsNotEmpty()) return hoTenCb_theodonvi;
+            else if (cccdCb_theobenhvien.IsNotEmpty()) return hoTenCb_theobenhvien;
             else return "";
         }
     }
