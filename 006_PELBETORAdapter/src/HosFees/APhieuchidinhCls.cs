@@ -107,9 +107,9 @@ namespace PELBETOR.Adapter.HosFees
                     //bổ sung chữ ký người thực hiện
                     var manv_in = BenhNhanInfo.DSChidinhCls.Select(x => x.manv.toPgVAR()).ToStringJoin(",");
 
-                    // manv_in is not empty here: the list is non-empty unless every row was
-                    // filtered out above, and an empty list would make IN () invalid.
-                    var dtnv = ClsPostgres.CmdPgSQL.GetDataTable("SELECT manv,chuky FROM current.dmnhanvien WHERE manv IN (" + manv_in + ")");
+                    // manv_in is empty when every row was filtered out above; no query is run
+                    // then, since an empty list would make IN () invalid.
+                    var dtnv = string.IsNullOrEmpty(manv_in) ? new DataTable() : ClsPostgres.CmdPgSQL.GetDataTable("SELECT manv,chuky FROM current.dmnhanvien WHERE manv IN (" + manv_in + ")");
                     if (dtnv.IsRowCountGreater0())
                     {
                         dtnv.AsEnumerable().Where(row => row["chuky"].IsNotNull()).ForEachIfNotNull(row =>
