@@ -341,7 +341,7 @@ namespace PELBETOR.Adapter.HosFees
                     ThucThu = grp.ToList().Where(x => x.Xoa == 0).Sum(x => x.ThucThu),
                     TonTuSo = grp.Max(x => x.SoBL).toDecimal() + 1 <= grp.Max(x => x.DenSo).toDecimal() ? (grp.Max(x => x.SoBL).toDecimal() + 1).toVString().PadLeft(7, '0') : "",
                     TonDenSo = grp.Max(x => x.SoBL).toDecimal() + 1 <= grp.Max(x => x.DenSo).toDecimal() ? grp.Max(x => x.DenSo) : "",
-                    TonSoLuong = grp.Max(x => x.DenSo).toDecimal() - (grp.Max(x => x.SoBL).toDecimal() + 1) > 0 ? grp.Max(x => x.DenSo).toDecimal() - (grp.Max(x => x.SoBL).toDecimal() + 1) + 1 : 0,
+                    TonSoLuong = grp.Max(x => x.DenSo).toDecimal() - (grp.Max(x => x.SoBL).toDecimal() + 1) >= 0 ? grp.Max(x => x.DenSo).toDecimal() - (grp.Max(x => x.SoBL).toDecimal() + 1) + 1 : 0,
                     SoBLXoa = string.Join(";", grp.ToList().Where(x => x.Xoa == 1 && !grp.ToList().Where(xgrp => xgrp.Xoa == 0).Select(xgrp => xgrp.SoBL).Distinct().Contains(x.SoBL)).Select(xgrp => xgrp.SoBL).Distinct()),
                     lstChiTiet = grp.ToList(),
                     SoBLMat = analyzeSoBLXoaMat(grp.Min(x => x.SoBL), grp.Max(x => x.SoBL), grp.ToList()),
