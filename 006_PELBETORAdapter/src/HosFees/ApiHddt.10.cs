@@ -530,7 +530,7 @@ namespace PELBETOR.Adapter.HosFees
                     thuchi.hddtprefixfkey = CreateMasoTracuuHoadon();
                     isExist = CmdPgSQL.GetString("SELECT hddtprefixfkey FROM current.thuchi WHERE hddtprefixfkey='" +
                                                  thuchi.hddtprefixfkey.Replace("'", "''") + "'");
-                    if (isExist.IsNotEmpty())
+                    if (isExist.IsEmpty())
                     {
                         break;
                     }
