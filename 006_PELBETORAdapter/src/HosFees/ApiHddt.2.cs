@@ -31,10 +31,10 @@ namespace PELBETOR.Adapter.HosFees
         /// </summary>
         public current.thuchi CreateInv(current.thuchi thuchi, v_DateCreateInvoice v_DateCreateInvoice)
         {
-            // Stays false until checkExistsId has run, so the finally block clears the in-progress
+            // Stays true until checkExistsId has run, so the finally block clears the in-progress
             // mark only when this call owns it and never the mark of another call already working
             // on the same receipt.
-            var checkExistsId_0 = false;
+            var checkExistsId_0 = true;
             try
             {
                 var dateSys = CmdPgSQL.DATESYS;
@@ -355,7 +355,7 @@ namespace PELBETOR.Adapter.HosFees
         public current.thuchi CreateInvAndDownloadInv(current.thuchi thuchi, v_DateCreateInvoice v_DateCreateInvoice)
         {
             var hddtSQL = new HddtSQL();
-            var checkExistsId_0 = false;
+            var checkExistsId_0 = true;
             try
             {
                 var dateSys = CmdPgSQL.DATESYS;
