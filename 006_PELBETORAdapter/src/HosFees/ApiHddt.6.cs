@@ -141,7 +141,7 @@ namespace PELBETOR.Adapter.HosFees
                             Quantity = 1,
                             Amount = thuchi.thucthu.toInt64(),
                             VatPercentage = vatCommon,
-                            VatAmount = (thuchi.thucthu / (1 + vatCommon / 100).toDecimal()).toDouble().toRound(0, MidpointRounding.AwayFromZero).toInt64(),
+                            VatAmount = (thuchi.thucthu - thuchi.thucthu / (1 + vatCommon / 100m)).toDouble().toRound(0, MidpointRounding.AwayFromZero).toInt64(),
                             UnitPrice = thuchi.thucthu.toInt64(),
                             Promotion = false
                         };
