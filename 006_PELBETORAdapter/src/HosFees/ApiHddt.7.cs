@@ -48,13 +48,14 @@ namespace PELBETOR.Adapter.HosFees
 			{
 				switch (this.OptionAllHis.VNhathuocOptionInvoice)
 				{
-					// This mode writes one line for the whole receipt, with VAT shown as zero.
+					// This mode writes one line for the whole receipt: the amount before VAT at the
+					// common rate, and the VAT backed out of the amount collected.
 					case v_NhathuocOptionInvoice.THay_bang_1_dong_UUVxx:
 					{
 						num2 = this.OptionAllHis.VNhathuocOptionInvoiceCommonVat.toInt16();
 						invoiceDetail = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail()
 						{
-							amount = (thuchi.thucthu / (1 + num2 / 100).toDecimal()).toDouble().toRound(0, MidpointRounding.AwayFromZero).toDecimalForce0(),
+							amount = (thuchi.thucthu / (1 + num2 / 100M).toDecimal()).toDouble().toRound(0, MidpointRounding.AwayFromZero).toDecimalForce0(),
 							discountAmountBeforeTax = decimal.Zero,
 							discountPercentBeforeTax = decimal.Zero,
 							id = 1,
@@ -64,11 +65,11 @@ namespace PELBETOR.Adapter.HosFees
 							productName = thuchi.lydo,
 							quantity = decimal.One,
 							unitName = "Lần",
-							vatAmount = decimal.Zero,
-							vatPercent = 0,
-							vatPercentDisplay = "0%",
+							vatPercent = num2,
+							vatPercentDisplay = num2 + "%",
 							idProduct = ClsExtensionMethods.RandomString(3)
 						};
+						invoiceDetail.vatAmount = thuchi.thucthu - invoiceDetail.amount;
 						invoiceDetail.paymentAmount = invoiceDetail.amount;
 						invoiceDetail.unitPrice = invoiceDetail.amount;
 						invoiceDetails.Add(invoiceDetail);
