@@ -95,7 +95,7 @@ namespace PELBETOR.Adapter.HosFees
 					ProdQuantity = "01",
 					ProdPrice = thuchi.thucthu,
 					ProdVat = thuchi.nhathuoc.toDecimalForce0() == decimal.Zero ? this.OptionAllHis.SerialInvVienphi.VATRate : this.OptionAllHis.SerialInvNhathuoc.VATRate,
-					DiscountAmount = thuchi.thucthu,
+					DiscountAmount = decimal.Zero,
 					Amount = thuchi.thucthu,
 					ProdField1 = "",
 					ProdField2 = ""
