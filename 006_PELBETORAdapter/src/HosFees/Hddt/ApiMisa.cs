@@ -508,9 +508,9 @@ namespace PELBETOR.Adapter.HosFees.Hddt
                     }
                     else
                     {
-                        // Status stays true on a provider failure here; callers must check the
-                        // exception description as well.
-                        prtal.Status = true;
+                        // Status is false on a provider failure here, and the exception
+                        // description holds the response.
+                        prtal.Status = false;
                         prtal.AddDescriptionException("LỖI NGHIỆP VỤ HÓA ĐƠN ĐIỆN TỬ: " + prtal.Result);
                     }
                 }
