@@ -799,13 +799,13 @@ namespace PELBETOR.Adapter.HosFees.Hddt
                             sobl_hddt = resultOutputCreate.Data.invoiceNumber.toInt64().toVString().PadLeft(7, '0'),
                             idErpVat = resultOutputCreate.Data.requestId,
                         };
+                        // On MTT the PDF is fetched with a second call after creation, using the tax
+                        // code, invoice date and request id from the request.
+                        var linkDownloadPdf = DownloadInv("", "", ((InvoiceVatMTT)invoiceVat).taxCode, ((InvoiceVatMTT)invoiceVat).invoice.invoiceCreatedDate, ((InvoiceVatMTT)invoiceVat).invoice.requestId);
+                        if (linkDownloadPdf.Status && !string.IsNullOrEmpty(linkDownloadPdf.Result))
+                            api.ResultInvoice.filebytespdf = linkDownloadPdf.Result;
+                        resultOutputCreate.Data.fileUnOfficial = "";
                     }
-                    // On MTT the PDF is fetched with a second call after creation, using the tax
-                    // code, invoice date and request id from the request.
-                    var linkDownloadPdf = DownloadInv("", "", ((InvoiceVatMTT)invoiceVat).taxCode, ((InvoiceVatMTT)invoiceVat).invoice.invoiceCreatedDate, ((InvoiceVatMTT)invoiceVat).invoice.requestId).Result;
-                    if (!string.IsNullOrEmpty(linkDownloadPdf))   
-                        api.ResultInvoice.filebytespdf = linkDownloadPdf;
-                    resultOutputCreate.Data.fileUnOfficial = "";
                 }
                 
                 // api.Result is overwritten with the parsed reply for both channels.
