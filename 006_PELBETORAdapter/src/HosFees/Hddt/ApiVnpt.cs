@@ -393,8 +393,8 @@ namespace PELBETOR.Adapter.HosFees.Hddt
 
             // A PDF or storage copy returns document content rather than an "OK" prefix, so
             // anything not starting with "ERR" counts as success. A connection failure leaves
-            // Result empty, which also counts as success.
-            if (result.Result.startsWith("ERR").IsFasle())
+            // Result empty and is reported as a failure.
+            if (result.Exception.IsNull() && result.Result.startsWith("ERR").IsFasle())
             {
                 result.Status = true;
             }
@@ -415,7 +415,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt
             catch (Exception ex)
             { result.AddException(ex); }
 
-            if (result.Result.startsWith("ERR").IsFasle())
+            if (result.Exception.IsNull() && result.Result.startsWith("ERR").IsFasle())
             {
                 result.Status = true;
             }
