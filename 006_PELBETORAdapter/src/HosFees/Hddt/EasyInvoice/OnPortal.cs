@@ -176,10 +176,10 @@ namespace PELBETOR.Adapter.HosFees.Hddt.EasyInvoice
                         }
                         catch { fileBytes = null; }
 
-                        // Any readable body is accepted here, even an error page or an empty
-                        // array, because the HTTP status is not checked on this path. Only a read
-                        // that throws falls through to the JSON handling below.
-                        if (fileBytes.IsNotNull())
+                        // Only a non-empty body with a success status is accepted here. An
+                        // error status, an empty body or a read that throws falls through to the
+                        // JSON handling below.
+                        if (lhsResponse.IsSuccessStatusCode && fileBytes.IsNotNull() && fileBytes.Length > 0)
                             return new ResultResponse()
                             {
                                 Status = 2,
