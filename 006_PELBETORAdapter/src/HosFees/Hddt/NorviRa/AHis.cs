@@ -76,7 +76,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt.NorviRa {
             if (this.HisOption.sudung)
             {
                 this.OnPortal.OverData.createForceDatabase();
-                this.OnPortal.OverData.check(typeof(PELBETOR.Entity.HosFees.VnptHddt.historyweb));
+                this.OnPortal.OverData.check(typeof(EHis.historyweb));
                 ClsDBStruc.ReCheck(typeof(PELBETOR.Entity.current.thuchi));
             }
         }
