@@ -139,7 +139,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt.NorviRa
         {
             try
             {
-                if (V_GetToken == v_GetTokenVat.nomal) this.GetToken();
+                if (V_GetToken == v_GetTokenVat.nomal) fTokenResult = this.GetToken();
                 if (this.TokenResult.IsNull())
                 {
                     throw new Exception(MESSToken);
@@ -240,7 +240,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt.NorviRa
         {
             try
             {
-                if (V_GetToken == v_GetTokenVat.nomal) this.GetToken();
+                if (V_GetToken == v_GetTokenVat.nomal) fTokenResult = this.GetToken();
                 if (this.TokenResult.IsNull())
                 {
                     throw new Exception(MESSToken);
@@ -314,7 +314,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt.NorviRa
         {
             try
             {
-                if (V_GetToken == v_GetTokenVat.nomal) this.GetToken();
+                if (V_GetToken == v_GetTokenVat.nomal) fTokenResult = this.GetToken();
                 if (this.TokenResult.IsNull())
                 {
                     throw new Exception(MESSToken);
@@ -374,7 +374,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt.NorviRa
         {
             try
             {
-                if (V_GetToken == v_GetTokenVat.nomal) this.GetToken();
+                if (V_GetToken == v_GetTokenVat.nomal) fTokenResult = this.GetToken();
                 if (this.TokenResult.IsNull())
                 {
                     throw new Exception(MESSToken);
@@ -424,7 +424,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt.NorviRa
         {
             try
             {
-                if (this.V_GetToken == v_GetTokenVat.nomal) this.GetToken();
+                if (this.V_GetToken == v_GetTokenVat.nomal) fTokenResult = this.GetToken();
                 if (this.TokenResult.IsNull())
                 {
                     throw new Exception(MESSToken);
