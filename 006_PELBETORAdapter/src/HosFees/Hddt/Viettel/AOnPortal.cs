@@ -512,12 +512,12 @@ namespace PELBETOR.Adapter.HosFees.Hddt.Viettel
                                     decimal vatnhap = 5;
                                     // A zero or missing rate on the drug record falls back to 5%,
                                     // but the store lookup below overrides it whenever that option
-                                    // is "1", even when the store returns nothing and the rate
-                                    // becomes zero.
+                                    // is "1" and the store returns a rate.
                                     if (dr["vatnhap"].toDecimal() != 0) vatnhap = dr["vatnhap"].toDecimal();
                                     if (Common.coderun.getCode(Adapter.Common.coderun.v_coderun.hddt_viettel_vatnhap_from_dmkho_nhathuoc).forceEqual("1"))
                                     {
-                                        vatnhap = ClsPostgres.CmdPgSQL.GetString("SELECT vat_nhap FROM current.dmkho WHERE mahh={0} LIMIT 1;".toVFormat(dr["mahh"].toVString().toPgVAR())).toDecimal();
+                                        string vatKho = ClsPostgres.CmdPgSQL.GetString("SELECT vat_nhap FROM current.dmkho WHERE mahh={0} LIMIT 1;".toVFormat(dr["mahh"].toVString().toPgVAR()));
+                                        if (vatKho.IsNotEmpty()) vatnhap = vatKho.toDecimal();
                                     }
 
 
@@ -765,15 +765,14 @@ namespace PELBETOR.Adapter.HosFees.Hddt.Viettel
 
                 if (thuchi.nhathuoc.Equals(1))
                 {
-                    // Only the 0, 5 and 10 rates are grouped, so pharmacy lines carrying any other
-                    // rate are left out of the tax breakdown.
-                    foreach (var taxPercentage in new int[] { 0, 5, 10 })
+                    // Every rate found on the pharmacy lines is grouped into the tax breakdown.
+                    foreach (var taxPercentage in invoice.itemInfo.Select(x => x.taxPercentage).Distinct().ToList())
                     {
-                        IEnumerable <Entity.HosFees.Hddt.Viettel.ItemInfo> list = invoice.itemInfo.Where(x => x.taxPercentage.Equals(taxPercentage.toVString()));
+                        IEnumerable <Entity.HosFees.Hddt.Viettel.ItemInfo> list = invoice.itemInfo.Where(x => x.taxPercentage == taxPercentage);
                         if (list.Any())
                             invoice.taxBreakdowns.Add(new Entity.HosFees.Hddt.Viettel.TaxBreakdown()
                             {
-                                taxPercentage = taxPercentage.toVString(),
+                                taxPercentage = taxPercentage,
                                 taxableAmount = list.Sum(x => x.itemTotalAmountWithoutTax).toDouble(), //itemInfo,itemTotalAmountWithoutTax cộng lại
                                 taxAmount = list.Sum(x => x.taxAmount).toDouble()      //itemInfo,taxAmount cộng lại                    
                             });
@@ -861,7 +860,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt.Viettel
         }
 
         /// <summary>
-        /// Stores the printed series and number in the main receipt fields and copies the receipt
+        /// Stores the printed series and number in the main and *_hddt receipt fields and copies the receipt
         /// to the history database, but always returns null even on success.
         /// </summary>
         public Entity.HosFees.Hddt.Viettel.InvoiceResult CreateInvoice(thuchi thuchi, ApiHddt.v_DateCreateInvoice v_DateCreateInvoice)
@@ -892,9 +891,12 @@ namespace PELBETOR.Adapter.HosFees.Hddt.Viettel
                         thuchi.khct = invoice.generalInvoiceInfo.templateCode;
                         thuchi.quyen = data.result.thuchi_quyen;
                         thuchi.sobl = data.result.thuchi_sobl;
+                        thuchi.khct_hddt = invoice.generalInvoiceInfo.templateCode;
+                        thuchi.quyen_hddt = data.result.thuchi_quyen;
+                        thuchi.sobl_hddt = data.result.thuchi_sobl;
                         ClsPostgres.CmdPgSQL.ExecuteSQL(SQLPg.GenerateUpdate.CreateSQLUpdateOfFieldsByFields(thuchi,
                             v_Compare.Yes, v_Datetime.No, v_Coalesce.No,
-                            O2.OfParaName<thuchi>(thuchi, x => new { x.synchddt, x.quyen, x.sobl, x.khct, x.ngaysynchddt }),
+                            O2.OfParaName<thuchi>(thuchi, x => new { x.synchddt, x.quyen, x.sobl, x.khct, x.ngaysynchddt, x.khct_hddt, x.quyen_hddt, x.sobl_hddt }),
                             O2.OfParaName<thuchi>(thuchi, x => new { x.soct, x.mabn, x.makb })), null);
                         ClsPostgres.CmdOver.hddtviettel.ExecuteSQL(SQLPg.GenerateInsert.CreateSQLInsertAllFields(thuchi), null);
                     }
