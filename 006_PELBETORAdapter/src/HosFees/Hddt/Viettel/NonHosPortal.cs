@@ -289,10 +289,10 @@ namespace PELBETOR.Adapter.HosFees.Hddt.Viettel
                         {
                             throw CommonMethod.LogException(new Exception(), new System.Diagnostics.StackFrame().GetMethod(), new Exception("Sai cấu trúc với hệ thống E-Invoice Viettel.\n{0}".toVFormat(objResult.toJSonSerialize())));
                         }
+                        return objResult;
                     }
-                    // Returns null both after a successful cancel and after a non-success HTTP
-                    // status, so callers cannot tell them apart from the return value; only a
-                    // portal errorCode raises an exception.
+                    // Returns null after a non-success HTTP status; only a portal errorCode
+                    // raises an exception.
                     return null;
                 }
             }
