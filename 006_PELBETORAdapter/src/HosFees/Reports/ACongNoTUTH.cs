@@ -248,6 +248,10 @@ namespace PELBETOR.Adapter.HosFees.Reports
             this._lstNgungTheoDoiChiTiet = null;
             this._lstNgungTheoDoi = null;
             this._lstCongNoGroupBy =null;
+            this._lstTamUngTHBN_DonVi = null;
+            this._lstHoanUngChiTiet = null;
+            this._lstHoanUngChiTietTheoBN = null;
+            this._lstTamUngChiTietTheoBN = null;
             try
             {
                 XWait.waitAddNewLine("Đang cập nhật thông tin ra viện....");
