@@ -39,7 +39,7 @@ namespace PELBETOR.Adapter.HosFees.Reports
                             // A line with any other DTBHYT value counts toward SLTong and Tong but
                             // toward no group column, so the four groups may add up to less than
                             // the total.
-                            return lstData.GroupBy(x => new { x.TenLoai, x.TenDV, x.MaDV, x.TenKho, x.TenGoiSanh }).Select(grp => new TongHop
+                            return lstData.GroupBy(x => new { TenLoai = x.CphiCLS ? x.TenLoai : x.TenKho, x.TenDV, x.MaDV, x.TenKho, x.TenGoiSanh }).Select(grp => new TongHop
                             {
                                 TenLoai = grp.Key.TenLoai,
                                 TenDV = grp.Key.TenDV,
