@@ -274,7 +274,7 @@ namespace PELBETOR.Adapter.HosFees.Reports
                 c += "         CASE WHEN dt.bhyt IN (1,2) THEN TRUE ELSE FALSE END AS bdtbhyt, ";
                 // When the setting is NO, the store code and name are prefixed with
                 // "[khochan.loaixn] ", which splits the totals by source store and movement type.
-                c += "         {0}thuoc.kho, {0}loaikhoql.diengiai AS tenkho, ".toVFormat(login.hosfeesbc.vThuoc_ChiTietKhoChanLoaiXN == v_Thuoc_ChiTietKhoChanLoaiXN.NO ? "'['||hd.khochan||'.'||hd.loaixn||'] '||" : "");
+                c += "         {0}thuoc.kho AS kho, {0}loaikhoql.diengiai AS tenkho, ".toVFormat(login.hosfeesbc.vThuoc_ChiTietKhoChanLoaiXN == v_Thuoc_ChiTietKhoChanLoaiXN.NO ? "'['||hd.khochan||'.'||hd.loaixn||'] '||" : "");
                 c += "         thuoc.khoql AS maloai, khoql.diengiai AS tenloai, ";
                 c += "         COALESCE(hd.soctvp,'') AS soctvp, COALESCE(hd.soctvphd,'') AS soctvphd, '' AS soctvpcl, ";
                 c += "         FALSE AS cphicls, ";
