@@ -611,17 +611,15 @@ namespace PELBETOR.Adapter.HosFees.VnptHddt
                     string fkey = CreateFKeyWithCheckPrefixFKeyByThuchi(thuchi);
                     string htmlInFilePdf = ClsAppRun.pathDirExeRunning.forceCombineAndCreateFolder("InvoiceHtml").forceCombinePath(fkey + ".html");
                     Invoice condition = new Invoice { soct = thuchi.soct, mabn = thuchi.mabn, makb = thuchi.makb };
-                    string fileToBytes = OnPortal.OverData.GetString(SQLPg.GenerateSelect.CreateSQLSelectOfFieldsByFields(condition, v_Compare.Default, v_Datetime.Default, v_Coalesce.None, O2.OfParaName<Invoice>(condition, x => new { fileToBytes = x.fileToBytes }), O2.OfParaName<Invoice>(condition, x => new { soct = x.soct, mabn = x.mabn, makb = x.makb })));
-                    // The HTML is cached in the same fileToBytes column as the PDF, so after one
-                    // of them is stored the other method reads that same text.
+                    string fileToBytes = ClsAppRun.existsFile(htmlInFilePdf) ? File.ReadAllText(htmlInFilePdf) : "";
+                    // The HTML is cached only in its file on disk; the fileToBytes column holds
+                    // the PDF alone.
                     if (fileToBytes.IsEmpty())
                     {
                         string result = OnPortal.convertForStoreFkey(fkey);
                         if (result.startsWith("ERR").IsFasle())
                         {
-                            condition.fileToBytes = result;
-                            OnPortal.OverData.ExecuteSQL(GenerateUpdate.CreateSQLUpdateOfFieldsByFields(condition, v_Compare.Default, v_Datetime.Default, v_Coalesce.None, O2.OfParaName<Invoice>(condition, x => new { fileToBytes = x.fileToBytes }), O2.OfParaName<Invoice>(condition, x => new { soct = x.soct, mabn = x.mabn, makb = x.makb })));
-                            fileToBytes = condition.fileToBytes;
+                            fileToBytes = result;
                         }
                     }
                     if (fileToBytes.IsNotEmpty())
