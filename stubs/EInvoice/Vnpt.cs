@@ -74,6 +74,7 @@ public class VnptServer
                     result = held == null ? "" : $"<Data><Item><invNum>{held.No}</invNum><pattern>{held.Pattern}</pattern><serial>{held.Serial}</serial>" +
                                                  $"<status>{(held.Cancelled == null ? 1 : 3)}</status></Item></Data>";
                     break;
+                case "downloadInvPDFFkey":
                 case "downloadInvPDFFkeyNoPay":
                     result = Show(account, Arg("fkey"), x => Convert.ToBase64String(x.Pdf("HÓA ĐƠN ĐIỆN TỬ")));
                     break;

@@ -560,9 +560,9 @@ namespace PELBETOR.Adapter.HosFees.VnptHddt
             if (ClsExtensionMethods.IsFasle(OptionOnHis.sudung)) return string.Empty;
             try
             {
-                // Sends the fkey to the portal method downloadInvPDF, and logs under that name.
-                string result = hddt_Portal.downloadInvPDF(fkey, UsernameWS, PasswordWS);
-                excuteSQLHistoryWeb(ClsExtensionMethods.toVString((object)result), "", O.GetMethodByName((object)hddt_Portal, "downloadInvPDF"), new object[] { fkey, UsernameWS, MaskedSecret });
+                // Sends the fkey to the portal method downloadInvPDFFkey, and logs under that name.
+                string result = hddt_Portal.downloadInvPDFFkey(fkey, UsernameWS, PasswordWS);
+                excuteSQLHistoryWeb(ClsExtensionMethods.toVString((object)result), "", O.GetMethodByName((object)hddt_Portal, "downloadInvPDFFkey"), new object[] { fkey, UsernameWS, MaskedSecret });
                 return result;
             }
             catch (Exception ex)

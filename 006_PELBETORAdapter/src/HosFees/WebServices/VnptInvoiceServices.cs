@@ -119,8 +119,8 @@ namespace PELBETOR.WebServices.Hddt.Vpnt.GarmeVio.PortalService
         [SoapDocumentMethod("http://tempuri.org/downloadInvFkeyNoPay", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
         public string downloadInvFkeyNoPay(string fkey, string userName, string userPass) => Call("downloadInvFkeyNoPay", fkey, userName, userPass);
 
-        [SoapDocumentMethod("http://tempuri.org/downloadInvPDF", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
-        public string downloadInvPDF(string fkey, string userName, string userPass) => Call("downloadInvPDF", fkey, userName, userPass);
+        [SoapDocumentMethod("http://tempuri.org/downloadInvPDFFkey", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public string downloadInvPDFFkey(string fkey, string userName, string userPass) => Call("downloadInvPDFFkey", fkey, userName, userPass);
 
         [SoapDocumentMethod("http://tempuri.org/downloadInvPDFFkeyNoPay", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
         public string downloadInvPDFFkeyNoPay(string fkey, string userName, string userPass) => Call("downloadInvPDFFkeyNoPay", fkey, userName, userPass);
