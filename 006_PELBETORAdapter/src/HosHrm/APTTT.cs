@@ -224,7 +224,8 @@ namespace PELBETOR.Adapter.HosHrm
 
                 // PostgreSQL pads the 'day' name to nine characters, so it must be trimmed. It is
                 // then compared in upper case with the upper-cased names built from ListDayOfWeek.
-                sqlQuery += " AND UPPER(TRIM(TO_CHAR(pt.ngaygiobd, 'day'))) IN ({0}) ".toVFormat(strDayOfWeek);
+                if (strDayOfWeek != "")
+                    sqlQuery += " AND UPPER(TRIM(TO_CHAR(pt.ngaygiobd, 'day'))) IN ({0}) ".toVFormat(strDayOfWeek);
 
             }
             // Single quotes are doubled because the unit code is inserted directly into the SQL
