@@ -191,8 +191,12 @@ namespace PELBETOR.Adapter.HosHrm.Reports
 			{
 				if (dataTable.IsRowCountGreater0())
 				{
-					// With no rows the shared punch list is left as it was, not cleared.
+					// With no rows the shared punch list is cleared.
 					Rule.DsCheckInOut = dataTable.ToListByNewtonJson<CheckInOut>();
+				}
+				else
+				{
+					Rule.DsCheckInOut = new List<CheckInOut>();
 				}
 			}
 		}
