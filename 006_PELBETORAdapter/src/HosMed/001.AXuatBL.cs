@@ -79,6 +79,7 @@ namespace PELBETOR.Adapter.HosMed
                 List<pshdxn> lstPshdxn = new List<pshdxn>();
                 chungtu dr = new chungtu();
                 string sSQL = "";
+                string sohd = "BL." + macls.ToUpper() + "." + maba + "." + ngaycd.toStringChuan("yyyyMMdd") + "." + ClsExtensionMethods.RandomString(2);
                 lstCLS.ForEach(vattu =>
                 {
                     // The configured quantity is per single test, so it is multiplied by the
@@ -91,6 +92,7 @@ namespace PELBETOR.Adapter.HosMed
                     sSQL += " WHERE COALESCE(xoa,0)=0 ";
                     sSQL += "    AND thangkt='" + SqlText(thangkt) + "' AND namkt='" + SqlText(namkt) + "' ";
                     sSQL += "    AND khocp = '" + SqlText(this.MaKhoCP) + "' AND COALESCE(madv,'')='' ";
+                    sSQL += "    AND mahh='" + SqlText(vattu.mahh) + "' ";
                     sSQL += "    AND COALESCE(toncuoi,0) > 0 ";
                     using (DataTable dtbTON = CmdPgSQL.GetDataTable(sSQL))
                     {
@@ -108,9 +110,8 @@ namespace PELBETOR.Adapter.HosMed
                     }
                     if (lstTon.IsNullOrNotAny()) throw new Exception("MÃ HÀNG " + vattu.mahh + " KHÔNG CÒN TỒN KHO ĐỂ CẤP PHÁT.");
 
-                    // The whole stock row set is read again for each consumable, with no filter on
-                    // mahh; the sufficiency check and the batch loop both work on the same
-                    // unfiltered rows.
+                    // Stock rows are read again for each consumable, filtered on its mahh; the
+                    // sufficiency check and the batch loop both work on those same rows.
                     decimal? tondumucat = lstTon.Sum(x => x.toncuoi);
                     // A null stock sum makes this comparison false, so the check does not reject
                     // it.
@@ -121,10 +122,9 @@ namespace PELBETOR.Adapter.HosMed
                     foreach (pstonkho dtxt in lstTon)
                     {
                         pshdxn dt = new pshdxn();
-                        // Each issue line gets its own document number built from the test code,
-                        // maba, order date and two random characters, so lines of the same call
-                        // can differ.
-                        dt.sohd = "BL." + macls.ToUpper() + "." + maba + "." + ngaycd.toStringChuan("yyyyMMdd") + "." + ClsExtensionMethods.RandomString(2);
+                        // Every issue line of the same call shares one document number built from
+                        // the test code, maba, order date and two random characters.
+                        dt.sohd = sohd;
                         dt.ngayhd = ngaycd;
                         dt.ngaylap = ngaycd;
                         dt.loaixn = this.Loaixn;
@@ -222,9 +222,9 @@ namespace PELBETOR.Adapter.HosMed
                     lstPshdxn.ForEach(pshdxn =>
                     {
                         sSQL += pshdxn.CreateSQLInsertAllFields() + ";";
-                        // The stock row is matched on its batch key (expiry, lot, both prices)
-                        // within the same period and stock, so every row with that key is reduced
-                        // by this line's quantity.
+                        // The stock row is matched on its item and batch key (expiry, lot, both
+                        // prices) within the same period and stock, so every row of that item with
+                        // that key is reduced by this line's quantity.
                         sSQL += " UPDATE current.pstonkho SET ";
                         sSQL += string.Format("    xuat=COALESCE(xuat,0)+{0}, ", pshdxn.soluong);
                         sSQL += string.Format("    toncuoi=COALESCE(toncuoi,0)-{0} ", pshdxn.soluong);
@@ -232,6 +232,7 @@ namespace PELBETOR.Adapter.HosMed
                         sSQL += "    AND thangkt='" + SqlText(pshdxn.thangkt) + "' ";
                         sSQL += "    AND namkt='" + SqlText(pshdxn.namkt) + "' ";
                         sSQL += "    AND khocp='" + SqlText(pshdxn.khole) + "' ";
+                        sSQL += "    AND mahh='" + SqlText(pshdxn.mahh) + "' ";
                         sSQL += "    AND COALESCE(madv,'')='' ";
                         sSQL += "    AND COALESCE(handung,'')='" + SqlText(pshdxn.handung.toVString()) + "' ";
                         sSQL += "    AND COALESCE(solo,'')='" + SqlText(pshdxn.solo.toVString()) + "' ";
