@@ -1027,12 +1027,11 @@ namespace PELBETOR.Adapter.HosMed
                 }
                 else
                 {
-                    sqlUpdate += " WHERE xoa = 0 ";
+                    sqlUpdate += createSQLWherePshdxn(pshdxn);
                     sqlUpdate += "     AND COALESCE(handung,'') = {0} ".toVFormat(pshdxn.handung.toPgVAR());
                     sqlUpdate += "     AND {0} ".toVFormat(pshdxn.ofSQLColAndValue(() => pshdxn.mahh));
                     sqlUpdate += "     AND {0} ".toVFormat(pshdxn.ofSQLColAndValue(() => pshdxn.giavat));
                     sqlUpdate += "     AND {0} ".toVFormat(pshdxn.ofSQLColAndValue(() => pshdxn.giaban));
-                    sqlUpdate += createSQLWherePshdxn(pshdxn);
                 }
 
                 sqlUpdate = sqlUpdate.addBothfixSemicolon();
@@ -1129,7 +1128,9 @@ namespace PELBETOR.Adapter.HosMed
                             pstonkho.toncuoi = 0;
                             pshdxn.tienvat = (pshdxn.soluong * pshdxn.giavat).toRound(2, MidpointRounding.AwayFromZero);
                             pshdxn.thanhtien = (pshdxn.soluong * pshdxn.giaban).toRound(2, MidpointRounding.AwayFromZero);
-                            CmdPgSQL.ExecuteSQL(CmdSQL.getCMDInsert(pshdxn));
+                            // The remainder row's own oid is kept, so the next lot's update
+                            // changes that row only, not the one already moved above.
+                            pshdxn.oid = Convert.ToInt64(CmdPgSQL.ExecuteScalarSQL(CmdSQL.getCMDInsert(pshdxn).TrimEnd().TrimEnd(';') + " RETURNING oid;"));
                         }
                     }
 
