@@ -77,11 +77,11 @@ namespace PELBETOR.Adapter.HosMed
             sSQL += "         AS noidung, ";
             sSQL += "         hd.giavat, hd.loaixn, hd.solo, hd.handung, ";
             sSQL += "         hd.soluong AS soluong, ";
-            // 'xnb' counts as a receipt only when this store is the receiver (makh) and as an
+            // 'xnb', 'nkl' and 'xql' count as a receipt only when this store is the receiver (makh) and as an
             // issue only when it is the sender (khole), so one transfer lands on the correct side.
-            sSQL += $"         CASE WHEN (hd.loaixn IN ('tto','nkp','nkt','xql','ntt','ndt') OR (hd.loaixn = 'xnb' AND makh = {login.hosmedbc.makhocp.toPgVAR()})) ";
+            sSQL += $"         CASE WHEN (hd.loaixn IN ('tto','nkp','nkt','ntt','ndt') OR (hd.loaixn IN ('xnb','nkl','xql') AND makh = {login.hosmedbc.makhocp.toPgVAR()})) ";
             sSQL += "              THEN hd.soluong ELSE CAST(0 AS decimal) END AS slnhap, ";
-            sSQL += $"         CASE WHEN (hd.loaixn NOT IN ('tto','nkp','nkt','xql','ntt','ndt','xnb') OR (hd.loaixn = 'xnb' AND khole = {login.hosmedbc.makhocp.toPgVAR()})) ";
+            sSQL += $"         CASE WHEN (hd.loaixn NOT IN ('tto','nkp','nkt','xql','ntt','ndt','xnb','nkl') OR (hd.loaixn IN ('xnb','nkl','xql') AND khole = {login.hosmedbc.makhocp.toPgVAR()})) ";
             sSQL += "              THEN hd.soluong ELSE CAST(0 AS decimal) END AS slxuat, ";
             sSQL += "         '' AS chuan_sql ";
             sSQL += " FROM current.pshdxn AS hd ";
@@ -106,21 +106,25 @@ namespace PELBETOR.Adapter.HosMed
             return sSQL;
         }
         /// <summary>
-        /// Sums every pstonkho row for the item, store and period; with no matching rows SUM yields
-        /// NULL, which getXuatNhap reads through toDecimal.
+        /// Sums the item's pstonkho rows (all its batches) per month, then takes opening stock from
+        /// the period's first month and closing stock from its last, and sums receipts and issues;
+        /// with no matching rows the aggregates yield NULL, which getXuatNhap reads through toDecimal.
         /// </summary>
         public string xSQLTonKho(string mahh)
         {
             string sSQL = "";
-            sSQL += " SELECT  SUM(COALESCE(tk.tondau,0)) AS tk_tondau, ";
-            sSQL += "         SUM(COALESCE(tk.nhap,0)) AS tk_nhap, ";
-            sSQL += "         SUM(COALESCE(tk.xuat,0)) AS tk_xuat, ";
-            sSQL += "         SUM(COALESCE(tk.toncuoi,0)) AS tk_toncuoi ";
+            sSQL += " SELECT  (ARRAY_AGG(tk.tondau ORDER BY tk.namkt, tk.thangkt))[1] AS tk_tondau, ";
+            sSQL += "         SUM(tk.nhap) AS tk_nhap, ";
+            sSQL += "         SUM(tk.xuat) AS tk_xuat, ";
+            sSQL += "         (ARRAY_AGG(tk.toncuoi ORDER BY tk.namkt DESC, tk.thangkt DESC))[1] AS tk_toncuoi ";
+            sSQL += " FROM (SELECT tk.namkt, tk.thangkt, SUM(COALESCE(tk.tondau,0)) AS tondau, SUM(COALESCE(tk.nhap,0)) AS nhap, ";
+            sSQL += "              SUM(COALESCE(tk.xuat,0)) AS xuat, SUM(COALESCE(tk.toncuoi,0)) AS toncuoi ";
             sSQL += " FROM current.pstonkho AS tk ";
             sSQL += " WHERE COALESCE(tk.xoa,0) = 0 ";
             sSQL += $"     AND tk.khocp = {login.hosmedbc.makhocp.toPgVAR()} ";
             sSQL += $"     AND tk.mahh = {mahh.toPgVAR()} ";
             sSQL += $"     AND {login.timeBC.xCreateConditionLoaiBC("", "tk.thangkt", "tk.namkt")} ";
+            sSQL += " GROUP BY tk.namkt, tk.thangkt) AS tk ";
             return sSQL;
         }
         #endregion
