@@ -59,7 +59,15 @@ namespace PELBETOR.Adapter.HosMed
             }
             catch (Exception ex)
             {
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
                 throw ex;
+            }
+            finally
+            {
+                if (trans != null)
+                    trans.Dispose();
+                trans = null;
             }
         }
     }
