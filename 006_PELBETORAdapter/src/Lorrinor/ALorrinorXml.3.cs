@@ -63,11 +63,11 @@ namespace PELBETOR.Adapter.Lorrinor
                 // on its own code column, so each level is looked up independently of the others.
                 sql += $" LEFT JOIN {O.OfTable(currentObj.dmdiaphuongcv546_2015)} AS xa546 ";
                 sql += $"     ON xa546.{O2.OfName(currentObj.dmdiaphuongcv546_2015, x => x.maxa)} = bn.{O2.OfName(currentObj.dmbenhnhan, x => x.maxa546)} ";
-                // If more than one row in that table shares a district code, the patient row
-                // repeats once per match. The province join below behaves the same way.
-                sql += $" LEFT JOIN {O.OfTable(currentObj.dmdiaphuongcv546_2015)} AS huyen546 ";
+                // Rows of that table that share a district code are first reduced to one row per
+                // code, so the patient row appears once. The province join below does the same.
+                sql += $" LEFT JOIN (SELECT DISTINCT ON ({O2.OfName(currentObj.dmdiaphuongcv546_2015, x => x.mahuyen)}) {O2.OfName(currentObj.dmdiaphuongcv546_2015, x => x.mahuyen)}, {O2.OfName(currentObj.dmdiaphuongcv546_2015, x => x.tenhuyen)} FROM {O.OfTable(currentObj.dmdiaphuongcv546_2015)}) AS huyen546 ";
                 sql += $"     ON huyen546.{O2.OfName(currentObj.dmdiaphuongcv546_2015, x => x.mahuyen)} = bn.{O2.OfName(currentObj.dmbenhnhan, x => x.mahuyen546)} ";
-                sql += $" LEFT JOIN {O.OfTable(currentObj.dmdiaphuongcv546_2015)} AS tinh546 ";
+                sql += $" LEFT JOIN (SELECT DISTINCT ON ({O2.OfName(currentObj.dmdiaphuongcv546_2015, x => x.matinh)}) {O2.OfName(currentObj.dmdiaphuongcv546_2015, x => x.matinh)}, {O2.OfName(currentObj.dmdiaphuongcv546_2015, x => x.tentinh)} FROM {O.OfTable(currentObj.dmdiaphuongcv546_2015)}) AS tinh546 ";
                 sql += $"     ON tinh546.{O2.OfName(currentObj.dmdiaphuongcv546_2015, x => x.matinh)} = bn.{O2.OfName(currentObj.dmbenhnhan, x => x.matinh546)} ";
                 // Only mabn filters the rows. An unknown code yields zero rows, not an error.
                 sql += $" WHERE bn.mabn = {mabn.toPgVAR()} ";
