@@ -25,7 +25,7 @@ namespace PELBETOR.Adapter.Lorrinor
                 s += "         '' AS {0}, ".toVFormat(dvkt.O2().OfName(x => x.Goi_vtyt));
                 s += "         '' AS {0}, ".toVFormat(dvkt.O2().OfName(x => x.Ten_vat_tu));
                 s += "         {0} AS {1}, ".toVFormat("dmcls.tencls",dvkt.O2().OfName(x => x.Ten_dich_vu));
-                s += "         cd.{0} AS {1}, ".toVFormat(currentObj.chidinhcls.O2().OfName(x => x.bhyt),dvkt.O2().OfName(x => x.Ten_dich_vu));
+                s += "         cd.{0} AS {0}, ".toVFormat(currentObj.chidinhcls.O2().OfName(x => x.bhyt));
                 s += "         dmcls.dvt AS {0}, ".toVFormat(dvkt.O2().OfName(x => x.Don_vi_tinh));
                 s += "         CAST(COALESCE(cd.{0},2) AS DECIMAL) AS {1}, ".toVFormat(currentObj.chidinhcls.O2().OfName(x => x.bhyt), dvkt.O2().OfName(x => x.Pham_vi));
                 s += "         ROUND(cd.soluong,2) AS {0}, ".toVFormat(dvkt.O2().OfName(x => x.So_luong));
