@@ -104,10 +104,10 @@ namespace PELBETOR.Adapter.Lorrinor
                                     // it.
                                     dtLanKham.AcceptChanges();
                                     benh_nhan.Ds_lan_kham.Lan_kham = dtLanKham.ToList<Lan_kham>();
-                                    // Visits sharing a Ma_lk collapse to the first row. All visits
-                                    // with an empty Ma_lk also collapse into one group here,
-                                    // before the empty codes are filled in below.
-                                    benh_nhan.Ds_lan_kham.Lan_kham = benh_nhan.Ds_lan_kham.Lan_kham.GroupBy(x => x.Ma_lk).Select(x => x.FirstOrNew()).ToList();
+                                    // Visits sharing a Ma_lk collapse to the first row. Visits
+                                    // with an empty Ma_lk are each kept on their own, and their
+                                    // empty codes are filled in below.
+                                    benh_nhan.Ds_lan_kham.Lan_kham = benh_nhan.Ds_lan_kham.Lan_kham.Select((x, n) => new { x, n }).GroupBy(a => a.x.Ma_lk.IsEmpty() ? Tuple.Create("", a.n) : Tuple.Create(a.x.Ma_lk, -1)).Select(g => g.First().x).ToList();
 
                                     for (int i = 0; i < benh_nhan.Ds_lan_kham.Lan_kham.Count; i++)
                                     {
@@ -279,6 +279,7 @@ namespace PELBETOR.Adapter.Lorrinor
                                                         row.Ten_chi_so = row.Ten_chi_so.trimStartFrom(",");
                                                     });
                                                 }
+                                                benh_nhan.Ds_lan_kham.Lan_kham[i].Ds_ket_qua_cls.Ket_qua_cls.forceAddRange(lstKetQua);
                                             }
                                         }
                                         // Remote treatment is always exported as an empty object.
