@@ -47,7 +47,7 @@ namespace PELBETOR.Adapter.Lorrinor
                 xSQL_Core += $"     ROUND(hd.giavat, 2) AS {OfName(thuoc, x => x.Don_gia)}, ";
                 // muc_huong is written into the SQL as a decimal literal. Every row carries the
                 // same value.
-                xSQL_Core += $"     {muc_huong} AS {OfName(thuoc, x => x.Muc_huong)}, ";
+                xSQL_Core += $"     {muc_huong.ToString(System.Globalization.CultureInfo.InvariantCulture)} AS {OfName(thuoc, x => x.Muc_huong)}, ";
                 // The payment totals and the source are returned as zero or '' by this query.
                 xSQL_Core += $"     0 AS {OfName(thuoc, x => x.T_nguonkhac)}, ";
                 xSQL_Core += $"     0 AS {OfName(thuoc, x => x.T_bntt)}, ";
