@@ -180,7 +180,7 @@ namespace PELBETOR.Adapter.Misa
                             " SELECT DISTINCT nt.mabn, nt.makb, nt.maba, bn.holot ||' '|| bn.ten AS bn_hoten, \r\n" +
                                 "dk.tuoi ||' '|| CASE WHEN dk.dvttuoi = 1 THEN 'tuổi' WHEN dk.dvttuoi = 2 THEN 'tháng' ELSE 'ngày' END AS tuoi,\r\n" +
                                 "CASE WHEN bn.gioitinh = 0 THEN 'Nữ' ELSE 'Nam' END as gioitinh , bn.diachi,nt.madt, nt.ptthu,\r\n" +
-                                "nt.mienchitra, CASE WHEN ((COALESCE(cls.clsbh,0) + COALESCE(thuoc.thuocbh,0)) > nt.tienthu OR nt.tuyen = 1) AND nt.mienchitra = 0 THEN dk.ptthu ELSE 0 END AS psptthu,\r\n" +
+                                "nt.mienchitra, CASE WHEN ((COALESCE(cls.clsbh,0) + COALESCE(thuoc.thuocbh,0)) > nt.tienthu OR nt.tuyen = 1) AND nt.mienchitra = 0 THEN nt.ptthu ELSE 0 END AS psptthu,\r\n" +
                                 "to_char(nt.ngaymienct,'DD/MM/YYYY') AS ngaymienct, COALESCE(nt.mathe,'') AS mathe, nt.tuyen, nt.tuyenxml, nt.ravien as ketthuc,\r\n" +
                                 "to_char(nt.ngayrv,'DD/MM/YYYY HH24:MI:SS') AS ngayra,\r\n" +
                                 "COALESCE(cls.clsbh,0) AS clsbh, \r\n" +
