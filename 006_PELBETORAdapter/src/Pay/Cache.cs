@@ -57,10 +57,8 @@ namespace PELBETOR.Adapter.Pay
             try
             {
                 string sSql = "";
-                // Matches ids without regard to case, while Add's ON CONFLICT matches them
-                // exactly. Ids that differ only in case can therefore both be stored, and then
-                // which one Get returns is not defined.
-                sSql += " SELECT value FROM pay.paycache WHERE UPPER(id)=UPPER('" + SqlText(id) + "') ";
+                // Matches ids exactly, as Add's ON CONFLICT does.
+                sSql += " SELECT value FROM pay.paycache WHERE id='" + SqlText(id) + "' ";
                 return PgConn.GetString(sSql);
             }
             catch (System.Exception ex)
