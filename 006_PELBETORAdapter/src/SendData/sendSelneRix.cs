@@ -171,11 +171,9 @@ namespace PELBETOR.Adapter.SendData
                     // other code nothing is sent, yet the method still returns true.
                     if (MABVBH.StartsWith("92"))
                     {
-                        send(ma_LK, pLoaiHoSoKCB.toVString(), stringXML917, stringXMLM0001, stringXMLM0002);
-                        // This runs even when send returned false, because the result of send is
-                        // not checked. The counter on the patient tables therefore rises for
-                        // failed attempts as well.
-                        updateGuiSelneRix(ma_LK, true, pLoaiHoSoKCB, pMaBN, pMaKB, pMaBA);
+                        // The counter on the patient tables rises only when send succeeded.
+                        if (send(ma_LK, pLoaiHoSoKCB.toVString(), stringXML917, stringXMLM0001, stringXMLM0002))
+                            updateGuiSelneRix(ma_LK, true, pLoaiHoSoKCB, pMaBN, pMaKB, pMaBA);
                     }
                 }
                 return true;
