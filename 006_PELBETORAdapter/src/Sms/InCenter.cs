@@ -531,7 +531,17 @@ namespace PELBETOR.Adapter.Sms
                 {
                     ds.ForEachIfNotNull(x =>
                     {
-                        SendSmsByContent(x);
+                        try
+                        {
+                            SendSmsByContent(x);
+                        }
+                        catch (Exception ex)
+                        {
+                            // The licence refusal still ends the run; another row's error (e.g. an
+                            // empty phone) is logged and the next rows are sent.
+                            if (ex.Message == MESSISUSE) throw;
+                            Roo.Exe.Utils.LogException(ex, "", new System.Diagnostics.StackFrame().GetMethod(), new object[] { x });
+                        }
                     });
                 }
             }
