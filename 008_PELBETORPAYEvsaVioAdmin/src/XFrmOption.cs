@@ -113,6 +113,8 @@ namespace PELBETOR.PAY.EvsaVio.Admin
             });
             checkConnectionDropDownButton.Click += delegate
             {
+                try
+                {
                 // The test is built from the values currently in the editors, so it uses unsaved
                 // edits and ignores the stored option.
                 Option option = new Option()
@@ -142,13 +144,19 @@ namespace PELBETOR.PAY.EvsaVio.Admin
                 // encrypted (b4) text; those two boxes are only filled for display on this page.
                 b5_sendXmlMemoEdit.EditValue = apisHos.sendMessageXml(b2_requestXmlMemoEdit.EditValue + "", v_MTI._1900);
                 // If the send returns text that is not a MESSAGERESPONSE, deserializing throws.
-                // This handler has no catch of its own.
+                // The catch below reports it in a message box.
                 Hos.Entities.MESSAGERESPONSE mESSAGERESPONSE = Hos.Entities.Utils.XmlDeserialize<Hos.Entities.MESSAGERESPONSE>(b5_sendXmlMemoEdit.EditValue + "");
                 b6_responseXmlMemoEdit.EditValue = Newtonsoft.Json.JsonConvert.SerializeObject(mESSAGERESPONSE);
+                }
+                catch (Exception ex) { XMsgBox.Error("Lỗi thao tác".toVFormat(), ex); }
             };
             GetMapTheObvoLioDropDownButton.Click += delegate
             {
+                try
+                {
                 GetMapTheObvoLioMemoEdit.EditValue = Newtonsoft.Json.JsonConvert.SerializeObject(ApisHosRunCode.GetMapTheObvoLio());
+                }
+                catch (Exception ex) { XMsgBox.Error("Lỗi thao tác".toVFormat(), ex); }
             };
             userIdsGroup.CustomButtonClick += new DevExpress.XtraBars.Docking2010.BaseButtonEventHandler((object sender, DevExpress.XtraBars.Docking2010.BaseButtonEventArgs e) =>
             {

@@ -106,8 +106,8 @@ namespace PayAdmin.Tests
                 Dialogs.Field<TextEdit>(frm, "hOSPITALIDTextEdit").EditValue = "3600";
                 Dialogs.Field<DevExpress.XtraLayout.TabbedControlGroup>(frm, "tabbedControlGroup").SelectedTabPage = Dialogs.Field<DevExpress.XtraLayout.LayoutControlGroup>(frm, "pageTestConnection");
                 Dialogs.Field<TextEdit>(frm, "panTextEdit").EditValue = "9704157002958005";
-                var ex = Assert.ThrowsAny<Exception>(() => Dialogs.Field<SimpleButton>(frm, "checkConnectionDropDownButton").PerformClick());
-                Assert.Contains("callApis", ex.Message);
+                string said = Dialogs.Answer(() => Dialogs.Field<SimpleButton>(frm, "checkConnectionDropDownButton").PerformClick());
+                Assert.Contains("callApis", said);
                 string request = Dialogs.Field<MemoEdit>(frm, "b2_requestXmlMemoEdit").EditValue + "";
                 Assert.Contains("<HOSPITALID>3600</HOSPITALID>", request);
                 Assert.Contains("<PROCESSINGCODE>333333</PROCESSINGCODE>", request);
