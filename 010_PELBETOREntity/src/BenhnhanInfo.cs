@@ -66,10 +66,10 @@ namespace PELBETOR.Entity
             // Mabn and Makb are required for every kind and are checked first.
             if (Mabn.IsEmpty()) throw new Exception("Mã bệnh nhân không thể rỗng");
             if (Makb.IsEmpty()) throw new Exception("Mã khám bệnh không thể rỗng");
-            // Maba is required for every kind whose toVString() text starts with "Maba". The two
+            // Maba is required for every kind whose enum name starts with "BA". The two
             // checks below add to that check rather than replace it, so a kind can need both Maba
             // and its own record number.
-            if (KindBenhnhan.toVString().startsWith("Maba"))
+            if (KindBenhnhan.ToString().StartsWith("BA", StringComparison.Ordinal))
             {
                 if (Maba.IsEmpty()) throw new Exception("Mã bệnh án không thể rỗng khi loại bệnh nhân " + KindBenhnhan.toVString());
             }
