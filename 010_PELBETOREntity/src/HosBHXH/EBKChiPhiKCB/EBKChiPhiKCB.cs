@@ -20,6 +20,7 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
         List<PhanChiPhi> fPhanChiPhiNgoaiBHYT { get; set; } = new List<PhanChiPhi>();
         List<PhanChiPhi> fPhanChiPhi { get; set; } = null;
         bool fIsTachChiPhiBHYT = false;
+        Action fKhoiPhucPhanHanhChanh = null;
         #endregion
 
         public List<khambenh> Khambenhs { get; set; } = null;
@@ -72,6 +73,7 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
             var MAX = 100;
             if (Footer.IsNull()) Footer = new ReportFooter();
             Footer.TongCP = 0;
+            Footer.SoluongPhimCDHA = 0;
             if (PhanChiPhi.IsNotNullAndAny())
             {
                 //Tính tổng
@@ -91,6 +93,19 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
                 var query = PhanChiPhi.Where(x => x.PHAM_VI == 1m);
                 if (query.IsNullOrNotAny())
                 {
+                    if (fKhoiPhucPhanHanhChanh == null)
+                    {
+                        var p = PhanHanhChanh;
+                        var mucHuong = p.MUC_HUONG; var capcuu = p.CHECK_Capcuu; var dungtuyen = p.CHECK_Dungtuyen;
+                        var thongtuyen = p.CHECK_Thongtuyen; var traituyen = p.CHECK_Traituyen; var theTu = p.GT_THE_TU;
+                        var theDen = p.GT_THE_DEN; var khuvuc = p.MA_KHUVUC; var maDkbd = p.MA_DKBD; var tenDkbd = p.TEN_DKBD;
+                        fKhoiPhucPhanHanhChanh = () =>
+                        {
+                            p.MUC_HUONG = mucHuong; p.CHECK_Capcuu = capcuu; p.CHECK_Dungtuyen = dungtuyen;
+                            p.CHECK_Thongtuyen = thongtuyen; p.CHECK_Traituyen = traituyen; p.GT_THE_TU = theTu;
+                            p.GT_THE_DEN = theDen; p.MA_KHUVUC = khuvuc; p.MA_DKBD = maDkbd; p.TEN_DKBD = tenDkbd;
+                        };
+                    }
                     PhanHanhChanh.MUC_HUONG = 0;
                     PhanHanhChanh.CHECK_Capcuu = "";
                     PhanHanhChanh.CHECK_Dungtuyen = "";
@@ -102,6 +117,11 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
                     PhanHanhChanh.MA_DKBD = "";
                     PhanHanhChanh.TEN_DKBD = "";
                     PhanHanhChanh.MUC_HUONG = null;
+                }
+                else if (fKhoiPhucPhanHanhChanh != null)
+                {
+                    fKhoiPhucPhanHanhChanh();
+                    fKhoiPhucPhanHanhChanh = null;
                 }
                 PhanChiPhi = PhanChiPhi
                     .OrderBy(x => x.NgayYL)
