@@ -493,10 +493,10 @@ namespace PELBETOR.Entity.HosBHXH.EBKChiPhiKCB
             CHECK_Traituyen = "";
 
             string maLydo = MA_LYDO_VVIEN;
-            // The code is checked as a substring of the list, so "1" to "4" and the empty string
-            // keep MA_LYDO_VVIEN. Only a value that does not occur in the list falls back to
+            // The code is checked as a substring of the list, so "1" to "4" keep MA_LYDO_VVIEN.
+            // A null or empty value, or one that does not occur in the list, falls back to
             // ma_lydo_vvien_bkchiphi.
-            if (!"|1|2|3|4|".Contains(maLydo))
+            if (string.IsNullOrEmpty(maLydo) || !"|1|2|3|4|".Contains(maLydo))
                 maLydo = ma_lydo_vvien_bkchiphi;
 
             switch (maLydo)
