@@ -272,7 +272,7 @@ namespace PELBETOR.Entity.HosBHXH.EGiamDinh
                 if (PHAM_VI == 2)
                     return 0;
                 else if (vtyt_tt04)
-                    return tt04_T_BNCCT;
+                    val = tt04_T_BNCCT;
                 else if (quyet_dinh == v_QuyetDinh.QD917)
                 {
                     // This reads T_BNTT, whose QD917 path returns 0, and T_BHTT, whose QD917 path
