@@ -109,11 +109,11 @@ namespace PELBETOR.Entity.HosBHXH.EGiamDinh
         [XmlElement(ElementName = "T_NGUONKHAC")]
         public decimal T_NGUONKHAC
         {
-            // The hepatitis C check comes before the PHAM_VI test can matter, but IsViemGanC needs
-            // PHAM_VI 2, so after the PHAM_VI != 1 return this branch is never reached.
+            // Hepatitis C lines (PHAM_VI 2) are let past the PHAM_VI test, so their full amount
+            // goes to the other source.
             get
             {
-                if(PHAM_VI != 1)
+                if(PHAM_VI != 1 && !IsViemGanC())
                     return 0;
                 if (IsViemGanC()) return THANH_TIEN;//viemganc
                 else if (sdnguonkhac == 1)
@@ -130,7 +130,7 @@ namespace PELBETOR.Entity.HosBHXH.EGiamDinh
             // lines or other funding, otherwise the part not covered by THANH_TIEN_BH.
             get
             {
-                if (PHAM_VI != 1)
+                if (PHAM_VI != 1 && !IsViemGanC())
                     return THANH_TIEN;
                 if (IsCovid19()) return 0;//covid19
                 else if (IsViemGanC()) return 0;//viemganc
