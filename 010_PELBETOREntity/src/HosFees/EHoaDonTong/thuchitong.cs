@@ -77,7 +77,7 @@ namespace PELBETOR.Entity.HosFees.EHoaDonTong
                 this.loaibldv = 0;
                 this.miengiam = lstThuchi.Sum((x) => x.miengiam);
                 this.thatthu = lstThuchi.Sum((x) => x.thatthu);
-                this.tamung = lstThuchi.Sum((x) => x.thatthu);
+                this.tamung = lstThuchi.Sum((x) => x.tamung);
                 this.thucthubh = lstThuchi.Sum((x) => x.thucthubh);
                 this.thucthutp = lstThuchi.Sum((x) => x.thucthutp);
                 this.thuesuat = 0;
@@ -118,7 +118,7 @@ namespace PELBETOR.Entity.HosFees.EHoaDonTong
                         String chucnang = "";
                         foreach (var item in x.lydo.Split(')'))
                         {
-                            if (item.trimStartEndForce(" ").IsNotEmpty())
+                            if (item.trimStartEndForce(" ").IsNotEmpty() && item.Contains("("))
                             {
                                 var r = item.split("(");
                                 chucnang = r[0].trimStartEndForce(" ");
