@@ -90,7 +90,7 @@ namespace PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal
                 client.DefaultRequestHeaders.Accept.Clear();
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token);
-                HttpResponseMessage messages = client.DeleteAsync("/api/invoice-api/update?id=" + id).Result;
+                HttpResponseMessage messages = client.DeleteAsync("/api/invoice-api/delete?id=" + id).Result;
                 string result = messages.Content.ReadAsStringAsync().Result;
                 return result.ToJsonNewtonDeSerialize<ResultApiViewModel>();
             }
