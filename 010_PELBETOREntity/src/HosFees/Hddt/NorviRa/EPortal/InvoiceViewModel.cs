@@ -113,10 +113,10 @@ namespace PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal
         public int? IdGroupCustomer { get; set; }
 
         /// <summary>
-        /// Besides letters, digits, '-' and '_', this character class also accepts '|'.
+        /// This character class accepts letters, digits, '-' and '_'.
         /// </summary>
         [MaxLength(50, ErrorMessage = "Tối đa 50 ký tự")]
-        [RegularExpression("^[a-zA-Z0-9|-|_]+$", ErrorMessage = "Mã khách hàng viết không dấu, không chứa các ký tự đặc biệt")]
+        [RegularExpression("^[a-zA-Z0-9_-]+$", ErrorMessage = "Mã khách hàng viết không dấu, không chứa các ký tự đặc biệt")]
         public string BuyerCode { get; set; }
         public string BuyerEmail { get; set; }
         public string BuyerFullName { get; set; }
