@@ -165,6 +165,7 @@ namespace PELBETOR.Entity.HosFees.Reports.CongNoTUTH
                 // the stored input. With the numbers above, 900 becomes 700. The capped value also
                 // feeds the totals below.
                 if (this._NgungTheoDoiTrongKy > this._TamUngDauKy2) this._NgungTheoDoiTrongKy = this._TamUngDauKy2;
+                this._NgungTheoDoiTrongKy2 = this._NgungTheoDoiTrongKy;
                 this._HoanUngTrongKy = this._ChiPhieuThuTrongKy + this._PhieuChiTrongKy + this._NgungTheoDoiTrongKy;
                 // Closing balance: opening plus in-period advances, minus every deduction from
                 // both periods. Example: 1000 + 500 - 200 - 50 - 100 - 0 - 0 - 700 = 450.
