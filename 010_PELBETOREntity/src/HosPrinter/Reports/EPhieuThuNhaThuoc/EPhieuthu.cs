@@ -528,10 +528,9 @@ namespace PELBETOR.Entity.HosPrinter.Reports.EPhieuThuNhaThuoc
         {
             get
             {
-                // First() requires at least one line whose ngayhd passes the toVString check. If
-                // the list is non-empty but no line qualifies, First() throws
-                // InvalidOperationException instead of returning null.
-                return (Chitiets.IsNotNullAndAny()) ? Chitiets.Where(x => x.ngayhd.toVString().IsNotEmpty()).Select(x => x.ngayhd).First() : (DateTime?)null;
+                // Takes the first line whose ngayhd passes the toVString check. If the list is
+                // non-empty but no line qualifies, null is returned.
+                return (Chitiets.IsNotNullAndAny()) ? Chitiets.Where(x => x.ngayhd.toVString().IsNotEmpty()).Select(x => (DateTime?)x.ngayhd).FirstOrDefault() : (DateTime?)null;
             }
         }
 
