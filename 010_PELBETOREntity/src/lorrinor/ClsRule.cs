@@ -43,7 +43,7 @@ namespace PELBETOR.Entity.Lorrinor
         {
             // Reads a property by name through O.GetValueProperty and returns its value as a
             // string.
-            return O.GetValueProperty(inputObject,propertyName.replaceForce(refix, propertyName)).toVString();
+            return O.GetValueProperty(inputObject,refix + propertyName).toVString();
         }
 
     }
