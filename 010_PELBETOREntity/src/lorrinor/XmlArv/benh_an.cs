@@ -64,13 +64,13 @@ namespace PELBETOR.Entity.Lorrinor.XmlArv
         [XmlElement(ElementName = "khoi_lieu_arv_tai_cs")]
         public decimal m_Khoi_lieu_arv_tai_cs
         {
-            // The result comes only from Ngay_khoi_lieu_arv: 0 when IsNullDateInDB reports it
-            // empty, otherwise 1 whatever ngaybatdaudt holds.
+            // 0 when IsNullDateInDB reports Ngay_khoi_lieu_arv empty, 1 when it falls on or
+            // after the day of ngaybatdaudt, otherwise (ARV started elsewhere before) 0.
             get
             {
                 if (Ngay_khoi_lieu_arv.IsNullDateInDB()) return System.Convert.ToDecimal(0);
-                else if (Ngay_khoi_lieu_arv.IsGreater(ngaybatdaudt)) return 1;
-                else return 1;
+                else if (Ngay_khoi_lieu_arv.toDecimalDate() >= ngaybatdaudt.toDecimalDate()) return 1;
+                else return 0;
             }
             set { }
         }
