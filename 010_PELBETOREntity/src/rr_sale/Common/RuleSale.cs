@@ -76,6 +76,7 @@ namespace PELBETOR.Entity.rr_sale.Common
         /// Backing field for ListDmQuocgiaTemplate. Only that getter assigns it.
         /// </summary>
         private static List<quocgia> fListDmQuocgiaTemplate = null;
+        private static readonly object fListDmQuocgiaTemplateLock = new object();
 
         /// <summary>
         /// A fixed template of 254 entries, each with a QG code, a short display name and a full
@@ -90,6 +91,7 @@ namespace PELBETOR.Entity.rr_sale.Common
                 // stored list is returned as it is. Every caller then gets the same list and the
                 // same quocgia objects in it. Changing an item's fields, or adding or removing
                 // items, changes the template for all later readers in the process.
+                lock (fListDmQuocgiaTemplateLock)
                 if (fListDmQuocgiaTemplate.IsNull())
                 {
                     // The list keeps insertion order, and the codes rise with it. Index i holds
