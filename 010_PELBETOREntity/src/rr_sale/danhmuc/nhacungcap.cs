@@ -38,11 +38,10 @@ namespace PELBETOR.Entity.rr_sale.danhmuc
         public string dienthoai { get; set; }
 
         /// <summary>
-        /// StringLength allows 50 characters while GroupName states varchar(20); values between 21
-        /// and 50 characters pass validation.
+        /// StringLength caps at 20 characters, matching the varchar(20) given in GroupName.
         /// </summary>
         [Display(AutoGenerateField = true, Name = "Email", Description = "Địa chỉ Email", GroupName = "varchar(20)")]
-        [StringLength(50)]
+        [StringLength(20)]
         public string email { get; set; }
 
         /// <summary>
