@@ -146,6 +146,8 @@ namespace PELBETOR.XControl.Ribbon
                 progressBarControl.EditValue = 0;
                 bw.SetActionDoWork(() =>
                 {
+                    try
+                    {
                     int iStep = 0;
                     fFeedback.dataFiles.files.ForEach(x => 
                     {
@@ -166,8 +168,8 @@ namespace PELBETOR.XControl.Ribbon
                         if (feFile.IsNotNull())
                         {
                             // The step count and link change only when the upload returns a file.
-                            // If the result is null, that file keeps its local path and the bar
-                            // stays one step short.
+                            // If the result is null, the send stops with an error and nothing is
+                            // saved.
                             iStep++;
                             progressBarControl.Invoke(new Action(() =>
                             {
@@ -176,6 +178,10 @@ namespace PELBETOR.XControl.Ribbon
                             // From here on the saved entity holds the cloud view link in place of
                             // the local path.
                             x.link = feFile.webViewLink;
+                        }
+                        else
+                        {
+                            throw new InvalidOperationException("Không thể upload " + x.name);
                         }
                     });
 
@@ -208,7 +214,22 @@ namespace PELBETOR.XControl.Ribbon
                     string user = fFeedback.user;
                     string mabvbh = fFeedback.mabvbh;
                     fFeedback = null;
-                    InitializeFeedback(user, mabvbh);
+                    this.Invoke(new Action(() => InitializeFeedback(user, mabvbh)));
+                    }
+                    catch (System.Exception ex)
+                    {
+                        statusSendTextEdit.Invoke(new Action(() =>
+                        {
+                            statusSendTextEdit.EditValue = ex.Message;
+                        }));
+                    }
+                    finally
+                    {
+                        sendContentDropDownButton.Invoke(new Action(() =>
+                        {
+                            sendContentDropDownButton.Enabled = true;
+                        }));
+                    }
                 });
                 bw.DoWork();
             };
