@@ -302,8 +302,8 @@ namespace PELBETOR.XControl.Ribbon
             this.addFeedbackBarRep.AppearanceReadOnly.Options.UseForeColor = true;
             this.addFeedbackBarRep.AutoHeight = false;
             editorButtonImageOptions5.Image = ((System.Drawing.Image)(resources.GetObject("editorButtonImageOptions5.Image")));
+            this.addFeedbackBarRep.Buttons.Clear();
             this.addFeedbackBarRep.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(editorButtonImageOptions5, DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, null)});
             this.addFeedbackBarRep.Name = "addFeedbackBarRep";
             this.addFeedbackBarRep.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
@@ -347,8 +347,8 @@ namespace PELBETOR.XControl.Ribbon
             this.viewVersionBarRep.AppearanceReadOnly.Options.UseForeColor = true;
             this.viewVersionBarRep.AutoHeight = false;
             editorButtonImageOptions6.Image = ((System.Drawing.Image)(resources.GetObject("editorButtonImageOptions6.Image")));
+            this.viewVersionBarRep.Buttons.Clear();
             this.viewVersionBarRep.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(editorButtonImageOptions6, DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, null)});
             this.viewVersionBarRep.CloseOnLostFocus = false;
             this.viewVersionBarRep.CloseOnOuterMouseClick = false;
@@ -394,8 +394,8 @@ namespace PELBETOR.XControl.Ribbon
             this.viewFeedbackBarRep.AppearanceReadOnly.Options.UseForeColor = true;
             this.viewFeedbackBarRep.AutoHeight = false;
             editorButtonImageOptions7.Image = ((System.Drawing.Image)(resources.GetObject("editorButtonImageOptions7.Image")));
+            this.viewFeedbackBarRep.Buttons.Clear();
             this.viewFeedbackBarRep.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(editorButtonImageOptions7, DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, null)});
             this.viewFeedbackBarRep.Name = "viewFeedbackBarRep";
             this.viewFeedbackBarRep.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
@@ -432,8 +432,8 @@ namespace PELBETOR.XControl.Ribbon
             this.viewReleaseBarRepButton.AppearanceReadOnly.Options.UseForeColor = true;
             this.viewReleaseBarRepButton.AutoHeight = false;
             editorButtonImageOptions8.Image = ((System.Drawing.Image)(resources.GetObject("editorButtonImageOptions8.Image")));
+            this.viewReleaseBarRepButton.Buttons.Clear();
             this.viewReleaseBarRepButton.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(),
             new DevExpress.XtraEditors.Controls.EditorButton(editorButtonImageOptions8, DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, null)});
             this.viewReleaseBarRepButton.Name = "viewReleaseBarRepButton";
             this.viewReleaseBarRepButton.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
