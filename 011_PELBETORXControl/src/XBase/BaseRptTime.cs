@@ -484,6 +484,7 @@ namespace PELBETOR.XControl.XBase
                 {
                     mindate = CreateFirstDateOfMonth(XNamlv, Convert.ToInt16(XThanglv));
                 }
+                tungayDateEdit.DateTime = mindate;
             };
             denngayDateEdit.ButtonClick += (sender, e) =>
             {
@@ -502,6 +503,7 @@ namespace PELBETOR.XControl.XBase
                 {
                     maxdate = CreateEndDateOfMonth(XNamlv, Convert.ToInt16(XThanglv));
                 }
+                denngayDateEdit.DateTime = maxdate;
             };
             loaibcComboBoxEdit.EditValueChanged += (sender, e) => {
                 // A new report type re-applies limits from the stored year, month and working day.
