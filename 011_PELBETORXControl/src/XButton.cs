@@ -618,7 +618,7 @@ namespace PELBETOR.XControl
         }
 
         /// <summary>
-        /// Does nothing until the first click has recorded a snapshot. After that it puts back each
+        /// Does nothing until the first click or the first switch to Sua has recorded a snapshot. After that it puts back each
         /// button's recorded Visible value and re-enables it, undoing both the hiding and the
         /// disabling done for Sua.
         /// </summary>
@@ -634,7 +634,7 @@ namespace PELBETOR.XControl
         }
 
         /// <summary>
-        /// The snapshot is taken only once, on the first click of any button, and it records each
+        /// The snapshot is taken only once, on the first click of any button or the first switch to Sua, and it records each
         /// button's Visible value at that moment. Later changes to the xBtn...Visible properties do
         /// not update it, so returning to Xem restores the first-click values. Adding a button
         /// twice would throw, which is why this runs only while the dictionary is null.
@@ -712,7 +712,9 @@ namespace PELBETOR.XControl
         }
 
         /// <summary>
-        /// Xem restores the visibility snapshot taken on the first click. Sua shows save and
+        /// Xem restores the visibility snapshot taken on the first click or first switch to Sua. Sua
+        /// takes that snapshot if none exists yet and the bar is shown (while hidden every button
+        /// reads as not visible, so Sua hides nothing), then shows save and
         /// cancel, then walks LstButton in its fixed order. The first two other buttons that are
         /// visible get hidden, and every later visible one stays shown but disabled. For example,
         /// with Them, Sua, Xoa and Thoat visible, Them and Sua are hidden while Xoa and Thoat are
@@ -724,6 +726,9 @@ namespace PELBETOR.XControl
                 resetButton();
             else if (inputState == BtnStateEnum.Sua)
             {
+                if (this.DicButton == null && this.Visible)
+                    this.addDicButton(btnThem, btnLuu, btnBoQua, btnSua, btnChon, btnXoa, btnInChiTiet,
+                        btnInan, btnXem, btnLap, btnInBTC, btnThoat, btnExcel, btnWord);
                 this.btnLuu.Visible = true;
                 this.btnBoQua.Visible = true;
                 int SoLuongHienThiKhiSua = 0;
