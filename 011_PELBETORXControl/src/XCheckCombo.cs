@@ -237,7 +237,7 @@ namespace PELBETOR.XControl
         /// <summary>
         /// Handles a row picked in the grid pop-up. With sync on, the value is appended to the
         /// drop-down, which then copies itself to the memo. With sync off, it is appended to the
-        /// memo directly. The "already present" test is a substring match on the text.
+        /// memo directly. The "already present" test compares whole items split on the separator.
         /// </summary>
         private void searchLook_EditValueChanged(object sender, EventArgs e)
         {
@@ -249,15 +249,16 @@ namespace PELBETOR.XControl
                 {
                     object objSelectValue = GetSelectValue(sender, searchLook.Properties.ValueMember);
                     //Kiểm tra đã có trong danh sách chưa
-                    if (!checkedCombo.EditValue.toVString().Contains(objSelectValue.toVString()))
+                    if (!ContainsItem(checkedCombo.EditValue, objSelectValue))
                     {
+                        object objNewValue = objSelectValue;
                         //Nếu CheckCombo đã có EditValue, thì thêm ký tự phân cách
                         if (checkedCombo.EditValue.toVString().IsNotEmpty())
-                            objSelectValue = checkedCombo.EditValue + xSeparatorChar.toVString() + objSelectValue;
+                            objNewValue = checkedCombo.EditValue + xSeparatorChar.toVString() + objSelectValue;
 
                         // Fires the drop-down's change handler, which copies the new list into the
                         // memo.
-                        setEditValue(checkedCombo, objSelectValue, true);
+                        setEditValue(checkedCombo, objNewValue, true);
                     }
                     // Single-select overrides the append, so the memo holds only the picked value.
                     if (!_xMultiSelect)
@@ -269,7 +270,7 @@ namespace PELBETOR.XControl
                 {
                     object objSelectValue = GetSelectValue(sender, searchLook.Properties.ValueMember);
                     //Kiểm tra đã có trong danh sách chưa
-                    if (!memoEdit.EditValue.toVString().Contains(objSelectValue.toVString()))
+                    if (!ContainsItem(memoEdit.EditValue, objSelectValue))
                     {
                         //Nếu memoEdit đã có EditValue, thì thêm ký tự phân cách
                         if (memoEdit.EditValue.toVString().IsEmpty())
@@ -285,6 +286,12 @@ namespace PELBETOR.XControl
 
                 }
             }
+        }
+
+        private bool ContainsItem(object list, object item)
+        {
+            string sItem = item.toVString().Trim();
+            return list.toVString().split(xSeparatorChar.ToString()).Any(x => x.Trim() == sItem);
         }
 
         public event EventHandler xEditValueChanged;
