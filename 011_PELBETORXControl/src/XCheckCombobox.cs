@@ -80,11 +80,10 @@ namespace PELBETOR.XControl
                     else if (xCbo.Properties.DataSource.IsTypeOf2<DataTable>())
                     {
                         DataTable dtSource = xCbo.Properties.DataSource.CastToModel<DataTable>();
-                        // Each row's value is converted with toVString before it is compared,
-                        // while the list branch compares raw property values. CopyToDataTable
+                        // Each row's raw value is compared, as in the list branch. CopyToDataTable
                         // throws when no row matches, so this needs at least one checked value to
                         // be present in the table.
-                        return dtSource.AsEnumerable().Where(r => lstChecked.Contains(r[xValueMember].toVString())).CopyToDataTable();
+                        return dtSource.AsEnumerable().Where(r => lstChecked.Contains(r[xValueMember])).CopyToDataTable();
                     }
                 }
 
@@ -481,9 +480,9 @@ namespace PELBETOR.XControl
         {
             if (sender.IsTypeOf2<CheckedComboBoxEdit>().IsFasle()) throw new Exception("Không thuộc đối tượng DevExpress.XtraEditors.CheckedComboBoxEdit");
             var xbox = (CheckedComboBoxEdit)sender;
-            // Appends the new value to the previous value with the separator. It does not check
+            // Appends the new value to the current value with the separator. It does not check
             // whether the value is already checked.
-            value = xbox.OldEditValue + xbox.Properties.SeparatorChar.ToString() + value;
+            value = (xbox.EditValue + "" == "" ? "" : xbox.EditValue + xbox.Properties.SeparatorChar.ToString()) + value;
             xbox.SetEditValue(value);
         }
 
