@@ -17,6 +17,7 @@ namespace PELBETOR.XControl
             //Copy nội dung
             copyDropDownButton.Click += (sender, e) =>
             {
+                if (string.IsNullOrEmpty(logMemoEdit.Text)) return;
                 try
                 {
                     // The clipboard needs an STA thread; on failure the copy is retried on the
