@@ -214,15 +214,20 @@ namespace PELBETOR.XForms.Misa.Amis {
                         // fires for a row with a card number, a positive psbh, a zero psptthu and
                         // a positive ketthuc.
                         if ((row["mathe"]?.ToString() ?? "") != "" && row["psbh"].toDecimal() > 0 && row["psptthu"].toDecimal() == 0 && row["ketthuc"].toToInt32() > 0) {
-                            strMsg += SendBHYT(row, syncMisa);
+                            strMsg += SendBHYT(row, syncMisa) + "\n";
                         }
                     }
-                    XMsgBox.Info("Đã xử lý thành công!");
+                    // Each line of strMsg ends in the server's answer, "True" for a saved voucher. The
+                    // lines are shown when a voucher failed or a receipt has no e-invoice.
+                    bool daDongBoHet = strMsgErr == "" && Array.TrueForAll(strMsg.Split('\n'), x => x == "" || x.ToUpper().EndsWith(": TRUE"));
+                    XMsgBox.Info(daDongBoHet ? "Đã xử lý thành công!" : strMsg + strMsgErr);
                 } else {
+                    XWait.nowait();
                     XMsgBox.Info("CHƯA CÓ DỮ LIỆU ĐỂ ĐỒNG BỘ, VUI LÒNG KIỂM TRA LẠI!");
                     return;
                 }
             } catch (Exception ex) {
+                XWait.nowait();
                 XMsgBox.Error(ex.Message);
                 return;
             } finally {
