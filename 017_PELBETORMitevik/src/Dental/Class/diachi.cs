@@ -136,7 +136,7 @@ namespace PELBETOR.Mitevik.Dental.Class
                 {
                     // Column aliases must match the property names of dmdiachi for the JSON
                     // mapping to fill them.
-                    return dt.ToListByNewtonJson<dmdiachi>();
+                    return AutoCreateTinhHuyen(dt.ToListByNewtonJson<dmdiachi>());
                 }
                 else return new List<dmdiachi>();
             }
