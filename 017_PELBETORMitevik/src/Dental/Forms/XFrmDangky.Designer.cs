@@ -604,11 +604,11 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.ngayketquaDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.ngayketquaDateEdit.Properties.DisplayFormat.FormatString = "dd/MM/yyyy    hh:ss";
+            this.ngayketquaDateEdit.Properties.DisplayFormat.FormatString = "dd/MM/yyyy    HH:mm";
             this.ngayketquaDateEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.ngayketquaDateEdit.Properties.EditFormat.FormatString = "dd/MM/yyyy    hh:ss";
+            this.ngayketquaDateEdit.Properties.EditFormat.FormatString = "dd/MM/yyyy    HH:mm";
             this.ngayketquaDateEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.ngayketquaDateEdit.Properties.Mask.EditMask = "dd/MM/yyyy    hh:ss";
+            this.ngayketquaDateEdit.Properties.Mask.EditMask = "dd/MM/yyyy    HH:mm";
             this.ngayketquaDateEdit.Size = new System.Drawing.Size(229, 20);
             this.ngayketquaDateEdit.StyleController = this.layoutChidinh;
             this.ngayketquaDateEdit.TabIndex = 21;
@@ -649,11 +649,11 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.ngaynhanmauDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.ngaynhanmauDateEdit.Properties.DisplayFormat.FormatString = "dd/MM/yyyy    hh:ss";
+            this.ngaynhanmauDateEdit.Properties.DisplayFormat.FormatString = "dd/MM/yyyy    HH:mm";
             this.ngaynhanmauDateEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.ngaynhanmauDateEdit.Properties.EditFormat.FormatString = "dd/MM/yyyy    hh:ss";
+            this.ngaynhanmauDateEdit.Properties.EditFormat.FormatString = "dd/MM/yyyy    HH:mm";
             this.ngaynhanmauDateEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.ngaynhanmauDateEdit.Properties.Mask.EditMask = "dd/MM/yyyy    hh:ss";
+            this.ngaynhanmauDateEdit.Properties.Mask.EditMask = "dd/MM/yyyy    HH:mm";
             this.ngaynhanmauDateEdit.Size = new System.Drawing.Size(223, 20);
             this.ngaynhanmauDateEdit.StyleController = this.layoutChidinh;
             this.ngaynhanmauDateEdit.TabIndex = 18;
@@ -670,11 +670,11 @@ namespace PELBETOR.Mitevik.Dental.Forms {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.ngaylaymauDateEdit.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.ngaylaymauDateEdit.Properties.DisplayFormat.FormatString = "dd/MM/yyyy    hh:ss";
+            this.ngaylaymauDateEdit.Properties.DisplayFormat.FormatString = "dd/MM/yyyy    HH:mm";
             this.ngaylaymauDateEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.ngaylaymauDateEdit.Properties.EditFormat.FormatString = "dd/MM/yyyy    hh:ss";
+            this.ngaylaymauDateEdit.Properties.EditFormat.FormatString = "dd/MM/yyyy    HH:mm";
             this.ngaylaymauDateEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.ngaylaymauDateEdit.Properties.Mask.EditMask = "dd/MM/yyyy    hh:ss";
+            this.ngaylaymauDateEdit.Properties.Mask.EditMask = "dd/MM/yyyy    HH:mm";
             this.ngaylaymauDateEdit.Size = new System.Drawing.Size(223, 20);
             this.ngaylaymauDateEdit.StyleController = this.layoutChidinh;
             this.ngaylaymauDateEdit.TabIndex = 17;
