@@ -326,6 +326,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
 
 			// The name is converted on leaving the field, through toUpperWord.
 			hotenTextEdit.Leave += (sender, e) => {
+				if (hotenTextEdit.EditValue == null) return;
 				hotenTextEdit.EditValue = ClsExtensionMethods
 					.toUpperWord(hotenTextEdit.EditValue.ToString());
 			};
