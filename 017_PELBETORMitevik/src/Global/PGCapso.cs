@@ -47,6 +47,10 @@ namespace PELBETOR.Mitevik.Global
                     return CmdPgSQL.GetString(sql).toDecimalForce0() + 1;
                 }
                 //Cập nhật, xong trả giá trị mới cập nhật
+                // Callers of the same loaixn, month and year wait on one lock until the batch ends,
+                // and the counter row is created holding 0 when it does not exist yet.
+                sql += " DO $$ BEGIN PERFORM pg_advisory_xact_lock(hashtext(" + loaixn.toPgVAR() + " || '|' || " + thang.toPgVAR() + " || '|' || " + nam.toPgVAR() + ")); END $$; ";
+                sql += " INSERT INTO phatsinh.capso (loaixn,stt,thang,nam) SELECT " + loaixn.toPgVAR() + ",0," + thang.toPgVAR() + "," + nam.toPgVAR() + " WHERE NOT EXISTS (SELECT 1 FROM phatsinh.capso " + wherestr + "); ";
                 sql += " UPDATE phatsinh.capso SET stt = stt+1 " + wherestr + " RETURNING stt ";
                 // The UPDATE bumps and returns the new value in one statement; 0 means no row
                 // matched the loaixn, month and year.
