@@ -35,10 +35,10 @@ namespace PELBETOR.Mitevik.F0.Entities
         /// Readings are kept as free text of up to 20 characters, not as numbers. Any parsing or
         /// range check is left to whoever reads them.
         /// </summary>
-        [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.character_varying_type, field_description = "Ngày 3 (sáng)", character_maximum_length_option = 20)]
+        [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.character_varying_type, field_description = "Ngày 1 (sáng)", character_maximum_length_option = 20)]
         public String n1_sang { get; set; }="";
 
-        [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.character_varying_type, field_description = "Ngày 3 (chiều)", character_maximum_length_option = 20)]
+        [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.character_varying_type, field_description = "Ngày 1 (chiều)", character_maximum_length_option = 20)]
         public String n1_chieu { get; set; }="";
 
         [PELBETORAttribute(IsEmpty = true, IsPrimaryKey = false, vdata_type = v_Data_type.character_varying_type, field_description = "Ngày 2 (sáng)", character_maximum_length_option = 20)]
