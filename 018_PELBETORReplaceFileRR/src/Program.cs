@@ -72,8 +72,8 @@ namespace PELBETOR.ReplaceFileRR
                         optionFile.IsCopied = true;
                         return;
                     }
-                    // Retries with no delay and no limit, so a target that stays locked or a copy
-                    // that always fails keeps this loop spinning forever.
+                    // Retries once a second with no limit, so a target that stays locked or a copy
+                    // that always fails keeps this loop waiting forever.
                     while (optionFile.IsCopied == false)
                     {
                         try
@@ -99,9 +99,10 @@ namespace PELBETOR.ReplaceFileRR
                                 }
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
-
+                            WriteLogFormat("Copy failed", ex.Message);
+                            Thread.Sleep(1000);
                         }
                     }
                 }
