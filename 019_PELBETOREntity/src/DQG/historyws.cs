@@ -21,6 +21,7 @@ namespace PELBETOR.Entity.DQG
         /// </summary>
         public historyws(DateTime datesys, string _inputs, string _outputs, MethodBase method, params object[] argParaValue)
         {
+            this.datesys = datesys;
             outputs = _outputs;
             inputs = _inputs;
             // Runs after inputs and outputs are set; InitMethod does not touch them, so the order
