@@ -115,10 +115,10 @@ namespace PELBETOR.Entity.Misa.Amis
                 request.AddParameter("application/json", JsonConvert.SerializeObject(requestBody), ParameterType.RequestBody);
                 IRestResponse response = this.RClient.Execute(request);
                 var Status = response.Content.JSON_GetStringValueOrEmpty("Success");
-                // The Success field is read as text and converted with Convert.ToBoolean. When it
-                // is false, the returned text becomes the server's ErrorMessage. Callers test for
+                // The Success field is read as text and parsed with bool.TryParse. When it is false
+                // or missing, the returned text becomes the server's ErrorMessage. Callers test for
                 // "TRUE" after ToUpper().
-                if (Convert.ToBoolean(Status.ToUpper()) is false)
+                if (!bool.TryParse(Status, out bool success) || success is false)
                 {
                     Status = response.Content.JSON_GetStringValueOrEmpty("ErrorMessage");
                 }
@@ -674,12 +674,17 @@ namespace PELBETOR.Entity.Misa.Amis
                     ListInventorySync(dtThuoc, 0);
                     for (int i = 0; i < dtThuoc.Rows.Count; i++)
                     {
-                        // A row with khoaduoc "1" switches the warehouse to code 14. The variables
-                        // are not reset inside the loop.
+                        // A row with khoaduoc "1" switches the warehouse to code 14. Other rows
+                        // use warehouse code 13.
                         if ((dtThuoc.Rows[i]["khoaduoc"]?.ToString()??"") == "1")
                         {
                             stock_code = "14";
                             stock_name = "KHO DƯỢC";
+                        }
+                        else
+                        {
+                            stock_code = "13";
+                            stock_name = "KHO NHÀ THUỐC";
                         }
                         if (KemHoaDon is false && KemPhieuXuatKho is false)
                         {
@@ -992,21 +997,25 @@ namespace PELBETOR.Entity.Misa.Amis
                         modified_by = ""
                     },
                 };
-                // The separate stock-issue voucher depends on dtThuoc being non-null here, because
-                // Rows is read without a null check.
-                if(PhieuXuatKhoRieng is true && dtThuoc.Rows.Count>0)
+                // The separate stock-issue voucher is built only when dtThuoc has rows.
+                if(PhieuXuatKhoRieng is true && dtThuoc != null && dtThuoc.Rows.Count>0)
                 {
                     //PHIEU XUẤT KHO RIÊNG
                     List<Misa.Amis.DetailOutward> DetailOutwardList = new List<Misa.Amis.DetailOutward>();
                     Misa.Amis.DetailOutward inv_outward = null;
                     for (int i = 0; i < dtThuoc.Rows.Count; i++)
                     {
-                        // A bhyt value of "1" or "2" routes the line to warehouse 14. A value set
-                        // earlier in the sale loop still carries into this loop.
+                        // A bhyt value of "1" or "2" routes the line to warehouse 14. Other lines
+                        // use warehouse 13.
                         if ((dtThuoc.Rows[i]["bhyt"]?.ToString()??"") == "2" || (dtThuoc.Rows[i]["bhyt"]?.ToString()??"")=="1")
                         {
                             stock_code = "14";
                             stock_name = "KHO DƯỢC";
+                        }
+                        else
+                        {
+                            stock_code = "13";
+                            stock_name = "KHO NHÀ THUỐC";
                         }
                         inv_outward = new Misa.Amis.DetailOutward
                         {
@@ -1067,14 +1076,14 @@ namespace PELBETOR.Entity.Misa.Amis
                     {
                         new Misa.Amis.reference
                         {
-                            // This links the issue slip (2020) to the sale document (3531) through
-                            // Soct. It is posted before the sale voucher itself.
+                            // This links the issue slip (2020) to the sale document (3531 or 3530)
+                            // through Soct. It is posted before the sale voucher itself.
                             org_refid = GuidConverter.StringToGuid("REF_"+CustomerInfo.Soct),
                             org_refno = "REF_"+CustomerInfo.Soct,
                             org_reftype = 2020,
                             org_refer_refid = GuidConverter.StringToGuid(CustomerInfo.Soct),
                             org_refer_refno = CustomerInfo.Soct,
-                            org_refer_reftype = 3531
+                            org_refer_reftype = orgReftype
                         }
                     };
                     // The result of the issue-slip call is not used in deciding whether the sale
@@ -1199,6 +1208,11 @@ namespace PELBETOR.Entity.Misa.Amis
                         {
                             stock_code = "14";
                             stock_name = "KHO DƯỢC";
+                        }
+                        else
+                        {
+                            stock_code = "13";
+                            stock_name = "KHO NHÀ THUỐC";
                         }
                         // This is the same split as VoucherOutSync, with Phieuthu in place of
                         // KemHoaDon. For example, 100,000 with Ptthu 20 gives 80,000 here, or
@@ -1463,7 +1477,7 @@ namespace PELBETOR.Entity.Misa.Amis
                         modified_by = ""
                     },
                 };
-                if(PhieuXuatKhoRieng is true && dtThuoc.Rows.Count>0)
+                if(PhieuXuatKhoRieng is true && dtThuoc != null && dtThuoc.Rows.Count>0)
                 {
                     //PHIEU XUẤT KHO RIÊNG
                     List<Misa.Amis.DetailOutward> DetailOutwardList = new List<Misa.Amis.DetailOutward>();
@@ -1474,6 +1488,11 @@ namespace PELBETOR.Entity.Misa.Amis
                         {
                             stock_code = "14";
                             stock_name = "KHO DƯỢC";
+                        }
+                        else
+                        {
+                            stock_code = "13";
+                            stock_name = "KHO NHÀ THUỐC";
                         }
                         inv_outward = new Misa.Amis.DetailOutward
                         {
