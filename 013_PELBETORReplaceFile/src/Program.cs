@@ -51,7 +51,7 @@ namespace PELBETOR.ReplaceFile
                     WriteLog(string.Format("[nameProcess]{0}", nameProcess));
 
                     bool bProcessIsRunning = true;
-                    // Polls without delay until no process name starts with the old file's name,
+                    // Polls once a second until no process name starts with the old file's name,
                     // so a program with a longer name sharing that prefix also keeps the loop
                     // waiting.
                     while (bProcessIsRunning)
@@ -67,6 +67,7 @@ namespace PELBETOR.ReplaceFile
                         bProcessIsRunning = lstProcess.Where(x => x.ProcessName.ToUpper().StartsWith(nameProcess.ToUpper()) || monoExeName(x).ToUpper().StartsWith(nameProcess.ToUpper())).Any();
 
                         WriteLog(string.Format("[bProcessIsRunning]{0}", bProcessIsRunning));
+                        if (bProcessIsRunning) System.Threading.Thread.Sleep(1000);
                     }
 
 
