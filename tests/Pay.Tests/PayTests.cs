@@ -112,6 +112,16 @@ namespace Pay.Tests
         }
 
         [Fact]
+        public void RoleLists_AdmitWholeAccountNamesOnly()
+        {
+            var role = new OptionHisRole { IsUse = true, UserThanhToans = "thungan|ketoan|", UserDoisoats = "ketoan|" };
+            Assert.True(role.IsCanUseByTaikhoan("thungan", OptionHisRole.v_Chucnang.Thanhtoan));
+            Assert.True(role.IsCanUseByTaikhoan("ketoan", OptionHisRole.v_Chucnang.Doisoat));
+            Assert.False(role.IsCanUseByTaikhoan("ngan", OptionHisRole.v_Chucnang.Thanhtoan));
+            Assert.False(role.IsCanUseByTaikhoan("", OptionHisRole.v_Chucnang.Doisoat));
+        }
+
+        [Fact]
         public void EveryMti_ReachesItsWebMethod_OnBothTransports()
         {
             foreach (v_KindUse kindUse in new[] { v_KindUse.UseNet, v_KindUse.UseLeasedline })
