@@ -439,8 +439,8 @@ namespace PELBETOR.Adapter
                 strSQL += " INSERT INTO ";
                 strSQL += " current.system(id,tents,diengiai,giatri,loai,module) ";
                 // The id is one above the current highest id in the table, computed inside the
-                // same statement as the insert.
-                strSQL += "                 SELECT (SELECT CAST(MAX(id) AS DECIMAL)+ 1 FROM current.system),";
+                // same statement as the insert. An empty table counts as 0, so the first id is 1.
+                strSQL += "                 SELECT (SELECT CAST(COALESCE(MAX(id), 0) AS DECIMAL)+ 1 FROM current.system),";
                 strSQL += "                 " + objSys.TenTS.toPgVAR() + ", ";
                 strSQL += "                 " + objSys.DienGiai.toPgVAR() + ", ";
                 strSQL += "                 " + objSys.GiaTri.toPgVAR() + ", ";
