@@ -71,6 +71,16 @@ namespace Adapter.Tests
         }
 
         [Fact]
+        public void A_sale_names_its_own_buyer_when_one_walk_in_code_has_several_sales()
+        {
+            Accounts("nhathuoc-mk");
+            CmdPgSQL.ExecuteSQL("DELETE FROM current.chungtu WHERE mabn='DQ9'; INSERT INTO current.chungtu(loaixn,sohd,mabn,makh,ngayhd,khole,dain,maicd,kqcdoan,userin,tenkhbl,xoa,thangkt,namkt) VALUES "
+                + "('xbl','BL8','DQ9','DQK9','2026-10-05','DK1',1,'','','','Khách A',0,'10','2026'),('xbl','BL9','DQ9','DQK9','2026-10-06','DK1',1,'','','','Khách B',0,'10','2026');");
+            var sale = new ChungTuOnHis("2026", "10", new DateTime(2026, 10, 6), "DQ9", "DQK9", "BL9", "xbl", v_Lienthong.HoadonGPP).GetHoadonGPP();
+            Assert.Equal("Khách B", sale.ho_ten_khach_hang.Trim());
+        }
+
+        [Fact]
         public void A_prescription_and_a_sale_are_sent_and_the_sale_deleted_and_a_wrong_password_is_refused()
         {
             // The setting that the diagnosis of a prescription is split by (an unknown one opens a dialog).
