@@ -93,6 +93,16 @@ namespace Entity.Tests
             Assert.Equal(0, ngoaiPhamVi.ThanhtienBH);
             Assert.Equal("Siêu âm yêu cầu", ngoaiPhamVi.Ten);
         }
+
+        [Fact]
+        public void Hepatitis_c_programme_drug_goes_to_the_other_source_not_the_patient()
+        {
+            // The dossier load puts a funded hepatitis C drug outside insurance scope (PHAM_VI 2).
+            var thuoc = new CHI_TIET_THUOC { PHAM_VI = 2, SO_LUONG = 28, DON_GIA = 10000, TYLE_TT = 100, MUC_HUONG = 80, tonghop_sdnguonkhac = 1, viemganc = 1 };
+            Assert.Equal(280000, thuoc.THANH_TIEN);
+            Assert.Equal(280000, thuoc.T_NGUONKHAC);
+            Assert.Equal(0, thuoc.T_BNTT);
+        }
     }
 
     public class EntityRuleTests
@@ -155,6 +165,15 @@ namespace Entity.Tests
             Assert.Equal("19900305 07:08:09", bn.m_Ngay_sinh);
             bn.Ngay_sinh = DateTime.MinValue;
             Assert.Equal("", bn.m_Ngay_sinh);
+        }
+
+        [Fact]
+        public void Arv_start_flag_is_0_for_a_start_elsewhere_before_treatment_here()
+        {
+            var ba = new PELBETOR.Entity.Lorrinor.XmlArv.Benh_an { ngaybatdaudt = new DateTime(2024, 3, 5, 9, 30, 0), Ngay_khoi_lieu_arv = new DateTime(2023, 6, 1) };
+            Assert.Equal(0, ba.m_Khoi_lieu_arv_tai_cs);
+            ba.Ngay_khoi_lieu_arv = new DateTime(2024, 3, 5);
+            Assert.Equal(1, ba.m_Khoi_lieu_arv_tai_cs);
         }
     }
 }
