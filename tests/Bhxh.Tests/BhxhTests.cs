@@ -136,6 +136,21 @@ INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khoc
         }
 
         [Fact]
+        public void QD130_PerformersJoinedBySetting_LeaveNoEmptyEntry()
+        {
+            // Setting 1 joins the order's performer with the result-line and surgery performers, here none.
+            CmdPgSQL.ExecuteSQL("UPDATE current.system SET giatri='1' WHERE tents='xml130.bang3.nguoi_thuc_hien'; UPDATE current.chidinhcls SET nguoi_thuc_hien='000123/CT-CCHN' WHERE mabn='BN01';");
+            try
+            {
+                Assert.Equal("000123/CT-CCHN", Value(Files(LoadVisit().exportQD130Hoso())["XML3"], "NGUOI_THUC_HIEN"));
+            }
+            finally
+            {
+                CmdPgSQL.ExecuteSQL("UPDATE current.system SET giatri='' WHERE tents='xml130.bang3.nguoi_thuc_hien'; UPDATE current.chidinhcls SET nguoi_thuc_hien=NULL WHERE mabn='BN01';");
+            }
+        }
+
+        [Fact]
         public void SaveXML130_StoresTheDossierOnce()
         {
             var gd = LoadVisit();
