@@ -302,7 +302,7 @@ namespace PELBETOR.Adapter.HosFees.Hddt.Viettak
                     ProdQuantity = "01",
                     ProdPrice = thuchi.thucthu,
                     ProdVat = (thuchi.nhathuoc.toDecimalForce0() == 0 ? HisOption.SerialInvVienphi.VATRate : HisOption.SerialInvNhathuoc.VATRate),
-                    DiscountAmount = thuchi.thucthu,
+                    DiscountAmount = decimal.Zero,
                     Amount = thuchi.thucthu,
                     ProdField1 = "",
                     ProdField2 = "",
