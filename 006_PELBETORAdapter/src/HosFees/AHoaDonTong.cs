@@ -359,9 +359,9 @@ namespace PELBETOR.Adapter.HosFees
                     vSql += $"   , thuoc.tenhh AS {eInvoiceItem.OfName(x => x.tenhh)}";
                     vSql += $"   , thuoc.dvt AS {eInvoiceItem.OfName(x => x.dvt)}";
                     // A stored option chooses whether the VAT rate comes from the warehouse table
-                    // or the drug catalogue.
+                    // (the drug catalogue's where the warehouse has none) or the drug catalogue.
                     if (Common.coderun.getCode(Common.coderun.v_coderun.hddt_viettel_vatnhap_from_dmkho_nhathuoc).Equals("1"))
-                        vSql += $"   , COALESCE(dmkho.vat_nhap,0) AS {eInvoiceItem.OfName(x => x.vat)}";
+                        vSql += $"   , COALESCE(dmkho.vat_nhap,thuoc.vatnhap,0) AS {eInvoiceItem.OfName(x => x.vat)}";
                     else
                         vSql += $"   , COALESCE(thuoc.vatnhap,0) AS {eInvoiceItem.OfName(x => x.vat)}";
                     vSql += $"   , COALESCE(hd.giaban,0) AS {eInvoiceItem.OfName(x => x.giaban)}";

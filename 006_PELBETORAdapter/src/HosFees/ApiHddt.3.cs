@@ -460,10 +460,11 @@ namespace PELBETOR.Adapter.HosFees
                     sql += " SELECT  hd.mahh AS {0}, ".toVFormat(nameof(InvoiceItem.mahh));
                     sql += "         thuoc.tenhh AS {0}, ".toVFormat(nameof(InvoiceItem.tenhh));
                     sql += "         thuoc.dvt AS {0}, ".toVFormat(nameof(InvoiceItem.dvt));
-                    // The VAT rate comes from the stock table only when the coderun flag is
-                    // exactly "1". Any other value uses the rate on the drug catalogue.
+                    // The VAT rate comes from the stock table (the drug catalogue's where the stock
+                    // has none) only when the coderun flag is exactly "1". Any other value uses the
+                    // rate on the drug catalogue.
                     if (Adapter.Common.coderun.getCode(Adapter.Common.coderun.v_coderun.hddt_viettel_vatnhap_from_dmkho_nhathuoc).Equals("1"))
-                        sql += "         COALESCE(dmkho.vat_nhap,0) AS {0}, ".toVFormat(nameof(InvoiceItem.vat));
+                        sql += "         COALESCE(dmkho.vat_nhap,thuoc.vatnhap,0) AS {0}, ".toVFormat(nameof(InvoiceItem.vat));
                     else
                         sql += "         COALESCE(thuoc.vatnhap,0) AS {0}, ".toVFormat(nameof(InvoiceItem.vat));
                     sql += "         COALESCE(hd.giaban,0) AS {0}, ".toVFormat(nameof(InvoiceItem.giaban));
