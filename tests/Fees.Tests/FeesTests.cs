@@ -129,6 +129,30 @@ namespace Fees.Tests
             Assert.Equal(text, json.SelectToken(textPath).Value<string>().Replace("<![CDATA[", "").Replace("]]>", ""));
         }
 
+        /// <summary>
+        /// A pharmacy receipt of 110 000 sent on one line at the common VAT of 10%: the line carries 10 000 of VAT and no
+        /// discount.
+        /// </summary>
+        [Theory]
+        [InlineData("Misa", "ConvertToInvoiceMisa", "OneLineCommonVat", "OriginalInvoiceDetail[0].VatAmount", 10000)]
+        [InlineData("VatPortal", "ConvertInvoiceVat", "THay_bang_1_dong_UUVxx", "invoiceDetails[0].vatAmount", 10000)]
+        [InlineData("ViettakInvoice", "ConvertToInvoiceViettak", "OneLineCommonVat", "Inv.Invoice.Products.Product[0].DiscountAmount", 0)]
+        public void EInvoice_APharmacyReceiptOnOneLineCarriesItsVat(string useHddtBy, string converter, string nhathuocOption, string path, int expected)
+        {
+            ClsDBStruc.Check(typeof(chungtu));
+            InsertReceipt();
+            Exec("UPDATE current.thuchi SET nhathuoc=1, thucthu=110000, lydo='Thu tiền thuốc';");
+            PELBETOR.Adapter.Common.coderun.getCode(PELBETOR.Adapter.Common.coderun.v_coderun.optionOnModuleFees);
+            PELBETOR.Adapter.Common.coderun.setCode(PELBETOR.Adapter.Common.coderun.v_coderun.optionOnModuleFees.ToString(), new PELBETOR.Entity.HosFees.EOptionFees { UseHddtBy = useHddtBy }.ToJsonNewtonSerialize());
+            var api = new ApiHddt(new ELogin());
+            api.OptionAllHis.VNhathuocOptionInvoice = (PELBETOR.Entity.HosFees.Hddt.v_NhathuocOptionInvoice)Enum.Parse(typeof(PELBETOR.Entity.HosFees.Hddt.v_NhathuocOptionInvoice), nhathuocOption);
+            api.OptionAllHis.VNhathuocOptionInvoiceCommonVat = 10;
+
+            var result = typeof(ApiHddt).GetMethod(converter, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(api, new object[] { Receipts().Single(), ApiHddt.v_DateCreateInvoice.ByDateSYS });
+            Assert.Equal(expected, JObject.Parse(result.ToJsonNewtonSerialize()).SelectToken(path).Value<decimal>());
+        }
+
         [Fact]
         public void Lorrinor_OnePatientsArvRecordExportsToXml()
         {
