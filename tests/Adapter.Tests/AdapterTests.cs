@@ -148,6 +148,75 @@ namespace Adapter.Tests
         }
 
         [Fact]
+        public void ExpiryChange_LineLargerThanItsBatch_IsSplitAcrossBatches()
+        {
+            foreach (var t in new[] { typeof(PELBETOR.Entity.current.pstonkho), typeof(PELBETOR.Entity.current.pshdxn), typeof(PELBETOR.Entity.current.chungtu) })
+                ClsDBStruc.Check(t);
+            CmdPgSQL.ExecuteSQL("DELETE FROM current.pstonkho; DELETE FROM current.pshdxn; DELETE FROM current.chungtu;");
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.pstonkho(khocp,mahh,giavat,giaxuat,handung,solo,tondau,nhap,xuat,toncuoi,thangkt,namkt,xoa,madv,uutien) VALUES " +
+                "('K1','T1',100,100,'01/2027','',6,0,0,6,'12','2026',0,'',0),('K1','T1',100,100,'06/2027','',10,0,0,10,'12','2026',0,'',0);");
+            var oid = CmdPgSQL.ExecuteScalarSQL("INSERT INTO current.pshdxn(sohd,ngayhd,loaixn,mabn,makh,khole,mahh,soluong,giavat,giaban,handung,thangkt,namkt,xoa,toatutruc) VALUES " +
+                "('S1','2026-12-05','xbb','BN1','KB1','K1','T1',10,100,100,'01/2027','12','2026',0,0) RETURNING oid;");
+            var line = new PELBETOR.Entity.current.pshdxn { oid = Convert.ToInt64(oid), sohd = "S1", ngayhd = new DateTime(2026, 12, 5), loaixn = "xbb", mabn = "BN1", makh = "KB1", khole = "K1", mahh = "T1", soluong = 10, giavat = 100, giaban = 100, handung = "01/2027", thangkt = "12", namkt = "2026", toatutruc = 0 };
+
+            new ACheckTonKho(new ELogin("test", "2026", "12", new DateTime(2026, 12, 13)), "K1", "2026", "12").changeHanDung(line);
+
+            // 6 stay on the first batch, the remaining 4 move to the second.
+            Assert.Equal("01/2027:6;06/2027:4", Value("SELECT string_agg(handung||':'||soluong::int, ';' ORDER BY handung) FROM current.pshdxn"));
+        }
+
+        [Fact]
+        public void StockCard_TwoMonthsTwoBatches_OpensWithTheFirstMonthClosesWithTheLast_TransferInIsAReceipt()
+        {
+            foreach (var t in new[] { typeof(PELBETOR.Entity.current.pstonkho), typeof(PELBETOR.Entity.current.pshdxn), typeof(PELBETOR.Entity.current.dmbenhnhan), typeof(PELBETOR.Entity.current.dmdonvi), typeof(PELBETOR.Entity.current.dmkhocp) })
+                ClsDBStruc.Check(t);
+            CmdPgSQL.ExecuteSQL("DELETE FROM current.pstonkho; DELETE FROM current.pshdxn;");
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.pstonkho(khocp,mahh,giavat,giaxuat,handung,solo,tondau,nhap,xuat,toncuoi,thangkt,namkt,xoa,madv) VALUES " +
+                "('K1','T1',100,100,'01/2027','',10,0,4,6,'11','2026',0,''),('K1','T1',100,100,'06/2027','',5,0,0,5,'11','2026',0,'')," +
+                "('K1','T1',100,100,'01/2027','',6,0,1,5,'12','2026',0,''),('K1','T1',100,100,'06/2027','',5,3,0,8,'12','2026',0,'');");
+            // Store K0 transfers 3 to K1 (nkl, received).
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.pshdxn(sohd,ngayhd,loaixn,khole,makh,mahh,soluong,giavat,giaban,handung,thangkt,namkt,xoa,nhanct,toatutruc) VALUES " +
+                "('DC1','2026-12-05','nkl','K0','K1','T1',3,100,100,'06/2027','12','2026',0,1,0);");
+            var login = new ELogin("test", "2026", "12", new DateTime(2026, 12, 13));
+            login.hosmedbc.makhocp = "K1";
+            login.timeBC.loaibc = PELBETOR.Entity.Enum.Hos.v_LoaiBC.KhoangThoiGian;
+            login.timeBC.tungay = new DateTime(2026, 11, 1);
+            login.timeBC.denngay = new DateTime(2026, 12, 31);
+
+            var item = new PELBETOR.Entity.HosMed.ETheKho.DMHangHoa { mahh = "T1" };
+            var lines = new ATheKho(login).getXuatNhap(ref item);
+
+            Assert.Equal(15m, item.tk_tondau);
+            Assert.Equal(13m, item.tk_toncuoi);
+            var line = Assert.Single(lines);
+            Assert.Equal(3m, line.slnhap);
+            Assert.Equal(0m, line.slxuat);
+            Assert.Equal(18m, line.toncuoi);
+        }
+
+        [Fact]
+        public void SupplyIssueForATest_DrawsOnlyItsItem_LinesShareTheDocumentNumber()
+        {
+            foreach (var t in new[] { typeof(PELBETOR.Entity.current.pstonkho), typeof(PELBETOR.Entity.current.pshdxn), typeof(PELBETOR.Entity.current.chungtu), typeof(PELBETOR.Entity.current.dmkhocp), typeof(PELBETOR.Entity.current.cauhinhvattu) })
+                ClsDBStruc.Check(t);
+            CmdPgSQL.ExecuteSQL("DELETE FROM current.pstonkho; DELETE FROM current.pshdxn; DELETE FROM current.chungtu; DELETE FROM current.cauhinhvattu; DELETE FROM current.dmkhocp;");
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.dmkhocp(khocp,khocpc,loai) VALUES ('K1','KC','1');");
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.cauhinhvattu(macls,mahh,stt,soluong) VALUES ('X1','V1',1,2);");
+            // V1 has two batches; V2, another item, has a batch with the same (empty) lot, expiry and prices.
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.pstonkho(khocp,mahh,giavat,giaxuat,handung,solo,tondau,nhap,xuat,toncuoi,thangkt,namkt,xoa,madv) VALUES " +
+                "('K1','V1',100,100,'','',1,0,0,1,'12','2026',0,''),('K1','V1',100,100,'06/2027','',5,0,0,5,'12','2026',0,''),('K1','V2',100,100,'','',7,0,0,7,'12','2026',0,'');");
+
+            new AXuatBL(new ELogin("test", "2026", "12", new DateTime(2026, 12, 13)), "K1").CreateXuatBL("X1", 1, new DateTime(2026, 12, 13), "CD1", "DB1", "BN1", "", "12", "2026", "MAY1");
+
+            Assert.Equal("0", Value("SELECT toncuoi::int FROM current.pstonkho WHERE mahh='V1' AND handung=''"));
+            Assert.Equal("4", Value("SELECT toncuoi::int FROM current.pstonkho WHERE mahh='V1' AND handung='06/2027'"));
+            Assert.Equal("7", Value("SELECT toncuoi::int FROM current.pstonkho WHERE mahh='V2'"));
+            Assert.Equal("2", Value("SELECT COUNT(*) FROM current.pshdxn WHERE mahh='V1'"));
+            Assert.Equal("1", Value("SELECT COUNT(DISTINCT sohd) FROM current.pshdxn"));
+            Assert.Equal(Value("SELECT sohd FROM current.chungtu"), Value("SELECT MIN(sohd) FROM current.pshdxn"));
+        }
+
+        [Fact]
         public void DispensingQueue_NumbersFollowOnAndSurviveDeletes()
         {
             var queue = new AOuttv("K01");
