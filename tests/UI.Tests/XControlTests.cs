@@ -194,6 +194,25 @@ namespace UI.Tests
         }
 
         [Fact]
+        public void Check_combo_on_a_table_with_numeric_codes_gives_the_checked_rows()
+        {
+            var table = new DataTable();
+            table.Columns.Add("madt", typeof(int));
+            table.Columns.Add("tendt");
+            table.Rows.Add(1, "Bảo hiểm");
+            table.Rows.Add(2, "Thu phí");
+            table.Rows.Add(3, "Miễn phí");
+            var combo = Show(new XCheckCombobox());
+            combo.xValueMember = "madt";
+            combo.xDisplayMember = "tendt";
+            combo.SetSource(table);
+
+            combo.xEditValue = "1, 3";
+
+            Assert.Equal(new[] { "Bảo hiểm", "Miễn phí" }, ((DataTable)combo.xListEditValue).Rows.Cast<DataRow>().Select(r => r["tendt"].ToString()).ToArray());
+        }
+
+        [Fact]
         public void Grid_filter_by_text_keeps_the_rows_that_contain_it_quotes_included()
         {
             var filter = Show(new XGridFilter());
