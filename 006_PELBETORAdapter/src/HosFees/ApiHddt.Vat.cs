@@ -36,11 +36,11 @@ namespace PELBETOR.Adapter.HosFees
 	{
 		private List<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail> CreateInvoiceDetails(PELBETOR.Entity.current.thuchi thuchi, ApiHddt.v_CreateInvoiceDetail vCreateInvoiceDetail)
 		{
-			short num2 = (short)0;
+			short vatCommon = 0;
 			PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail invoiceDetail;
 			List<ChitietPshdxnNhathuoc> chitietPshdxnNhathuocs;
 			List<PELBETOR.Entity.HosFees.InvoiceLyDo> invoiceLyDosByLydothu;
-			PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail invoiceDetail1;
+			PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail lineDetail;
 			List<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail> invoiceDetails = new List<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail>();
 			// Pharmacy receipts (nhathuoc == 1) take their lines from the configured pharmacy
 			// option. Other receipts use the CLS details first and then the reason split.
@@ -52,10 +52,10 @@ namespace PELBETOR.Adapter.HosFees
 					// common rate, and the VAT backed out of the amount collected.
 					case v_NhathuocOptionInvoice.THay_bang_1_dong_UUVxx:
 					{
-						num2 = this.OptionAllHis.VNhathuocOptionInvoiceCommonVat.toInt16();
+						vatCommon = this.OptionAllHis.VNhathuocOptionInvoiceCommonVat.toInt16();
 						invoiceDetail = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail()
 						{
-							amount = (thuchi.thucthu / (1 + num2 / 100M).toDecimal()).toDouble().toRound(0, MidpointRounding.AwayFromZero).toDecimalForce0(),
+							amount = (thuchi.thucthu / (1 + vatCommon / 100M)).toDouble().toRound(0, MidpointRounding.AwayFromZero).toDecimalForce0(),
 							discountAmountBeforeTax = decimal.Zero,
 							discountPercentBeforeTax = decimal.Zero,
 							id = 1,
@@ -65,8 +65,8 @@ namespace PELBETOR.Adapter.HosFees
 							productName = thuchi.lydo,
 							quantity = decimal.One,
 							unitName = "Lần",
-							vatPercent = num2,
-							vatPercentDisplay = num2 + "%",
+							vatPercent = vatCommon,
+							vatPercentDisplay = vatCommon + "%",
 							idProduct = ClsExtensionMethods.RandomString(3)
 						};
 						invoiceDetail.vatAmount = thuchi.thucthu - invoiceDetail.amount;
@@ -81,7 +81,7 @@ namespace PELBETOR.Adapter.HosFees
 						// Outside ImportInv mode a negative configured digit count is clamped to
 						// 0. In ImportInv mode the raw value reaches Math.Round, which throws for
 						// digits outside 0..28.
-						int num = (this.Vat.V_VATImportAndPublishInv != V_VATImportAndPublishInv.ImportInv ? (this.OptionAllHis.OptionApiVat.VATRoundNumberTienThueNhaThuoc >= 0 ? this.OptionAllHis.OptionApiVat.VATRoundNumberTienThueNhaThuoc : 0) : this.OptionAllHis.OptionApiVat.VATRoundNumberTienThueNhaThuoc);
+						int roundDigits = (this.Vat.V_VATImportAndPublishInv != V_VATImportAndPublishInv.ImportInv ? (this.OptionAllHis.OptionApiVat.VATRoundNumberTienThueNhaThuoc >= 0 ? this.OptionAllHis.OptionApiVat.VATRoundNumberTienThueNhaThuoc : 0) : this.OptionAllHis.OptionApiVat.VATRoundNumberTienThueNhaThuoc);
 						chitietPshdxnNhathuocs = this.GetChitietPshdxnNhathuocs(thuchi);
 						// If no pharmacy detail rows are found, the list stays empty here and the
 						// single-line fallback below fills it.
@@ -89,22 +89,22 @@ namespace PELBETOR.Adapter.HosFees
 						{
 							chitietPshdxnNhathuocs.ForEach((ChitietPshdxnNhathuoc chitietPshdxn) =>
 							{
-								decimal num1 = Math.Round(chitietPshdxn.thanhtien, num);
+								decimal thanhtien = Math.Round(chitietPshdxn.thanhtien, roundDigits);
 								// In the THay_bang_1_dong_thue_10_nhap mode, every item uses the
 								// common VAT option instead of its own dmthuoc_vatnhap.
-								decimal dmthuocVatnhap = (this.OptionAllHis.VNhathuocOptionInvoice != v_NhathuocOptionInvoice.THay_bang_1_dong_thue_10_nhap ? Math.Round(chitietPshdxn.dmthuoc_vatnhap, num) : ClsExtensionMethods.toDecimalForce0(this.OptionAllHis.VNhathuocOptionInvoiceCommonVat));
+								decimal dmthuocVatnhap = (this.OptionAllHis.VNhathuocOptionInvoice != v_NhathuocOptionInvoice.THay_bang_1_dong_thue_10_nhap ? Math.Round(chitietPshdxn.dmthuoc_vatnhap, roundDigits) : ClsExtensionMethods.toDecimalForce0(this.OptionAllHis.VNhathuocOptionInvoiceCommonVat));
 								// A negative VAT rate marks the item as not taxable: the net
 								// amount equals the gross and the tax is zero. Otherwise the net
 								// amount is the gross divided by (1 + rate/100). For example, a
 								// gross of 110000 at 10% with 0 digits gives a net of 100000 and a
 								// tax of 10000.
-								decimal num3 = ((dmthuocVatnhap >= decimal.Zero ? Math.Round(num1 / (decimal.One + 0.01m.toDecimal() * dmthuocVatnhap), num) : num1));
+								decimal amount = (dmthuocVatnhap >= decimal.Zero ? Math.Round(thanhtien / (decimal.One + 0.01m * dmthuocVatnhap), roundDigits) : thanhtien);
 								// The tax is taken as gross minus net, so net plus tax always
 								// equals the rounded line total, even after rounding.
-								decimal num4 = Math.Round(num1 - num3, num);
-								PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail invoiceDetail2 = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail()
+								decimal vatAmount = Math.Round(thanhtien - amount, roundDigits);
+								PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail detail = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail()
 								{
-									amount = num3.toDecimalForce0(),
+									amount = amount.toDecimalForce0(),
 									discountAmountBeforeTax = decimal.Zero,
 									discountPercentBeforeTax = decimal.Zero,
 									id = invoiceDetails.Count + 1,
@@ -114,14 +114,14 @@ namespace PELBETOR.Adapter.HosFees
 									productName = chitietPshdxn.tenhh,
 									quantity = chitietPshdxn.soluong.toDecimalForce0(),
 									unitName = chitietPshdxn.dvt,
-									vatAmount = num4.toDecimalForce0(),
+									vatAmount = vatAmount.toDecimalForce0(),
 									vatPercent = dmthuocVatnhap.toToInt32(),
 									vatPercentDisplay = (dmthuocVatnhap >= decimal.Zero ? string.Concat(Math.Round(dmthuocVatnhap, 0), "%") : this.OptionAllHis.SerialInvNhathuoc.VNhathuoc_StrKCT),
 									idProduct = ClsExtensionMethods.RandomString(3),
-									unitPrice = Math.Round((num3 / chitietPshdxn.soluong).toDecimalForce0(), num)
+									unitPrice = Math.Round((amount / chitietPshdxn.soluong).toDecimalForce0(), roundDigits)
 								};
-								invoiceDetail2.paymentAmount = invoiceDetail2.amount;
-								invoiceDetails.Add(invoiceDetail2);
+								detail.paymentAmount = detail.amount;
+								invoiceDetails.Add(detail);
 							});
 						}
 						break;
@@ -132,7 +132,7 @@ namespace PELBETOR.Adapter.HosFees
 			{
 				thuchi.DetailInvoices.ForEach((PELBETOR.Entity.HosFees.InvoiceItemCLS invoiceItemCLS) =>
 				{
-					PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail invoiceDetail2 = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail()
+					PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail detail = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail()
 					{
 						amount = invoiceItemCLS.thanhtien.toDecimalForce0(),
 						discountAmountBeforeTax = decimal.Zero,
@@ -150,7 +150,7 @@ namespace PELBETOR.Adapter.HosFees
 						idProduct = ClsExtensionMethods.RandomString(3),
 						unitPrice = invoiceItemCLS.dongia.toDecimalForce0()
 					};
-					invoiceDetails.Add(invoiceDetail2);
+					invoiceDetails.Add(detail);
 				});
 			}
 			else if (this.OptionAllHis.VUseCreateDetailInvoiceKhongBHYT == v_UseCreateDetailInvoiceKhongBHYT.NO)
@@ -158,29 +158,29 @@ namespace PELBETOR.Adapter.HosFees
 				// Reason-based lines are built only for a plain receipt. A reason with both "%"
 				// and "BHYT", any insurance-paid amount, or any discount or thatthu amount turns
 				// them off.
-				string str = thuchi.lydo;
-				bool flag = true;
-				if (str.forceContains("%") && str.forceContains("BHYT"))
+				string lydo = thuchi.lydo;
+				bool useReasonLines = true;
+				if (lydo.forceContains("%") && lydo.forceContains("BHYT"))
 				{
-					flag = false;
+					useReasonLines = false;
 				}
 				// thucthubh plus thucthubh_bh2 must be zero for the reason lines to be used.
-				if (flag && decimal.Zero < thuchi.thucthubh + thuchi.thucthubh_bh2)
+				if (useReasonLines && decimal.Zero < thuchi.thucthubh + thuchi.thucthubh_bh2)
 				{
-					flag = false;
+					useReasonLines = false;
 				}
-				if (flag && thuchi.miengiam.toDecimalForce0() + thuchi.thatthu.toDecimalForce0() > decimal.Zero)
+				if (useReasonLines && thuchi.miengiam.toDecimalForce0() + thuchi.thatthu.toDecimalForce0() > decimal.Zero)
 				{
-					flag = false;
+					useReasonLines = false;
 				}
-				if (flag)
+				if (useReasonLines)
 				{
 					invoiceLyDosByLydothu = this.CreateInvoiceLyDosByLydothu(thuchi);
 					if (invoiceLyDosByLydothu.IsNotNullAndAny())
 					{
 						foreach (PELBETOR.Entity.HosFees.InvoiceLyDo invoiceLyDo in invoiceLyDosByLydothu)
 						{
-							invoiceDetail1 = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail()
+							lineDetail = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail()
 							{
 								amount = invoiceLyDo.thanhtien.toDecimalForce0(),
 								discountAmountBeforeTax = decimal.Zero,
@@ -198,7 +198,7 @@ namespace PELBETOR.Adapter.HosFees
 								idProduct = ClsExtensionMethods.RandomString(3),
 								unitPrice = invoiceLyDo.thanhtien.toDecimalForce0()
 							};
-							invoiceDetails.Add(invoiceDetail1);
+							invoiceDetails.Add(lineDetail);
 						}
 					}
 				}
@@ -206,7 +206,7 @@ namespace PELBETOR.Adapter.HosFees
 			// For non-pharmacy receipts, a detail list whose amounts do not add up exactly to
 			// thucthu is discarded, so the fallback single line is used. Pharmacy lines are kept
 			// even when their sum differs.
-			if (thuchi.nhathuoc != decimal.One && invoiceDetails.Sum<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail>((PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail x) => x.amount).toDecimal() != thuchi.thucthu)
+			if (thuchi.nhathuoc != decimal.One && invoiceDetails.Sum<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail>((PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail x) => x.amount) != thuchi.thucthu)
 			{
 				invoiceDetails = new List<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail>();
 			}
@@ -214,7 +214,7 @@ namespace PELBETOR.Adapter.HosFees
 			// thucthu with the reason text.
 			if (invoiceDetails.Count == 0)
 			{
-				invoiceDetail1 = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail()
+				lineDetail = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail()
 				{
 					amount = thuchi.thucthu.toDecimalForce0(),
 					discountAmountBeforeTax = decimal.Zero,
@@ -232,7 +232,7 @@ namespace PELBETOR.Adapter.HosFees
 					idProduct = ClsExtensionMethods.RandomString(3),
 					unitPrice = thuchi.thucthu.toDecimalForce0()
 				};
-				invoiceDetails.Add(invoiceDetail1);
+				invoiceDetails.Add(lineDetail);
 			}
 			// The amount-separator cleanup runs only for non-pharmacy receipts, and only when the
 			// pharmacy option is neither Dienbien nor THay_bang_1_dong_thue_10_nhap.
@@ -252,45 +252,45 @@ namespace PELBETOR.Adapter.HosFees
 				{
 					throw new Exception("Chưa khởi tạo đối tượng thuchi.");
 				}
-				decimal item4 = new decimal();
-				string str = "";
+				decimal amount = decimal.Zero;
+				string lydo = "";
 				// An enum value not handled here leaves the amount at zero and the text falling
 				// back to lydo.
 				if (vCreateInvoiceDetail == ApiHddt.v_CreateInvoiceDetail.thucthu)
 				{
-					item4 = thuchi.thucthu.toDecimalForce0();
-					str = thuchi.lydo;
+					amount = thuchi.thucthu.toDecimalForce0();
+					lydo = thuchi.lydo;
 				}
 				else if (vCreateInvoiceDetail == ApiHddt.v_CreateInvoiceDetail.thucthu_thuong)
 				{
-					item4 = thuchi.thucthu_thuong.toDecimalForce0();
-					str = thuchi.lydo_thuong;
+					amount = thuchi.thucthu_thuong.toDecimalForce0();
+					lydo = thuchi.lydo_thuong;
 				}
 				else if (vCreateInvoiceDetail == ApiHddt.v_CreateInvoiceDetail.thucthu_dichvu)
 				{
-					item4 = thuchi.thucthu_dichvu.toDecimalForce0();
-					str = thuchi.lydo_dichvu;
+					amount = thuchi.thucthu_dichvu.toDecimalForce0();
+					lydo = thuchi.lydo_dichvu;
 				}
 				// When the split reason is empty, the line falls back to the general receipt
 				// reason.
-				if (str.IsEmpty())
+				if (lydo.IsEmpty())
 				{
-					str = thuchi.lydo;
+					lydo = thuchi.lydo;
 				}
 				invoiceDetail = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail()
 				{
-					amount = item4,
+					amount = amount,
 					discountAmountBeforeTax = decimal.Zero,
 					discountPercentBeforeTax = decimal.Zero,
 					id = 1,
 					idUnit = ClsExtensionMethods.RandomString(3),
 					note = "",
-					paymentAmount = item4,
+					paymentAmount = amount,
 					productId = ClsExtensionMethods.RandomString(3),
-					productName = str,
+					productName = lydo,
 					quantity = decimal.One,
 					unitName = "Lần",
-					unitPrice = item4,
+					unitPrice = amount,
 					vatAmount = decimal.Zero,
 					vatPercent = 0,
 					vatPercentDisplay = "0%",
@@ -313,12 +313,12 @@ namespace PELBETOR.Adapter.HosFees
 			PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceVat invoiceVat;
 			string taikhoan;
 			PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis.SerialInv serialInvByThuchi;
-			DateTime dMAYSYS;
-			bool flag;
+			DateTime invoiceDate;
+			bool sendTuoi;
 			try
 			{
 				this.CheckThuchiInfo(thuchi);
-				PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceVat invoiceVat3 = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceVat()
+				invoiceVat = new PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceVat()
 				{
 					buyerAddressLine = thuchi.diachi,
 					buyerBankAccount = "",
@@ -332,38 +332,35 @@ namespace PELBETOR.Adapter.HosFees
 					buyerFullName = (thuchi.tendonvibn.IsEmpty() ? thuchi.nguoigiao : thuchi.tendonvibn),
 					buyerGroupCode = thuchi.noitru.toVString()
 				};
-				decimal? nullable = thuchi.noitru;
-				decimal num = new decimal();
 				// A null noitru counts as inpatient ("NỘI TRÚ"); only an explicit zero gives
 				// outpatient.
-				invoiceVat3.buyerGroupName = (nullable.GetValueOrDefault() == num & nullable.HasValue ? "NGOẠI TRÚ" : "NỘI TRÚ");
-				invoiceVat3.buyerLegalName = thuchi.nguoigiao;
-				invoiceVat3.buyerPhoneNumber = "";
-				invoiceVat3.buyerPostalCode = "";
-				invoiceVat3.buyerTaxCode = thuchi.masothue;
-				invoiceVat3.exchangeRate = 1;
-				invoiceVat3.currency = "VND";
-				invoiceVat3.idBuyer = thuchi.mabn;
-				invoiceVat3.idBuyerGroup = thuchi.mabn;
-				invoiceVat3.invoiceTypeCode = "01GTKT";
-				invoiceVat3.note = "";
-				invoiceVat3.paymentAmountWords = thuchi.thucthu.ToStringNumberVNWithRound(0, MidpointRounding.AwayFromZero);
-				invoiceVat3.paymentMethod = (thuchi.hinhthucthanhtoan.IsNotEmpty() ? thuchi.hinhthucthanhtoan : "TM/CK");
-				invoiceVat3.serialNo = thuchi.quyen;
-				invoiceVat3.templateNo = thuchi.khct;
-				invoiceVat3.totalAmount = thuchi.thucthu.toDecimalForce0();
-				invoiceVat3.totalDiscountAmountAfterTax = decimal.Zero;
-				invoiceVat3.totalDiscountAmountBeforeTax = decimal.Zero;
-				invoiceVat3.totalDiscountPercentAfterTax = decimal.Zero;
-				invoiceVat3.userNameCreator = thuchi.taikhoan;
-				invoiceVat3.totalPaymentAmount = thuchi.thucthu.toDecimalForce0();
+				invoiceVat.buyerGroupName = (thuchi.noitru == decimal.Zero ? "NGOẠI TRÚ" : "NỘI TRÚ");
+				invoiceVat.buyerLegalName = thuchi.nguoigiao;
+				invoiceVat.buyerPhoneNumber = "";
+				invoiceVat.buyerPostalCode = "";
+				invoiceVat.buyerTaxCode = thuchi.masothue;
+				invoiceVat.exchangeRate = 1;
+				invoiceVat.currency = "VND";
+				invoiceVat.idBuyer = thuchi.mabn;
+				invoiceVat.idBuyerGroup = thuchi.mabn;
+				invoiceVat.invoiceTypeCode = "01GTKT";
+				invoiceVat.note = "";
+				invoiceVat.paymentAmountWords = thuchi.thucthu.ToStringNumberVNWithRound(0, MidpointRounding.AwayFromZero);
+				invoiceVat.paymentMethod = (thuchi.hinhthucthanhtoan.IsNotEmpty() ? thuchi.hinhthucthanhtoan : "TM/CK");
+				invoiceVat.serialNo = thuchi.quyen;
+				invoiceVat.templateNo = thuchi.khct;
+				invoiceVat.totalAmount = thuchi.thucthu.toDecimalForce0();
+				invoiceVat.totalDiscountAmountAfterTax = decimal.Zero;
+				invoiceVat.totalDiscountAmountBeforeTax = decimal.Zero;
+				invoiceVat.totalDiscountPercentAfterTax = decimal.Zero;
+				invoiceVat.userNameCreator = thuchi.taikhoan;
+				invoiceVat.totalPaymentAmount = thuchi.thucthu.toDecimalForce0();
 				// This value is provisional; idTransaction is replaced by the invoice id further
 				// down, and again for already-synced receipts.
-				invoiceVat3.idTransaction = (thuchi.synchddt != decimal.Zero ? thuchi.hddtprefixfkey : ClsExtensionMethods.RandomString(this.OptionAllHis.lenghtKeyInvoice));
-				invoiceVat3.totalVatAmount = decimal.Zero;
-				invoiceVat3.budgetUnitCode = thuchi.qhns;
-				invoiceVat3.buyerIDNumber = thuchi.cccd;
-				invoiceVat = invoiceVat3;
+				invoiceVat.idTransaction = (thuchi.synchddt != decimal.Zero ? thuchi.hddtprefixfkey : ClsExtensionMethods.RandomString(this.OptionAllHis.lenghtKeyInvoice));
+				invoiceVat.totalVatAmount = decimal.Zero;
+				invoiceVat.budgetUnitCode = thuchi.qhns;
+				invoiceVat.buyerIDNumber = thuchi.cccd;
 				taikhoan = "";
 				V_VAT_usernamecreator v_VATUsernamecreator = this.OptionAllHis.OptionApiVat.V_VAT_usernamecreator;
 				// For the NguoiNhan setting, an empty nguoinhan is replaced by the full name of
@@ -379,13 +376,13 @@ namespace PELBETOR.Adapter.HosFees
 							List<PELBETOR.Entity.current.dmnhanvien> dmnhanviens = PELBETOR.Adapter.Common.HisObj.Dmnhanvien;
 							if (dmnhanviens.IsNotNull())
 							{
-								IEnumerable<PELBETOR.Entity.current.dmnhanvien> dmnhanviens1 = 
+								IEnumerable<PELBETOR.Entity.current.dmnhanvien> dmnhanviensByTaikhoan = 
 									from x in dmnhanviens
 									where CommonMethod.EqualsIgnoreCase(x.taikhoan, thuchi.taikhoan)
 									select x;
-								if (dmnhanviens1.Any<PELBETOR.Entity.current.dmnhanvien>())
+								if (dmnhanviensByTaikhoan.Any<PELBETOR.Entity.current.dmnhanvien>())
 								{
-									PELBETOR.Entity.current.dmnhanvien dmnhanvien = dmnhanviens1.FirstOrNew<PELBETOR.Entity.current.dmnhanvien>();
+									PELBETOR.Entity.current.dmnhanvien dmnhanvien = dmnhanviensByTaikhoan.FirstOrNew<PELBETOR.Entity.current.dmnhanvien>();
 									taikhoan = string.Concat(dmnhanvien.holot, " ", dmnhanvien.ten);
 								}
 							}
@@ -439,16 +436,16 @@ namespace PELBETOR.Adapter.HosFees
 				invoiceVat.idBuyerGroup = invoiceVat.idBuyerGroup.toVString().RemoveSpecialCharactersOnlyAz09();
 				if (v_DateCreateInvoice == ApiHddt.v_DateCreateInvoice.ByDateSYS)
 				{
-					dMAYSYS = CmdPgSQL.DATESYS;
+					invoiceDate = CmdPgSQL.DATESYS;
 				}
 				else
 				{
 					// Only the date part of ngayct is kept, so the invoice date carries no time of
 					// day.
-					dMAYSYS = new DateTime(thuchi.ngayct.Year, thuchi.ngayct.Month, thuchi.ngayct.Day);
+					invoiceDate = new DateTime(thuchi.ngayct.Year, thuchi.ngayct.Month, thuchi.ngayct.Day);
 				}
-				invoiceVat.invoiceDate = dMAYSYS.toStringChuan("yyyy-MM-dd");
-				invoiceVat.paymentDate = dMAYSYS;
+				invoiceVat.invoiceDate = invoiceDate.toStringChuan("yyyy-MM-dd");
+				invoiceVat.paymentDate = invoiceDate;
 				// In the detailed mode, the regular and service parts each become a line when
 				// positive. If neither is positive, one line for thucthu is used instead.
 				if (this.OptionAllHis.OptionApiVat.V_VAT_DetailLyDoThuongVaDichVu == V_VAT_DetailLyDoThuongVaDichVu.KhongChiTiet)
@@ -483,11 +480,11 @@ namespace PELBETOR.Adapter.HosFees
 					invoiceVat.id = (thuchi.soct + thuchi.makb + thuchi.soct + thuchi.loai).RemoveSpecialCharacters();
 				}
 				invoiceVat.idTransaction = invoiceVat.id;
-				flag = this.OptionAllHis.OptionApiVat.V_VAT_SendTuoiBn == V_VAT_SendTuoiBn.SendTuoiBnLoaiTreEm;
+				sendTuoi = this.OptionAllHis.OptionApiVat.V_VAT_SendTuoiBn == V_VAT_SendTuoiBn.SendTuoiBnLoaiTreEm;
 				// && binds tighter than ||: age is sent for the child setting always, and for the
 				// adult setting only when loaikh is not 1.
-				flag = flag || this.OptionAllHis.OptionApiVat.V_VAT_SendTuoiBn == V_VAT_SendTuoiBn.SendTuoiBnLoaiNguoiLon && thuchi.loaikh.toDecimalForce0() != decimal.One;
-				if (flag)
+				sendTuoi = sendTuoi || this.OptionAllHis.OptionApiVat.V_VAT_SendTuoiBn == V_VAT_SendTuoiBn.SendTuoiBnLoaiNguoiLon && thuchi.loaikh.toDecimalForce0() != decimal.One;
+				if (sendTuoi)
 				{
 					if (invoiceVat.invoiceHeaderExtras.IsNull())
 					{
@@ -529,15 +526,15 @@ namespace PELBETOR.Adapter.HosFees
 					// Ids are renumbered 1..n in list order after all replacements, so earlier
 					// provisional ids do not matter.
 					invoiceVat.invoiceDetails.ForEach((PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail x) => x.id = invoiceVat.invoiceDetails.IndexOf(x) + 1);
-					IEnumerable<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail> invoiceDetails = 
+					IEnumerable<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail> longNameDetails = 
 						from x in invoiceVat.invoiceDetails
 						where x.productName.Length > 249
 						select x;
 					// Names longer than 249 characters are cut at 249, and the rest moves into
 					// note, replacing any note already there.
-					if (invoiceDetails.IsNotNullAndAny<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail>())
+					if (longNameDetails.IsNotNullAndAny<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail>())
 					{
-						invoiceDetails.ForEachIfNotNull<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail>((PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail x) =>
+						longNameDetails.ForEachIfNotNull<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail>((PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail x) =>
 						{
 							string productName = x.productName;
 							x.productName = productName.Substring(0, 249);
@@ -550,14 +547,9 @@ namespace PELBETOR.Adapter.HosFees
 				// names also switch to the unit name and the payer.
 				if (this.Vat.V_VATImportAndPublishInv == V_VATImportAndPublishInv.ImportInv)
 				{
-					PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceVat totalAmount = invoiceVat;
-					PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceVat invoiceVat2 = totalAmount;
-					num = invoiceVat.invoiceDetails.
+					invoiceVat.totalAmount = invoiceVat.invoiceDetails.
 						Where<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail>((PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail x) => x != null).
 						Sum<PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail>((PELBETOR.Entity.HosFees.Hddt.NorviRa.EPortal.InvoiceDetail x) => x.amount);
-					decimal num1 = num;
-					totalAmount.totalAmount = num;
-					invoiceVat2.totalAmount = num1;
 					invoiceVat.buyerFullName = thuchi.tendonvibn;
 					invoiceVat.buyerName = thuchi.nguoigiao;
 				}
