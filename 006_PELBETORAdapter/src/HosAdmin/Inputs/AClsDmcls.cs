@@ -370,8 +370,6 @@ namespace PELBETOR.Adapter.HosAdmin.Inputs
 
                 //Cấu trúc
                 List<string> lstColumns = dtImport.ListColumns();
-                System.Collections.Generic.List<string> lstFieldImports = new List<string>();
-                lstFieldImports.AddRange(arrColImport);
                 // Fails when a fallback column is missing from the columns of dtImport (names
                 // compared without regard to case, as the rows are read into ClsDmcls).
                 List<string> lstDif = this._arrColImport.Where(x => !lstColumns.Contains(x, StringComparer.OrdinalIgnoreCase)).ToList();

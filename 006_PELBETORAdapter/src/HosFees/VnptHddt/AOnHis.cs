@@ -610,7 +610,6 @@ namespace PELBETOR.Adapter.HosFees.VnptHddt
                     #region Check Bytes in post
                     string fkey = CreateFKeyWithCheckPrefixFKeyByThuchi(thuchi);
                     string htmlInFilePdf = ClsAppRun.pathDirExeRunning.forceCombineAndCreateFolder("InvoiceHtml").forceCombinePath(fkey + ".html");
-                    Invoice condition = new Invoice { soct = thuchi.soct, mabn = thuchi.mabn, makb = thuchi.makb };
                     string fileToBytes = ClsAppRun.existsFile(htmlInFilePdf) ? File.ReadAllText(htmlInFilePdf) : "";
                     // The HTML is cached only in its file on disk; the fileToBytes column holds
                     // the PDF alone.
