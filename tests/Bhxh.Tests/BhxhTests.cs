@@ -151,6 +151,26 @@ INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khoc
         }
 
         [Fact]
+        public void QD130_ReferralLetter_XML13KeepsTheSchemaOrder()
+        {
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.chuyenvien(mabn,makb,maba,noitru,xoa,socv,namkt,lydoct,huongdt,phuongtien,tinhtrang) VALUES ('BN01','KB01','',0,0,'CV01','2026',0,'Lên tuyến trên','Xe cứu thương','Ổn định');");
+            try
+            {
+                var gd = LoadVisit();
+                var names = Files(gd.exportQD130Hoso())["XML13"].Elements().Select(x => x.Name.LocalName).ToList();
+                Assert.Equal(new[] { "MA_LK", "SO_HOSO" }, names.Take(2));
+                Assert.Equal(names.IndexOf("MA_DANTOC") + 1, names.IndexOf("GIOI_TINH"));
+                Assert.Equal(names.IndexOf("GIOI_TINH") + 1, names.IndexOf("MA_NGHE_NGHIEP"));
+                gd.SaveXML130();
+                Assert.Equal("1", CmdPgSQL.GetString("SELECT gioi_tinh FROM xml130.bang13 WHERE ma_lk='92001_2026_12_BN01_KB01'"));
+            }
+            finally
+            {
+                CmdPgSQL.ExecuteSQL("DELETE FROM current.chuyenvien WHERE mabn='BN01';");
+            }
+        }
+
+        [Fact]
         public void SaveXML130_StoresTheDossierOnce()
         {
             var gd = LoadVisit();

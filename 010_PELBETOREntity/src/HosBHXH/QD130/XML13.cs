@@ -11,11 +11,6 @@ namespace PELBETOR.Entity.HosBHXH.QD130
     public class XML13
     {
         /// <summary>
-        /// 12. Giới tính | Kiểu: xsd:int(38) | Bắt buộc: Có | Ghi chú: 0: Nữ, 1: Nam, 2: Chưa xác định ngày sinh, không có tháng sinh, năm 1900.
-        /// </summary>
-        [PELBETORAttribute(vdata_type = v_Data_type.Varchar)]
-        public decimal GIOI_TINH { get; set; }
-        /// <summary>
         /// 1. Mã liên kết | Kiểu: xsd:string(38) | Bắt buộc: Có | Ghi chú: Mã liên kết giữa các bảng XML.
         /// </summary>
         [PELBETORAttribute(vdata_type = v_Data_type.Varchar)]
@@ -70,6 +65,11 @@ namespace PELBETOR.Entity.HosBHXH.QD130
         /// </summary>
         [PELBETORAttribute(vdata_type = v_Data_type.Varchar)]
         public string MA_DANTOC { get; set; } = string.Empty;
+        /// <summary>
+        /// 12. Giới tính | Kiểu: xsd:int(38) | Bắt buộc: Có | Ghi chú: 0: Nữ, 1: Nam, 2: Chưa xác định ngày sinh, không có tháng sinh, năm 1900.
+        /// </summary>
+        [PELBETORAttribute(vdata_type = v_Data_type.Numeric)]
+        public decimal GIOI_TINH { get; set; }
         /// <summary>
         /// 13. Mã nghề nghiệp | Kiểu: xsd:string(38) | Bắt buộc: Có.
         /// </summary>
