@@ -159,6 +159,24 @@ namespace Entity.Tests
         }
 
         [Fact]
+        public void Lab_print_layouts_read_each_forms_own_setting()
+        {
+            PELBETOR.ClsPostgres.ClsDBStruc.Check(typeof(PELBETOR.Entity.current.system));
+            var prms = new System.Collections.Hashtable { { "@st", "sinhthiet.design" }, { "@tb", "tebaotucung.design" } };
+            PELBETOR.ClsPostgres.CmdPgSQL.ExecuteSQL("DELETE FROM current.system WHERE tents IN (@st, @tb); INSERT INTO current.system (tents, giatri) VALUES (@st, 'biopsy'), (@tb, 'cytology');", prms);
+            try
+            {
+                var system = new PELBETOR.Entity.HosLabor.ESystem();
+                Assert.Equal("biopsy", system.sinhthiet_design);
+                Assert.Equal("cytology", system.tebaotucung_design);
+            }
+            finally
+            {
+                PELBETOR.ClsPostgres.CmdPgSQL.ExecuteSQL("DELETE FROM current.system WHERE tents IN (@st, @tb);", prms);
+            }
+        }
+
+        [Fact]
         public void Arv_export_writes_insurance_dates_and_blanks_empty_ones()
         {
             var bn = new PELBETOR.Entity.Lorrinor.XmlArv.Benh_nhan { Ngay_sinh = new DateTime(1990, 3, 5, 7, 8, 9) };

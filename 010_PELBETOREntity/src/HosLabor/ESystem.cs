@@ -17,9 +17,9 @@ namespace PELBETOR.Entity.HosLabor
         public string sinhthiet_design { get; set; } = ClsThamSo.GetThamSo("sinhthiet.design");
 
         /// <summary>
-        /// Uses the same key as the biopsy layout, so both properties start with the same value.
+        /// The cervical cytology layout, read from its own key beside the biopsy one.
         /// </summary>
-        public string tebaotucung_design { get; set; } = ClsThamSo.GetThamSo("sinhthiet.design");
+        public string tebaotucung_design { get; set; } = ClsThamSo.GetThamSo("tebaotucung.design");
 
         public ESystem() { }
     }
