@@ -14,7 +14,8 @@ namespace PELBETOR.Entity.rr_sale.danhmuc
   {
     #region Điền dữ liệu bên dưới
     /// <summary>
-    /// Only sohd is marked Key, so several lines of one invoice share the same key value.
+    /// sohd and Oid together are the Key: sohd ties the line to its hoadon, Oid tells apart the lines
+    /// of one invoice.
     /// </summary>
     [Key]
     [Display(Name = "Số HĐ", GroupName = "varchar (25)", Description = "Số hóa đơn")]
@@ -39,6 +40,7 @@ namespace PELBETOR.Entity.rr_sale.danhmuc
 
     #region Không được sửa dữ liệu bên dưới
     public hoadonct() { }
+    [Key]
     public long Oid { get; set; }
     /// <summary>
     /// ngaylap is when the invoice was created and ngayhd is the date printed on it; both default
