@@ -8,6 +8,7 @@ using PELBETOR.Entity.Enum.Hos;
 using PELBETOR.Entity.HosBHXH.EBKChiPhiKCB;
 using PELBETOR.Entity.HosBHXH.EGiamDinh;
 using PELBETOR.Entity.HosFees;
+using PELBETOR.Entity.HosFees.Reports.DoanhThuDKTPCT;
 using PELBETOR.Entity.HosFees.Utils;
 using Xunit;
 
@@ -71,6 +72,22 @@ namespace Entity.Tests
             Assert.Equal(5000, row.MienGiam);
             Assert.Equal(300, row.ThatThu);
             PELBETOR.ClsPostgres.CmdPgSQL.ExecuteSQL("DELETE FROM current.congno WHERE mabn = @mabn;", prms);
+        }
+
+        [Fact]
+        public void Revenue_by_unit_takes_a_package_drug_of_a_doctor_with_no_unit()
+        {
+            ClsInitDoanhThu.dicdmnhanvien = new System.Collections.Generic.Dictionary<string, PELBETOR.Entity.current.dmnhanvien> { { "NV01", new PELBETOR.Entity.current.dmnhanvien { manv = "NV01" } } };
+            ClsInitDoanhThu.dicdmdonvi = new System.Collections.Generic.Dictionary<string, PELBETOR.Entity.current.dmdonvi>();
+            try
+            {
+                Assert.Equal("", new doanhthu_cphi_thuoctrongoi { MaNV = "NV01" }.MaDV_NV);
+            }
+            finally
+            {
+                ClsInitDoanhThu.dicdmnhanvien = null;
+                ClsInitDoanhThu.dicdmdonvi = null;
+            }
         }
 
         [Fact]

@@ -475,10 +475,9 @@ namespace PELBETOR.Entity.HosFees.Reports.DoanhThuDKTPCT
             {
                 if (ClsInitDoanhThu.dicdmnhanvien.IsNotNull() && ClsInitDoanhThu.dicdmnhanvien.ContainsKey(MaNV.toVString()))
                 {
-                    // Unlike the other class, madv is not passed through toVString here. The unit
-                    // dictionary also has no null check before ContainsKey, so an unloaded unit
-                    // dictionary throws instead of returning the code.
-                    string madv = ClsInitDoanhThu.dicdmnhanvien[MaNV.toVString()].madv;
+                    // The unit dictionary has no null check before ContainsKey, so an unloaded
+                    // unit dictionary throws instead of returning the code.
+                    string madv = ClsInitDoanhThu.dicdmnhanvien[MaNV.toVString()].madv.toVString();
                     if (ClsInitDoanhThu.dicdmdonvi.ContainsKey(madv))
                     {
                         return "[{0}] - {1}".toVFormat(madv, ClsInitDoanhThu.dicdmdonvi[madv].tendv);
