@@ -63,6 +63,8 @@ namespace PELBETOR.PAY.EvsaVio.QRCode
                 var client = new RestClient(para["URL"]);
                 var request = new RestRequest(para["resourceCreate"], Method.POST);
                 request.AddHeader("Content-Type", "application/json");
+                // The secret key, URL and path serve the signing and the address only and stay out of the body.
+                para.Remove("secretKey"); para.Remove("URL"); para.Remove("resourceCreate");
                 request.AddJsonBody(para);
 
                 var response = client.Execute(request);

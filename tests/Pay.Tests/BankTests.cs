@@ -136,11 +136,34 @@ namespace Pay.Tests
                 {
                     ["partnerCode"] = "MOMOTEST01", ["accessKey"] = "MOMO_TEST_ACCESS", ["secretKey"] = "MOMO_TEST_SECRET", ["requestType"] = "captureWallet",
                     ["ipnUrl"] = "http://localhost/ipn", ["redirectUrl"] = "http://localhost/paid", ["orderInfo"] = "Thanh toán viện phí", ["extraData"] = "",
-                    ["URL"] = "http://localhost:8764", ["resourceCreate"] = "v2/gateway/api/create"
+                    ["URL"] = MomoRelay(), ["resourceCreate"] = "v2/gateway/api/create"
                 }
             }.ToString());
 
             Assert.EndsWith("&orderId=" + billNumber + "&amount=150000", GenQR.GenQRByCoderun(150000m, billNumber)["Momo"]);
+            Assert.DoesNotContain("MOMO_TEST_SECRET", momoSent);
+            Assert.DoesNotContain("resourceCreate", momoSent);
+        }
+
+        static string momoSent;
+
+        /// <summary>An address that keeps the body sent and hands it on to the MoMo stand-in.</summary>
+        static string MomoRelay()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://localhost:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Listener.Serve(url + "/", context =>
+            {
+                momoSent = Listener.Body(context);
+                using (var client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                {
+                    client.Headers["Content-Type"] = "application/json";
+                    Listener.Reply(context, client.UploadString("http://localhost:8764" + context.Request.RawUrl, momoSent));
+                }
+            });
+            return url;
         }
 
         [Fact]
