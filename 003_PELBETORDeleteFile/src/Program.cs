@@ -119,11 +119,11 @@ namespace PELBETOR.DeleteFile
                 }
                 catch
                 {
-                    // Every process whose name contains the file name without ".exe" is killed,
-                    // ignoring case. For "App.exe" this matches both "app" and "myapp".
+                    // Only the processes named as the file without ".exe" are killed, ignoring
+                    // case. For "App.exe" this matches "app" but not "myapp".
                     Process.GetProcesses().ToList().
-                    Where(p => p.ProcessName.ToLower().Contains(Path.GetFileName(pathFile)
-                    .Replace(".exe", "").ToLower())).ForEach(p => p.Kill());
+                    Where(p => { try { return p.ProcessName.ToLower() == Path.GetFileName(pathFile)
+                    .Replace(".exe", "").ToLower(); } catch { return false; } }).ForEach(p => p.Kill());
 
                     Thread.Sleep(50);
 
@@ -135,8 +135,8 @@ namespace PELBETOR.DeleteFile
                     catch
                     {
                         Process.GetProcesses().ToList().
-                        Where(p => p.ProcessName.ToLower().Contains(Path.GetFileName(pathFile)
-                        .Replace(".exe", "").ToLower())).ForEach(p => p.Kill());
+                        Where(p => { try { return p.ProcessName.ToLower() == Path.GetFileName(pathFile)
+                        .Replace(".exe", "").ToLower(); } catch { return false; } }).ForEach(p => p.Kill());
 
                         Thread.Sleep(50);
 
@@ -147,9 +147,10 @@ namespace PELBETOR.DeleteFile
                         }
                         catch
                         {
-                            // A null target with this flag schedules deletion at the next reboot.
-                            // False reports that the file is still present for now.
-                            MoveFileEx(pathFile, null, MOVEFILE_DELAY_UNTIL_REBOOT);
+                            // A null target with this flag schedules deletion at the next reboot;
+                            // where the call does not exist (Mono) the file just stays and the next
+                            // paths are still deleted. False reports that the file is still present for now.
+                            try { MoveFileEx(pathFile, null, MOVEFILE_DELAY_UNTIL_REBOOT); } catch { }
                             return false;
                         }
                     }

@@ -71,6 +71,35 @@ namespace PELBETOR.Tests.Helpers
         }
 
         [Fact]
+        public void DeleteFile_FileThatCannotBeDeletedKillsOnlyItsOwnProgram_NextPathsStillGo()
+        {
+            var dir = NewFolder();
+            var locked = Path.Combine(dir, "PelLocked.exe");
+            var next = Path.Combine(dir, "next.txt");
+            File.WriteAllText(locked, "x");
+            File.WriteAllText(next, "y");
+            File.Copy("/bin/sleep", Path.Combine(dir, "PelLocked"));
+            File.Copy("/bin/sleep", Path.Combine(dir, "PelLockedOther"));
+            var own = System.Diagnostics.Process.Start(Path.Combine(dir, "PelLocked"), "30");
+            var other = System.Diagnostics.Process.Start(Path.Combine(dir, "PelLockedOther"), "30");
+            System.Diagnostics.Process.Start("chattr", "+i " + locked).WaitForExit(); // not even root may delete it
+            try
+            {
+                RunMain("PELBETOR.DeleteFile", $"<a>{locked}</a><b>{next}</b>");
+
+                Assert.True(own.WaitForExit(5000), "the locked file's own program still runs");
+                Assert.False(other.HasExited, "a program whose name only contains the file's was killed");
+                Assert.False(File.Exists(next));
+            }
+            finally
+            {
+                System.Diagnostics.Process.Start("chattr", "-i " + locked).WaitForExit();
+                if (!other.HasExited) other.Kill();
+                if (!own.HasExited) own.Kill();
+            }
+        }
+
+        [Fact]
         public void ReplaceFile_CopiesNewOverOldAndRestartsIt()
         {
             var dir = NewFolder();
