@@ -50,7 +50,8 @@ using System.Net;
         }
 
         // Hàm gọi API để lấy thông tin giao dịch
-        public string GetTransaction(string token, string billNumber)
+        // The search window is the whole day of the bill's transaction (today when none is given).
+        public string GetTransaction(string token, string billNumber, DateTime? ngay = null)
         {
             // Tạo đối tượng RestClient
             var client = new RestClient("https://merchant.vietinbank.vn/mc/trans/getTrans");
@@ -67,8 +68,8 @@ using System.Net;
             {
                 pageNumber = 0,
                 pageSize = 3,
-                fromDate = "19/09/2024 00:00:00",
-                toDate = "19/09/2024 23:59:59",
+                fromDate = (ngay ?? DateTime.Today).ToString("dd'/'MM'/'yyyy' 00:00:00'"),
+                toDate = (ngay ?? DateTime.Today).ToString("dd'/'MM'/'yyyy' 23:59:59'"),
                 transSearch = new
                 {
                     merId = "",
@@ -101,14 +102,14 @@ using System.Net;
         }
 
         // Hàm kết hợp cả hai API
-        public void Execute(string username, string password, string billNumber)
+        public void Execute(string username, string password, string billNumber, DateTime? ngay = null)
         {
             try
             {
                 // The token is fetched again on every call and is not cached, so each lookup costs
                 // two requests.
                 string token = GetToken(username, password);
-                string transactionData = GetTransaction(token, billNumber);
+                string transactionData = GetTransaction(token, billNumber, ngay);
                 Console.WriteLine("Transaction Data:");
                 Console.WriteLine(transactionData);
             }
