@@ -217,6 +217,7 @@ namespace PELBETOR.XControl
                         // The group caption is the description of the matching level-2 entry.
                         // FirstOrNew supplies an object when no entry matches.
                         galleryItemGroup.Caption = fSourceLv2.Where(x => x.id.EqualsIgnoreCase(mainItem.id_lv2)).FirstOrNew().diengiai;
+                        galleryControl.Gallery.Groups.Add(galleryItemGroup);
                     }
                     var galleryItem = new GalleryItem();
                     galleryItem.AppearanceCaption.Normal.Font = new Font("Tahoma", 12, FontStyle.Regular);
@@ -231,7 +232,6 @@ namespace PELBETOR.XControl
                     galleryItem.Value = mainItem.id;
                     galleryItem.Tag = mainItem;
                     galleryItemGroup.Items.Add(galleryItem);
-                    galleryControl.Gallery.Groups.Add(galleryItemGroup);
                 });
                 // Tiles are built only after the gallery groups exist, so the rows list only
                 // categories that at least one main item uses.

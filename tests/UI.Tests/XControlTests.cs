@@ -194,6 +194,19 @@ namespace UI.Tests
         }
 
         [Fact]
+        public void Gallery_puts_main_items_of_the_same_two_levels_into_one_group()
+        {
+            var gallery = Show(new XGalleryVsTileControl());
+            gallery.SetDatasource(
+                new List<EXGalleryVsTileControl> { new EXGalleryVsTileControl { id = "M1", id_lv1 = "L1", id_lv2 = "K1", diengiai = "Một" }, new EXGalleryVsTileControl { id = "M2", id_lv1 = "L1", id_lv2 = "K1", diengiai = "Hai" } },
+                new List<EXGalleryVsTileControl> { new EXGalleryVsTileControl { id = "L1", diengiai = "Cấp 1" } },
+                new List<EXGalleryVsTileControl> { new EXGalleryVsTileControl { id = "K1", id_lv1 = "L1", diengiai = "Cấp 2" } });
+
+            var groups = ((DevExpress.XtraBars.Ribbon.GalleryControl)typeof(XGalleryVsTileControl).GetField("galleryControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gallery)).Gallery.Groups;
+            Assert.Equal(new[] { "Một", "Hai" }, groups.SelectMany(g => g.Items).Select(i => i.Caption).ToArray());
+        }
+
+        [Fact]
         public void Check_combo_on_a_table_with_numeric_codes_gives_the_checked_rows()
         {
             var table = new DataTable();
