@@ -431,15 +431,15 @@ namespace PELBETOR.XControl
                     if (this.m_GridParent.FocusedView.IsTypeOf2<GridView>())
                     {
                         var gridView = this.m_GridParent.FocusedView.CastToModel<GridView>();
-                        // The unique values are collected across all data rows of the view, using
-                        // DataRowCount as the limit.
-                        vls = gridView.DataController.GetUniqueColumnValues(this.m_FieldNameToFilter, gridView.DataRowCount, false, false, null);
+                        // The unique values are collected across all data rows of the source, those
+                        // the filter hides included, with no limit (-1).
+                        vls = gridView.DataController.GetUniqueColumnValues(this.m_FieldNameToFilter, -1, true, false, null);
 
                     }
                     else if (this.m_GridParent.FocusedView.IsTypeOf2<BandedGridView>())
                     {
                         var bandView = this.m_GridParent.FocusedView.CastToModel<BandedGridView>();
-                        vls = bandView.DataController.GetUniqueColumnValues(this.m_FieldNameToFilter, bandView.DataRowCount, false, false, null);
+                        vls = bandView.DataController.GetUniqueColumnValues(this.m_FieldNameToFilter, -1, true, false, null);
                     }
                     // The one-column table is named after the filter field so that it matches
                     // ValueMember and DisplayMember. If there are no values or the view type is

@@ -191,6 +191,10 @@ namespace UI.Tests
 
             Assert.Equal("( [mabn] = 'A01' OR  [mabn] = 'C03' )", filter.xFilterActive);
             Assert.Equal(new[] { "A01", "C03" }, Shown(grid, "mabn"));
+            // Reopened on the filtered grid, the checklist still offers every row's value.
+            filter.xCtrlCheckBox.ShowPopup();
+            filter.xCtrlCheckBox.ClosePopup();
+            Assert.Equal(new object[] { "A01", "B02", "C03" }, filter.xCtrlCheckBox.Properties.GetItems().Select(i => i.Value).ToArray());
         }
 
         [Fact]

@@ -309,11 +309,11 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         readonly ColumnView view;
         internal DataController(ColumnView view) { this.view = view; }
-        /// <summary>The distinct values of a field over all rows of the data source.</summary>
+        /// <summary>The distinct values of a field over the rows the filter shows, or over all rows of the data source with includeFilteredOut.</summary>
         public object[] GetUniqueColumnValues(string fieldName, int maxCount, bool includeFilteredOut, bool roundDateTime, object completed)
         {
             var values = new List<object>();
-            foreach (var row in view.AllRows())
+            foreach (var row in view.AllRows(includeFilteredOut))
             {
                 var v = ColumnView.ValueOf(row, fieldName);
                 if (v == null || v == DBNull.Value || values.Contains(v)) continue;
@@ -599,12 +599,12 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        internal IEnumerable<object> AllRows()
+        internal IEnumerable<object> AllRows(bool includeFilteredOut = false)
         {
             var src = Source;
             if (src == null) yield break;
             IList list = src.List;
-            if (list is DataView dv) { foreach (DataRowView r in dv.Table.DefaultView) yield return r; yield break; }
+            if (list is DataView dv) { foreach (DataRowView r in includeFilteredOut ? new DataView(dv.Table) : dv.Table.DefaultView) yield return r; yield break; }
             foreach (var r in list) yield return r;
         }
         internal static object ValueOf(object row, string fieldName)
