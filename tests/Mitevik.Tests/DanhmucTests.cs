@@ -58,7 +58,7 @@ namespace Mitevik.Tests
             }
         }
 
-        /// <summary>Adds, edits and deletes a row in a catalogue, as its buttons do.</summary>
+        /// <summary>Adds, edits (through a cancel taken back) and deletes a row in a catalogue, as its buttons do.</summary>
         [Theory]
         [MemberData(nameof(Catalogues))]
         public void Catalogue_AddEditDelete_KeepsTheTableInStep(string item)
@@ -86,6 +86,8 @@ namespace Mitevik.Tests
 
                 Ui.Click(xButton, "btnSua");
                 Fill(form, entity.Type, key, code, "Đã sửa");
+                Ui.Answer(DialogResult.No); // Bỏ qua answered no: the edits stay, to be saved
+                Ui.Click(xButton, "btnBoQua");
                 Ui.Click(xButton, "btnLuu");
                 var name = entity.Type.GetProperties().First(x => x.PropertyType == typeof(string) && x != key && Editors(form, entity.Type).Any(e => Field(e).forceEqual(x.Name) && !(e is LookUpEdit)));
                 Assert.Equal("Đã sửa", Db.Value($"SELECT {name.Name.ToLower()}" + where));

@@ -92,6 +92,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 objEntity.SetOidOfCurrent();
                                 xButton.XButtonState = BtnStateEnum.Xem;
                             }
+                            else return;
                             break;
                         case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
@@ -112,9 +113,9 @@ namespace PELBETOR.Mitevik.Dental.Forms
                             break;
                     }
 
-                    // Every button except close reaches this block, even when save returned early
-                    // on an empty field or a duplicate key, so the controls are set back to
-                    // read-only and the grid is locked again.
+                    // Every button except close reaches this block, unless save returned early on
+                    // an empty field or a duplicate key or cancel was answered no, so the controls
+                    // are set back to read-only and the grid is locked again.
                     if (sender.xBtnClicked != v_xBtnClicked.btnThoat)
                     {
                         // Only cancel and save reload the grid; the -1 argument is passed as it

@@ -127,6 +127,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 objEntity.SetOidOfCurrent();
                                 xButton.XButtonState = XControl.BtnStateEnum.Xem;
                             }
+                            else return;
                             break;
                         #endregion
 

@@ -85,6 +85,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
                                 objEntity.SetOidOfCurrent();
                                 this.xButton.XButtonState = BtnStateEnum.Xem;
                             }
+                            else return;
                             break;
                         case v_xBtnClicked.btnXoa:
 

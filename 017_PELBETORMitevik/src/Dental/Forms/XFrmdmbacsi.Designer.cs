@@ -77,6 +77,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 oid = objEntity.OidOfCurrent;
                                 this.xButton.XButtonState = PELBETOR.XControl.BtnStateEnum.Xem;
                             }                            
+                            else return;
                             break;
                         case PELBETOR.XControl.v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))

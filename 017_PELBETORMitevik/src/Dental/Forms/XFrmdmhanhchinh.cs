@@ -137,6 +137,7 @@ namespace PELBETOR.Mitevik.Dental.Forms {
                                   objEntity.SetOidOfCurrent();
                                   xButton.XButtonState = BtnStateEnum.Xem;
                               } 
+                              else return;
                             break;
                           case v_xBtnClicked.btnXoa:
                               if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this)

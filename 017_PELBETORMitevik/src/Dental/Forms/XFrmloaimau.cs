@@ -114,6 +114,7 @@ namespace PELBETOR.Mitevik.Dental.Forms
                                 objEntity.SetOidOfCurrent();
                                 xButton.XButtonState = BtnStateEnum.Xem;
                             }
+                            else return;
                             break;
 
                         case v_xBtnClicked.btnXoa:

@@ -142,6 +142,7 @@ namespace PELBETOR.Mitevik.F0.Forms
                                 objEntity.SetOidOfCurrent();
                                 xButton.XButtonState = BtnStateEnum.Xem;
                             }
+                            else return;
 
                             break;
 

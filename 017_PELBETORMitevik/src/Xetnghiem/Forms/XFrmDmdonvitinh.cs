@@ -94,6 +94,7 @@ namespace PELBETOR.Mitevik.Xetnghiem.Forms
                                 objEntity.SetOidOfCurrent();
                                 xButton.XButtonState = BtnStateEnum.Xem;
                             }
+                            else return;
                             break;
                         case v_xBtnClicked.btnXoa:
                             if (XMsgBox.Ques("Chắc chắn xóa dữ liệu đang chọn.?", this))
