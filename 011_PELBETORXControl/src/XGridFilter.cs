@@ -323,7 +323,7 @@ namespace PELBETOR.XControl
                     string _ResultSQL = "";
                     foreach (var __item in lisvalue)
                     {
-                        // Empty values are skipped, so all-empty input yields "()".
+                        // Empty values are skipped, so all-empty input yields no filter.
                         if ((__item + "") != "")
                         {
                             // Single quotes are doubled so that a value such as O'Neil stays
@@ -341,7 +341,7 @@ namespace PELBETOR.XControl
                     }
                     // The last entry leaves a trailing "OR ", which is removed before the
                     // parentheses are added.
-                    return "(" + _ResultSQL.TrimEnd().trimEndForce("OR") + ")";
+                    return _ResultSQL == "" ? "" : "(" + _ResultSQL.TrimEnd().trimEndForce("OR") + ")";
                 }
             }
         }

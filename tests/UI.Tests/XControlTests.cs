@@ -230,7 +230,7 @@ namespace UI.Tests
         }
 
         [Fact]
-        public void Grid_filter_by_text_keeps_the_rows_that_contain_it_quotes_included()
+        public void Grid_filter_by_text_keeps_the_rows_that_contain_it_quotes_included_and_all_once_emptied()
         {
             var filter = Show(new XGridFilter());
             var grid = GridOf(Patients(), form);
@@ -244,6 +244,8 @@ namespace UI.Tests
             Assert.Equal(new[] { "O'Brien Văn Cơ" }, Shown(grid, "hoten"));
             filter.xCtrlTextBox.EditValue = "Văn";
             Assert.Equal(new[] { "Nguyễn Văn An", "O'Brien Văn Cơ" }, Shown(grid, "hoten"));
+            filter.xCtrlTextBox.EditValue = "";
+            Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bé", "O'Brien Văn Cơ" }, Shown(grid, "hoten"));
         }
     }
 }
