@@ -125,7 +125,7 @@ namespace PELBETOR.XControl
                         var idLevel1 = item.id;
                         var dsIdOfLevel2 = (from x in fSourceLv2
                                             where x.id_lv1.EqualsIgnoreCase(idLevel1)
-                                            select x.id).toJoin("|");
+                                            select x.id);
                         // Changing level 1 unchecks every level-2 tile. The gallery then falls
                         // back to showing all level-2 categories that are still visible.
                         tileControlLv2.Groups[0].Items.Where(x => x.Tag.IsNotNull() && x.Tag.IsTypeOf2<EXGalleryVsTileControl>()).ForEachIfNotNull(x =>
@@ -171,7 +171,7 @@ namespace PELBETOR.XControl
             }
             if (allIdVisible.IsNotNullAndAny())
             {
-                var allStringIdVisible = allIdVisible.toJoin("|");
+                var allStringIdVisible = allIdVisible;
                 dsGrpGallery.ForEach(x =>
                 {
                     // Every gallery group built in ShowData carries an ETagGalleryItemGroup tag,
@@ -260,10 +260,10 @@ namespace PELBETOR.XControl
                 AddTileItemToTileControlByOneGroupTatca(tileControlLv2);
                 var dsAddedLv1 = new Dictionary<string, string>();
                 var dsAddedLv2 = new Dictionary<string, string>();
-                // The distinct ids are joined with "|" into one string, and source entries are
-                // matched against that string.
-                var allStringLv1 = (from x in dsTagGroups select x.idOfLv1).Distinct().toJoin("|");
-                var allStringLv2 = (from x in dsTagGroups select x.idOfLv2).Distinct().toJoin("|");
+                // Source entries are matched whole against the distinct ids, so an id is not
+                // taken for another that holds it (K1 inside K10).
+                var allStringLv1 = (from x in dsTagGroups select x.idOfLv1).Distinct();
+                var allStringLv2 = (from x in dsTagGroups select x.idOfLv2).Distinct();
 
                 var dsItemLv1 = from y in fSourceLv1
                                 where allStringLv1.ContainsIgnoreCase(y.id)

@@ -198,16 +198,20 @@ namespace UI.Tests
         }
 
         [Fact]
-        public void Gallery_puts_main_items_of_the_same_two_levels_into_one_group()
+        public void Gallery_groups_main_items_by_their_two_levels_and_shows_only_the_checked_category()
         {
             var gallery = Show(new XGalleryVsTileControl());
             gallery.SetDatasource(
-                new List<EXGalleryVsTileControl> { new EXGalleryVsTileControl { id = "M1", id_lv1 = "L1", id_lv2 = "K1", diengiai = "Một" }, new EXGalleryVsTileControl { id = "M2", id_lv1 = "L1", id_lv2 = "K1", diengiai = "Hai" } },
+                new List<EXGalleryVsTileControl> { new EXGalleryVsTileControl { id = "M1", id_lv1 = "L1", id_lv2 = "K1", diengiai = "Một" }, new EXGalleryVsTileControl { id = "M2", id_lv1 = "L1", id_lv2 = "K1", diengiai = "Hai" },
+                    new EXGalleryVsTileControl { id = "M3", id_lv1 = "L1", id_lv2 = "K10", diengiai = "Ba" } },
                 new List<EXGalleryVsTileControl> { new EXGalleryVsTileControl { id = "L1", diengiai = "Cấp 1" } },
-                new List<EXGalleryVsTileControl> { new EXGalleryVsTileControl { id = "K1", id_lv1 = "L1", diengiai = "Cấp 2" } });
+                new List<EXGalleryVsTileControl> { new EXGalleryVsTileControl { id = "K1", id_lv1 = "L1", diengiai = "Cấp 2" }, new EXGalleryVsTileControl { id = "K10", id_lv1 = "L1", diengiai = "Cấp 2 mười" } });
 
-            var groups = ((DevExpress.XtraBars.Ribbon.GalleryControl)typeof(XGalleryVsTileControl).GetField("galleryControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gallery)).Gallery.Groups;
-            Assert.Equal(new[] { "Một", "Hai" }, groups.SelectMany(g => g.Items).Select(i => i.Caption).ToArray());
+            T Of<T>(string name) => (T)typeof(XGalleryVsTileControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gallery);
+            var groups = Of<DevExpress.XtraBars.Ribbon.GalleryControl>("galleryControl").Gallery.Groups;
+            Assert.Equal(new[] { "Một", "Hai", "Ba" }, groups.SelectMany(g => g.Items).Select(i => i.Caption).ToArray());
+            Of<DevExpress.XtraEditors.TileControl>("tileControlLv2").Groups[0].Items.First(t => t.Text == "Cấp 2 mười").Checked = true;
+            Assert.Equal(new[] { "Ba" }, groups.Where(g => g.Visible).SelectMany(g => g.Items).Select(i => i.Caption).ToArray());
         }
 
         [Fact]
