@@ -191,6 +191,27 @@ namespace UI.Tests
 
             Assert.Equal("( [mabn] = 'A01' OR  [mabn] = 'C03' )", filter.xFilterActive);
             Assert.Equal(new[] { "A01", "C03" }, Shown(grid, "mabn"));
+            // Reopened on the filtered grid, the checklist still offers every row's value.
+            filter.xCtrlCheckBox.ShowPopup();
+            filter.xCtrlCheckBox.ClosePopup();
+            Assert.Equal(new object[] { "A01", "B02", "C03" }, filter.xCtrlCheckBox.Properties.GetItems().Select(i => i.Value).ToArray());
+        }
+
+        [Fact]
+        public void Gallery_groups_main_items_by_their_two_levels_and_shows_only_the_checked_category()
+        {
+            var gallery = Show(new XGalleryVsTileControl());
+            gallery.SetDatasource(
+                new List<EXGalleryVsTileControl> { new EXGalleryVsTileControl { id = "M1", id_lv1 = "L1", id_lv2 = "K1", diengiai = "Một" }, new EXGalleryVsTileControl { id = "M2", id_lv1 = "L1", id_lv2 = "K1", diengiai = "Hai" },
+                    new EXGalleryVsTileControl { id = "M3", id_lv1 = "L1", id_lv2 = "K10", diengiai = "Ba" } },
+                new List<EXGalleryVsTileControl> { new EXGalleryVsTileControl { id = "L1", diengiai = "Cấp 1" } },
+                new List<EXGalleryVsTileControl> { new EXGalleryVsTileControl { id = "K1", id_lv1 = "L1", diengiai = "Cấp 2" }, new EXGalleryVsTileControl { id = "K10", id_lv1 = "L1", diengiai = "Cấp 2 mười" } });
+
+            T Of<T>(string name) => (T)typeof(XGalleryVsTileControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gallery);
+            var groups = Of<DevExpress.XtraBars.Ribbon.GalleryControl>("galleryControl").Gallery.Groups;
+            Assert.Equal(new[] { "Một", "Hai", "Ba" }, groups.SelectMany(g => g.Items).Select(i => i.Caption).ToArray());
+            Of<DevExpress.XtraEditors.TileControl>("tileControlLv2").Groups[0].Items.First(t => t.Text == "Cấp 2 mười").Checked = true;
+            Assert.Equal(new[] { "Ba" }, groups.Where(g => g.Visible).SelectMany(g => g.Items).Select(i => i.Caption).ToArray());
         }
 
         [Fact]
@@ -213,7 +234,7 @@ namespace UI.Tests
         }
 
         [Fact]
-        public void Grid_filter_by_text_keeps_the_rows_that_contain_it_quotes_included()
+        public void Grid_filter_by_text_keeps_the_rows_that_contain_it_quotes_included_and_all_once_emptied()
         {
             var filter = Show(new XGridFilter());
             var grid = GridOf(Patients(), form);
@@ -227,6 +248,8 @@ namespace UI.Tests
             Assert.Equal(new[] { "O'Brien Văn Cơ" }, Shown(grid, "hoten"));
             filter.xCtrlTextBox.EditValue = "Văn";
             Assert.Equal(new[] { "Nguyễn Văn An", "O'Brien Văn Cơ" }, Shown(grid, "hoten"));
+            filter.xCtrlTextBox.EditValue = "";
+            Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bé", "O'Brien Văn Cơ" }, Shown(grid, "hoten"));
         }
     }
 }
