@@ -81,8 +81,8 @@ namespace PELBETOR.Adapter.Lorrinor
             this.SendXml = new ASendLorrinorXml(login);
             // The tables that the first fixes and the oid checks read are made from their entities, so a fresh database has them.
             foreach (Type type in new[] { typeof(lorrinor_gddieutri), typeof(lorrinor_dmchon), typeof(lorrinor_qtdieutri), typeof(lorrinor_xetnghiem), typeof(Entity.current.psmotaxn), typeof(Entity.current.pskhamha) }) ClsDBStruc.Check(type);
-            // This runs before the Check calls below, so these first fixes do not rely on the
-            // lorrinor_xetnghiem and lorrinor_qtdieutri makb fields being added here.
+            // These first fixes read the makb fields of lorrinor_xetnghiem and lorrinor_qtdieutri,
+            // which the full checks above add to an older table that lacks them.
             this.checkMaGD_GDDieuTri();
             ClsDBStruc.CreateOidTable(currentObj.psmotaxn);
             ClsDBStruc.CreateOidTable(currentObj.pskhamha);
