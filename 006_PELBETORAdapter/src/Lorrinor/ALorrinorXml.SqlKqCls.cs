@@ -154,12 +154,9 @@ namespace PELBETOR.Adapter.Lorrinor
                         O2.OfName<Ket_qua_cls>(ket_qua_cls, x => x.Ten_chi_so)
                     );
 
-                // This branch sits at the same position as the lab branch's result-value column.
-                // Reordering the lines in either branch changes which output column this text
-                // lands in.
-                sql += "     ha.{0} AS {1}, ".toVFormat(
-                        O2.OfName<pskhamha>(currentObj.pskhamha, x => x.ketluan_plaintext),
-                        O2.OfName<Ket_qua_cls>(ket_qua_cls, x => x.Ket_luan)
+                // Imaging has no result value: the empty string sits at the lab branch's value column.
+                sql += "     '' AS {0}, ".toVFormat(
+                        O2.OfName<Ket_qua_cls>(ket_qua_cls, x => x.Gia_tri)
                     );
 
                 sql += "     dmmamay.{0} AS {1}, ".toVFormat(
@@ -167,10 +164,10 @@ namespace PELBETOR.Adapter.Lorrinor
                         O2.OfName<Ket_qua_cls>(ket_qua_cls, x => x.Ma_may)
                     );
 
-                // This empty string fills the position that the lab branch uses for the conclusion
-                // placeholder.
-                sql += "     '' AS {0}, ".toVFormat(
-                        O2.OfName<Ket_qua_cls>(ket_qua_cls, x => x.Gia_tri)
+                // The conclusion sits at the lab branch's conclusion placeholder.
+                sql += "     ha.{0} AS {1}, ".toVFormat(
+                        O2.OfName<pskhamha>(currentObj.pskhamha, x => x.ketluan_plaintext),
+                        O2.OfName<Ket_qua_cls>(ket_qua_cls, x => x.Ket_luan)
                     );
 
                 sql += "     ha.{0} AS {1}, ".toVFormat(
