@@ -57,6 +57,22 @@ namespace Bhxh.Tests
             }
         }
 
+        /// <summary>The pick of fee-paid visits (no card) gives each once per record kind that picks visits, and nothing else.</summary>
+        [Fact]
+        public void FeePaidPick_GivesACardlessVisitOncePerKind()
+        {
+            CmdPgSQL.ExecuteSQL("INSERT INTO current.psdangky(mabn,makb,ngaydk,mathe,namkt,thangkt) VALUES ('BN09','KB09','2026-12-01 08:00','','2026','12');");
+            try
+            {
+                var picked = PELBETOR.Adapter.SendData.xmlToSend.getPsXMLThuPhi(10).Select(x => x.ma_lk + " " + x.loaihosokcb).OrderBy(x => x);
+                Assert.Equal(new[] { "92001_2026_12_BN09_KB09 NGOAI_TRU", "92001_2026_12_BN09_KB09 NGOAI_TRU_XN" }, picked);
+            }
+            finally
+            {
+                CmdPgSQL.ExecuteSQL("DELETE FROM current.psdangky WHERE mabn='BN09'");
+            }
+        }
+
         [Fact]
         public void CheckIn_IsKeptAndMarked()
         {

@@ -239,6 +239,9 @@ namespace PELBETOR.Adapter.SendData
                     sSQL += "         '" + pLoaiHSKCB.ToString() + "' AS LoaiHoSoKCB, ";
                     sSQL += "         nt.mabn, nt.makb, nt.maba, ttcon.maba AS mabattconbh2, ";
                     break;
+                default:
+                    // A record kind with no case here has no fee-paid records to pick.
+                    return new DataTable();
             }
             
             sSQL += "         '' AS chuan_sql ";
@@ -383,13 +386,13 @@ namespace PELBETOR.Adapter.SendData
 
         /// <summary>
         /// Goes through every v_LoaiHoSoKCB value, so dRecordSync limits each type separately. The
-        /// total can therefore be up to dRecordSync times the number of types. A new enum value
-        /// with no case would produce SQL that is not valid.
+        /// total can therefore be up to dRecordSync times the number of types. A value with no case
+        /// picks nothing, and names that share a value (NGOAI_TRU, NgoaiTru …) are one type.
         /// </summary>
         public static List<PELBETOR.Entity.SendData.psxml> getPsXMLThuPhi(decimal dRecordSync)
         {
             List<PELBETOR.Entity.SendData.psxml> retList = new List<psxml>();
-            foreach (v_LoaiHoSoKCB enumValue in Enum.GetValues(typeof(v_LoaiHoSoKCB)))
+            foreach (v_LoaiHoSoKCB enumValue in Enum.GetValues(typeof(v_LoaiHoSoKCB)).Cast<v_LoaiHoSoKCB>().Distinct())
             {
                 DataTable dataTable = getPsXMLThuPhi(enumValue, dRecordSync);
                 retList.AddRange(dataTable.ToList<PELBETOR.Entity.SendData.psxml>());
