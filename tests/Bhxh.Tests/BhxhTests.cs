@@ -48,7 +48,7 @@ namespace Bhxh.Tests
             }
             ClsDBStruc.Check(typeof(PELBETOR.Entity.HosAdmin.EBKXuatXml917.bkxml917));
             // The HIV treatment tables that XML6 reads (no row for this patient).
-            foreach (var type in new[] { typeof(PELBETOR.Entity.lorrinor.lorrinor_dieutriarv), typeof(PELBETOR.Entity.lorrinor.lorrinor_phacdo), typeof(PELBETOR.Entity.lorrinor.lorrinor_dmnoikhangdinhhiv) })
+            foreach (var type in new[] { typeof(PELBETOR.Entity.lorrinor.lorrinor_dieutriarv), typeof(PELBETOR.Entity.lorrinor.lorrinor_phacdo), typeof(PELBETOR.Entity.lorrinor.lorrinor_dmnoikhangdinhhiv), typeof(PELBETOR.Entity.lorrinor.lorrinor_dmchon) })
                 ClsDBStruc.Check(type);
             CmdPgSQL.ExecuteSQL("INSERT INTO current.system(id,tents,giatri) VALUES (1,'mabvbh','92001'),(2,'tenbv','Bệnh viện thử'),(3,'ngaylv','13/12/2026'),(4,'tuyenbv','3')," +
                 "(5,'congdulieuBHXH.autoThangQT','0'),(6,'congdulieuBHXH.NAM_QT','2026'),(7,'congdulieuBHXH.THANG_QT','12'),(8,'diachi','Cần Thơ');");
@@ -147,6 +147,24 @@ INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khoc
             finally
             {
                 CmdPgSQL.ExecuteSQL("UPDATE current.system SET giatri='' WHERE tents='xml130.bang3.nguoi_thuc_hien'; UPDATE current.chidinhcls SET nguoi_thuc_hien=NULL WHERE mabn='BN01';");
+            }
+        }
+
+        /// <summary>An HIV patient's PCR test in XML6: the result reported is the one of the test whose date and number are.</summary>
+        [Theory]
+        [InlineData("'2026-03-01'", "2", "20260301", "2")]
+        [InlineData("NULL", "1", "20260101", "1")]
+        public void QD130_HivPatient_Xml6CarriesThePcrResultOfItsTest(string ngaypcrlan2, string lan, string ngay, string ketqua)
+        {
+            CmdPgSQL.ExecuteSQL("INSERT INTO lorrinor.lorrinor_dieutriarv(mabn,pcrlan1,ngaypcrlan1,pcrlan2,ngaypcrlan2) VALUES ('BN01',1,'2026-01-01',2," + ngaypcrlan2 + ");");
+            try
+            {
+                var xml6 = Files(LoadVisit().exportQD130Hoso())["XML6"];
+                Assert.Equal((lan, ngay, ketqua), (Value(xml6, "LAN_XN_PCR"), Value(xml6, "NGAY_XN_PCR"), Value(xml6, "MA_KQ_XN_PCR")));
+            }
+            finally
+            {
+                CmdPgSQL.ExecuteSQL("DELETE FROM lorrinor.lorrinor_dieutriarv WHERE mabn='BN01';");
             }
         }
 

@@ -129,14 +129,14 @@ namespace PELBETOR.Adapter.HosBHXH
                     xml.LAN_XN_PCR = "2";
                     xml.NGAY_XN_PCR = pcrlan2;
                     xml.NGAY_KQ_XN_PCR = pcrlan2;
-                    xml.MA_KQ_XN_PCR = dt.Rows[0]["pcrlan1"].toVString();
+                    xml.MA_KQ_XN_PCR = dt.Rows[0]["pcrlan2"].toVString();
                 }
                 else if (pcrlan1.IsNotEmpty())
                 {
                     xml.LAN_XN_PCR = "1";
                     xml.NGAY_XN_PCR = pcrlan1;
                     xml.NGAY_KQ_XN_PCR = pcrlan1;
-                    xml.MA_KQ_XN_PCR = dt.Rows[0]["pcrlan2"].toVString();
+                    xml.MA_KQ_XN_PCR = dt.Rows[0]["pcrlan1"].toVString();
                 }
 
                 xml.NOI_BDDT_ARV = dt.Rows[0]["mabvkb"].toVString();

@@ -9,7 +9,7 @@ namespace PELBETOR.Entity.lorrinor
     /// all.
     /// </summary>
     [Category("lorrinor")]
-    public class lorrinor_dmchon
+    public partial class lorrinor_dmchon
     {
         public lorrinor_dmchon() { }
         

@@ -8,7 +8,7 @@ namespace PELBETOR.Entity.lorrinor
     /// Patient-type catalogue. The column type numeric(0,0) is recorded as it stands in GroupName.
     /// </summary>
     [Category("lorrinor")]
-    public class lorrinor_dmloaibn
+    public partial class lorrinor_dmloaibn
     {
         public lorrinor_dmloaibn() { }
         

@@ -8,7 +8,7 @@ namespace PELBETOR.Entity.lorrinor
     /// Danh mục phác đồ.
     /// </summary>
     [Category("lorrinor")]
-    public class lorrinor_phacdo
+    public partial class lorrinor_phacdo
     {
         [Display(GroupName = "varchar(20)")]
         public string maphacdo { get; set; }
