@@ -153,6 +153,24 @@ namespace Fees.Tests
             Assert.Equal(expected, JObject.Parse(result.ToJsonNewtonSerialize()).SelectToken(path).Value<decimal>());
         }
 
+        /// <summary>With the age fields sent (VSend1250), a female patient's Viettel invoice carries her sex under a field of its own.</summary>
+        [Fact]
+        public void EInvoice_ViettelSendsTheSexOfAFemalePatient()
+        {
+            InsertReceipt();
+            Exec("DELETE FROM current.dmbenhnhan; INSERT INTO current.dmbenhnhan(mabn,holot,ten,gioitinh,ngaysinh) VALUES ('BN1','Trần Thị','B',0,'1990-05-01');");
+            PELBETOR.Adapter.Common.coderun.setCode(PELBETOR.Adapter.Common.coderun.v_coderun.optionOnModuleFees.ToString(), new PELBETOR.Entity.HosFees.EOptionFees { UseHddtBy = "Viettel" }.ToJsonNewtonSerialize());
+            var api = new ApiHddt(new ELogin());
+            api.OptionAllHis.VSendNamSinhViettel = PELBETOR.Entity.HosFees.Hddt.v_SendNamSinhViettel.VSend1250;
+
+            var result = typeof(ApiHddt).GetMethod("ConvertToInvoiceViettel", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(api, new object[] { Receipts().Single(), ApiHddt.v_DateCreateInvoice.ByDateSYS });
+            var metadata = JObject.Parse(result.ToJsonNewtonSerialize())["metadata"];
+            var sex = metadata.Single(x => (string)x["keyTag"] == "sex");
+            Assert.Equal(("Nữ", "Giới tính"), ((string)sex["stringValue"], (string)sex["keyLabel"]));
+            Assert.Equal(metadata.Count(), metadata.Select(x => (int)x["invoiceCustomFieldId"]).Distinct().Count());
+        }
+
         [Fact]
         public void Lorrinor_OnePatientsArvRecordExportsToXml()
         {

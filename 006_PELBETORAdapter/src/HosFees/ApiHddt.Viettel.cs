@@ -233,11 +233,11 @@ namespace PELBETOR.Adapter.HosFees
                         });
                         invoiceConvert.metadata.Add(new Metadata()
                         {
-                            invoiceCustomFieldId = 1803,
+                            invoiceCustomFieldId = 1804,
                             keyTag = "sex",
-                            stringValue = "Nam",
+                            stringValue = dmbenhnhanInfo.gioitinh.toDecimalForce0() == 1 ? "Nam" : "Nữ",
                             valueType = "text",
-                            keyLabel = "Ngày sinh",
+                            keyLabel = "Giới tính",
                             isRequired = false,
                             isSeller = false
                         });
