@@ -194,6 +194,24 @@ namespace Adapter.Tests
             Assert.Equal(18m, line.toncuoi);
         }
 
+        /// <summary>The older import-export-balance grid: usable in the period is the opening stock plus the receipts, beside the issues.</summary>
+        [Fact]
+        public void StockReport_OlderGrid_UsableInThePeriodIsOpeningStockPlusReceipts()
+        {
+            var row = new PELBETOR.Entity.HosMed.Reports.xuatnhapton.XuatNhapTon_IE { TonDauSL = 5, TonDauTT = 500, NhapHDSL = 10, NhapHDTT = 1000, TongXuatSL = 3, TongXuatTT = 300 };
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var panel = new System.Windows.Forms.Panel();
+                form.Controls.Add(panel);
+                form.Show();
+                new PELBETOR.Adapter.HosMed.Reports.AXuatNhapTon(new ELogin()).DataToBandView(panel, new List<PELBETOR.Entity.HosMed.Reports.xuatnhapton.XuatNhapTon_IE> { row });
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)panel.Controls[0]).MainView;
+                object Cell(string caption) => view.GetRowCellValue(0, view.Columns.Single(c => c.Caption == caption));
+                Assert.Equal((15m, 1500m), (Cell("Số được sử dụng trong kỳ - Số lượng"), Cell("Số được sử dụng trong kỳ - Thành tiền")));
+                Assert.Equal((3m, 300m), (Cell("Xuất tại bệnh viện - Số lượng"), Cell("Xuất tại bệnh viện - Thành tiền")));
+            }
+        }
+
         [Fact]
         public void SupplyIssueForATest_DrawsOnlyItsItem_LinesShareTheDocumentNumber()
         {

@@ -167,8 +167,8 @@ namespace PELBETOR.Adapter.HosMed.Reports
             objShow.AddGridBand("Số được sử dụng trong kỳ",
                 new List<string>[]
                 {
-                   new List<string>() { "Số lượng", O.nameOf(() => objName.TongXuatSL) },
-                   new List<string>() { "Thành tiền", O.nameOf(() => objName.TongXuatTT) }
+                   new List<string>() { "Số lượng", O.nameOf(() => objName.NhapVaTonDauSL) },
+                   new List<string>() { "Thành tiền", O.nameOf(() => objName.NhapVaTonDauTT) }
                 });
             objShow.AddGridBand("Xuất tại bệnh viện",
                 new List<string>[]

@@ -81,6 +81,19 @@ namespace PELBETOR.Entity.HosMed.Reports.xuatnhapton {
                 return this.NhapHDSL + this.NhapKTSL + this.NhapNB;
             }
         }
+        /// <summary>
+        /// Usable in the period: opening stock plus the receipts of TongNhapSL, in quantity and in value.
+        /// </summary>
+        public decimal NhapVaTonDauSL {
+            get {
+                return this.TonDauSL + this.TongNhapSL;
+            }
+        }
+        public decimal NhapVaTonDauTT {
+            get {
+                return this.TonDauTT + this.NhapHDTT + this.NhapKTTT + this.NhapNBTT;
+            }
+        }
         public string MaCSKCB { get; set; }
         public decimal XuatTX { get; set; }
         public decimal XuatTXTT { get; set; }
