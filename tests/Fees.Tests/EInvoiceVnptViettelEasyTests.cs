@@ -112,6 +112,47 @@ namespace Fees.Tests
             }, x => x.OptionApiVnpt.Wspassword = "sai", (api, receipt) => PdfText(api.DownloadInv(receipt)).Replace("\n", " "));
         }
 
+        /// <summary>
+        /// The VNPT screens' own path (VnptHddt.AOnHis): with no option saved it falls back to a default option; with one,
+        /// two receipts of a patient that carry no key prefix are published (in the second series, so the numbers of the first stay
+        /// the other tests') each under its own key, and each downloads its own PDF.
+        /// </summary>
+        [Fact]
+        public void VnptOnHis_EachReceiptPublishesAndDownloadsItsOwnInvoice()
+        {
+            Use("VnptEfy", new Option());
+            coderun.getCode(coderun.v_coderun.hddt_vnpt_option);
+            coderun.setCode(coderun.v_coderun.hddt_vnpt_option, "");
+            Assert.False(PELBETOR.Adapter.Common.HisObj.LoadOptionHisForVNPT().sudung);
+
+            coderun.setCode(coderun.v_coderun.hddt_vnpt_option, new PELBETOR.Entity.HosFees.VnptHddt.OptionHis
+            {
+                sudung = true, UrlPublishService = "http://localhost:8751/", UrlBusinessService = "http://localhost:8751/", UrlPortalService = "http://localhost:8751/",
+                CAdminusername = "benhvienadmin", CAdminpassword = "Admin@123", Wsusername = "benhvienservice", Wspassword = "Service@123",
+                SerialInvVienphi = new PELBETOR.Entity.HosFees.VnptHddt.SerialInv { Pattern = "1/002", Serial = "C26TNT" }
+            }.ToJsonNewtonSerialize());
+            foreach (var cache in new[] { "fOptionFees", "fOptionOnHisForVNPT" })
+                typeof(PELBETOR.Adapter.Common.HisObj).GetField(cache, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            CmdPgSQL.ExecuteSQL("DELETE FROM current.thuchi; INSERT INTO current.thuchi(mabn,makb,soct,loai,xoa,noitru,nhathuoc,thucthu,thucthu_thuong,ngayct,thangkt,namkt,madt,lydo,nguoigiao) VALUES " +
+                                "('BN1','KB1','PT201','pt',0,0,0,100000,100000,'2026-12-13 09:00','12','2026','TP','Xét nghiệm','Nguyễn Văn A')," +
+                                "('BN1','KB1','PT202','pt',0,0,0,150000,150000,'2026-12-13 10:00','12','2026','TP','Siêu âm','Nguyễn Văn A');");
+            var onHis = new PELBETOR.Adapter.HosFees.VnptHddt.AOnHis(new ELogin());
+            onHis.OnPortal.OverData.ExecuteSQL("DELETE FROM " + O.OfTable(new PELBETOR.Entity.HosFees.VnptHddt.Invoice()) + ";");
+            foreach (var file in Directory.GetFiles(PELBETOR.Common.ClsAppRun.pathDirExeRunning.forceCombineAndCreateFolder("InvoicePdf")))
+                File.Delete(file);
+
+            // A refusal shows a message box: it is closed, and the receipt stays unpublished.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                timer.Start();
+                var issued = new[] { "PT201", "PT202" }.Select(soct => onHis.CreateInv(onHis.FindThuChi("BN1", "KB1", soct), ApiHddt.v_DateCreateInvoice.ByDateSYS)).ToList();
+                Assert.All(issued, x => Assert.Equal(1m, x.synchddt));
+                Assert.Contains("Tổng cộng: 100000", PdfText(onHis.DownloadInv(issued[0])).Replace("\n", " "));
+                Assert.Contains("Tổng cộng: 150000", PdfText(onHis.DownloadInv(issued[1])).Replace("\n", " "));
+            }
+        }
+
         [Fact]
         public void Viettel_IssuesCancelsAndDownloadsThroughTheReplacement()
         {

@@ -514,8 +514,8 @@ namespace PELBETOR.Adapter.Common
         /// <summary>
         /// Resolution order for this e-invoice provider's options. First, the stored JSON option is
         /// used if it has a business service URL. Next, legacy system rows are migrated into that
-        /// JSON. Otherwise the stored option is used as it is. Every path that continues ends up
-        /// with a provider type set.
+        /// JSON. Otherwise the stored option is used as it is, or a new default one when none can be
+        /// read. Every path that continues ends up with a provider type set.
         /// </summary>
         public static OptionHis LoadOptionHisForVNPT()
         {
@@ -627,6 +627,7 @@ namespace PELBETOR.Adapter.Common
                 return optionSys;
             }
 
+            if (option.IsNull()) option = new OptionHis();
             if (HisSystemObj.mabvbh.forceEqual("92015")
                 && ClsPostgres.CmdPgSQL.DATESYS < new DateTime(2018, 7, 5)
                 && option.SerialInvVienphi.Pattern + option.SerialInvVienphi.Serial != "02GTTT0/001AA/18E")

@@ -150,7 +150,7 @@ namespace PELBETOR.Adapter.HosFees.VnptHddt
             try
             {
                 string storedPrefixFkey = FindPrefixFKey(mabn, makb, soct);
-                return "";
+                return RuleHis.CreateFKeyHavePrefix(mabn, makb, soct, storedPrefixFkey);
             }
             catch (Exception ex)
             {
@@ -162,12 +162,12 @@ namespace PELBETOR.Adapter.HosFees.VnptHddt
             try
             {
                 // The prefix is read from the database only when the entity has none, and is also
-                // cached on the entity.
+                // cached on the entity; the key is the receipt's mabn, makb and soct with it.
                 if (thuchi.hddtprefixfkey.IsEmpty())
                 {
                     thuchi.hddtprefixfkey = FindPrefixFKey(thuchi.mabn, thuchi.makb, thuchi.soct);
                 }
-                return thuchi.hddtprefixfkey;
+                return RuleHis.CreateFKeyHavePrefix(thuchi);
             }
             catch (Exception ex)
             {
@@ -354,8 +354,8 @@ namespace PELBETOR.Adapter.HosFees.VnptHddt
                         break;
 
                 }
-                // Extra carries the fkey prefix that DownloadInv, DownloadInvHtml and CancelInv
-                // use as the portal key.
+                // Extra carries the fkey that DownloadInv, DownloadInvHtml and CancelInv use as
+                // the portal key.
                 invoice.Extra = CreateFKeyWithCheckPrefixFKeyByThuchi(thuchi);
                 string vatRate = HisOption.SerialInvVienphi.Vatrate;
                 // VATRate is set only when a rate is configured; otherwise the invoice keeps its
@@ -451,7 +451,7 @@ namespace PELBETOR.Adapter.HosFees.VnptHddt
                 #region Tạo hóa đơn
                 PELBETOR.Entity.HosFees.VnptHddt.Invoice invoice = ConvertInvoiceByThuchi(thuchi, v_DateCreateInvoice);
                 PELBETOR.Entity.HosFees.VnptHddt.Invoices invoices = new PELBETOR.Entity.HosFees.VnptHddt.Invoices();
-                invoices.Inv.Add(new PELBETOR.Entity.HosFees.VnptHddt.Inv() { Invoice = new List<PELBETOR.Entity.HosFees.VnptHddt.Invoice>() { invoice } });
+                invoices.Inv.Add(new PELBETOR.Entity.HosFees.VnptHddt.Inv() { Key = invoice.Extra, Invoice = new List<PELBETOR.Entity.HosFees.VnptHddt.Invoice>() { invoice } });
                 string SerializeInvoice = invoices.toSerializeXmlBHXH(false, true);
                 string result = OnPortal.ImportAndPublishInv(SerializeInvoice, invoice.pattern, invoice.serial);
                 // The raw reply and the sent XML are logged before the reply is checked, so failed

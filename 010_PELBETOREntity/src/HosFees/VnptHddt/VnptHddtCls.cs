@@ -325,7 +325,7 @@ namespace PELBETOR.Entity.HosFees.VnptHddt
         /// "BN01CT5_A". Only the joined numbers pass through RemoveSpecialCharacters; the prefix is
         /// appended as is.
         /// </summary>
-        static string CreateFKeyHavePrefix(string pMaBN, string pMaKB, string pSoCT, string prefixFkey)
+        public static string CreateFKeyHavePrefix(string pMaBN, string pMaKB, string pSoCT, string prefixFkey)
         {
             if (pMaBN.forceEqual(pMaKB))
                 return (pMaBN + pSoCT).RemoveSpecialCharacters() + prefixFkey;
@@ -337,7 +337,7 @@ namespace PELBETOR.Entity.HosFees.VnptHddt
         /// Precondition: the document and its mabn, makb and soct must be present, otherwise an
         /// exception is thrown. The prefix may be empty.
         /// </summary>
-        static string CreateFKeyHavePrefix(current.thuchi thuchi)
+        public static string CreateFKeyHavePrefix(current.thuchi thuchi)
         {
             if (thuchi.IsNull() || thuchi.mabn.IsEmpty() || thuchi.makb.IsEmpty() || thuchi.soct.IsEmpty())
                 throw (new Exception("Chứng từ không hợp lệ. Giá trị bị rỗng.[soct,mabn,makb]"));
