@@ -46,7 +46,7 @@ namespace Mitevik.Tests
                 AddLine(nhap, x => ((chonhanghoa)x).mahh == "KIT01", 10);
                 var line = Ui.Find<DataGridView>(nhap, "gridPS").Rows[0];
                 line.Cells["solo"].Value = "L01";
-                line.Cells["dongia"].Value = 50000m;
+                line.Cells["dongia"].Value = 50000.5m;
                 Ui.Click(nhap.xButton, "btnLuu");
                 Assert.Equal(before + 10, Tonkho());
                 Assert.StartsWith("NK.", Db.Value("SELECT MAX(soct) FROM xetnghiem.cthanghoa WHERE loaixn = 'Import'").ToString());
@@ -73,6 +73,20 @@ namespace Mitevik.Tests
                 var lot = ((List<bctonkhohanghoa>)Ui.Field<GridControl>(bc, "gridNXT").DataSource).Single(x => x.mahh == "KIT01" && x.solo == "L01");
                 Assert.Equal(new decimal?[] { 10, 4, 6 }, new[] { lot.nhap, lot.xuat, lot.toncuoi });
                 Assert.Equal("Bộ kit test nhanh", lot.tenhh);
+
+                // The lot is found by its price with a fraction on a machine whose decimal separator is a comma.
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+                try { Assert.Equal((decimal?)6, PELBETOR.Mitevik.Xetnghiem.LabDataAccess.LoadTonkhohanghoaByPshanghoa(new pshanghoa { mahh = "KIT01", solo = "L01", dongia = 50000.5m }).tonkho); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+
+                // Every line taken off the saved issue: the lines are deleted and their stock comes back.
+                Ui.Click(xuat.xButton, "btnBoQua");
+                Ui.Click(xuat.xButton, "btnSua");
+                Ui.Click(xuat, "btnXoaDong");
+                Ui.Click(xuat.xButton, "btnLuu");
+                Assert.Equal(before + 10, Tonkho());
+                Assert.Equal(0L, Convert.ToInt64(Db.Value("SELECT COUNT(*) FROM xetnghiem.pshanghoa WHERE loaixn = 'Export'")));
             });
         }
 

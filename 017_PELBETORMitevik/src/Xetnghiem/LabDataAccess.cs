@@ -66,8 +66,9 @@ namespace PELBETOR.Mitevik.Xetnghiem {
         public static cthanghoa SavePshanghoa(cthanghoa chungtu) {
             try {
                 if (chungtu.IsNull()) return chungtu;
-                // A voucher with no lines is returned unchanged and nothing is written.
-                if (Lamdba.IsNullOrNotAny<pshanghoa>(chungtu.Pshanghoas)) return chungtu;
+                // A voucher with no lines and no lines to delete is returned unchanged and nothing
+                // is written.
+                if (Lamdba.IsNullOrNotAny<pshanghoa>(chungtu.Pshanghoas) && Lamdba.IsNullOrNotAny<pshanghoa>(chungtu.PshanghoasMarkDeleted)) return chungtu;
                 // A voucher number is drawn only for a new voucher, and with onSaveDB true, so
                 // that number is recorded as used. An existing voucher keeps its soct even if its
                 // date or type changes.
@@ -177,7 +178,7 @@ namespace PELBETOR.Mitevik.Xetnghiem {
             string sql = "";
             sql += "   COALESCE(" + asDotTable + "mahh,'') = " + pshanghoa.mahh.toPgVAR() + " ";
             sql += "   AND COALESCE(" + asDotTable + "solo,'') = " + pshanghoa.solo.toPgVAR() + " ";
-            sql += $"   AND COALESCE({asDotTable}dongia,0) = {pshanghoa.dongia.toDecimalForce0()} ";
+            sql += $"   AND COALESCE({asDotTable}dongia,0) = {pshanghoa.dongia.toDecimalForce0().ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
             string sHandung = "00010101";
             if (pshanghoa.handung.HasValue) { sHandung = pshanghoa.handung.toDateTime().toStringChuan("yyyyMMdd"); }
             sql += "   AND TO_CHAR(COALESCE(" + asDotTable + "handung, DATE '0001-01-01'),'YYYYMMDD') = " + sHandung.toPgVAR() + " ";
