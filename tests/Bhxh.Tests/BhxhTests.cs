@@ -238,6 +238,12 @@ INSERT INTO current.pshdxn(sohd,ngayhd,ngaylap,giolap,loaixn,madt,mabn,makh,khoc
             Assert.Equal(10m, thuoc.Soluong);
             Assert.Equal(12000m, thuoc.QuyBHYT);
             Assert.Equal(3000m, thuoc.Cungchitra);
+
+            // With the statement options stored empty, the statement is still built, on the default options.
+            var option = PELBETOR.Adapter.Common.coderun.getCode(PELBETOR.Adapter.Common.coderun.v_coderun.printer_bk6556_option);
+            PELBETOR.Adapter.Common.coderun.setCode(PELBETOR.Adapter.Common.coderun.v_coderun.printer_bk6556_option, "");
+            try { Assert.Contains(LoadVisit(v_QuyetDinh.QD4210).CreateBangKeChiPhi().PhanChiPhi, x => x.Ten == "Tổng phân tích tế bào máu"); }
+            finally { PELBETOR.Adapter.Common.coderun.setCode(PELBETOR.Adapter.Common.coderun.v_coderun.printer_bk6556_option, option); }
         }
     }
 }

@@ -153,6 +153,57 @@ namespace Fees.Tests
             Assert.Equal(expected, JObject.Parse(result.ToJsonNewtonSerialize()).SelectToken(path).Value<decimal>());
         }
 
+        /// <summary>
+        /// A pharmacy receipt sent to Misa line by line at each item's own VAT: each line and its tax group keep that VAT, and an
+        /// item at a negative rate goes untaxed.
+        /// </summary>
+        [Fact]
+        public void EInvoice_MisaPharmacyDetailLinesKeepTheirVat()
+        {
+            InsertReceipt();
+            Exec("UPDATE current.thuchi SET nhathuoc=1, thucthu=265000, lydo='Thu tiền thuốc'; DELETE FROM current.pshdxn; DELETE FROM current.dmthuoc WHERE mahh IN ('V5','V10','VK');");
+            Exec("INSERT INTO current.dmthuoc(mahh,tenhh,dvt,vatnhap) VALUES ('V5','Thuốc A','Viên',5),('V10','Thuốc B','Viên',10),('VK','Thuốc C','Hộp',-1);");
+            Exec("INSERT INTO current.pshdxn(mabn,makh,soctvp,mahh,soluong,giaban,thanhtien,stt,xoa) VALUES ('BN1','KB1','PT001','V5',10,10500,105000,1,0),('BN1','KB1','PT001','V10',10,11000,110000,2,0),('BN1','KB1','PT001','VK',1,50000,50000,3,0);");
+            PELBETOR.Adapter.Common.coderun.setCode(PELBETOR.Adapter.Common.coderun.v_coderun.optionOnModuleFees.ToString(), new PELBETOR.Entity.HosFees.EOptionFees { UseHddtBy = "Misa" }.ToJsonNewtonSerialize());
+            var api = new ApiHddt(new ELogin());
+            api.OptionAllHis.VNhathuocOptionInvoice = PELBETOR.Entity.HosFees.Hddt.v_NhathuocOptionInvoice.DetailItemVat;
+            api.OptionAllHis.SerialInvNhathuoc.VNhathuoc_StrKCT = "KCT";
+
+            var invoice = JObject.Parse(typeof(ApiHddt).GetMethod("ConvertToInvoiceMisa", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(api, new object[] { Receipts().Single(), ApiHddt.v_DateCreateInvoice.ByDateSYS }).ToJsonNewtonSerialize());
+            Assert.Equal(new[] { "5%|100000|5000", "10%|100000|10000", "KCT|50000|0" },
+                invoice["OriginalInvoiceDetail"].Select(x => $"{x["VATRateName"]}|{x["AmountWithoutVATOC"]}|{x["VATAmountOC"]}"));
+            Assert.Equal(new[] { "5%|5000", "10%|10000", "KCT|0" }, invoice["TaxRateInfo"].Select(x => $"{x["VATRateName"]}|{x["VATAmountOC"]}"));
+        }
+
+        /// <summary>
+        /// Options stored empty: the combined e-invoice option is read with no provider, or with the chosen provider when only
+        /// that provider's own option is empty; the EMR option reads as none.
+        /// </summary>
+        [Fact]
+        public void Options_StoredEmpty_AreReadWithoutFailing()
+        {
+            var saved = new[] { PELBETOR.Adapter.Common.coderun.v_coderun.hddt_norvira_option, PELBETOR.Adapter.Common.coderun.v_coderun.badt }.ToDictionary(x => x, PELBETOR.Adapter.Common.coderun.getCode);
+            void Set(PELBETOR.Adapter.Common.coderun.v_coderun code, string value) => PELBETOR.Adapter.Common.coderun.setCode(code.ToString(), value);
+            try
+            {
+                Set(PELBETOR.Adapter.Common.coderun.v_coderun.hddt_allhisoption, new PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis.Option().ToJsonNewtonSerialize());
+                Set(PELBETOR.Adapter.Common.coderun.v_coderun.optionOnModuleFees, "");
+                Assert.Equal(PELBETOR.Entity.HosFees.Hddt.v_UseHddtBy.None, PELBETOR.Adapter.Common.HisObj.GetOptionHddtAllHis().v_UseHddtBy);
+
+                Set(PELBETOR.Adapter.Common.coderun.v_coderun.optionOnModuleFees, new PELBETOR.Entity.HosFees.EOptionFees { UseHddtBy = "VnptPortal" }.ToJsonNewtonSerialize());
+                Set(PELBETOR.Adapter.Common.coderun.v_coderun.hddt_norvira_option, "");
+                Assert.Equal(PELBETOR.Entity.HosFees.Hddt.v_UseHddtBy.VnptPortal, PELBETOR.Adapter.Common.HisObj.GetOptionHddtAllHis().v_UseHddtBy);
+
+                Set(PELBETOR.Adapter.Common.coderun.v_coderun.badt, "");
+                Assert.Null(PELBETOR.Adapter.Common.HisObj.GetOptionBADT());
+            }
+            finally
+            {
+                foreach (var x in saved) Set(x.Key, x.Value);
+            }
+        }
+
         /// <summary>With the age fields sent (VSend1250), a female patient's Viettel invoice carries her sex under a field of its own.</summary>
         [Fact]
         public void EInvoice_ViettelSendsTheSexOfAFemalePatient()

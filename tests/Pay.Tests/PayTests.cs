@@ -4,6 +4,7 @@ using PELBETOR.PAY.EvsaVio.QRCode;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -206,6 +207,11 @@ namespace Pay.Tests
             string[] footer = lines[3].Split('|');
             Assert.Equal(new[] { "009", "2", "VTB_THUNGAN" }, new[] { footer[0], footer[2], footer[3] });
             Assert.Equal(ShbTests.Md5("VTB_THUNGAN" + "2" + footer[1] + "KEY1"), footer[4]);
+
+            // The transaction report of a kind takes the transactions of the dates asked for.
+            CmdOver.pay.ExecuteSQL("DELETE FROM pay.exchanges WHERE transactionid LIKE 'RPT%'; INSERT INTO pay.exchanges(transactionid, processingcode, ngay) VALUES " +
+                "('RPT1','666666','2019-03-10 09:00'), ('RPT2','666666','2019-04-01 09:00'), ('RPT3','333333','2019-03-11 09:00');");
+            Assert.Equal(new[] { "RPT1" }, pay.GetExchangesReports(new DateTime(2019, 3, 1), new DateTime(2019, 3, 31, 23, 59, 59), v_ProcessingCode.YeuCauThanhToan).Select(x => x.transactionid));
         }
     }
 }

@@ -949,7 +949,7 @@ namespace PELBETOR.Adapter.Common
             if (option.IsNotNull())
             {
                 option.RemoveSplashTNRInfoPortal();
-                v_UseHddtBy v_UseHddtBy = GetOptionFees().V_UseHddtBy;
+                v_UseHddtBy v_UseHddtBy = GetOptionFees()?.V_UseHddtBy ?? Hddt.v_UseHddtBy.None;
                 option.v_UseHddtBy = v_UseHddtBy;
                 option.CreateNewOptionIfNull();
                 switch (v_UseHddtBy)
@@ -961,7 +961,7 @@ namespace PELBETOR.Adapter.Common
                         // This provider has no cached property, so its option is deserialised from
                         // its own code entry on every call.
                         PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis.Option optionVatProcess = coderun.getCode(coderun.v_coderun.hddt_norvira_option).ToJsonNewtonDeSerialize<PELBETOR.Entity.HosFees.Hddt.NorviRa.EHis.Option>();
-                        optionVatProcess.v_UseHddtBy = Hddt.v_UseHddtBy.VnptPortal;
+                        if (optionVatProcess.IsNotNull()) optionVatProcess.v_UseHddtBy = Hddt.v_UseHddtBy.VnptPortal;
                         option.ImportExistOption(optionVatProcess);
                         break;
                     case Hddt.v_UseHddtBy.ViettelApi:
@@ -1660,7 +1660,7 @@ namespace PELBETOR.Adapter.Common
         {
             string strJson = coderun.getCode(coderun.v_coderun.badt);
             PELBETOR.Entity.BADT.Option option = strJson.ToJsonNewtonDeSerialize<PELBETOR.Entity.BADT.Option>();
-            option.RawJson = strJson;
+            if (option.IsNotNull()) option.RawJson = strJson;
             return option;
         }
 

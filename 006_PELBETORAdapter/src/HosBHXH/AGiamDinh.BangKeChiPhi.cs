@@ -94,6 +94,8 @@ namespace PELBETOR.Adapter.HosBHXH
             catch
             {
             }
+            // With no statement options stored, the rest of the statement takes the default ones.
+            if (optionsHis.IsNull()) optionsHis = new EBKChiPhiKCB.Option();
 
             // This applies only when the registration record number starts with "N" and bant
             // equals 1. The header then switches to the daily-paid outpatient layout.

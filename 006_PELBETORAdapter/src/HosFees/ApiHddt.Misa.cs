@@ -168,8 +168,9 @@ namespace PELBETOR.Adapter.HosFees
                                     vat = chitietPshdxn.dmthuoc_vatnhap;
                                 }
                                 // Backs the VAT out of a VAT-inclusive line total. For example,
-                                // 110000 at 10 gives an amount of 100000 and VAT of 10000.
-                                decimal amount = thanhtien / (1 + 0.01m * vat);
+                                // 110000 at 10 gives an amount of 100000 and VAT of 10000. A
+                                // negative rate marks an item as not taxable, with no VAT.
+                                decimal amount = vat >= 0 ? thanhtien / (1 + 0.01m * vat) : thanhtien;
                                 decimal vatAmount = thanhtien - amount;
 
                                 var detail = new OriginalInvoiceDetail()
@@ -325,33 +326,31 @@ namespace PELBETOR.Adapter.HosFees
                 // Spaces are trimmed only from the start and end of the buyer's tax code.
                 resultInvoice.BuyerTaxCode = resultInvoice.BuyerTaxCode.trimStartEndForce(" ");
 
-                // Runs over every line regardless of source and marks each as "KCT" with no VAT.
-                // The gross amount is copied into all the without-VAT fields, and SortOrder
-                // follows the list position.
+                // Marks each line as "KCT" with no VAT, except the pharmacy detail lines, which
+                // carry their own rate and keep their VAT. The line amount is copied into all the
+                // without-VAT fields, and SortOrder follows the list position.
                 resultInvoice.OriginalInvoiceDetail.ForEach(x =>
                 {
                     x.SortOrder = resultInvoice.OriginalInvoiceDetail.IndexOf(x) + 1;
-                    x.VATAmountOC = 0;
+                    x.VATAmountOC = x.VATRateName.IsEmpty() ? 0 : x.VatAmount;
                     x.AmountWithoutVATOC = x.Amount;
                     x.AmountWithoutVAT = x.Amount;
                     x.AmountOC = x.Amount;
                     x.DiscountAmount = 0;
                     x.DiscountAmountOC = 0;
                     x.DiscountRate = 0;
-                    x.VATRateName = "KCT";
+                    x.VATRateName = x.VATRateName.IsEmpty() ? "KCT" : x.VATRateName;
                 });
 
-                // Starts with a single "KCT" tax group whose totals are the sums of the lines. It
-                // is replaced below when a tax rate is applied.
-                resultInvoice.TaxRateInfo = new List<TaxRateInfo>()
-                {
+                // Starts with one tax group per rate of the lines, whose totals are the sums of
+                // those lines. It is replaced below when a tax rate is applied.
+                resultInvoice.TaxRateInfo = resultInvoice.OriginalInvoiceDetail.GroupBy(x => x.VATRateName).Select(g =>
                     new TaxRateInfo()
                     {
-                        VATRateName = "KCT",
-                        AmountWithoutVATOC = resultInvoice.OriginalInvoiceDetail.Sum(x => x.AmountWithoutVATOC),
-                        VATAmountOC = resultInvoice.OriginalInvoiceDetail.Sum(x => x.VATAmountOC)
-                    }
-                };
+                        VATRateName = g.Key,
+                        AmountWithoutVATOC = g.Sum(x => x.AmountWithoutVATOC),
+                        VATAmountOC = g.Sum(x => x.VATAmountOC)
+                    }).ToList();
 
                 //Tính thuế suất
                 if (OptionAllHis.OptionApiMisa.IsUseCalThueSuat == true)

@@ -2016,9 +2016,8 @@ namespace PELBETOR.Adapter.Pay
                 string sSQL = "";
                 sSQL += " SELECT * FROM pay.exchanges ";
                 sSQL += " WHERE processingcode=" + ((int)v_ProcessingCode).toVString().toPgVAR() + " ";
-                // The date filter comes from the login's report-time setting. tuNgay and denNgay
-                // are used only when logging an exception.
-                sSQL += "    AND " + Login.timeBC.xCreateConditionLoaiBC("ngay","","") + " ";
+                sSQL += "    AND " + GenerateCommon.CreateSQLCompareOnFieldTimeStamp(tuNgay, "ngay", v_Compare.GreaterThanOrEqualTo);
+                sSQL += "    AND " + GenerateCommon.CreateSQLCompareOnFieldTimeStamp(denNgay, "ngay", v_Compare.LessThanOrEqualTo) + " ";
 
                 DataTable dt = PgConn.GetDataTable(sSQL);
                 if (dt.IsRowCountGreater0())
