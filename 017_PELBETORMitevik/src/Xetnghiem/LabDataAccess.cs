@@ -178,7 +178,7 @@ namespace PELBETOR.Mitevik.Xetnghiem {
             string sql = "";
             sql += "   COALESCE(" + asDotTable + "mahh,'') = " + pshanghoa.mahh.toPgVAR() + " ";
             sql += "   AND COALESCE(" + asDotTable + "solo,'') = " + pshanghoa.solo.toPgVAR() + " ";
-            sql += $"   AND COALESCE({asDotTable}dongia,0) = {pshanghoa.dongia.toDecimalForce0().ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
+            sql += $"   AND COALESCE({asDotTable}dongia,0) = {pshanghoa.dongia.toDecimalForce0().toStringChuanNotEmpty()} ";
             string sHandung = "00010101";
             if (pshanghoa.handung.HasValue) { sHandung = pshanghoa.handung.toDateTime().toStringChuan("yyyyMMdd"); }
             sql += "   AND TO_CHAR(COALESCE(" + asDotTable + "handung, DATE '0001-01-01'),'YYYYMMDD') = " + sHandung.toPgVAR() + " ";
